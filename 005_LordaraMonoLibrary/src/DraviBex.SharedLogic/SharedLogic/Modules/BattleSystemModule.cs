@@ -1,0 +1,11 @@
+namespace DraviBex.SharedLogic.Modules
+{
+	using DraviBex.SharedLogicBase;
+	using DraviBex.SharedLogic.Defs;
+	using S = DraviBex.Serialization;
+
+	public class BattleSystemModule
+	{
+		public BattleSystemModule() { }
+	}
+}

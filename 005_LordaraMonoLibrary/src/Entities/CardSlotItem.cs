@@ -1,0 +1,10 @@
+using S;
+
+namespace DraviBex.SharedLogic.Entities
+{
+    public class CardSlotItem
+    {
+        public int SlotIndex { get; set; }
+        public ItemCardState ItemCardState { get; set; }
+    }
+}

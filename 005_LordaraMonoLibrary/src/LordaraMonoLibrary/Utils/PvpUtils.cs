@@ -1,0 +1,17 @@
+using DraviBex.SharedLogic.Defs;
+using DraviBex.SharedLogic.Entity;
+using DraviBex.SharedLogic.Utils;
+using S;
+
+namespace DraviBex.SharedLogic.Utils
+{
+    public static class PvpUtils
+    {
+        public static PowerEquals GetPowerEquals(float player, float opponent)
+        {
+            if (player == opponent)
+                return PowerEquals.PowerEquals_;
+            return player > opponent ? PowerEquals.PowerWin : PowerEquals.PowerLose;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using UnityDI;
+using DraviBex.ServerClientUtils;
+using DraviBex.TaskQueueLib;
+using S;
+
+namespace Fencing
+{
+    public class TaskTest : Task
+    {
+        public override void Run()
+        {
+            OnComplete(this);
+        }
+    }
+}

@@ -1,0 +1,114 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using DraviBex.SharedLogic;
+using DraviBex.TaskQueueLib;
+using DraviBex.Utils;
+using UnityDI;
+using UnityEngine;
+using UnityEngine.Assertions;
+using UnityEngine.Purchasing;
+using UnityEngine.SceneManagement;
+
+// ReSharper disable once CheckNamespace
+
+namespace Fencing
+{
+    using Battle;
+    using Cards;
+    using Developer;
+    using UI;
+    using UI.Screens.BattleResultScreen;
+
+    public class TaskUIPreload : Task
+    {
+        [Dependency]
+        private DraviBex.UI.Gui _gui;
+
+        [Dependency]
+        private DraviBex.Utils.UpdateProvider _updateProvider;
+
+        [Dependency]
+        private DraviBex.SharedLogic.SharedLogicCore _sharedLogicCore;
+
+        private readonly Dictionary<Type, DraviBex.UI.GuiScreenType> _instantScreenTypes;
+        private readonly Dictionary<Type, DraviBex.UI.GuiScreenType> _screenTypes;
+
+        public TaskUIPreload()
+        {
+            _instantScreenTypes = new Dictionary<Type, DraviBex.UI.GuiScreenType>
+            {
+                {typeof (MessageBoxEventScreen), DraviBex.UI.GuiScreenType.Window}
+            };
+            
+            _screenTypes = new Dictionary<Type, DraviBex.UI.GuiScreenType>
+            {
+                {typeof (BankScreen), DraviBex.UI.GuiScreenType.Screen},
+                {typeof(CampaignMMXScreen), DraviBex.UI.GuiScreenType.Screen },
+                {typeof (CardRewardScreen), DraviBex.UI.GuiScreenType.Window},
+                {typeof (BonusCardScreen), DraviBex.UI.GuiScreenType.Window},
+                {typeof (BoosterRewardScreen), DraviBex.UI.GuiScreenType.Window},
+                {typeof (FadeNonUIScreen), DraviBex.UI.GuiScreenType.InLayout},
+                {typeof (RegistrationScreen), DraviBex.UI.GuiScreenType.Screen},
+                {typeof (ClubScreen), DraviBex.UI.GuiScreenType.Screen},
+                {typeof (StylesGroupsScreen), DraviBex.UI.GuiScreenType.Screen},
+                {typeof (BattleResultScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (StartBattleScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (StartRoundScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (ReplayScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (BattleInputContainerScreen), DraviBex.UI.GuiScreenType.InLayout},
+                {typeof (HUDScreen), DraviBex.UI.GuiScreenType.InLayout},
+                {typeof (ShopCardsScreen), DraviBex.UI.GuiScreenType.Window},
+                {typeof (AchievementsScreen), DraviBex.UI.GuiScreenType.Window},
+                {typeof (LeaguesScreenViewModel), DraviBex.UI.GuiScreenType.Screen},
+                {typeof(DuelScreen), DraviBex.UI.GuiScreenType.Screen}
+            };
+        }
+
+        public override void Run()
+        {
+            ContainerHolder.Container.BuildUp(this);
+
+            if (_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.Tournaments))
+            {
+                _screenTypes[typeof (CustomizationScreen)] = DraviBex.UI.GuiScreenType.Screen;
+            }
+
+            _updateProvider.StartCoroutine(HideScreens());
+        }
+
+        private IEnumerator HideScreens()
+        {
+            foreach (var screenType in _screenTypes)
+            {
+                var screen = _gui.Show(screenType.Key, screenType.Value);
+                var cg = screen.GetComponent<CanvasGroup>();
+
+                if (cg != null)
+                {
+                    cg.alpha = 0;
+                }
+
+                yield return new WaitForSeconds(0.1f);
+
+                _gui.Hide(screen.gameObject);
+
+                if (cg != null)
+                {
+                    cg.alpha = 1;
+                }
+            }
+
+            foreach (var screenType in _instantScreenTypes)
+            {
+                var screen = _gui.Show(screenType.Key, screenType.Value);
+                _gui.Hide(screen.gameObject);
+            }
+
+            _gui.Show<TutorialLoadingScreen>(DraviBex.UI.GuiScreenType.Screen).SetLoading();
+
+            GameInitState.UIPreloadedFinish = true;
+            OnComplete(this);
+        }
+    }
+}

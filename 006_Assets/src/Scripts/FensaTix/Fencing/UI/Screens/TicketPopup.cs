@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace Fencing
+{
+	public class TicketPopup : MonoBehaviour
+	{
+	}
+}

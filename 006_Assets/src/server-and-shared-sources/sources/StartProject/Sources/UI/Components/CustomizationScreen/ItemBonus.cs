@@ -1,0 +1,8 @@
+namespace Fencing
+{
+    public class ItemBonus
+    {
+        public float EvasionBonus;
+        public float PiercingBonus;
+    }
+}

@@ -1,0 +1,33 @@
+using System;
+using ProtoBuf;
+using System.ComponentModel;
+using System.Runtime.CompilerServices;
+namespace S
+{
+	[Serializable]
+	[ProtoContract(Name="CommandMessageEventReceived")]
+	public class CommandMessageEventReceived: IExtensible
+	{
+		private string _MessageEventId = "";
+
+		private IExtension extensionObject;
+
+		public CommandMessageEventReceived()
+		{
+		}
+		[ProtoMember((Int32)1, IsRequired=false, Name="MessageEventId", DataFormat=DataFormat.Default)]
+		[DefaultValue("")]
+		public string MessageEventId {
+			get {
+				return this._MessageEventId;
+			}
+			set {
+				this._MessageEventId = value;
+			}
+		}
+		IExtension global::ProtoBuf.IExtensible.GetExtensionObject(bool createIfMissing)
+		{
+			return Extensible.GetExtensionObject(ref this.extensionObject, createIfMissing);
+		}
+	}
+}
