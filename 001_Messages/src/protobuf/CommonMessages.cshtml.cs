@@ -490,7 +490,7 @@ namespace S {
   public class ValidatePaymentResponse : global::ProtoBuf.IExtensible {
     private global::ProtoBuf.IExtension extensionObject;
     private string productGuid_ = "";
-    private global::S.ValidationResult validationResult_ = global::S.ValidationResult.TransactionAlreadyExsist;
+    private global::S.ValidationResult validationResult_ = global::S.ValidationResult.yes;
     private bool isSandbox_ = false;
 
     public ValidatePaymentResponse() {
@@ -506,7 +506,7 @@ namespace S {
     }
 
     [global::ProtoBuf.ProtoMember(2, IsRequired = false, Name = "ValidationResult", DataFormat = global::ProtoBuf.DataFormat.TwosComplement)]
-    [global::System.ComponentModel.DefaultValue(global::S.ValidationResult.TransactionAlreadyExsist)]
+    [global::System.ComponentModel.DefaultValue(global::S.ValidationResult.yes)]
     public global::S.ValidationResult ValidationResult {
       get { return validationResult_; }
       set {
@@ -749,6 +749,20 @@ namespace S {
   public enum StoreType {
     [global::ProtoBuf.ProtoEnum(Name = "IOSAppStore", Value = 1)] IOSAppStore = 1,
     [global::ProtoBuf.ProtoEnum(Name = "AndroidGooglePlay", Value = 2)] AndroidGooglePlay = 2,
+  }
+
+  public enum ValidationResult {
+    [global::ProtoBuf.ProtoEnum(Name = "yes", Value = 1)] yes = 1,
+    [global::ProtoBuf.ProtoEnum(Name = "already_processed", Value = 2)] already_processed = 2,
+    [global::ProtoBuf.ProtoEnum(Name = "no_unknown_product_id", Value = 3)] no_unknown_product_id = 3,
+    [global::ProtoBuf.ProtoEnum(Name = "no_unexpected_error", Value = 4)] no_unexpected_error = 4,
+    [global::ProtoBuf.ProtoEnum(Name = "nn_internal_error", Value = 5)] nn_internal_error = 5,
+    [global::ProtoBuf.ProtoEnum(Name = "nn_invalid_credentials", Value = 6)] nn_invalid_credentials = 6,
+    [global::ProtoBuf.ProtoEnum(Name = "nn_receipt_not_valid", Value = 7)] nn_receipt_not_valid = 7,
+    [global::ProtoBuf.ProtoEnum(Name = "nn_product_mismatch", Value = 8)] nn_product_mismatch = 8,
+    [global::ProtoBuf.ProtoEnum(Name = "nn_transaction_id_was_not_provided", Value = 9)] nn_transaction_id_was_not_provided = 9,
+    [global::ProtoBuf.ProtoEnum(Name = "nn_invalid_storeType", Value = 10)] nn_invalid_storeType = 10,
+    [global::ProtoBuf.ProtoEnum(Name = "gpv_checksum", Value = 11)] gpv_checksum = 11,
   }
   #endregion
 

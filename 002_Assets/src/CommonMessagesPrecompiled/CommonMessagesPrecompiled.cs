@@ -6,6 +6,67 @@ using System.Collections.Generic;
 public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.TypeModel
     {
     private static readonly System.Collections.Generic.Dictionary<global::System.Type, int> knownTypes;
+    static CommonMessagesSerializer() {
+        knownTypes = new Dictionary<Type, int>(56)
+            {
+                {typeof(global::S.AddPolicyLog), 0},
+                {typeof(global::S.AnalyticsEvent), 1},
+                {typeof(global::S.AnalyticsEventParams), 2},
+                {typeof(global::S.AnalyticsEventRequest), 3},
+                {typeof(global::S.BenchmarkRequest), 4},
+                {typeof(global::S.DataCollection), 5},
+                {typeof(global::S.DateType), 6},
+                {typeof(global::S.DebugAllPlayersRequest), 7},
+                {typeof(global::S.DebugAllPlayersResponse), 8},
+                {typeof(global::S.DebugCustomRequest), 9},
+                {typeof(global::S.DebugCustomResponse), 10},
+                {typeof(global::S.DeleteAccount), 11},
+                {typeof(global::S.DuelCardState), 12},
+                {typeof(global::S.DuelOpponentResult), 13},
+                {typeof(global::S.DuelPlayerState), 14},
+                {typeof(global::S.FacebookModel), 15},
+                {typeof(global::S.GetDuelOpponentRequest), 16},
+                {typeof(global::S.GetDuelOpponentResponce), 17},
+                {typeof(global::S.GetProfileByFacebookIdRequest), 18},
+                {typeof(global::S.GetProfileByFacebookIdResponse), 19},
+                {typeof(global::S.GetRandomUserIds), 20},
+                {typeof(global::S.GetRandomUserIdsResponse), 21},
+                {typeof(global::S.GetSortProfileByFacebookIdRequest), 22},
+                {typeof(global::S.GetSortProfileFacebookResponce), 23},
+                {typeof(global::S.InitRequest), 24},
+                {typeof(global::S.MkTowerRequest), 25},
+                {typeof(global::S.MkTowerResponse), 26},
+                {typeof(global::S.NetworkType), 27},
+                {typeof(global::S.ParamBool), 28},
+                {typeof(global::S.ParamDate), 29},
+                {typeof(global::S.ParamFloat), 30},
+                {typeof(global::S.ParamInt), 31},
+                {typeof(global::S.ParamString), 32},
+                {typeof(global::S.ProcessCommandsBatchRequest), 33},
+                {typeof(global::S.RegisterPayment), 34},
+                {typeof(global::S.ReplaceStateRequest), 35},
+                {typeof(global::S.ReportState), 36},
+                {typeof(global::S.Request), 37},
+                {typeof(global::S.ResetRequest), 38},
+                {typeof(global::S.Response), 39},
+                {typeof(global::S.ResponseCode), 40},
+                {typeof(global::S.SendCrashLogRequest), 41},
+                {typeof(global::S.SendCrashLogResponse), 42},
+                {typeof(global::S.SendFeedback), 43},
+                {typeof(global::S.SessionRequest), 44},
+                {typeof(global::S.SetFacebookIdRequest), 45},
+                {typeof(global::S.SetFacebookIdResponse), 46},
+                {typeof(global::S.SetGameCenterIdRequest), 47},
+                {typeof(global::S.SetGameCenterIdResponse), 48},
+                {typeof(global::S.SetPlayGamesIdRequest), 49},
+                {typeof(global::S.SetPlayGamesIdResponse), 50},
+                {typeof(global::S.StoreType), 51},
+                {typeof(global::S.SyncTime), 52},
+                {typeof(global::S.ValidatePayment), 53},
+                {typeof(global::S.ValidatePaymentResponse), 54},
+                {typeof(global::S.ValidationResult), 55},
+            };
+    }
     
     private static void Write(global::S.AddPolicyLog obj, global::ProtoBuf.ProtoWriter dest) {
         if (obj.GetType() != typeof(global::S.AddPolicyLog)) {
@@ -528,10 +589,10 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
     private static void Write(global::S.DateType obj, global::ProtoBuf.ProtoWriter dest) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch(obj) {
-            case global::S.DateType.DateUtcSecond:
+            case global::S.DateType.DateTime:
                 global::ProtoBuf.ProtoWriter.WriteInt32(1, dest);
                 break;
-            case global::S.DateType.DateUtcHour:
+            case global::S.DateType.Timespan:
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, dest);
                 break;
             default:
@@ -544,11 +605,11 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         var tmp0 = default(global::S.DateType);
         int val = source.ReadInt32();
         switch(val) {
-            case (int)global::S.DateType.DateUtcSecond:
-                tmp0 = global::S.DateType.DateUtcSecond;
+            case (int)global::S.DateType.DateTime:
+                tmp0 = global::S.DateType.DateTime;
                 break;
-            case (int)global::S.DateType.DateUtcHour:
-                tmp0 = global::S.DateType.DateUtcHour;
+            case (int)global::S.DateType.Timespan:
+                tmp0 = global::S.DateType.Timespan;
                 break;
             default:
                 source.ThrowEnumException(typeof(global::S.DateType), val);

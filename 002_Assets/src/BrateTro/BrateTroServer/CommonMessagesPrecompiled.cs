@@ -40,10 +40,10 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
     global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
     switch (obj)
     {
-      case global::S.StoreType.IOS:
+      case global::S.StoreType.IOSAppStore:
         ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         break;
-      case global::S.StoreType.Android:
+      case global::S.StoreType.AndroidGooglePlay:
         ProtoBuf.ProtoWriter.WriteInt32(2, writer);
         break;
       default:
@@ -58,11 +58,11 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
 
     switch (num)
     {
-      case (int)global::S.StoreType.IOS:
-        obj = global::S.StoreType.IOS;
+      case (int)global::S.StoreType.IOSAppStore:
+        obj = global::S.StoreType.IOSAppStore;
         break;
-      case (int)global::S.StoreType.Android:
-        obj = global::S.StoreType.Android;
+      case (int)global::S.StoreType.AndroidGooglePlay:
+        obj = global::S.StoreType.AndroidGooglePlay;
         break;
       default:
         reader.ThrowEnumException(typeof(global::S.StoreType), num);
@@ -133,15 +133,15 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
     }
 
     global::S.StoreType storeType = obj.StoreType;
-    if (storeType != global::S.StoreType.IOS)
+    if (storeType != global::S.StoreType.IOSAppStore)
     {
       global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
       switch (storeType)
       {
-        case global::S.StoreType.IOS:
+        case global::S.StoreType.IOSAppStore:
           ProtoBuf.ProtoWriter.WriteInt32(1, writer);
           break;
-        case global::S.StoreType.Android:
+        case global::S.StoreType.AndroidGooglePlay:
           ProtoBuf.ProtoWriter.WriteInt32(2, writer);
           break;
         default:
@@ -424,7 +424,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
 
     return -1;
   }
-  protected internal override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
+  protected override void Serialize(int key, object value, global::ProtoBuf.ProtoWriter dest)
   {
     switch (key)
       {
@@ -600,7 +600,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
           break;
       }
   }
-    protected internal override object Deserialize(int key, object value, ProtoBuf.ProtoReader dest)
+    protected override object Deserialize(int key, object value, ProtoBuf.ProtoReader dest)
     {
         switch (key)
         {

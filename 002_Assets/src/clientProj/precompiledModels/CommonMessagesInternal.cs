@@ -146,8 +146,8 @@ return obj;
 {ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 switch(obj)
  {
-case global::S.DuelOpponentResult.GetByPlayerPower: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-case global::S.DuelOpponentResult.GetByPlayerInGamesToday: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+case global::S.DuelOpponentResult.PlayerFinded: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+case global::S.DuelOpponentResult.FailedToFind: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
  }
 }
@@ -156,8 +156,8 @@ default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj); break;
 int value = source.ReadInt32();
 switch (value)
  {
-case 1: result = global::S.DuelOpponentResult.GetByPlayerPower; break;
-case 2: result = global::S.DuelOpponentResult.GetByPlayerInGamesToday; break;
+case 1: result = global::S.DuelOpponentResult.PlayerFinded; break;
+case 2: result = global::S.DuelOpponentResult.FailedToFind; break;
 default: source.ThrowEnumException(typeof(global::S.DuelOpponentResult), value) ; break;
  }
 return result;
@@ -288,13 +288,13 @@ return obj;
 }
  private static void Write(global::S.GetDuelOpponentResponce obj, ProtoBuf.ProtoWriter dest)
 {if(((object)obj).GetType()!=typeof(global::S.GetDuelOpponentResponce)) { ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (global::S.GetDuelOpponentResponce), ((object)obj).GetType()); }
-if(obj.Result != global::S.DuelOpponentResult.GetByPlayerPower)
+if(obj.Result != global::S.DuelOpponentResult.PlayerFinded)
  {
  ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 switch(obj.Result)
  {
-case global::S.DuelOpponentResult.GetByPlayerPower: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-case global::S.DuelOpponentResult.GetByPlayerInGamesToday: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+case global::S.DuelOpponentResult.PlayerFinded: ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+case global::S.DuelOpponentResult.FailedToFind: ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
 default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, obj.Result); break;
  }
  }
@@ -316,8 +316,8 @@ switch (fieldNumber) {
  int value = source.ReadInt32();
  switch (value)
  {
-case 1: tmpResult = global::S.DuelOpponentResult.GetByPlayerPower; break;
-case 2: tmpResult = global::S.DuelOpponentResult.GetByPlayerInGamesToday; break;
+case 1: tmpResult = global::S.DuelOpponentResult.PlayerFinded; break;
+case 2: tmpResult = global::S.DuelOpponentResult.FailedToFind; break;
 default: source.ThrowEnumException(typeof(global::S.DuelOpponentResult), value) ; break;
  }
  }

@@ -1,6 +1,5 @@
 using System;
 using M = ProtoBuf.Meta;
-using S = CommonMessages;
 
 public sealed partial class CommonMessagesSerializer : M.TypeModel
 {
@@ -40,10 +39,10 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
                     switch (rawType)
                     {
                         case 1:
-                            dateType = S.DateType.DateSecond;
+                            dateType = S.DateType.DateTime;
                             break;
                         case 2:
-                            dateType = S.DateType.DateDay;
+                            dateType = S.DateType.Timespan;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(S.DateType), rawType);
@@ -141,7 +140,7 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
         int logInt = value.LogInt;
         if (logInt != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(logInt, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -260,13 +259,13 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
         int hashCode = value.hashCode;
         if (hashCode != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(hashCode, writer);
         }
         int commandCount = value.CommandCount;
         if (commandCount != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(commandCount, writer);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(value, writer);
@@ -450,20 +449,20 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
 
     private static void Write(S.ReportState value, global::ProtoBuf.ProtoWriter writer)
     {
-        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
-        if (value == S.ReportState.Pending)
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        if (value == S.ReportState.NotProcessed)
         {
             global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
         }
         else
         {
-            if (value == S.ReportState.Accepted)
+            if (value == S.ReportState.TaskCreated)
             {
                 global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
             }
             else
             {
-                if (value == S.ReportState.Rejected)
+                if (value == S.ReportState.Resolved)
                 {
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                 }
@@ -481,19 +480,19 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
         int raw = reader.ReadInt32();
         if (raw == 1)
         {
-            result = S.ReportState.Pending;
+            result = S.ReportState.NotProcessed;
         }
         else
         {
             if (raw == 2)
             {
-                result = S.ReportState.Accepted;
+                result = S.ReportState.TaskCreated;
             }
             else
             {
                 if (raw == 4)
                 {
-                    result = S.ReportState.Rejected;
+                    result = S.ReportState.Resolved;
                 }
                 else
                 {
@@ -513,34 +512,34 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
         int userId = value.UserId;
         if (userId != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(userId, writer);
         }
         S.NetworkType networkId = value.NetworkId;
-        if (networkId != S.NetworkType.NoSocialNetwork)
+        if (networkId != S.NetworkType.IOS_NETWORK)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
             switch (networkId)
             {
-                case S.NetworkType.NoSocialNetwork:
+                case S.NetworkType.IOS_NETWORK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case S.NetworkType.Facebook:
+                case S.NetworkType.VK_NETWORK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case S.NetworkType.GooglePlus:
+                case S.NetworkType.OK_NETWORK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case S.NetworkType.GooglePlay:
+                case S.NetworkType.MM_NETWORK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case S.NetworkType.GameCenter:
+                case S.NetworkType.UNDEFINED_NETWORK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case S.NetworkType.Kakao:
+                case S.NetworkType.ANDROID_NETWORK:
                     global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case S.NetworkType.NaverCafe:
+                case S.NetworkType.VK_DEBUG:
                     global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
                 default:
@@ -551,7 +550,7 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
         int sessionId = value.SessionId;
         if (sessionId != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(sessionId, writer);
         }
         S.InitRequest initRequest = value.InitRequest;
@@ -611,7 +610,7 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
         int version = value.Version;
         if (version != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(version, writer);
         }
         S.SyncTime syncTime = value.SyncTime;
@@ -641,7 +640,7 @@ public sealed partial class CommonMessagesSerializer : M.TypeModel
         int serialNumber = value.SerialNumber;
         if (serialNumber != 0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Varint, writer);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
             global::ProtoBuf.ProtoWriter.WriteInt32(serialNumber, writer);
         }
         S.SendFeedback sendFeedback = value.SendFeedback;

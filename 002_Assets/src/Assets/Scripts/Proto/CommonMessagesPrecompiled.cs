@@ -148,7 +148,7 @@ public sealed partial class CommonMessagesSerializer : ProtoBuf.Meta.TypeModel
         {
             // field:State, type:ReportState
             S.ReportState tmp = obj.State;
-            if (tmp != S.ReportState.Unknown)
+            if (tmp != S.ReportState.NotProcessed)
             {
                 // write header: field 12, wire-type 0 (Variant/Int32)
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, writer); // wire-type 0
@@ -156,13 +156,13 @@ public sealed partial class CommonMessagesSerializer : ProtoBuf.Meta.TypeModel
                 // write the enum value at the writer
                 switch (tmp)
                 {
-                    case S.ReportState.Unknown:
+                    case S.ReportState.NotProcessed:
                         global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                         break;
-                    case S.ReportState.Ignored:
+                    case S.ReportState.TaskCreated:
                         global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                         break;
-                    case S.ReportState.Solved:
+                    case S.ReportState.Resolved:
                         global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                         break;
                     default:
@@ -296,13 +296,13 @@ public sealed partial class CommonMessagesSerializer : ProtoBuf.Meta.TypeModel
                     switch (rawValue)
                     {
                         case 1:
-                            state = S.ReportState.Unknown;
+                            state = S.ReportState.NotProcessed;
                             break;
                         case 2:
-                            state = S.ReportState.Ignored;
+                            state = S.ReportState.TaskCreated;
                             break;
                         case 4:
-                            state = S.ReportState.Solved;
+                            state = S.ReportState.Resolved;
                             break;
                         default:
                             reader.ThrowEnumException(typeof(S.ReportState), rawValue);

@@ -1,6 +1,6 @@
 public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.TypeModel
 {
-    private static global::CommonMessages.GetProfileByFacebookIdRequest Read(global::CommonMessages.GetProfileByFacebookIdRequest instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.GetProfileByFacebookIdRequest Read(global::S.GetProfileByFacebookIdRequest instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -11,7 +11,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetProfileByFacebookIdRequest();
+                        instance = new global::S.GetProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -21,7 +21,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetProfileByFacebookIdRequest();
+                        instance = new global::S.GetProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     string newFacebookId = source.ReadString();
@@ -32,7 +32,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetProfileByFacebookIdRequest();
+                        instance = new global::S.GetProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     int cydaRioerId = source.ReadInt32();
@@ -43,14 +43,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.GetProfileByFacebookIdRequest();
+            instance = new global::S.GetProfileByFacebookIdRequest();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.GetProfileByFacebookIdResponse instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.GetProfileByFacebookIdResponse instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.GetProfileByFacebookIdResponse)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.GetProfileByFacebookIdResponse), instance.GetType());
+        if (instance.GetType() != typeof(global::S.GetProfileByFacebookIdResponse)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.GetProfileByFacebookIdResponse), instance.GetType());
         string valFacebookId = instance.FacebookId;
         if (valFacebookId != null && valFacebookId != "")
         {
@@ -65,7 +65,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.GetProfileByFacebookIdResponse Read(global::CommonMessages.GetProfileByFacebookIdResponse instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.GetProfileByFacebookIdResponse Read(global::S.GetProfileByFacebookIdResponse instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -76,7 +76,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetProfileByFacebookIdResponse();
+                        instance = new global::S.GetProfileByFacebookIdResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -86,7 +86,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetProfileByFacebookIdResponse();
+                        instance = new global::S.GetProfileByFacebookIdResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     string newFacebookId = source.ReadString();
@@ -97,7 +97,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetProfileByFacebookIdResponse();
+                        instance = new global::S.GetProfileByFacebookIdResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     byte[] newProfile = global::ProtoBuf.ProtoReader.AppendBytes(instance.Profile, source);
@@ -108,14 +108,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.GetProfileByFacebookIdResponse();
+            instance = new global::S.GetProfileByFacebookIdResponse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.GetRandomUserIds instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.GetRandomUserIds instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.GetRandomUserIds)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.GetRandomUserIds), instance.GetType());
+        if (instance.GetType() != typeof(global::S.GetRandomUserIds)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.GetRandomUserIds), instance.GetType());
         if (instance.IgnoreFacebookIds != null)
         {
             foreach (string val in instance.IgnoreFacebookIds)
@@ -134,7 +134,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.GetRandomUserIds Read(global::CommonMessages.GetRandomUserIds instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.GetRandomUserIds Read(global::S.GetRandomUserIds instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -145,7 +145,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetRandomUserIds();
+                        instance = new global::S.GetRandomUserIds();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -155,7 +155,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetRandomUserIds();
+                        instance = new global::S.GetRandomUserIds();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     global::System.Collections.Generic.List<string> lstIgnoreFacebookIds = instance.IgnoreFacebookIds;
@@ -171,7 +171,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetRandomUserIds();
+                        instance = new global::S.GetRandomUserIds();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     global::System.Collections.Generic.List<int> lstIgnorePlayerIds = instance.IgnorePlayerIds;
@@ -199,14 +199,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.GetRandomUserIds();
+            instance = new global::S.GetRandomUserIds();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.GetRandomUserIdsResponse instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.GetRandomUserIdsResponse instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.GetRandomUserIdsResponse)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.GetRandomUserIdsResponse), instance.GetType());
+        if (instance.GetType() != typeof(global::S.GetRandomUserIdsResponse)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.GetRandomUserIdsResponse), instance.GetType());
         if (instance.UserIds != null)
         {
             foreach (int val in instance.UserIds)
@@ -217,7 +217,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.GetRandomUserIdsResponse Read(global::CommonMessages.GetRandomUserIdsResponse instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.GetRandomUserIdsResponse Read(global::S.GetRandomUserIdsResponse instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -228,7 +228,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetRandomUserIdsResponse();
+                        instance = new global::S.GetRandomUserIdsResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -238,7 +238,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetRandomUserIdsResponse();
+                        instance = new global::S.GetRandomUserIdsResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     global::System.Collections.Generic.List<int> lstUserIds = instance.UserIds;
@@ -266,14 +266,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.GetRandomUserIdsResponse();
+            instance = new global::S.GetRandomUserIdsResponse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.GetSortProfileByFacebookIdRequest instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.GetSortProfileByFacebookIdRequest instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.GetSortProfileByFacebookIdRequest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.GetSortProfileByFacebookIdRequest), instance.GetType());
+        if (instance.GetType() != typeof(global::S.GetSortProfileByFacebookIdRequest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.GetSortProfileByFacebookIdRequest), instance.GetType());
         if (instance.StackIds != null)
         {
             foreach (string val in instance.StackIds)
@@ -302,7 +302,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance.FacebookModels != null)
         {
-            foreach (global::CommonMessages.FacebookModel val in instance.FacebookModels)
+            foreach (global::S.FacebookModel val in instance.FacebookModels)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
                 global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(val, dest);
@@ -318,7 +318,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.GetSortProfileByFacebookIdRequest Read(global::CommonMessages.GetSortProfileByFacebookIdRequest instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.GetSortProfileByFacebookIdRequest Read(global::S.GetSortProfileByFacebookIdRequest instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -329,7 +329,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+                        instance = new global::S.GetSortProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -339,7 +339,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+                        instance = new global::S.GetSortProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     global::System.Collections.Generic.List<string> lstStackIds = instance.StackIds;
@@ -355,7 +355,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+                        instance = new global::S.GetSortProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     int cydaRioerId = source.ReadInt32();
@@ -366,7 +366,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+                        instance = new global::S.GetSortProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     float newfromPower = source.ReadSingle();
@@ -377,7 +377,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+                        instance = new global::S.GetSortProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     float newbeforePower = source.ReadSingle();
@@ -388,16 +388,16 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+                        instance = new global::S.GetSortProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
-                    global::System.Collections.Generic.List<global::CommonMessages.FacebookModel> lstFacebookModels = instance.FacebookModels;
-                    if (lstFacebookModels == null) lstFacebookModels = new global::System.Collections.Generic.List<global::CommonMessages.FacebookModel>();
+                    global::System.Collections.Generic.List<global::S.FacebookModel> lstFacebookModels = instance.FacebookModels;
+                    if (lstFacebookModels == null) lstFacebookModels = new global::System.Collections.Generic.List<global::S.FacebookModel>();
                     int fieldNumber = source.FieldNumber;
                     do
                     {
                         global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                        global::CommonMessages.FacebookModel objFacebookModels = global::CommonMessagesSerializer.Read((global::CommonMessages.FacebookModel)null, source);
+                        global::S.FacebookModel objFacebookModels = global::CommonMessagesSerializer.Read((global::S.FacebookModel)null, source);
                         global::ProtoBuf.ProtoReader.EndSubItem(token, source);
                         lstFacebookModels.Add(objFacebookModels);
                     } while (source.TryReadFieldHeader(fieldNumber));
@@ -407,7 +407,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+                        instance = new global::S.GetSortProfileByFacebookIdRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     int newVersion = source.ReadInt32();
@@ -418,14 +418,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.GetSortProfileByFacebookIdRequest();
+            instance = new global::S.GetSortProfileByFacebookIdRequest();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.GetSortProfileFacebookResponce instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.GetSortProfileFacebookResponce instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.GetSortProfileFacebookResponce)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.GetSortProfileFacebookResponce), instance.GetType());
+        if (instance.GetType() != typeof(global::S.GetSortProfileFacebookResponce)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.GetSortProfileFacebookResponce), instance.GetType());
         string valFacebookId = instance.FacebookId;
         if (valFacebookId != null && valFacebookId != "")
         {
@@ -446,7 +446,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.GetSortProfileFacebookResponce Read(global::CommonMessages.GetSortProfileFacebookResponce instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.GetSortProfileFacebookResponce Read(global::S.GetSortProfileFacebookResponce instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -457,7 +457,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileFacebookResponce();
+                        instance = new global::S.GetSortProfileFacebookResponce();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -467,7 +467,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileFacebookResponce();
+                        instance = new global::S.GetSortProfileFacebookResponce();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     string newFacebookId = source.ReadString();
@@ -478,7 +478,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileFacebookResponce();
+                        instance = new global::S.GetSortProfileFacebookResponce();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     byte[] newProfile = global::ProtoBuf.ProtoReader.AppendBytes(instance.Profile, source);
@@ -489,7 +489,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.GetSortProfileFacebookResponce();
+                        instance = new global::S.GetSortProfileFacebookResponce();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     bool newHasProfile = source.ReadBoolean();
@@ -500,14 +500,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.GetSortProfileFacebookResponce();
+            instance = new global::S.GetSortProfileFacebookResponce();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.InitRequest instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.InitRequest instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.InitRequest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.InitRequest), instance.GetType());
+        if (instance.GetType() != typeof(global::S.InitRequest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.InitRequest), instance.GetType());
         byte[] valState = instance.State;
         if (valState != null)
         {
@@ -516,7 +516,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.InitRequest Read(global::CommonMessages.InitRequest instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.InitRequest Read(global::S.InitRequest instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -527,7 +527,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.InitRequest();
+                        instance = new global::S.InitRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -537,7 +537,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.InitRequest();
+                        instance = new global::S.InitRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     byte[] newState = global::ProtoBuf.ProtoReader.AppendBytes(instance.State, source);
@@ -548,17 +548,17 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.InitRequest();
+            instance = new global::S.InitRequest();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.MkTowerRequest instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.MkTowerRequest instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.MkTowerRequest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.MkTowerRequest), instance.GetType());
+        if (instance.GetType() != typeof(global::S.MkTowerRequest)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MkTowerRequest), instance.GetType());
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.MkTowerRequest Read(global::CommonMessages.MkTowerRequest instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.MkTowerRequest Read(global::S.MkTowerRequest instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -569,7 +569,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.MkTowerRequest();
+                        instance = new global::S.MkTowerRequest();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -579,14 +579,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.MkTowerRequest();
+            instance = new global::S.MkTowerRequest();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.MkTowerResponse instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.MkTowerResponse instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.MkTowerResponse)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.MkTowerResponse), instance.GetType());
+        if (instance.GetType() != typeof(global::S.MkTowerResponse)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MkTowerResponse), instance.GetType());
         bool valShowTimer = instance.ShowTimer;
         if (valShowTimer == true)
         {
@@ -601,7 +601,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.MkTowerResponse Read(global::CommonMessages.MkTowerResponse instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.MkTowerResponse Read(global::S.MkTowerResponse instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -612,7 +612,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.MkTowerResponse();
+                        instance = new global::S.MkTowerResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -622,7 +622,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.MkTowerResponse();
+                        instance = new global::S.MkTowerResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     bool newShowTimer = source.ReadBoolean();
@@ -633,7 +633,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.MkTowerResponse();
+                        instance = new global::S.MkTowerResponse();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     long newEndDate = source.ReadInt64();
@@ -644,46 +644,46 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.MkTowerResponse();
+            instance = new global::S.MkTowerResponse();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.NetworkType value, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.NetworkType value, global::ProtoBuf.ProtoWriter dest)
     {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case global::CommonMessages.NetworkType.DisconnectNone: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
-            case global::CommonMessages.NetworkType.DisconnectFromLogin: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-            case global::CommonMessages.NetworkType.DisconnectFromSameLogin: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
-            case global::CommonMessages.NetworkType.DisconnectFromSystemMessage: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
-            case global::CommonMessages.NetworkType.DistonnectFromGS: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
-            case global::CommonMessages.NetworkType.DistonnectKickUser: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
-            case global::CommonMessages.NetworkType.DistonnectOfflineMode: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
+            case global::S.NetworkType.IOS_NETWORK: global::ProtoBuf.ProtoWriter.WriteInt32(0, dest); break;
+            case global::S.NetworkType.VK_NETWORK: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+            case global::S.NetworkType.OK_NETWORK: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+            case global::S.NetworkType.MM_NETWORK: global::ProtoBuf.ProtoWriter.WriteInt32(3, dest); break;
+            case global::S.NetworkType.UNDEFINED_NETWORK: global::ProtoBuf.ProtoWriter.WriteInt32(4, dest); break;
+            case global::S.NetworkType.ANDROID_NETWORK: global::ProtoBuf.ProtoWriter.WriteInt32(5, dest); break;
+            case global::S.NetworkType.VK_DEBUG: global::ProtoBuf.ProtoWriter.WriteInt32(6, dest); break;
             default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, value); break;
         }
     }
-    private static global::CommonMessages.NetworkType Read(global::CommonMessages.NetworkType value, global::ProtoBuf.ProtoReader source)
+    private static global::S.NetworkType Read(global::S.NetworkType value, global::ProtoBuf.ProtoReader source)
     {
-        global::CommonMessages.NetworkType result = default(global::CommonMessages.NetworkType);
+        global::S.NetworkType result = default(global::S.NetworkType);
         int wireValue = source.ReadInt32();
         switch (wireValue)
         {
-            case 0: result = global::CommonMessages.NetworkType.DisconnectNone; break;
-            case 1: result = global::CommonMessages.NetworkType.DisconnectFromLogin; break;
-            case 2: result = global::CommonMessages.NetworkType.DisconnectFromSameLogin; break;
-            case 3: result = global::CommonMessages.NetworkType.DisconnectFromSystemMessage; break;
-            case 4: result = global::CommonMessages.NetworkType.DistonnectFromGS; break;
-            case 5: result = global::CommonMessages.NetworkType.DistonnectKickUser; break;
-            case 6: result = global::CommonMessages.NetworkType.DistonnectOfflineMode; break;
-            default: source.ThrowEnumException(typeof(global::CommonMessages.NetworkType), wireValue); break;
+            case 0: result = global::S.NetworkType.IOS_NETWORK; break;
+            case 1: result = global::S.NetworkType.VK_NETWORK; break;
+            case 2: result = global::S.NetworkType.OK_NETWORK; break;
+            case 3: result = global::S.NetworkType.MM_NETWORK; break;
+            case 4: result = global::S.NetworkType.UNDEFINED_NETWORK; break;
+            case 5: result = global::S.NetworkType.ANDROID_NETWORK; break;
+            case 6: result = global::S.NetworkType.VK_DEBUG; break;
+            default: source.ThrowEnumException(typeof(global::S.NetworkType), wireValue); break;
         }
         return result;
     }
-    private static void Write(global::CommonMessages.ParamBool instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.ParamBool instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.ParamBool)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.ParamBool), instance.GetType());
+        if (instance.GetType() != typeof(global::S.ParamBool)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.ParamBool), instance.GetType());
         string valColumnName = instance.ColumnName;
         if (valColumnName != null && valColumnName != "")
         {
@@ -698,7 +698,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(instance, dest);
     }
-    private static global::CommonMessages.ParamBool Read(global::CommonMessages.ParamBool instance, global::ProtoBuf.ProtoReader source)
+    private static global::S.ParamBool Read(global::S.ParamBool instance, global::ProtoBuf.ProtoReader source)
     {
         int num;
         while ((num = source.ReadFieldHeader()) > 0)
@@ -709,7 +709,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.ParamBool();
+                        instance = new global::S.ParamBool();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     source.AppendExtensionData(instance);
@@ -719,7 +719,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.ParamBool();
+                        instance = new global::S.ParamBool();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     string newColumnName = source.ReadString();
@@ -730,7 +730,7 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
                 {
                     if (instance == null)
                     {
-                        instance = new global::CommonMessages.ParamBool();
+                        instance = new global::S.ParamBool();
                         global::ProtoBuf.ProtoReader.NoteObject(instance, source);
                     }
                     bool newLogBool = source.ReadBoolean();
@@ -741,14 +741,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
         }
         if (instance == null)
         {
-            instance = new global::CommonMessages.ParamBool();
+            instance = new global::S.ParamBool();
             global::ProtoBuf.ProtoReader.NoteObject(instance, source);
         }
         return instance;
     }
-    private static void Write(global::CommonMessages.ParamDate instance, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.ParamDate instance, global::ProtoBuf.ProtoWriter dest)
     {
-        if (instance.GetType() != typeof(global::CommonMessages.ParamDate)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CommonMessages.ParamDate), instance.GetType());
+        if (instance.GetType() != typeof(global::S.ParamDate)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.ParamDate), instance.GetType());
         string valColumnName = instance.ColumnName;
         if (valColumnName != null && valColumnName != "")
         {
@@ -761,14 +761,14 @@ public sealed partial class CommonMessagesSerializer : global::ProtoBuf.Meta.Typ
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt64(valLogDate, dest);
         }
-        global::CommonMessages.DateType valType = instance.Type;
-        if (valType != global::CommonMessages.DateType.Datetime) // no need to write defaults
+        global::S.DateType valType = instance.Type;
+        if (valType != global::S.DateType.DateTime) // no need to write defaults
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
             switch (valType)
             {
-                case global::CommonMessages.DateType.Datetime: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
-                case global::CommonMessages.DateType.CurrentTime: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
+                case global::S.DateType.DateTime: global::ProtoBuf.ProtoWriter.WriteInt32(1, dest); break;
+                case global::S.DateType.Timespan: global::ProtoBuf.ProtoWriter.WriteInt32(2, dest); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, valType); break;
             }
         }
