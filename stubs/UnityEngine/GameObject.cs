@@ -1,0 +1,267 @@
+// Stand-in for UnityEngine.GameObject (Unity engine): components, activity, tags, the finds, and the
+// copying behind Instantiate. Awake/OnEnable/OnDisable/OnDestroy run as Unity runs them.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace UnityEngine
+{
+    public sealed class GameObject : Object
+    {
+        internal readonly List<Component> m_components = new List<Component>();
+        internal bool m_activeSelf = true;
+        internal bool m_inScene;
+        internal bool m_dontDestroy;
+        // Built by Resources for a prefab that is not shipped: it grows each component asked of it.
+        internal bool m_blank;
+        Transform m_transform;
+
+        public string tag { get; set; } = "Untagged";
+        public int layer { get; set; }
+
+        public GameObject() : this("New Game Object") { }
+        public GameObject(string name) : this(name, true) { }
+
+        public GameObject(string name, params Type[] components) : this(name, true)
+        {
+            foreach (var type in components) AddComponent(type);
+        }
+
+        internal GameObject(string name, bool inScene)
+        {
+            this.name = name;
+            m_transform = new Transform();
+            m_transform.m_gameObject = this;
+            m_components.Add(m_transform);
+            if (inScene) PlayerLoop.AddToScene(this);
+        }
+
+        public Transform transform { get { return m_transform; } }
+        public GameObject gameObject { get { return this; } }
+        public bool activeSelf { get { return m_activeSelf; } }
+
+        public bool activeInHierarchy
+        {
+            get { return m_inScene && !m_destroyed && m_activeSelf && (m_transform.parent == null || m_transform.parent.gameObject.activeInHierarchy); }
+        }
+
+        public bool isStatic { get; set; }
+        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
+
+        public void SetActive(bool value)
+        {
+            if (m_activeSelf == value) return;
+            bool was = activeInHierarchy;
+            m_activeSelf = value;
+            if (was != activeInHierarchy) PlayerLoop.HierarchyActiveChanged(this, !was);
+        }
+
+        public bool CompareTag(string tag) { return this.tag == tag; }
+
+        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+        public Component AddComponent(Type componentType)
+        {
+            foreach (RequireComponent req in componentType.GetCustomAttributes(typeof(RequireComponent), true))
+                foreach (var t in new[] { req.m_Type0, req.m_Type1, req.m_Type2 })
+                    if (t != null && GetComponent(t) == null) AddComponent(t);
+
+            if (componentType == typeof(RectTransform) && m_transform.GetType() == typeof(Transform))
+                return ReplaceTransform(new RectTransform());
+            var c = (Component)Activator.CreateInstance(componentType, true);
+            c.m_gameObject = this;
+            c.name = name;
+            m_components.Add(c);
+            if (activeInHierarchy) PlayerLoop.Activate(c);
+            return c;
+        }
+
+        RectTransform ReplaceTransform(RectTransform rt)
+        {
+            var old = m_transform;
+            rt.m_gameObject = this;
+            rt.name = name;
+            rt.TakePlaceOf(old);
+            m_components[m_components.IndexOf(old)] = rt;
+            m_transform = rt;
+            old.m_destroyed = true;
+            return rt;
+        }
+
+        public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
+
+        public Component GetComponent(Type type)
+        {
+            foreach (var c in m_components)
+                if (type.IsInstanceOfType(c) && !c.m_destroyed) return c;
+            if (m_blank && typeof(Component).IsAssignableFrom(type) && !type.IsAbstract)
+                return AddComponent(type);
+            return null;
+        }
+
+        public Component GetComponent(string type)
+        {
+            return m_components.FirstOrDefault(c => c.GetType().Name == type);
+        }
+
+        public bool TryGetComponent<T>(out T component)
+        {
+            component = GetComponent<T>();
+            return component != null;
+        }
+
+        public T[] GetComponents<T>() { return m_components.Where(c => !c.m_destroyed).OfType<T>().ToArray(); }
+
+        public Component[] GetComponents(Type type) { return m_components.Where(c => type.IsInstanceOfType(c) && !c.m_destroyed).ToArray(); }
+
+        public void GetComponents<T>(List<T> results)
+        {
+            results.Clear();
+            results.AddRange(GetComponents<T>());
+        }
+
+        public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
+
+        public T GetComponentInChildren<T>(bool includeInactive)
+        {
+            return GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+        }
+
+        public Component GetComponentInChildren(Type type, bool includeInactive = false)
+        {
+            return Hierarchy(includeInactive).SelectMany(go => go.GetComponents(type)).FirstOrDefault();
+        }
+
+        public T[] GetComponentsInChildren<T>() { return GetComponentsInChildren<T>(false); }
+
+        public T[] GetComponentsInChildren<T>(bool includeInactive)
+        {
+            return Hierarchy(includeInactive).SelectMany(go => go.GetComponents<T>()).ToArray();
+        }
+
+        public void GetComponentsInChildren<T>(bool includeInactive, List<T> result)
+        {
+            result.Clear();
+            result.AddRange(GetComponentsInChildren<T>(includeInactive));
+        }
+
+        public T GetComponentInParent<T>() { return GetComponentsInParent<T>(false).FirstOrDefault(); }
+
+        public T[] GetComponentsInParent<T>(bool includeInactive = false)
+        {
+            var found = new List<T>();
+            for (var t = m_transform; t != null; t = t.parent)
+                if (includeInactive || t.gameObject.activeInHierarchy) found.AddRange(t.gameObject.GetComponents<T>());
+            return found.ToArray();
+        }
+
+        // This object and its children, depth first; inactive ones only when asked (this one always).
+        internal IEnumerable<GameObject> Hierarchy(bool includeInactive)
+        {
+            if (!includeInactive && !activeInHierarchy && m_inScene) yield break;
+            yield return this;
+            foreach (var child in m_transform.m_children.ToList())
+                foreach (var go in child.gameObject.Hierarchy(includeInactive))
+                    yield return go;
+        }
+
+        public void SendMessage(string methodName) { SendMessage(methodName, null); }
+
+        public void SendMessage(string methodName, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver)
+        {
+            foreach (var c in m_components.OfType<MonoBehaviour>().ToList())
+                PlayerLoop.CallMessage(c, methodName, value == null ? null : new[] { value });
+        }
+
+        public static GameObject Find(string name)
+        {
+            if (name.Contains("/"))
+            {
+                var parts = name.Trim('/').Split('/');
+                foreach (var root in PlayerLoop.SceneObjects().Where(go => go.m_transform.parent == null && go.name == parts[0] && go.activeInHierarchy))
+                {
+                    var t = parts.Length == 1 ? root.m_transform : root.m_transform.Find(string.Join("/", parts.Skip(1)));
+                    if (t != null && t.gameObject.activeInHierarchy) return t.gameObject;
+                }
+                return null;
+            }
+            return PlayerLoop.SceneObjects().FirstOrDefault(go => go.name == name && go.activeInHierarchy);
+        }
+
+        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
+
+        public static GameObject FindGameObjectWithTag(string tag)
+        {
+            return PlayerLoop.SceneObjects().FirstOrDefault(go => go.tag == tag && go.activeInHierarchy);
+        }
+
+        public static GameObject[] FindGameObjectsWithTag(string tag)
+        {
+            return PlayerLoop.SceneObjects().Where(go => go.tag == tag && go.activeInHierarchy).ToArray();
+        }
+
+        internal override void DestroyNow()
+        {
+            if (m_destroyed) return;
+            if (activeInHierarchy) PlayerLoop.HierarchyActiveChanged(this, false);
+            foreach (var child in m_transform.m_children.ToList()) child.gameObject.DestroyNow();
+            foreach (var c in m_components.ToList()) PlayerLoop.DestroyComponent(c);
+            m_transform.SetParent(null, false);
+            m_destroyed = true;
+            PlayerLoop.RemoveFromScene(this);
+        }
+
+        // Copies a tree of objects as Instantiate does: fields that point into the copied tree are pointed at the copy.
+        internal static GameObject CloneTree(GameObject original, Transform parent, bool worldPositionStays, Dictionary<Object, Object> map)
+        {
+            map = map ?? new Dictionary<Object, Object>();
+            var copy = CopyObjects(original, map);
+            copy.name = original.name + "(Clone)";
+            foreach (var pair in map)
+                if (pair.Value is Component c && !(c is Transform)) RemapFields(c, map);
+            if (parent != null) copy.m_transform.SetParent(parent, worldPositionStays);
+            PlayerLoop.PlaceInScene(copy);
+            return copy;
+        }
+
+        static GameObject CopyObjects(GameObject original, Dictionary<Object, Object> map)
+        {
+            var copy = new GameObject(original.name, false);
+            copy.tag = original.tag;
+            copy.layer = original.layer;
+            copy.m_activeSelf = original.m_activeSelf;
+            copy.m_blank = original.m_blank;
+            map[original] = copy;
+            if (original.m_transform is RectTransform) copy.ReplaceTransform(new RectTransform());
+            copy.m_transform.CopyPose(original.m_transform);
+            map[original.m_transform] = copy.m_transform;
+            foreach (var c in original.m_components)
+            {
+                if (c is Transform || c.m_destroyed) continue;
+                var cc = (Component)c.ShallowCopy();
+                cc.m_gameObject = copy;
+                cc.ResetLifecycle();
+                copy.m_components.Add(cc);
+                map[c] = cc;
+            }
+            foreach (var child in original.m_transform.m_children)
+            {
+                var childCopy = CopyObjects(child.gameObject, map);
+                childCopy.m_transform.m_parent = copy.m_transform;
+                copy.m_transform.m_children.Add(childCopy.m_transform);
+            }
+            return copy;
+        }
+
+        static void RemapFields(Component c, Dictionary<Object, Object> map)
+        {
+            for (var type = c.GetType(); type != null && type != typeof(Component); type = type.BaseType)
+                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                    if (typeof(Object).IsAssignableFrom(f.FieldType) && f.GetValue(c) is Object value && map.TryGetValue(value, out var mapped))
+                        f.SetValue(c, mapped);
+        }
+    }
+
+    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
+}
