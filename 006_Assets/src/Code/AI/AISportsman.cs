@@ -18,7 +18,6 @@ using DraviBex.SharedLogicClient.WrapperContext;
 using DraviBex.SharedLogicClient.WrapperContext.Actions;
 using DraviBex.Utils;
 using Fencing.VisualUtils;
-using S = Fencing;
 using UnityDI;
 using UnityEngine;
 using Random = UnityEngine.Random;

@@ -1,4 +1,3 @@
-using S = Fencing;
 using DraviBex.SharedLogicBase;
 using UnityDI;
 using UnityEngine;

@@ -8,7 +8,6 @@ using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.UI;
-using S = DraviBex.SharedBase.S;
 using SM.Core;
 using UnityDI;
 using UnityEngine;

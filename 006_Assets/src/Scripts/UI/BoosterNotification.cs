@@ -5,7 +5,6 @@ using DraviBex.UI;
 using System;
 using System.Collections.Generic;
 using UnityDI;
-using S = CommonMessages;
 
 namespace Fencing
 {

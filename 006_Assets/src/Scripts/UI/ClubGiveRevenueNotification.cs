@@ -5,7 +5,6 @@ using UI;
 using DraviBex.ClientConfig;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.Utils;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -7,7 +7,6 @@ using DraviBex.SharedLogic;
 using DraviBex.SharedLogicClient;
 using DraviBex.Utils;
 using UnityDI;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -1,6 +1,5 @@
 using SL.Defs;
 using DraviBex.UI;
-using S = CommonMessages;
 
 namespace Fencing
 {

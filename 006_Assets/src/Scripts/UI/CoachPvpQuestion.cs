@@ -2,7 +2,6 @@ using SL.Defs;
 using DraviBex.Localization;
 using DraviBex.UI;
 using UnityDI;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -1,6 +1,5 @@
 using System;
 using DraviBex.UI;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -1,5 +1,4 @@
 using SL.Defs;
-using S = CommonMessages;
 
 namespace Fencing
 {

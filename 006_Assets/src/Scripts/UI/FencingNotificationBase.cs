@@ -8,7 +8,6 @@ using SL.Defs;
 using UI;
 using UnityDI;
 using UnityEngine;
-using S = CommonMessages;
 
 namespace Fencing
 {

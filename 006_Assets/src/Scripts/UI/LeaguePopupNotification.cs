@@ -4,7 +4,6 @@ using DraviBex.SharedLogic;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using UnityDI;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -1,6 +1,5 @@
 using System;
 using UI;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -4,7 +4,6 @@ using DraviBex.UI;
 using DraviBex.Utils;
 using UI;
 using UnityEngine;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -2,7 +2,6 @@ using System;
 using CommonMessages;
 using UI;
 using UnityEngine;
-using S = CommonMessages;
 
 namespace Fencing
 {

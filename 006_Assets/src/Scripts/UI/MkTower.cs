@@ -3,7 +3,6 @@ using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using UnityDI;
 using UnityEngine;
-using S = CommonMessages;
 
 namespace Fencing
 {

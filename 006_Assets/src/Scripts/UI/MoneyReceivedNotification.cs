@@ -2,7 +2,6 @@ using System;
 using UI;
 using DraviBex.SharedLogic.Utils;
 using UnityDI;
-using S = CommonMessages;
 
 namespace Fencing
 {

@@ -22,7 +22,6 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Profiling;
 using UnityEngine.SceneManagement;
-using S = DraviBex.SharedLogic.SharedLogic;
 using Resources = UnityEngine.Resources;
 using DraviBex.Localization;
 using DraviBex.ServerClientUtils;

@@ -2,7 +2,6 @@ using DarkTonic.MasterAudio;
 using UnityDI;
 using DraviBex.Replay;
 using DraviBex.UI;
-using S = DraviBex.SharedLogicClient.Serialization;
 using S1 = DraviBex.SharedLogic.Serialization;
 using UnityEngine;
 

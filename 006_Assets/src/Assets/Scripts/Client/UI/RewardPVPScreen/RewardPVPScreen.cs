@@ -8,7 +8,6 @@ using DraviBex.NotificationSystem;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using DraviBex.SharedLogicClient.Serialization;
-using S = DraviBex.SharedLogicClient.Serialization;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Utils;

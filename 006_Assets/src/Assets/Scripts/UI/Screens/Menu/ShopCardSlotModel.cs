@@ -8,7 +8,6 @@ using DraviBex.SharedLogicClient;
 using Fencing.UI.Cards;
 using UnityDI;
 using Card = DraviBex.SharedLogic.Entity.Card;
-using S = CommonMessages.Server;
 
 namespace Fencing
 {

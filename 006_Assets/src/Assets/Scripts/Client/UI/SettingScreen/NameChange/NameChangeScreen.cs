@@ -2,7 +2,6 @@ using UnityDI;
 using DraviBex.Localization;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
-using S = DraviBex.SharedLogicClient.Serialization;
 using System;
 using System.Text.RegularExpressions;
 using UiData;

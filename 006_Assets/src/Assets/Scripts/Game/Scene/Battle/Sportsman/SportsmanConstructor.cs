@@ -4,7 +4,6 @@ using System.Linq;
 using DraviBex.Utils;
 using DraviBex.MecanimExtensions;
 using UnityEngine;
-using S = SharedLogicDefs;
 
 namespace Fencing
 {

@@ -1,5 +1,4 @@
 using System;
-using S = SharedLogicDefs;
 using UnityDI;
 using DraviBex.SharedLogic;
 

@@ -1,4 +1,3 @@
-using S = SharedLogicDefs;
 using DraviBex.SharedLogic.Defs;
 using System;
 
