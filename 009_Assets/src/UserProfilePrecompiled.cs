@@ -4,89 +4,89 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(global::S.CommandTutorInfoPassed obj, ProtoBuf.ProtoWriter writer) {
 		if((object)obj.GetType() != (object)typeof(global::S.CommandTutorInfoPassed)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.CommandTutorInfoPassed), obj.GetType());
 		global::S.TutorialFlags flag = obj.Flag;
-		if(flag != global::S.TutorialFlags.TutorialStageFreePart) {
+		if(flag != global::S.TutorialFlags.MainMenuTutor) {
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 			switch(flag) {
-			case global::S.TutorialFlags.TutorialStageFreePart:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageFreePart, writer);
+			case global::S.TutorialFlags.MainMenuTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.MainMenuTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageRangedUnit:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageRangedUnit, writer);
+			case global::S.TutorialFlags.PvEScreenTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.PvEScreenTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageArtillery:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageArtillery, writer);
+			case global::S.TutorialFlags.PvPScreenTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.PvPScreenTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageHeroAction:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageHeroAction, writer);
+			case global::S.TutorialFlags.PvPOpponentsTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.PvPOpponentsTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageHeroRpg:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageHeroRpg, writer);
+			case global::S.TutorialFlags.CustomizationTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.CustomizationTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStagePve1:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStagePve1, writer);
+			case global::S.TutorialFlags.StylesGroupsTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.StylesGroupsTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStagePve2:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStagePve2, writer);
+			case global::S.TutorialFlags.FightDescription:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FightDescription, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStagePve3:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStagePve3, writer);
+			case global::S.TutorialFlags.FirstFight:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstFight, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStagePve4:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStagePve4, writer);
+			case global::S.TutorialFlags.FirstSabre:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstSabre, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStagePvp:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStagePvp, writer);
+			case global::S.TutorialFlags.FirstOneTouch:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstOneTouch, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageChallenge:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageChallenge, writer);
+			case global::S.TutorialFlags.FirstNonStop:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstNonStop, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageMineTeams:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageMineTeams, writer);
+			case global::S.TutorialFlags.FirstInfiniteHits:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstInfiniteHits, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageAbilityLaunch:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageAbilityLaunch, writer);
+			case global::S.TutorialFlags.FirstSlideTap:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstSlideTap, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStagePerfectDefence:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStagePerfectDefence, writer);
+			case global::S.TutorialFlags.FirstCup:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstCup, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageMinePacks:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageMinePacks, writer);
+			case global::S.TutorialFlags.FirstTryCustomization:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstTryCustomization, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStagePerfectAttack:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStagePerfectAttack, writer);
+			case global::S.TutorialFlags.FacebookLoginOffered:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FacebookLoginOffered, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageStructuresEffects:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageStructuresEffects, writer);
+			case global::S.TutorialFlags.ClubScreenTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.ClubScreenTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageRangedAbility:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageRangedAbility, writer);
+			case global::S.TutorialFlags.FocusTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FocusTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageArtilleryAbility:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageArtilleryAbility, writer);
+			case global::S.TutorialFlags.EnergyTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.EnergyTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageOpenArtillery:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageOpenArtillery, writer);
+			case global::S.TutorialFlags.FacebookClubScreen:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FacebookClubScreen, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageHeroActionAbility:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageHeroActionAbility, writer);
+			case global::S.TutorialFlags.FacebookPvpScreen:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FacebookPvpScreen, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageHeroRpgAbility:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageHeroRpgAbility, writer);
+			case global::S.TutorialFlags.IntroSequenceShow:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.IntroSequenceShow, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageDailyQuest:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageDailyQuest, writer);
+			case global::S.TutorialFlags.AchievementsTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.AchievementsTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageDuel:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageDuel, writer);
+			case global::S.TutorialFlags.ProfileTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.ProfileTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageLocker:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageLocker, writer);
+			case global::S.TutorialFlags.LisenceInfo:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.LisenceInfo, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageStyle:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageStyle, writer);
+			case global::S.TutorialFlags.LeaderboardsTutor:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.LeaderboardsTutor, writer);
 			break;
-			case global::S.TutorialFlags.TutorialStageFinal:
-				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.TutorialStageFinal, writer);
+			case global::S.TutorialFlags.FirstDuel:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstDuel, writer);
 			break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)flag);
@@ -104,86 +104,86 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 				if((object)obj == null) { global::S.CommandTutorInfoPassed created = new global::S.CommandTutorInfoPassed(); ProtoBuf.ProtoReader.NoteObject(created, reader); obj = created; }
 				int rawFlag = reader.ReadInt32();
 				switch((global::S.TutorialFlags)rawFlag) {
-				case global::S.TutorialFlags.TutorialStageFreePart:
-					flag = global::S.TutorialFlags.TutorialStageFreePart;
+				case global::S.TutorialFlags.MainMenuTutor:
+					flag = global::S.TutorialFlags.MainMenuTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageRangedUnit:
-					flag = global::S.TutorialFlags.TutorialStageRangedUnit;
+				case global::S.TutorialFlags.PvEScreenTutor:
+					flag = global::S.TutorialFlags.PvEScreenTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageArtillery:
-					flag = global::S.TutorialFlags.TutorialStageArtillery;
+				case global::S.TutorialFlags.PvPScreenTutor:
+					flag = global::S.TutorialFlags.PvPScreenTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageHeroAction:
-					flag = global::S.TutorialFlags.TutorialStageHeroAction;
+				case global::S.TutorialFlags.PvPOpponentsTutor:
+					flag = global::S.TutorialFlags.PvPOpponentsTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageHeroRpg:
-					flag = global::S.TutorialFlags.TutorialStageHeroRpg;
+				case global::S.TutorialFlags.CustomizationTutor:
+					flag = global::S.TutorialFlags.CustomizationTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStagePve1:
-					flag = global::S.TutorialFlags.TutorialStagePve1;
+				case global::S.TutorialFlags.StylesGroupsTutor:
+					flag = global::S.TutorialFlags.StylesGroupsTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStagePve2:
-					flag = global::S.TutorialFlags.TutorialStagePve2;
+				case global::S.TutorialFlags.FightDescription:
+					flag = global::S.TutorialFlags.FightDescription;
 				break;
-				case global::S.TutorialFlags.TutorialStagePve3:
-					flag = global::S.TutorialFlags.TutorialStagePve3;
+				case global::S.TutorialFlags.FirstFight:
+					flag = global::S.TutorialFlags.FirstFight;
 				break;
-				case global::S.TutorialFlags.TutorialStagePve4:
-					flag = global::S.TutorialFlags.TutorialStagePve4;
+				case global::S.TutorialFlags.FirstSabre:
+					flag = global::S.TutorialFlags.FirstSabre;
 				break;
-				case global::S.TutorialFlags.TutorialStagePvp:
-					flag = global::S.TutorialFlags.TutorialStagePvp;
+				case global::S.TutorialFlags.FirstOneTouch:
+					flag = global::S.TutorialFlags.FirstOneTouch;
 				break;
-				case global::S.TutorialFlags.TutorialStageChallenge:
-					flag = global::S.TutorialFlags.TutorialStageChallenge;
+				case global::S.TutorialFlags.FirstNonStop:
+					flag = global::S.TutorialFlags.FirstNonStop;
 				break;
-				case global::S.TutorialFlags.TutorialStageMineTeams:
-					flag = global::S.TutorialFlags.TutorialStageMineTeams;
+				case global::S.TutorialFlags.FirstInfiniteHits:
+					flag = global::S.TutorialFlags.FirstInfiniteHits;
 				break;
-				case global::S.TutorialFlags.TutorialStageAbilityLaunch:
-					flag = global::S.TutorialFlags.TutorialStageAbilityLaunch;
+				case global::S.TutorialFlags.FirstSlideTap:
+					flag = global::S.TutorialFlags.FirstSlideTap;
 				break;
-				case global::S.TutorialFlags.TutorialStagePerfectDefence:
-					flag = global::S.TutorialFlags.TutorialStagePerfectDefence;
+				case global::S.TutorialFlags.FirstCup:
+					flag = global::S.TutorialFlags.FirstCup;
 				break;
-				case global::S.TutorialFlags.TutorialStageMinePacks:
-					flag = global::S.TutorialFlags.TutorialStageMinePacks;
+				case global::S.TutorialFlags.FirstTryCustomization:
+					flag = global::S.TutorialFlags.FirstTryCustomization;
 				break;
-				case global::S.TutorialFlags.TutorialStagePerfectAttack:
-					flag = global::S.TutorialFlags.TutorialStagePerfectAttack;
+				case global::S.TutorialFlags.FacebookLoginOffered:
+					flag = global::S.TutorialFlags.FacebookLoginOffered;
 				break;
-				case global::S.TutorialFlags.TutorialStageStructuresEffects:
-					flag = global::S.TutorialFlags.TutorialStageStructuresEffects;
+				case global::S.TutorialFlags.ClubScreenTutor:
+					flag = global::S.TutorialFlags.ClubScreenTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageRangedAbility:
-					flag = global::S.TutorialFlags.TutorialStageRangedAbility;
+				case global::S.TutorialFlags.FocusTutor:
+					flag = global::S.TutorialFlags.FocusTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageArtilleryAbility:
-					flag = global::S.TutorialFlags.TutorialStageArtilleryAbility;
+				case global::S.TutorialFlags.EnergyTutor:
+					flag = global::S.TutorialFlags.EnergyTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageOpenArtillery:
-					flag = global::S.TutorialFlags.TutorialStageOpenArtillery;
+				case global::S.TutorialFlags.FacebookClubScreen:
+					flag = global::S.TutorialFlags.FacebookClubScreen;
 				break;
-				case global::S.TutorialFlags.TutorialStageHeroActionAbility:
-					flag = global::S.TutorialFlags.TutorialStageHeroActionAbility;
+				case global::S.TutorialFlags.FacebookPvpScreen:
+					flag = global::S.TutorialFlags.FacebookPvpScreen;
 				break;
-				case global::S.TutorialFlags.TutorialStageHeroRpgAbility:
-					flag = global::S.TutorialFlags.TutorialStageHeroRpgAbility;
+				case global::S.TutorialFlags.IntroSequenceShow:
+					flag = global::S.TutorialFlags.IntroSequenceShow;
 				break;
-				case global::S.TutorialFlags.TutorialStageDailyQuest:
-					flag = global::S.TutorialFlags.TutorialStageDailyQuest;
+				case global::S.TutorialFlags.AchievementsTutor:
+					flag = global::S.TutorialFlags.AchievementsTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageDuel:
-					flag = global::S.TutorialFlags.TutorialStageDuel;
+				case global::S.TutorialFlags.ProfileTutor:
+					flag = global::S.TutorialFlags.ProfileTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageLocker:
-					flag = global::S.TutorialFlags.TutorialStageLocker;
+				case global::S.TutorialFlags.LisenceInfo:
+					flag = global::S.TutorialFlags.LisenceInfo;
 				break;
-				case global::S.TutorialFlags.TutorialStageStyle:
-					flag = global::S.TutorialFlags.TutorialStageStyle;
+				case global::S.TutorialFlags.LeaderboardsTutor:
+					flag = global::S.TutorialFlags.LeaderboardsTutor;
 				break;
-				case global::S.TutorialFlags.TutorialStageFinal:
-					flag = global::S.TutorialFlags.TutorialStageFinal;
+				case global::S.TutorialFlags.FirstDuel:
+					flag = global::S.TutorialFlags.FirstDuel;
 				break;
 				default:
 					reader.ThrowEnumException(typeof(global::S.TutorialFlags), rawFlag);
@@ -378,11 +378,11 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(global::S.ConcentrationTutorialPassedState value, ProtoBuf.ProtoWriter writer) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
-		case global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedIntroduction:
-			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedIntroduction, writer);
+		case global::S.ConcentrationTutorialPassedState.NotPassed_:
+			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.ConcentrationTutorialPassedState.NotPassed_, writer);
 		break;
-		case global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedMastery:
-			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedMastery, writer);
+		case global::S.ConcentrationTutorialPassedState.Passed_:
+			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.ConcentrationTutorialPassedState.Passed_, writer);
 		break;
 		default:
 			ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -393,11 +393,11 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 		global::S.ConcentrationTutorialPassedState result = default(global::S.ConcentrationTutorialPassedState);
 		int raw = reader.ReadInt32();
 		switch((global::S.ConcentrationTutorialPassedState)raw) {
-		case global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedIntroduction:
-			result = global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedIntroduction;
+		case global::S.ConcentrationTutorialPassedState.NotPassed_:
+			result = global::S.ConcentrationTutorialPassedState.NotPassed_;
 		break;
-		case global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedMastery:
-			result = global::S.ConcentrationTutorialPassedState.ConcentrationTutorialPassedMastery;
+		case global::S.ConcentrationTutorialPassedState.Passed_:
+			result = global::S.ConcentrationTutorialPassedState.Passed_;
 		break;
 		default:
 			reader.ThrowEnumException(typeof(global::S.ConcentrationTutorialPassedState), raw);
@@ -527,17 +527,17 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 	private static void Write(global::S.EloRatingGameResult value, ProtoBuf.ProtoWriter writer) {
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
 		switch(value) {
-		case global::S.EloRatingGameResult.EloRatingGameResultUndefined:
-			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.EloRatingGameResultUndefined, writer);
+		case global::S.EloRatingGameResult.GameResultDraw:
+			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultDraw, writer);
 		break;
-		case global::S.EloRatingGameResult.EloRatingGameResultVictory:
-			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.EloRatingGameResultVictory, writer);
+		case global::S.EloRatingGameResult.GameResultWin:
+			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultWin, writer);
 		break;
-		case global::S.EloRatingGameResult.EloRatingGameResultDefeat:
-			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.EloRatingGameResultDefeat, writer);
+		case global::S.EloRatingGameResult.GameResultLoose:
+			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultLoose, writer);
 		break;
-		case global::S.EloRatingGameResult.EloRatingGameResultDraw:
-			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.EloRatingGameResultDraw, writer);
+		case global::S.EloRatingGameResult.GameResultNone:
+			ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultNone, writer);
 		break;
 		default:
 			ProtoBuf.ProtoWriter.ThrowEnumException(writer, value);
@@ -548,17 +548,17 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 		global::S.EloRatingGameResult result = default(global::S.EloRatingGameResult);
 		int raw = reader.ReadInt32();
 		switch((global::S.EloRatingGameResult)raw) {
-		case global::S.EloRatingGameResult.EloRatingGameResultUndefined:
-			result = global::S.EloRatingGameResult.EloRatingGameResultUndefined;
+		case global::S.EloRatingGameResult.GameResultDraw:
+			result = global::S.EloRatingGameResult.GameResultDraw;
 		break;
-		case global::S.EloRatingGameResult.EloRatingGameResultVictory:
-			result = global::S.EloRatingGameResult.EloRatingGameResultVictory;
+		case global::S.EloRatingGameResult.GameResultWin:
+			result = global::S.EloRatingGameResult.GameResultWin;
 		break;
-		case global::S.EloRatingGameResult.EloRatingGameResultDefeat:
-			result = global::S.EloRatingGameResult.EloRatingGameResultDefeat;
+		case global::S.EloRatingGameResult.GameResultLoose:
+			result = global::S.EloRatingGameResult.GameResultLoose;
 		break;
-		case global::S.EloRatingGameResult.EloRatingGameResultDraw:
-			result = global::S.EloRatingGameResult.EloRatingGameResultDraw;
+		case global::S.EloRatingGameResult.GameResultNone:
+			result = global::S.EloRatingGameResult.GameResultNone;
 		break;
 		default:
 			reader.ThrowEnumException(typeof(global::S.EloRatingGameResult), raw);

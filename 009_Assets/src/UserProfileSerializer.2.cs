@@ -10,7 +10,7 @@ public sealed partial class UserProfileSerializer : TypeModel
         if (actualType != typeof(S.CommandRegisterSuperFastAttack)) TypeModel.ThrowUnexpectedSubtype(typeof(S.CommandRegisterSuperFastAttack), actualType);
         int val;
         val = obj.Counter;
-        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(val, dest); }
+        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }
         ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static S.CommandRegisterSuperFastAttack Read(S.CommandRegisterSuperFastAttack obj, ProtoReader source)
@@ -43,7 +43,7 @@ public sealed partial class UserProfileSerializer : TypeModel
         if (val != null && val != "") { ProtoWriter.WriteFieldHeader(2, WireType.String, dest); ProtoWriter.WriteString(val, dest); }
         bool valb;
         valb = obj.SetHomeCountry;
-        if (valb != default(bool)) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest); ProtoWriter.WriteBoolean(valb, dest); }
+        if (valb != default(bool)) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest); ProtoWriter.WriteBoolean(valb, dest); }
         ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static S.CommandRegistration Read(S.CommandRegistration obj, ProtoReader source)
@@ -81,7 +81,7 @@ public sealed partial class UserProfileSerializer : TypeModel
         if (actualType != typeof(S.CommandRememberDuelOpponent)) TypeModel.ThrowUnexpectedSubtype(typeof(S.CommandRememberDuelOpponent), actualType);
         int val;
         val = obj.PlayerId;
-        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(val, dest); }
+        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }
         ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static S.CommandRememberDuelOpponent Read(S.CommandRememberDuelOpponent obj, ProtoReader source)
@@ -137,7 +137,7 @@ public sealed partial class UserProfileSerializer : TypeModel
         if (actualType != typeof(S.CommandRemoveNotificationToIndex)) TypeModel.ThrowUnexpectedSubtype(typeof(S.CommandRemoveNotificationToIndex), actualType);
         int val;
         val = obj.index;
-        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(val, dest); }
+        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }
         ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static S.CommandRemoveNotificationToIndex Read(S.CommandRemoveNotificationToIndex obj, ProtoReader source)
@@ -165,7 +165,7 @@ public sealed partial class UserProfileSerializer : TypeModel
         if (actualType != typeof(S.CommandRemovePushNotification)) TypeModel.ThrowUnexpectedSubtype(typeof(S.CommandRemovePushNotification), actualType);
         int val;
         val = obj.Id;
-        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); ProtoWriter.WriteInt32(val, dest); }
+        if (val != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); ProtoWriter.WriteInt32(val, dest); }
         ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static S.CommandRemovePushNotification Read(S.CommandRemovePushNotification obj, ProtoReader source)
@@ -241,43 +241,43 @@ public sealed partial class UserProfileSerializer : TypeModel
         if (actualType != typeof(S.CommandResetCampaignStep)) TypeModel.ThrowUnexpectedSubtype(typeof(S.CommandResetCampaignStep), actualType);
         S.CampaignTier val;
         val = obj.Tier;
-        if (val != default(S.CampaignTier)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest); switch(val) {
-            case S.CampaignTier.Tutorial: ProtoWriter.WriteInt32(0, dest); break;
-            case S.CampaignTier.Desert: ProtoWriter.WriteInt32(1, dest); break;
-            case S.CampaignTier.Snake: ProtoWriter.WriteInt32(2, dest); break;
-            case S.CampaignTier.Frost: ProtoWriter.WriteInt32(3, dest); break;
-            case S.CampaignTier.Fire: ProtoWriter.WriteInt32(4, dest); break;
-            case S.CampaignTier.Dark: ProtoWriter.WriteInt32(5, dest); break;
-            case S.CampaignTier.Samurai: ProtoWriter.WriteInt32(6, dest); break;
-            case S.CampaignTier.Necropolis: ProtoWriter.WriteInt32(7, dest); break;
-            case S.CampaignTier.PyramidNight: ProtoWriter.WriteInt32(8, dest); break;
-            case S.CampaignTier.PyramidDay: ProtoWriter.WriteInt32(9, dest); break;
-            case S.CampaignTier.Yesterday: ProtoWriter.WriteInt32(10, dest); break;
-            case S.CampaignTier.Datyaria: ProtoWriter.WriteInt32(11, dest); break;
-            case S.CampaignTier.Skyscraper: ProtoWriter.WriteInt32(12, dest); break;
-            case S.CampaignTier.Morgues: ProtoWriter.WriteInt32(13, dest); break;
-            case S.CampaignTier.City: ProtoWriter.WriteInt32(14, dest); break;
-            case S.CampaignTier.Dojo: ProtoWriter.WriteInt32(15, dest); break;
-            case S.CampaignTier.OrangeSlums: ProtoWriter.WriteInt32(16, dest); break;
-            case S.CampaignTier.Court: ProtoWriter.WriteInt32(17, dest); break;
-            case S.CampaignTier.SandPit: ProtoWriter.WriteInt32(18, dest); break;
-            case S.CampaignTier.TrollSamurai: ProtoWriter.WriteInt32(19, dest); break;
-            case S.CampaignTier.RunesField: ProtoWriter.WriteInt32(20, dest); break;
-            case S.CampaignTier.Downtown: ProtoWriter.WriteInt32(21, dest); break;
-            case S.CampaignTier.AmberSwamp: ProtoWriter.WriteInt32(22, dest); break;
-            case S.CampaignTier.Tower: ProtoWriter.WriteInt32(23, dest); break;
-            case S.CampaignTier.Sandlands: ProtoWriter.WriteInt32(24, dest); break;
-            case S.CampaignTier.Docks: ProtoWriter.WriteInt32(25, dest); break;
-            case S.CampaignTier.Voodoo: ProtoWriter.WriteInt32(26, dest); break;
-            case S.CampaignTier.Black: ProtoWriter.WriteInt32(27, dest); break;
-            case S.CampaignTier.Minigame: ProtoWriter.WriteInt32(28, dest); break;
-            case S.CampaignTier.BlueJungle: ProtoWriter.WriteInt32(29, dest); break;
-            case S.CampaignTier.Haven: ProtoWriter.WriteInt32(30, dest); break;
+        if (val != default(S.CampaignTier)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest); switch(val) {
+            case S.CampaignTier.CampaignTierA: ProtoWriter.WriteInt32(0, dest); break;
+            case S.CampaignTier.CampaignTierB: ProtoWriter.WriteInt32(1, dest); break;
+            case S.CampaignTier.CampaignTierC: ProtoWriter.WriteInt32(2, dest); break;
+            case S.CampaignTier.CampaignTierD: ProtoWriter.WriteInt32(3, dest); break;
+            case S.CampaignTier.CampaignTierE: ProtoWriter.WriteInt32(4, dest); break;
+            case S.CampaignTier.CampaignTierF: ProtoWriter.WriteInt32(5, dest); break;
+            case S.CampaignTier.CampaignTierG: ProtoWriter.WriteInt32(6, dest); break;
+            case S.CampaignTier.CampaignTierH: ProtoWriter.WriteInt32(7, dest); break;
+            case S.CampaignTier.CampaignTierI: ProtoWriter.WriteInt32(8, dest); break;
+            case S.CampaignTier.CampaignTierJ: ProtoWriter.WriteInt32(9, dest); break;
+            case S.CampaignTier.CampaignTierK: ProtoWriter.WriteInt32(10, dest); break;
+            case S.CampaignTier.CampaignTierL: ProtoWriter.WriteInt32(11, dest); break;
+            case S.CampaignTier.CampaignTierM: ProtoWriter.WriteInt32(12, dest); break;
+            case S.CampaignTier.CampaignTierN: ProtoWriter.WriteInt32(13, dest); break;
+            case S.CampaignTier.CampaignTierO: ProtoWriter.WriteInt32(14, dest); break;
+            case S.CampaignTier.CampaignTierP: ProtoWriter.WriteInt32(15, dest); break;
+            case S.CampaignTier.CampaignTierQ: ProtoWriter.WriteInt32(16, dest); break;
+            case S.CampaignTier.CampaignTierR: ProtoWriter.WriteInt32(17, dest); break;
+            case S.CampaignTier.CampaignTierS: ProtoWriter.WriteInt32(18, dest); break;
+            case S.CampaignTier.CampaignTierT: ProtoWriter.WriteInt32(19, dest); break;
+            case S.CampaignTier.CampaignTierU: ProtoWriter.WriteInt32(20, dest); break;
+            case S.CampaignTier.CampaignTierV: ProtoWriter.WriteInt32(21, dest); break;
+            case S.CampaignTier.CampaignTierW: ProtoWriter.WriteInt32(22, dest); break;
+            case S.CampaignTier.CampaignTierX: ProtoWriter.WriteInt32(23, dest); break;
+            case S.CampaignTier.CampaignTierY: ProtoWriter.WriteInt32(24, dest); break;
+            case S.CampaignTier.CampaignTierZ: ProtoWriter.WriteInt32(25, dest); break;
+            case S.CampaignTier.CampaignTierMP: ProtoWriter.WriteInt32(26, dest); break;
+            case S.CampaignTier.CampaignTierHidden: ProtoWriter.WriteInt32(27, dest); break;
+            case S.CampaignTier.MKTierA: ProtoWriter.WriteInt32(28, dest); break;
+            case S.CampaignTier.MKTierB: ProtoWriter.WriteInt32(29, dest); break;
+            case S.CampaignTier.MKTierC: ProtoWriter.WriteInt32(30, dest); break;
             default: ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
             } }
         int valv;
         valv = obj.Step;
-        if (valv != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest); ProtoWriter.WriteInt32(valv, dest); }
+        if (valv != default(int)) { ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest); ProtoWriter.WriteInt32(valv, dest); }
         ProtoWriter.AppendExtensionData(obj, dest);
     }
     private static S.CommandResetCampaignStep Read(S.CommandResetCampaignStep obj, ProtoReader source)
@@ -290,37 +290,37 @@ public sealed partial class UserProfileSerializer : TypeModel
                 S.CampaignTier colVal;
                 int enumVal = source.ReadInt32();
                 switch(enumVal) {
-                case 0: colVal = S.CampaignTier.Tutorial; break;
-                case 1: colVal = S.CampaignTier.Desert; break;
-                case 2: colVal = S.CampaignTier.Snake; break;
-                case 3: colVal = S.CampaignTier.Frost; break;
-                case 4: colVal = S.CampaignTier.Fire; break;
-                case 5: colVal = S.CampaignTier.Dark; break;
-                case 6: colVal = S.CampaignTier.Samurai; break;
-                case 7: colVal = S.CampaignTier.Necropolis; break;
-                case 8: colVal = S.CampaignTier.PyramidNight; break;
-                case 9: colVal = S.CampaignTier.PyramidDay; break;
-                case 10: colVal = S.CampaignTier.Yesterday; break;
-                case 11: colVal = S.CampaignTier.Datyaria; break;
-                case 12: colVal = S.CampaignTier.Skyscraper; break;
-                case 13: colVal = S.CampaignTier.Morgues; break;
-                case 14: colVal = S.CampaignTier.City; break;
-                case 15: colVal = S.CampaignTier.Dojo; break;
-                case 16: colVal = S.CampaignTier.OrangeSlums; break;
-                case 17: colVal = S.CampaignTier.Court; break;
-                case 18: colVal = S.CampaignTier.SandPit; break;
-                case 19: colVal = S.CampaignTier.TrollSamurai; break;
-                case 20: colVal = S.CampaignTier.RunesField; break;
-                case 21: colVal = S.CampaignTier.Downtown; break;
-                case 22: colVal = S.CampaignTier.AmberSwamp; break;
-                case 23: colVal = S.CampaignTier.Tower; break;
-                case 24: colVal = S.CampaignTier.Sandlands; break;
-                case 25: colVal = S.CampaignTier.Docks; break;
-                case 26: colVal = S.CampaignTier.Voodoo; break;
-                case 27: colVal = S.CampaignTier.Black; break;
-                case 28: colVal = S.CampaignTier.Minigame; break;
-                case 29: colVal = S.CampaignTier.BlueJungle; break;
-                case 30: colVal = S.CampaignTier.Haven; break;
+                case 0: colVal = S.CampaignTier.CampaignTierA; break;
+                case 1: colVal = S.CampaignTier.CampaignTierB; break;
+                case 2: colVal = S.CampaignTier.CampaignTierC; break;
+                case 3: colVal = S.CampaignTier.CampaignTierD; break;
+                case 4: colVal = S.CampaignTier.CampaignTierE; break;
+                case 5: colVal = S.CampaignTier.CampaignTierF; break;
+                case 6: colVal = S.CampaignTier.CampaignTierG; break;
+                case 7: colVal = S.CampaignTier.CampaignTierH; break;
+                case 8: colVal = S.CampaignTier.CampaignTierI; break;
+                case 9: colVal = S.CampaignTier.CampaignTierJ; break;
+                case 10: colVal = S.CampaignTier.CampaignTierK; break;
+                case 11: colVal = S.CampaignTier.CampaignTierL; break;
+                case 12: colVal = S.CampaignTier.CampaignTierM; break;
+                case 13: colVal = S.CampaignTier.CampaignTierN; break;
+                case 14: colVal = S.CampaignTier.CampaignTierO; break;
+                case 15: colVal = S.CampaignTier.CampaignTierP; break;
+                case 16: colVal = S.CampaignTier.CampaignTierQ; break;
+                case 17: colVal = S.CampaignTier.CampaignTierR; break;
+                case 18: colVal = S.CampaignTier.CampaignTierS; break;
+                case 19: colVal = S.CampaignTier.CampaignTierT; break;
+                case 20: colVal = S.CampaignTier.CampaignTierU; break;
+                case 21: colVal = S.CampaignTier.CampaignTierV; break;
+                case 22: colVal = S.CampaignTier.CampaignTierW; break;
+                case 23: colVal = S.CampaignTier.CampaignTierX; break;
+                case 24: colVal = S.CampaignTier.CampaignTierY; break;
+                case 25: colVal = S.CampaignTier.CampaignTierZ; break;
+                case 26: colVal = S.CampaignTier.CampaignTierMP; break;
+                case 27: colVal = S.CampaignTier.CampaignTierHidden; break;
+                case 28: colVal = S.CampaignTier.MKTierA; break;
+                case 29: colVal = S.CampaignTier.MKTierB; break;
+                case 30: colVal = S.CampaignTier.MKTierC; break;
                 default: source.ThrowEnumException(typeof(S.CampaignTier), enumVal); colVal = default(S.CampaignTier); break;
                 }
                 obj.Tier = colVal;

@@ -428,16 +428,16 @@ public sealed partial class UserProfileSerializer : TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case NotificationMessageType.CommandMoveUnlockNotification:
+		case NotificationMessageType.Default:
 			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case NotificationMessageType.CommandQuestNotification:
+		case NotificationMessageType.AfterBattle:
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case NotificationMessageType.CommanOpenNewStyle:
+		case NotificationMessageType.PreBattle:
 			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case NotificationMessageType.CommandStyleLevelUpNotification:
+		case NotificationMessageType.PreRound:
 			ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
 		default:
@@ -452,16 +452,16 @@ public sealed partial class UserProfileSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = NotificationMessageType.CommandMoveUnlockNotification;
+			result = NotificationMessageType.Default;
 			break;
 		case 1:
-			result = NotificationMessageType.CommandQuestNotification;
+			result = NotificationMessageType.AfterBattle;
 			break;
 		case 2:
-			result = NotificationMessageType.CommanOpenNewStyle;
+			result = NotificationMessageType.PreBattle;
 			break;
 		case 3:
-			result = NotificationMessageType.CommandStyleLevelUpNotification;
+			result = NotificationMessageType.PreRound;
 			break;
 		default:
 			source.ThrowEnumException(typeof(NotificationMessageType), num);
@@ -635,55 +635,55 @@ public sealed partial class UserProfileSerializer : TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case PerkType.PerkType_NONE:
+		case PerkType.PerkNone:
 			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case PerkType.PerkType_CRIT:
+		case PerkType.PerkFocusBonus:
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case PerkType.PerkType_ANTICRIT:
+		case PerkType.PerkExtraEnergy:
 			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
-		case PerkType.PerkType_ARMOR:
+		case PerkType.PerkStyleBoost:
 			ProtoBuf.ProtoWriter.WriteInt32(3, dest);
 			break;
-		case PerkType.PerkType_ILLNESS:
+		case PerkType.PerkPvpQuestCooldownBoost:
 			ProtoBuf.ProtoWriter.WriteInt32(4, dest);
 			break;
-		case PerkType.PerkType_HEAL:
+		case PerkType.PerkRefreshEvents:
 			ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 			break;
-		case PerkType.PerkType_DEFENCE:
+		case PerkType.PerkBoostFocusAfterBlock:
 			ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 			break;
-		case PerkType.PerkType_FOCUS:
+		case PerkType.PerkTrainerCloth:
 			ProtoBuf.ProtoWriter.WriteInt32(7, dest);
 			break;
-		case PerkType.PerkType_REFLECT:
+		case PerkType.PerkClubMissionsSpeed:
 			ProtoBuf.ProtoWriter.WriteInt32(8, dest);
 			break;
-		case PerkType.PerkType_COURAGE:
+		case PerkType.PerkFocusDoubleSpeed:
 			ProtoBuf.ProtoWriter.WriteInt32(9, dest);
 			break;
-		case PerkType.PerkType_RAGE:
+		case PerkType.PerkMoneyForEveryHit:
 			ProtoBuf.ProtoWriter.WriteInt32(10, dest);
 			break;
-		case PerkType.PerkType_VAMPIRISM:
+		case PerkType.PerkDoubleFlawlessVictory:
 			ProtoBuf.ProtoWriter.WriteInt32(11, dest);
 			break;
-		case PerkType.PerkType_MONEYSHOWER:
+		case PerkType.PerkAdditionalExpFromPvpQuests:
 			ProtoBuf.ProtoWriter.WriteInt32(12, dest);
 			break;
-		case PerkType.PerkType_LEECH:
+		case PerkType.PerkMoneyForPvpFight:
 			ProtoBuf.ProtoWriter.WriteInt32(13, dest);
 			break;
-		case PerkType.PerkType_BONUS_COUNTER:
+		case PerkType.PerkFacebookFriendsGiveMoreChances:
 			ProtoBuf.ProtoWriter.WriteInt32(14, dest);
 			break;
-		case PerkType.PerkType_DODGE:
+		case PerkType.PerkBoostRatingInPvp:
 			ProtoBuf.ProtoWriter.WriteInt32(15, dest);
 			break;
-		case PerkType.PerkType_UNTOUCHABLE:
+		case PerkType.PerkWeaponTrail:
 			ProtoBuf.ProtoWriter.WriteInt32(16, dest);
 			break;
 		default:
@@ -698,55 +698,55 @@ public sealed partial class UserProfileSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = PerkType.PerkType_NONE;
+			result = PerkType.PerkNone;
 			break;
 		case 1:
-			result = PerkType.PerkType_CRIT;
+			result = PerkType.PerkFocusBonus;
 			break;
 		case 2:
-			result = PerkType.PerkType_ANTICRIT;
+			result = PerkType.PerkExtraEnergy;
 			break;
 		case 3:
-			result = PerkType.PerkType_ARMOR;
+			result = PerkType.PerkStyleBoost;
 			break;
 		case 4:
-			result = PerkType.PerkType_ILLNESS;
+			result = PerkType.PerkPvpQuestCooldownBoost;
 			break;
 		case 5:
-			result = PerkType.PerkType_HEAL;
+			result = PerkType.PerkRefreshEvents;
 			break;
 		case 6:
-			result = PerkType.PerkType_DEFENCE;
+			result = PerkType.PerkBoostFocusAfterBlock;
 			break;
 		case 7:
-			result = PerkType.PerkType_FOCUS;
+			result = PerkType.PerkTrainerCloth;
 			break;
 		case 8:
-			result = PerkType.PerkType_REFLECT;
+			result = PerkType.PerkClubMissionsSpeed;
 			break;
 		case 9:
-			result = PerkType.PerkType_COURAGE;
+			result = PerkType.PerkFocusDoubleSpeed;
 			break;
 		case 10:
-			result = PerkType.PerkType_RAGE;
+			result = PerkType.PerkMoneyForEveryHit;
 			break;
 		case 11:
-			result = PerkType.PerkType_VAMPIRISM;
+			result = PerkType.PerkDoubleFlawlessVictory;
 			break;
 		case 12:
-			result = PerkType.PerkType_MONEYSHOWER;
+			result = PerkType.PerkAdditionalExpFromPvpQuests;
 			break;
 		case 13:
-			result = PerkType.PerkType_LEECH;
+			result = PerkType.PerkMoneyForPvpFight;
 			break;
 		case 14:
-			result = PerkType.PerkType_BONUS_COUNTER;
+			result = PerkType.PerkFacebookFriendsGiveMoreChances;
 			break;
 		case 15:
-			result = PerkType.PerkType_DODGE;
+			result = PerkType.PerkBoostRatingInPvp;
 			break;
 		case 16:
-			result = PerkType.PerkType_UNTOUCHABLE;
+			result = PerkType.PerkWeaponTrail;
 			break;
 		default:
 			source.ThrowEnumException(typeof(PerkType), num);
@@ -759,13 +759,13 @@ public sealed partial class UserProfileSerializer : TypeModel
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		switch (value)
 		{
-		case PlayerChar.c_boy:
+		case PlayerChar.Man:
 			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
 			break;
-		case PlayerChar.c_girl:
+		case PlayerChar.Woman:
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 			break;
-		case PlayerChar.panda:
+		case PlayerChar.Undefined:
 			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 			break;
 		default:
@@ -780,13 +780,13 @@ public sealed partial class UserProfileSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = PlayerChar.c_boy;
+			result = PlayerChar.Man;
 			break;
 		case 1:
-			result = PlayerChar.c_girl;
+			result = PlayerChar.Woman;
 			break;
 		case 2:
-			result = PlayerChar.panda;
+			result = PlayerChar.Undefined;
 			break;
 		default:
 			source.ThrowEnumException(typeof(PlayerChar), num);

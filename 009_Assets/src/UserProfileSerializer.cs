@@ -53,13 +53,13 @@ Read(default(global::S.CardState), reader);
                 switch (num2)
                 {
                 case 1:
-                    state = global::S.RewardScreenState.FreeCards;
+                    state = global::S.RewardScreenState.ToEquipmentAndContinue;
                     break;
                 case 2:
-                    state = global::S.RewardScreenState.SeasonPassRewards;
+                    state = global::S.RewardScreenState.ToEquipment;
                     break;
                 case 3:
-                    state = global::S.RewardScreenState.ClanTourCards;
+                    state = global::S.RewardScreenState.ToContinue;
                     break;
                 default:
                     reader.ThrowEnumException(typeof(global::S.RewardScreenState), num2);
@@ -303,7 +303,7 @@ Read(default(global::S.CardState), reader);
 
         if (obj.value)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             ProtoWriter.WriteBoolean(obj.value, writer);
         }
 
@@ -401,7 +401,7 @@ Read(default(global::S.CardState), reader);
         int increment = obj.Increment;
         if (increment != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(increment, writer);
         }
 
@@ -518,7 +518,7 @@ Read(default(global::S.CardState), reader);
         int value = obj.Value;
         if (value != 0)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             ProtoWriter.WriteInt32(value, writer);
         }
 
@@ -695,19 +695,19 @@ Read(default(global::S.CardState), reader);
         global::S.NotificationMessageType notificationMessageType = obj.NotificationMessageType;
         if (notificationMessageType != global::S.NotificationMessageType.Default)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             switch (notificationMessageType)
             {
             case global::S.NotificationMessageType.Default:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::S.NotificationMessageType.Unknown:
+            case global::S.NotificationMessageType.AfterBattle:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::S.NotificationMessageType.McEloRating:
+            case global::S.NotificationMessageType.PreBattle:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::S.NotificationMessageType.FightRequest:
+            case global::S.NotificationMessageType.PreRound:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -717,21 +717,21 @@ Read(default(global::S.CardState), reader);
         }
 
         global::S.EloRatingGameResult gameResult = obj.GameResult;
-        if (gameResult != global::S.EloRatingGameResult.Default)
+        if (gameResult != global::S.EloRatingGameResult.GameResultDraw)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             switch (gameResult)
             {
-            case global::S.EloRatingGameResult.Default:
+            case global::S.EloRatingGameResult.GameResultDraw:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::S.EloRatingGameResult.Win:
+            case global::S.EloRatingGameResult.GameResultWin:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::S.EloRatingGameResult.Lose:
+            case global::S.EloRatingGameResult.GameResultLoose:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::S.EloRatingGameResult.Draw:
+            case global::S.EloRatingGameResult.GameResultNone:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
             default:
@@ -792,13 +792,13 @@ Read(default(global::S.CardState), reader);
                     notificationMessageType = global::S.NotificationMessageType.Default;
                     break;
                 case 1:
-                    notificationMessageType = global::S.NotificationMessageType.Unknown;
+                    notificationMessageType = global::S.NotificationMessageType.AfterBattle;
                     break;
                 case 2:
-                    notificationMessageType = global::S.NotificationMessageType.McEloRating;
+                    notificationMessageType = global::S.NotificationMessageType.PreBattle;
                     break;
                 case 3:
-                    notificationMessageType = global::S.NotificationMessageType.FightRequest;
+                    notificationMessageType = global::S.NotificationMessageType.PreRound;
                     break;
                 default:
                     reader.ThrowEnumException(typeof(global::S.NotificationMessageType), num);
@@ -821,16 +821,16 @@ Read(default(global::S.CardState), reader);
                 switch (num)
                 {
                 case 0:
-                    gameResult = global::S.EloRatingGameResult.Default;
+                    gameResult = global::S.EloRatingGameResult.GameResultDraw;
                     break;
                 case 1:
-                    gameResult = global::S.EloRatingGameResult.Win;
+                    gameResult = global::S.EloRatingGameResult.GameResultWin;
                     break;
                 case 2:
-                    gameResult = global::S.EloRatingGameResult.Lose;
+                    gameResult = global::S.EloRatingGameResult.GameResultLoose;
                     break;
                 case 3:
-                    gameResult = global::S.EloRatingGameResult.Draw;
+                    gameResult = global::S.EloRatingGameResult.GameResultNone;
                     break;
                 default:
                     reader.ThrowEnumException(typeof(global::S.EloRatingGameResult), num);
@@ -914,24 +914,24 @@ Read(default(global::S.CardState), reader);
         }
 
         global::S.MessageEventSenderType messageEventSenderType = obj.MessageEventSenderType;
-        if (messageEventSenderType != global::S.MessageEventSenderType.Default)
+        if (messageEventSenderType != global::S.MessageEventSenderType.NoneSender)
         {
-            ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
             switch (messageEventSenderType)
             {
-            case global::S.MessageEventSenderType.Default:
+            case global::S.MessageEventSenderType.NoneSender:
                 ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::S.MessageEventSenderType.CampaignScreen:
+            case global::S.MessageEventSenderType.Trainer:
                 ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::S.MessageEventSenderType.ClanTournamentFightScreen:
+            case global::S.MessageEventSenderType.Manager:
                 ProtoWriter.WriteInt32(2, writer);
                 break;
-            case global::S.MessageEventSenderType.ClashScreen:
+            case global::S.MessageEventSenderType.Fencer:
                 ProtoWriter.WriteInt32(3, writer);
                 break;
-            case global::S.MessageEventSenderType.ClanMenu:
+            case global::S.MessageEventSenderType.Letter:
                 ProtoWriter.WriteInt32(4, writer);
                 break;
             default:

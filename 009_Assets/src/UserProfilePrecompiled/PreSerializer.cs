@@ -9,19 +9,19 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case CampaignSection.Xp:
+		case CampaignSection.CampaignSectionEvents:
 			ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case CampaignSection.Span:
+		case CampaignSection.CampaignSectionLadder:
 			ProtoWriter.WriteInt32((int)1, dest);
 			break;
-		case CampaignSection.Callout:
+		case CampaignSection.CampaignSectionTutorial:
 			ProtoWriter.WriteInt32((int)2, dest);
 			break;
-		case CampaignSection.Card:
+		case CampaignSection.CampaignSectionPVP:
 			ProtoWriter.WriteInt32((int)3, dest);
 			break;
-		case CampaignSection.Bonus:
+		case CampaignSection.CampaignSectionMkTower:
 			ProtoWriter.WriteInt32((int)4, dest);
 			break;
 		default:
@@ -36,19 +36,19 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		switch (value)
 		{
 		case 0:
-			result = CampaignSection.Xp;
+			result = CampaignSection.CampaignSectionEvents;
 			break;
 		case 1:
-			result = CampaignSection.Span;
+			result = CampaignSection.CampaignSectionLadder;
 			break;
 		case 2:
-			result = CampaignSection.Callout;
+			result = CampaignSection.CampaignSectionTutorial;
 			break;
 		case 3:
-			result = CampaignSection.Card;
+			result = CampaignSection.CampaignSectionPVP;
 			break;
 		case 4:
-			result = CampaignSection.Bonus;
+			result = CampaignSection.CampaignSectionMkTower;
 			break;
 		default:
 			source.ThrowEnumException(typeof(CampaignSection), value);
@@ -62,97 +62,97 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case CampaignTier.DOUBLE_FRONTIER:
+		case CampaignTier.CampaignTierA:
 			ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case CampaignTier.DOUBLE_SIX_OUT:
+		case CampaignTier.CampaignTierB:
 			ProtoWriter.WriteInt32((int)1, dest);
 			break;
-		case CampaignTier.KADET_KLUB:
+		case CampaignTier.CampaignTierC:
 			ProtoWriter.WriteInt32((int)2, dest);
 			break;
-		case CampaignTier.SKYCAP_STAKE_OUT:
+		case CampaignTier.CampaignTierD:
 			ProtoWriter.WriteInt32((int)3, dest);
 			break;
-		case CampaignTier.CONTINENTAL_COLLECTION:
+		case CampaignTier.CampaignTierE:
 			ProtoWriter.WriteInt32((int)4, dest);
 			break;
-		case CampaignTier.CRACKED_DICKEY:
+		case CampaignTier.CampaignTierF:
 			ProtoWriter.WriteInt32((int)5, dest);
 			break;
-		case CampaignTier.SLEEPER_CARBON:
+		case CampaignTier.CampaignTierG:
 			ProtoWriter.WriteInt32((int)6, dest);
 			break;
-		case CampaignTier.CORNER_CASUALS:
+		case CampaignTier.CampaignTierH:
 			ProtoWriter.WriteInt32((int)7, dest);
 			break;
-		case CampaignTier.AIRPORT_ASSASSINATION:
+		case CampaignTier.CampaignTierI:
 			ProtoWriter.WriteInt32((int)8, dest);
 			break;
-		case CampaignTier.REBATE_RACKET:
+		case CampaignTier.CampaignTierJ:
 			ProtoWriter.WriteInt32((int)9, dest);
 			break;
-		case CampaignTier.TWIXMAS_CRACKER:
+		case CampaignTier.CampaignTierK:
 			ProtoWriter.WriteInt32((int)10, dest);
 			break;
-		case CampaignTier.ALL_NIGHT_BORDER_RUN:
+		case CampaignTier.CampaignTierL:
 			ProtoWriter.WriteInt32((int)11, dest);
 			break;
-		case CampaignTier.SKYSTREET_SLAM:
+		case CampaignTier.CampaignTierM:
 			ProtoWriter.WriteInt32((int)12, dest);
 			break;
-		case CampaignTier.JOURNEYS_END:
+		case CampaignTier.CampaignTierN:
 			ProtoWriter.WriteInt32((int)13, dest);
 			break;
-		case CampaignTier.IN_CROWD_OUT:
+		case CampaignTier.CampaignTierO:
 			ProtoWriter.WriteInt32((int)14, dest);
 			break;
-		case CampaignTier.CLEAN_SWEEP:
+		case CampaignTier.CampaignTierP:
 			ProtoWriter.WriteInt32((int)15, dest);
 			break;
-		case CampaignTier.LUCKY_DIP:
+		case CampaignTier.CampaignTierQ:
 			ProtoWriter.WriteInt32((int)16, dest);
 			break;
-		case CampaignTier.ICE_RAID:
+		case CampaignTier.CampaignTierR:
 			ProtoWriter.WriteInt32((int)17, dest);
 			break;
-		case CampaignTier.THAWED:
+		case CampaignTier.CampaignTierS:
 			ProtoWriter.WriteInt32((int)18, dest);
 			break;
-		case CampaignTier.COLD_STORAGE:
+		case CampaignTier.CampaignTierT:
 			ProtoWriter.WriteInt32((int)19, dest);
 			break;
-		case CampaignTier.SKIN_DEEP:
+		case CampaignTier.CampaignTierU:
 			ProtoWriter.WriteInt32((int)20, dest);
 			break;
-		case CampaignTier.GUARDED_INSTRUCTION:
+		case CampaignTier.CampaignTierV:
 			ProtoWriter.WriteInt32((int)21, dest);
 			break;
-		case CampaignTier.HIDDEN_ASSETS:
+		case CampaignTier.CampaignTierW:
 			ProtoWriter.WriteInt32((int)22, dest);
 			break;
-		case CampaignTier.FUMBLED:
+		case CampaignTier.CampaignTierX:
 			ProtoWriter.WriteInt32((int)23, dest);
 			break;
-		case CampaignTier.FUMBLE_CRUMBLE:
+		case CampaignTier.CampaignTierY:
 			ProtoWriter.WriteInt32((int)24, dest);
 			break;
-		case CampaignTier.LOCKBOX:
+		case CampaignTier.CampaignTierZ:
 			ProtoWriter.WriteInt32((int)25, dest);
 			break;
-		case CampaignTier.PLAYERCONTROL:
+		case CampaignTier.CampaignTierMP:
 			ProtoWriter.WriteInt32((int)26, dest);
 			break;
-		case CampaignTier.ASIAN_INVADERS:
+		case CampaignTier.CampaignTierHidden:
 			ProtoWriter.WriteInt32((int)27, dest);
 			break;
-		case CampaignTier.GOLDEN_BOOT:
+		case CampaignTier.MKTierA:
 			ProtoWriter.WriteInt32((int)28, dest);
 			break;
-		case CampaignTier.ALL_IN:
+		case CampaignTier.MKTierB:
 			ProtoWriter.WriteInt32((int)29, dest);
 			break;
-		case CampaignTier.XMAS_CLAUS:
+		case CampaignTier.MKTierC:
 			ProtoWriter.WriteInt32((int)30, dest);
 			break;
 		default:
@@ -167,97 +167,97 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		switch (value)
 		{
 		case 0:
-			result = CampaignTier.DOUBLE_FRONTIER;
+			result = CampaignTier.CampaignTierA;
 			break;
 		case 1:
-			result = CampaignTier.DOUBLE_SIX_OUT;
+			result = CampaignTier.CampaignTierB;
 			break;
 		case 2:
-			result = CampaignTier.KADET_KLUB;
+			result = CampaignTier.CampaignTierC;
 			break;
 		case 3:
-			result = CampaignTier.SKYCAP_STAKE_OUT;
+			result = CampaignTier.CampaignTierD;
 			break;
 		case 4:
-			result = CampaignTier.CONTINENTAL_COLLECTION;
+			result = CampaignTier.CampaignTierE;
 			break;
 		case 5:
-			result = CampaignTier.CRACKED_DICKEY;
+			result = CampaignTier.CampaignTierF;
 			break;
 		case 6:
-			result = CampaignTier.SLEEPER_CARBON;
+			result = CampaignTier.CampaignTierG;
 			break;
 		case 7:
-			result = CampaignTier.CORNER_CASUALS;
+			result = CampaignTier.CampaignTierH;
 			break;
 		case 8:
-			result = CampaignTier.AIRPORT_ASSASSINATION;
+			result = CampaignTier.CampaignTierI;
 			break;
 		case 9:
-			result = CampaignTier.REBATE_RACKET;
+			result = CampaignTier.CampaignTierJ;
 			break;
 		case 10:
-			result = CampaignTier.TWIXMAS_CRACKER;
+			result = CampaignTier.CampaignTierK;
 			break;
 		case 11:
-			result = CampaignTier.ALL_NIGHT_BORDER_RUN;
+			result = CampaignTier.CampaignTierL;
 			break;
 		case 12:
-			result = CampaignTier.SKYSTREET_SLAM;
+			result = CampaignTier.CampaignTierM;
 			break;
 		case 13:
-			result = CampaignTier.JOURNEYS_END;
+			result = CampaignTier.CampaignTierN;
 			break;
 		case 14:
-			result = CampaignTier.IN_CROWD_OUT;
+			result = CampaignTier.CampaignTierO;
 			break;
 		case 15:
-			result = CampaignTier.CLEAN_SWEEP;
+			result = CampaignTier.CampaignTierP;
 			break;
 		case 16:
-			result = CampaignTier.LUCKY_DIP;
+			result = CampaignTier.CampaignTierQ;
 			break;
 		case 17:
-			result = CampaignTier.ICE_RAID;
+			result = CampaignTier.CampaignTierR;
 			break;
 		case 18:
-			result = CampaignTier.THAWED;
+			result = CampaignTier.CampaignTierS;
 			break;
 		case 19:
-			result = CampaignTier.COLD_STORAGE;
+			result = CampaignTier.CampaignTierT;
 			break;
 		case 20:
-			result = CampaignTier.SKIN_DEEP;
+			result = CampaignTier.CampaignTierU;
 			break;
 		case 21:
-			result = CampaignTier.GUARDED_INSTRUCTION;
+			result = CampaignTier.CampaignTierV;
 			break;
 		case 22:
-			result = CampaignTier.HIDDEN_ASSETS;
+			result = CampaignTier.CampaignTierW;
 			break;
 		case 23:
-			result = CampaignTier.FUMBLED;
+			result = CampaignTier.CampaignTierX;
 			break;
 		case 24:
-			result = CampaignTier.FUMBLE_CRUMBLE;
+			result = CampaignTier.CampaignTierY;
 			break;
 		case 25:
-			result = CampaignTier.LOCKBOX;
+			result = CampaignTier.CampaignTierZ;
 			break;
 		case 26:
-			result = CampaignTier.PLAYERCONTROL;
+			result = CampaignTier.CampaignTierMP;
 			break;
 		case 27:
-			result = CampaignTier.ASIAN_INVADERS;
+			result = CampaignTier.CampaignTierHidden;
 			break;
 		case 28:
-			result = CampaignTier.GOLDEN_BOOT;
+			result = CampaignTier.MKTierA;
 			break;
 		case 29:
-			result = CampaignTier.ALL_IN;
+			result = CampaignTier.MKTierB;
 			break;
 		case 30:
-			result = CampaignTier.XMAS_CLAUS;
+			result = CampaignTier.MKTierC;
 			break;
 		default:
 			source.ThrowEnumException(typeof(CampaignTier), value);
@@ -271,10 +271,10 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case CampaignUIType.Weekly:
+		case CampaignUIType.CampaignUITypeRegular:
 			ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case CampaignUIType.Launch:
+		case CampaignUIType.CampaignUITypeSabre:
 			ProtoWriter.WriteInt32((int)1, dest);
 			break;
 		default:
@@ -289,10 +289,10 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		switch (value)
 		{
 		case 0:
-			result = CampaignUIType.Weekly;
+			result = CampaignUIType.CampaignUITypeRegular;
 			break;
 		case 1:
-			result = CampaignUIType.Launch;
+			result = CampaignUIType.CampaignUITypeSabre;
 			break;
 		default:
 			source.ThrowEnumException(typeof(CampaignUIType), value);
@@ -306,16 +306,16 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case CardRarity.None:
+		case CardRarity.Common:
 			ProtoWriter.WriteInt32((int)0, dest);
 			break;
-		case CardRarity.Standard:
+		case CardRarity.Rare:
 			ProtoWriter.WriteInt32((int)1, dest);
 			break;
-		case CardRarity.Bronze:
+		case CardRarity.Legendary:
 			ProtoWriter.WriteInt32((int)2, dest);
 			break;
-		case CardRarity.Silver:
+		case CardRarity.None:
 			ProtoWriter.WriteInt32((int)3, dest);
 			break;
 		default:
@@ -330,16 +330,16 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		switch (value)
 		{
 		case 0:
-			result = CardRarity.None;
+			result = CardRarity.Common;
 			break;
 		case 1:
-			result = CardRarity.Standard;
+			result = CardRarity.Rare;
 			break;
 		case 2:
-			result = CardRarity.Bronze;
+			result = CardRarity.Legendary;
 			break;
 		case 3:
-			result = CardRarity.Silver;
+			result = CardRarity.None;
 			break;
 		default:
 			source.ThrowEnumException(typeof(CardRarity), value);
@@ -530,16 +530,16 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case CoachQestionType.Strategy:
+		case CoachQestionType.PvpEnter:
 			ProtoWriter.WriteInt32((int)1, dest);
 			break;
-		case CoachQestionType.Review:
+		case CoachQestionType.ClubEnter:
 			ProtoWriter.WriteInt32((int)2, dest);
 			break;
-		case CoachQestionType.Action:
+		case CoachQestionType.TowerEnter:
 			ProtoWriter.WriteInt32((int)3, dest);
 			break;
-		case CoachQestionType.Quiz:
+		case CoachQestionType.TutorialPackage:
 			ProtoWriter.WriteInt32((int)4, dest);
 			break;
 		default:
@@ -554,16 +554,16 @@ public sealed partial class UserProfileSerializer : TypeModel {
 		switch (value)
 		{
 		case 1:
-			result = CoachQestionType.Strategy;
+			result = CoachQestionType.PvpEnter;
 			break;
 		case 2:
-			result = CoachQestionType.Review;
+			result = CoachQestionType.ClubEnter;
 			break;
 		case 3:
-			result = CoachQestionType.Action;
+			result = CoachQestionType.TowerEnter;
 			break;
 		case 4:
-			result = CoachQestionType.Quiz;
+			result = CoachQestionType.TutorialPackage;
 			break;
 		default:
 			source.ThrowEnumException(typeof(CoachQestionType), value);

@@ -19,94 +19,94 @@ public sealed partial class UserProfileSerializer : TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			switch (actionType)
 			{
-			case S.BattleActionType.CardLeader:
+			case S.BattleActionType.Null:
 				ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case S.BattleActionType.Card:
+			case S.BattleActionType.Jab:
 				ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case S.BattleActionType.Skill:
+			case S.BattleActionType.Feint:
 				ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case S.BattleActionType.ItemBattle:
+			case S.BattleActionType.Parry:
 				ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
-			case S.BattleActionType.NextFloor:
+			case S.BattleActionType.AttackJump:
 				ProtoBuf.ProtoWriter.WriteInt32(4, b);
 				break;
-			case S.BattleActionType.MemoryCard:
+			case S.BattleActionType.CounterAttack:
 				ProtoBuf.ProtoWriter.WriteInt32(5, b);
 				break;
-			case S.BattleActionType.RunAway:
+			case S.BattleActionType.Second:
 				ProtoBuf.ProtoWriter.WriteInt32(6, b);
 				break;
-			case S.BattleActionType.AddCards:
+			case S.BattleActionType.Doublet:
 				ProtoBuf.ProtoWriter.WriteInt32(7, b);
 				break;
-			case S.BattleActionType.Weather:
+			case S.BattleActionType.Lunge:
 				ProtoBuf.ProtoWriter.WriteInt32(8, b);
 				break;
-			case S.BattleActionType.GetMessageEvent:
+			case S.BattleActionType.Beat:
 				ProtoBuf.ProtoWriter.WriteInt32(9, b);
 				break;
-			case S.BattleActionType.ForceChangeWeather:
+			case S.BattleActionType.Remise:
 				ProtoBuf.ProtoWriter.WriteInt32(10, b);
 				break;
-			case S.BattleActionType.ChangedPanelColor:
+			case S.BattleActionType.CounterTemp:
 				ProtoBuf.ProtoWriter.WriteInt32(11, b);
 				break;
-			case S.BattleActionType.ChangedPanelTurn:
+			case S.BattleActionType.Volt:
 				ProtoBuf.ProtoWriter.WriteInt32(12, b);
 				break;
-			case S.BattleActionType.LivingPanel:
+			case S.BattleActionType.WeaponGame:
 				ProtoBuf.ProtoWriter.WriteInt32(13, b);
 				break;
-			case S.BattleActionType.FieldCard:
+			case S.BattleActionType.Inquartata:
 				ProtoBuf.ProtoWriter.WriteInt32(14, b);
 				break;
-			case S.BattleActionType.DecreasedCardCost:
+			case S.BattleActionType.DoubletSecondPart:
 				ProtoBuf.ProtoWriter.WriteInt32(17, b);
 				break;
-			case S.BattleActionType.Voltage:
+			case S.BattleActionType.JumpForward:
 				ProtoBuf.ProtoWriter.WriteInt32(18, b);
 				break;
-			case S.BattleActionType.StockedSkillCardDrawn:
+			case S.BattleActionType.JumpBackward:
 				ProtoBuf.ProtoWriter.WriteInt32(19, b);
 				break;
-			case S.BattleActionType.ChangedParameterByCard:
+			case S.BattleActionType.ParryStepBack:
 				ProtoBuf.ProtoWriter.WriteInt32(20, b);
 				break;
-			case S.BattleActionType.ForcedRestParameterByCard:
+			case S.BattleActionType.SideStep:
 				ProtoBuf.ProtoWriter.WriteInt32(21, b);
 				break;
-			case S.BattleActionType.DiceActivation:
+			case S.BattleActionType.VoltMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(22, b);
 				break;
-			case S.BattleActionType.DriftChangedParameter:
+			case S.BattleActionType.RemiseMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(23, b);
 				break;
-			case S.BattleActionType.ChangedSkillCost:
+			case S.BattleActionType.FeintMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(24, b);
 				break;
-			case S.BattleActionType.SetLoopZone:
+			case S.BattleActionType.CounterTempMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(25, b);
 				break;
-			case S.BattleActionType.SwapLoopZone:
+			case S.BattleActionType.LungeMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(26, b);
 				break;
-			case S.BattleActionType.RemoveLoopZone:
+			case S.BattleActionType.JabMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(27, b);
 				break;
-			case S.BattleActionType.EnemyOverlapParamGauge:
+			case S.BattleActionType.DoubletMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(28, b);
 				break;
-			case S.BattleActionType.MemoryAbility:
+			case S.BattleActionType.BeatMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(29, b);
 				break;
-			case S.BattleActionType.CardSkillEscapedForced:
+			case S.BattleActionType.ParryMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(30, b);
 				break;
-			case S.BattleActionType.CardSkillUnlockedForced:
+			case S.BattleActionType.CounterAttackMastered:
 				ProtoBuf.ProtoWriter.WriteInt32(31, b);
 				break;
 			default:
@@ -133,94 +133,94 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (value)
 				{
 				case 0:
-					actionType = S.BattleActionType.CardLeader;
+					actionType = S.BattleActionType.Null;
 					break;
 				case 1:
-					actionType = S.BattleActionType.Card;
+					actionType = S.BattleActionType.Jab;
 					break;
 				case 2:
-					actionType = S.BattleActionType.Skill;
+					actionType = S.BattleActionType.Feint;
 					break;
 				case 3:
-					actionType = S.BattleActionType.ItemBattle;
+					actionType = S.BattleActionType.Parry;
 					break;
 				case 4:
-					actionType = S.BattleActionType.NextFloor;
+					actionType = S.BattleActionType.AttackJump;
 					break;
 				case 5:
-					actionType = S.BattleActionType.MemoryCard;
+					actionType = S.BattleActionType.CounterAttack;
 					break;
 				case 6:
-					actionType = S.BattleActionType.RunAway;
+					actionType = S.BattleActionType.Second;
 					break;
 				case 7:
-					actionType = S.BattleActionType.AddCards;
+					actionType = S.BattleActionType.Doublet;
 					break;
 				case 8:
-					actionType = S.BattleActionType.Weather;
+					actionType = S.BattleActionType.Lunge;
 					break;
 				case 9:
-					actionType = S.BattleActionType.GetMessageEvent;
+					actionType = S.BattleActionType.Beat;
 					break;
 				case 10:
-					actionType = S.BattleActionType.ForceChangeWeather;
+					actionType = S.BattleActionType.Remise;
 					break;
 				case 11:
-					actionType = S.BattleActionType.ChangedPanelColor;
+					actionType = S.BattleActionType.CounterTemp;
 					break;
 				case 12:
-					actionType = S.BattleActionType.ChangedPanelTurn;
+					actionType = S.BattleActionType.Volt;
 					break;
 				case 13:
-					actionType = S.BattleActionType.LivingPanel;
+					actionType = S.BattleActionType.WeaponGame;
 					break;
 				case 14:
-					actionType = S.BattleActionType.FieldCard;
+					actionType = S.BattleActionType.Inquartata;
 					break;
 				case 17:
-					actionType = S.BattleActionType.DecreasedCardCost;
+					actionType = S.BattleActionType.DoubletSecondPart;
 					break;
 				case 18:
-					actionType = S.BattleActionType.Voltage;
+					actionType = S.BattleActionType.JumpForward;
 					break;
 				case 19:
-					actionType = S.BattleActionType.StockedSkillCardDrawn;
+					actionType = S.BattleActionType.JumpBackward;
 					break;
 				case 20:
-					actionType = S.BattleActionType.ChangedParameterByCard;
+					actionType = S.BattleActionType.ParryStepBack;
 					break;
 				case 21:
-					actionType = S.BattleActionType.ForcedRestParameterByCard;
+					actionType = S.BattleActionType.SideStep;
 					break;
 				case 22:
-					actionType = S.BattleActionType.DiceActivation;
+					actionType = S.BattleActionType.VoltMastered;
 					break;
 				case 23:
-					actionType = S.BattleActionType.DriftChangedParameter;
+					actionType = S.BattleActionType.RemiseMastered;
 					break;
 				case 24:
-					actionType = S.BattleActionType.ChangedSkillCost;
+					actionType = S.BattleActionType.FeintMastered;
 					break;
 				case 25:
-					actionType = S.BattleActionType.SetLoopZone;
+					actionType = S.BattleActionType.CounterTempMastered;
 					break;
 				case 26:
-					actionType = S.BattleActionType.SwapLoopZone;
+					actionType = S.BattleActionType.LungeMastered;
 					break;
 				case 27:
-					actionType = S.BattleActionType.RemoveLoopZone;
+					actionType = S.BattleActionType.JabMastered;
 					break;
 				case 28:
-					actionType = S.BattleActionType.EnemyOverlapParamGauge;
+					actionType = S.BattleActionType.DoubletMastered;
 					break;
 				case 29:
-					actionType = S.BattleActionType.MemoryAbility;
+					actionType = S.BattleActionType.BeatMastered;
 					break;
 				case 30:
-					actionType = S.BattleActionType.CardSkillEscapedForced;
+					actionType = S.BattleActionType.ParryMastered;
 					break;
 				case 31:
-					actionType = S.BattleActionType.CardSkillUnlockedForced;
+					actionType = S.BattleActionType.CounterAttackMastered;
 					break;
 				default:
 					b.ThrowEnumException(typeof(S.BattleActionType), value);
@@ -411,76 +411,76 @@ public sealed partial class UserProfileSerializer : TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
 			switch (eventType)
 			{
-			case S.CampaignEventType.LoadbearingWall:
+			case S.CampaignEventType.CampaignEventTypeRegular:
 				ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case S.CampaignEventType.Footlight:
+			case S.CampaignEventType.CampaignEventTypeSabre:
 				ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case S.CampaignEventType.Chair:
+			case S.CampaignEventType.CampaignEventTypeOneTouch:
 				ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
-			case S.CampaignEventType.Spectator:
+			case S.CampaignEventType.CampaignEventTypeNonStop:
 				ProtoBuf.ProtoWriter.WriteInt32(3, b);
 				break;
-			case S.CampaignEventType.PartnerChair:
+			case S.CampaignEventType.CampaignEventTypeInfiniteHits:
 				ProtoBuf.ProtoWriter.WriteInt32(4, b);
 				break;
-			case S.CampaignEventType.LivingRoom:
+			case S.CampaignEventType.CampaignEventTypeDebug:
 				ProtoBuf.ProtoWriter.WriteInt32(6, b);
 				break;
-			case S.CampaignEventType.Ashtray:
+			case S.CampaignEventType.CampaignEventTypeSlideTap:
 				ProtoBuf.ProtoWriter.WriteInt32(5, b);
 				break;
-			case S.CampaignEventType.PoolBilliard:
+			case S.CampaignEventType.CampaignEventTypeTutorialDoublet:
 				ProtoBuf.ProtoWriter.WriteInt32(7, b);
 				break;
-			case S.CampaignEventType.Battle:
+			case S.CampaignEventType.CampaignEventTypeTutorialFeint:
 				ProtoBuf.ProtoWriter.WriteInt32(8, b);
 				break;
-			case S.CampaignEventType.BossBattle:
+			case S.CampaignEventType.CampaignEventTypeTutorialVolt:
 				ProtoBuf.ProtoWriter.WriteInt32(9, b);
 				break;
-			case S.CampaignEventType.Elevator:
+			case S.CampaignEventType.CampaignEventTypeTutorialBeat:
 				ProtoBuf.ProtoWriter.WriteInt32(10, b);
 				break;
-			case S.CampaignEventType.Trash:
+			case S.CampaignEventType.CampaignEventTypeTutorialRiposte:
 				ProtoBuf.ProtoWriter.WriteInt32(11, b);
 				break;
-			case S.CampaignEventType.InnerPond:
+			case S.CampaignEventType.CampaignEventTypeTutorialCounterTemp:
 				ProtoBuf.ProtoWriter.WriteInt32(12, b);
 				break;
-			case S.CampaignEventType.Entrance:
+			case S.CampaignEventType.CampaignEventTypeCup:
 				ProtoBuf.ProtoWriter.WriteInt32(13, b);
 				break;
-			case S.CampaignEventType.SeniorSchoolBoy:
+			case S.CampaignEventType.CampaignEventTypeTutorialFirstBattle:
 				ProtoBuf.ProtoWriter.WriteInt32(14, b);
 				break;
-			case S.CampaignEventType.OldWoman:
+			case S.CampaignEventType.CampaignEventTypeTutorialBasics:
 				ProtoBuf.ProtoWriter.WriteInt32(15, b);
 				break;
-			case S.CampaignEventType.Grandfather:
+			case S.CampaignEventType.CampaignEventTypeTryCustomization:
 				ProtoBuf.ProtoWriter.WriteInt32(16, b);
 				break;
-			case S.CampaignEventType.ShopStairs:
+			case S.CampaignEventType.CampaignEventTypeTutorialJab:
 				ProtoBuf.ProtoWriter.WriteInt32(17, b);
 				break;
-			case S.CampaignEventType.FurnitureStore:
+			case S.CampaignEventType.CampaignEventTypeTutorialLunge:
 				ProtoBuf.ProtoWriter.WriteInt32(18, b);
 				break;
-			case S.CampaignEventType.BookStore:
+			case S.CampaignEventType.CampaignEventTypeTutorialParry:
 				ProtoBuf.ProtoWriter.WriteInt32(19, b);
 				break;
-			case S.CampaignEventType.ToyStore:
+			case S.CampaignEventType.CampaignEventTypeTutorialFocus:
 				ProtoBuf.ProtoWriter.WriteInt32(20, b);
 				break;
-			case S.CampaignEventType.Restaurant:
+			case S.CampaignEventType.CampaignEventTypeMultiStage:
 				ProtoBuf.ProtoWriter.WriteInt32(21, b);
 				break;
-			case S.CampaignEventType.RestaurantStool:
+			case S.CampaignEventType.CampaignEventTypeTutorialIntro:
 				ProtoBuf.ProtoWriter.WriteInt32(22, b);
 				break;
-			case S.CampaignEventType.SL:
+			case S.CampaignEventType.CampaignEventTypeDuel:
 				ProtoBuf.ProtoWriter.WriteInt32(23, b);
 				break;
 			default:
@@ -520,76 +520,76 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (value)
 				{
 				case 0:
-					eventType = S.CampaignEventType.LoadbearingWall;
+					eventType = S.CampaignEventType.CampaignEventTypeRegular;
 					break;
 				case 1:
-					eventType = S.CampaignEventType.Footlight;
+					eventType = S.CampaignEventType.CampaignEventTypeSabre;
 					break;
 				case 2:
-					eventType = S.CampaignEventType.Chair;
+					eventType = S.CampaignEventType.CampaignEventTypeOneTouch;
 					break;
 				case 3:
-					eventType = S.CampaignEventType.Spectator;
+					eventType = S.CampaignEventType.CampaignEventTypeNonStop;
 					break;
 				case 4:
-					eventType = S.CampaignEventType.PartnerChair;
+					eventType = S.CampaignEventType.CampaignEventTypeInfiniteHits;
 					break;
 				case 5:
-					eventType = S.CampaignEventType.Ashtray;
+					eventType = S.CampaignEventType.CampaignEventTypeSlideTap;
 					break;
 				case 6:
-					eventType = S.CampaignEventType.LivingRoom;
+					eventType = S.CampaignEventType.CampaignEventTypeDebug;
 					break;
 				case 7:
-					eventType = S.CampaignEventType.PoolBilliard;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialDoublet;
 					break;
 				case 8:
-					eventType = S.CampaignEventType.Battle;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialFeint;
 					break;
 				case 9:
-					eventType = S.CampaignEventType.BossBattle;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialVolt;
 					break;
 				case 10:
-					eventType = S.CampaignEventType.Elevator;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialBeat;
 					break;
 				case 11:
-					eventType = S.CampaignEventType.Trash;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialRiposte;
 					break;
 				case 12:
-					eventType = S.CampaignEventType.InnerPond;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialCounterTemp;
 					break;
 				case 13:
-					eventType = S.CampaignEventType.Entrance;
+					eventType = S.CampaignEventType.CampaignEventTypeCup;
 					break;
 				case 14:
-					eventType = S.CampaignEventType.SeniorSchoolBoy;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialFirstBattle;
 					break;
 				case 15:
-					eventType = S.CampaignEventType.OldWoman;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialBasics;
 					break;
 				case 16:
-					eventType = S.CampaignEventType.Grandfather;
+					eventType = S.CampaignEventType.CampaignEventTypeTryCustomization;
 					break;
 				case 17:
-					eventType = S.CampaignEventType.ShopStairs;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialJab;
 					break;
 				case 18:
-					eventType = S.CampaignEventType.FurnitureStore;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialLunge;
 					break;
 				case 19:
-					eventType = S.CampaignEventType.BookStore;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialParry;
 					break;
 				case 20:
-					eventType = S.CampaignEventType.ToyStore;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialFocus;
 					break;
 				case 21:
-					eventType = S.CampaignEventType.Restaurant;
+					eventType = S.CampaignEventType.CampaignEventTypeMultiStage;
 					break;
 				case 22:
-					eventType = S.CampaignEventType.RestaurantStool;
+					eventType = S.CampaignEventType.CampaignEventTypeTutorialIntro;
 					break;
 				case 23:
-					eventType = S.CampaignEventType.SL;
+					eventType = S.CampaignEventType.CampaignEventTypeDuel;
 					break;
 				default:
 					b.ThrowEnumException(typeof(S.CampaignEventType), value);
@@ -627,13 +627,13 @@ public sealed partial class UserProfileSerializer : TypeModel
 			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
 			switch (gender)
 			{
-			case S.PlayerChar.Cloud:
+			case S.PlayerChar.Man:
 				ProtoBuf.ProtoWriter.WriteInt32(0, b);
 				break;
-			case S.PlayerChar.Tifa:
+			case S.PlayerChar.Woman:
 				ProtoBuf.ProtoWriter.WriteInt32(1, b);
 				break;
-			case S.PlayerChar.Both:
+			case S.PlayerChar.Undefined:
 				ProtoBuf.ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -660,13 +660,13 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (value)
 				{
 				case 0:
-					gender = S.PlayerChar.Cloud;
+					gender = S.PlayerChar.Man;
 					break;
 				case 1:
-					gender = S.PlayerChar.Tifa;
+					gender = S.PlayerChar.Woman;
 					break;
 				case 2:
-					gender = S.PlayerChar.Both;
+					gender = S.PlayerChar.Undefined;
 					break;
 				default:
 					b.ThrowEnumException(typeof(S.PlayerChar), value);

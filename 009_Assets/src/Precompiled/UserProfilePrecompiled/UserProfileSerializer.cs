@@ -13,21 +13,21 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         if ((((object)a.GetType()) != typeof(global::S.CommandPvpProcessResults))) ThrowUnexpectedSubtype(typeof(global::S.CommandPvpProcessResults), a.GetType());
         if(((global::S.CommandPvpProcessResults)a).Result != default(global::S.EloRatingGameResult))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch(((global::S.CommandPvpProcessResults)a).Result)
             {
                 
-                case global::S.EloRatingGameResult.Draw:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.Draw, b);
+                case global::S.EloRatingGameResult.GameResultNone:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultNone, b);
                     break;
-                case global::S.EloRatingGameResult.Lose:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.Lose, b);
+                case global::S.EloRatingGameResult.GameResultLoose:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultLoose, b);
                     break;
-                case global::S.EloRatingGameResult.Win:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.Win, b);
+                case global::S.EloRatingGameResult.GameResultWin:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultWin, b);
                     break;
-                case global::S.EloRatingGameResult.Suspended:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.Suspended, b);
+                case global::S.EloRatingGameResult.GameResultDraw:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.EloRatingGameResult.GameResultDraw, b);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)((global::S.CommandPvpProcessResults)a).Result);
@@ -37,19 +37,19 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         int val = ((global::S.CommandPvpProcessResults)a).PlayerHits;
         if(val != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val, b);
         }
         int val2 = ((global::S.CommandPvpProcessResults)a).OpponentPoints;
         if(val2 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val2, b);
         }
         int val3 = ((global::S.CommandPvpProcessResults)a).OpponentHits;
         if(val3 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val3, b);
         }
         global::System.String val4 = ((global::S.CommandPvpProcessResults)a).CurrentLevel;
@@ -60,38 +60,38 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         }
         if(((global::S.CommandPvpProcessResults)a).DefendActionUsed)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteBoolean(((global::S.CommandPvpProcessResults)a).DefendActionUsed, b);
         }
         int val5 = ((global::S.CommandPvpProcessResults)a).Blocks;
         if(val5 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val5, b);
         }
         int val6 = ((global::S.CommandPvpProcessResults)a).PlayerPoints;
         if(val6 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val6, b);
         }
-        if(((global::S.CommandPvpProcessResults)a).PowerEquals != global::S.PowerEquals.True)
+        if(((global::S.CommandPvpProcessResults)a).PowerEquals != global::S.PowerEquals.Weak)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, b);
             switch(((global::S.CommandPvpProcessResults)a).PowerEquals)
             {
                 
-                case global::S.PowerEquals.True:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.True, b);
+                case global::S.PowerEquals.Weak:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.Weak, b);
                     break;
-                case global::S.PowerEquals.PlayerStronger:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.PlayerStronger, b);
+                case global::S.PowerEquals.Identical:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.Identical, b);
                     break;
-                case global::S.PowerEquals.OpponentStronger:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.OpponentStronger, b);
+                case global::S.PowerEquals.Strong:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.Strong, b);
                     break;
-                case global::S.PowerEquals.False:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.False, b);
+                case global::S.PowerEquals.Facebook:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.PowerEquals.Facebook, b);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)((global::S.CommandPvpProcessResults)a).PowerEquals);
@@ -101,13 +101,13 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         int val7 = ((global::S.CommandPvpProcessResults)a).PlayerPower;
         if(val7 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val7, b);
         }
         int val8 = ((global::S.CommandPvpProcessResults)a).OpponentPower;
         if(val8 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val8, b);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
@@ -129,17 +129,17 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
                     int rawResult = b.ReadInt32();
                     switch(rawResult)
                     {
-                        case (int)global::S.EloRatingGameResult.Draw:
-                            val1 = global::S.EloRatingGameResult.Draw;
+                        case (int)global::S.EloRatingGameResult.GameResultNone:
+                            val1 = global::S.EloRatingGameResult.GameResultNone;
                             break;
-                        case (int)global::S.EloRatingGameResult.Lose:
-                            val1 = global::S.EloRatingGameResult.Lose;
+                        case (int)global::S.EloRatingGameResult.GameResultLoose:
+                            val1 = global::S.EloRatingGameResult.GameResultLoose;
                             break;
-                        case (int)global::S.EloRatingGameResult.Suspended:
-                            val1 = global::S.EloRatingGameResult.Suspended;
+                        case (int)global::S.EloRatingGameResult.GameResultDraw:
+                            val1 = global::S.EloRatingGameResult.GameResultDraw;
                             break;
-                        case (int)global::S.EloRatingGameResult.Win:
-                            val1 = global::S.EloRatingGameResult.Win;
+                        case (int)global::S.EloRatingGameResult.GameResultWin:
+                            val1 = global::S.EloRatingGameResult.GameResultWin;
                             break;
                         default:
                             b.ThrowEnumException(typeof(global::S.EloRatingGameResult), rawResult);
@@ -186,17 +186,17 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
                     int rawPowerEquals = b.ReadInt32();
                     switch(rawPowerEquals)
                     {
-                        case (int)global::S.PowerEquals.False:
-                            val2 = global::S.PowerEquals.False;
+                        case (int)global::S.PowerEquals.Facebook:
+                            val2 = global::S.PowerEquals.Facebook;
                             break;
-                        case (int)global::S.PowerEquals.OpponentStronger:
-                            val2 = global::S.PowerEquals.OpponentStronger;
+                        case (int)global::S.PowerEquals.Strong:
+                            val2 = global::S.PowerEquals.Strong;
                             break;
-                        case (int)global::S.PowerEquals.PlayerStronger:
-                            val2 = global::S.PowerEquals.PlayerStronger;
+                        case (int)global::S.PowerEquals.Identical:
+                            val2 = global::S.PowerEquals.Identical;
                             break;
-                        case (int)global::S.PowerEquals.True:
-                            val2 = global::S.PowerEquals.True;
+                        case (int)global::S.PowerEquals.Weak:
+                            val2 = global::S.PowerEquals.Weak;
                             break;
                         default:
                             b.ThrowEnumException(typeof(global::S.PowerEquals), rawPowerEquals);
@@ -268,99 +268,99 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         if ((((object)a.GetType()) != typeof(global::S.CommandQuestRegisterBattleAction))) ThrowUnexpectedSubtype(typeof(global::S.CommandQuestRegisterBattleAction), a.GetType());
         if(((global::S.CommandQuestRegisterBattleAction)a).ActionType != default(global::S.BattleActionType))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, b);
             switch(((global::S.CommandQuestRegisterBattleAction)a).ActionType)
             {
                 
-                case global::S.BattleActionType.BattleStart:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleStart, b);
+                case global::S.BattleActionType.Null:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Null, b);
                     break;
-                case global::S.BattleActionType.BattleTurnDraw:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnDraw, b);
+                case global::S.BattleActionType.Jab:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Jab, b);
                     break;
-                case global::S.BattleActionType.BattleTurnCreaturesAttack:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnCreaturesAttack, b);
+                case global::S.BattleActionType.Feint:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Feint, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice1:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice1, b);
+                case global::S.BattleActionType.Parry:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Parry, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice2:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice2, b);
+                case global::S.BattleActionType.AttackJump:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.AttackJump, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice3:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice3, b);
+                case global::S.BattleActionType.CounterAttack:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.CounterAttack, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice4:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice4, b);
+                case global::S.BattleActionType.Second:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Second, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice5:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice5, b);
+                case global::S.BattleActionType.Doublet:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Doublet, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice6:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice6, b);
+                case global::S.BattleActionType.Lunge:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Lunge, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice7:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice7, b);
+                case global::S.BattleActionType.Beat:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Beat, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice8:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice8, b);
+                case global::S.BattleActionType.Remise:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Remise, b);
                     break;
-                case global::S.BattleActionType.BattleTurnChoice9:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnChoice9, b);
+                case global::S.BattleActionType.CounterTemp:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.CounterTemp, b);
                     break;
-                case global::S.BattleActionType.BattleEnd:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleEnd, b);
+                case global::S.BattleActionType.Volt:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Volt, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndDefend:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndDefend, b);
+                case global::S.BattleActionType.WeaponGame:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.WeaponGame, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndNotDefend:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndNotDefend, b);
+                case global::S.BattleActionType.Inquartata:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.Inquartata, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice1:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice1, b);
+                case global::S.BattleActionType.DoubletSecondPart:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.DoubletSecondPart, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice2:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice2, b);
+                case global::S.BattleActionType.JumpForward:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.JumpForward, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice3:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice3, b);
+                case global::S.BattleActionType.JumpBackward:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.JumpBackward, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice4:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice4, b);
+                case global::S.BattleActionType.ParryStepBack:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.ParryStepBack, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice5:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice5, b);
+                case global::S.BattleActionType.SideStep:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.SideStep, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice6:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice6, b);
+                case global::S.BattleActionType.VoltMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.VoltMastered, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice7:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice7, b);
+                case global::S.BattleActionType.RemiseMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.RemiseMastered, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice8:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice8, b);
+                case global::S.BattleActionType.FeintMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.FeintMastered, b);
                     break;
-                case global::S.BattleActionType.BattleTurnEndChoice9:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleTurnEndChoice9, b);
+                case global::S.BattleActionType.CounterTempMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.CounterTempMastered, b);
                     break;
-                case global::S.BattleActionType.BattleAttackTrigger:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleAttackTrigger, b);
+                case global::S.BattleActionType.LungeMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.LungeMastered, b);
                     break;
-                case global::S.BattleActionType.BattleAttackTriggerUsed:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleAttackTriggerUsed, b);
+                case global::S.BattleActionType.JabMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.JabMastered, b);
                     break;
-                case global::S.BattleActionType.BattleDefendTrigger:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleDefendTrigger, b);
+                case global::S.BattleActionType.DoubletMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.DoubletMastered, b);
                     break;
-                case global::S.BattleActionType.BattleDefendTriggerUsed:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleDefendTriggerUsed, b);
+                case global::S.BattleActionType.BeatMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BeatMastered, b);
                     break;
-                case global::S.BattleActionType.BattlePlayCard:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattlePlayCard, b);
+                case global::S.BattleActionType.ParryMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.ParryMastered, b);
                     break;
-                case global::S.BattleActionType.BattleCreatureDeath:
-                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.BattleCreatureDeath, b);
+                case global::S.BattleActionType.CounterAttackMastered:
+                    global::ProtoBuf.ProtoWriter.WriteInt32((int)global::S.BattleActionType.CounterAttackMastered, b);
                     break;
                 default:
                     global::ProtoBuf.ProtoWriter.ThrowEnumException(b, (object)((global::S.CommandQuestRegisterBattleAction)a).ActionType);
@@ -375,7 +375,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         }
         if(((global::S.CommandQuestRegisterBattleAction)a).IsFirst)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteBoolean(((global::S.CommandQuestRegisterBattleAction)a).IsFirst, b);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);
@@ -397,95 +397,95 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
                     int rawActionType = b.ReadInt32();
                     switch(rawActionType)
                     {
-                        case (int)global::S.BattleActionType.BattleAttackTrigger:
-                            val = global::S.BattleActionType.BattleAttackTrigger;
+                        case (int)global::S.BattleActionType.LungeMastered:
+                            val = global::S.BattleActionType.LungeMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleAttackTriggerUsed:
-                            val = global::S.BattleActionType.BattleAttackTriggerUsed;
+                        case (int)global::S.BattleActionType.JabMastered:
+                            val = global::S.BattleActionType.JabMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleCreatureDeath:
-                            val = global::S.BattleActionType.BattleCreatureDeath;
+                        case (int)global::S.BattleActionType.CounterAttackMastered:
+                            val = global::S.BattleActionType.CounterAttackMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleDefendTrigger:
-                            val = global::S.BattleActionType.BattleDefendTrigger;
+                        case (int)global::S.BattleActionType.DoubletMastered:
+                            val = global::S.BattleActionType.DoubletMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleDefendTriggerUsed:
-                            val = global::S.BattleActionType.BattleDefendTriggerUsed;
+                        case (int)global::S.BattleActionType.BeatMastered:
+                            val = global::S.BattleActionType.BeatMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleEnd:
-                            val = global::S.BattleActionType.BattleEnd;
+                        case (int)global::S.BattleActionType.Volt:
+                            val = global::S.BattleActionType.Volt;
                             break;
-                        case (int)global::S.BattleActionType.BattlePlayCard:
-                            val = global::S.BattleActionType.BattlePlayCard;
+                        case (int)global::S.BattleActionType.ParryMastered:
+                            val = global::S.BattleActionType.ParryMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleStart:
-                            val = global::S.BattleActionType.BattleStart;
+                        case (int)global::S.BattleActionType.Null:
+                            val = global::S.BattleActionType.Null;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice1:
-                            val = global::S.BattleActionType.BattleTurnChoice1;
+                        case (int)global::S.BattleActionType.Parry:
+                            val = global::S.BattleActionType.Parry;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice2:
-                            val = global::S.BattleActionType.BattleTurnChoice2;
+                        case (int)global::S.BattleActionType.AttackJump:
+                            val = global::S.BattleActionType.AttackJump;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice3:
-                            val = global::S.BattleActionType.BattleTurnChoice3;
+                        case (int)global::S.BattleActionType.CounterAttack:
+                            val = global::S.BattleActionType.CounterAttack;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice4:
-                            val = global::S.BattleActionType.BattleTurnChoice4;
+                        case (int)global::S.BattleActionType.Second:
+                            val = global::S.BattleActionType.Second;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice5:
-                            val = global::S.BattleActionType.BattleTurnChoice5;
+                        case (int)global::S.BattleActionType.Doublet:
+                            val = global::S.BattleActionType.Doublet;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice6:
-                            val = global::S.BattleActionType.BattleTurnChoice6;
+                        case (int)global::S.BattleActionType.Lunge:
+                            val = global::S.BattleActionType.Lunge;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice7:
-                            val = global::S.BattleActionType.BattleTurnChoice7;
+                        case (int)global::S.BattleActionType.Beat:
+                            val = global::S.BattleActionType.Beat;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice8:
-                            val = global::S.BattleActionType.BattleTurnChoice8;
+                        case (int)global::S.BattleActionType.Remise:
+                            val = global::S.BattleActionType.Remise;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnChoice9:
-                            val = global::S.BattleActionType.BattleTurnChoice9;
+                        case (int)global::S.BattleActionType.CounterTemp:
+                            val = global::S.BattleActionType.CounterTemp;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnCreaturesAttack:
-                            val = global::S.BattleActionType.BattleTurnCreaturesAttack;
+                        case (int)global::S.BattleActionType.Feint:
+                            val = global::S.BattleActionType.Feint;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnDraw:
-                            val = global::S.BattleActionType.BattleTurnDraw;
+                        case (int)global::S.BattleActionType.Jab:
+                            val = global::S.BattleActionType.Jab;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice1:
-                            val = global::S.BattleActionType.BattleTurnEndChoice1;
+                        case (int)global::S.BattleActionType.DoubletSecondPart:
+                            val = global::S.BattleActionType.DoubletSecondPart;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice2:
-                            val = global::S.BattleActionType.BattleTurnEndChoice2;
+                        case (int)global::S.BattleActionType.JumpForward:
+                            val = global::S.BattleActionType.JumpForward;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice3:
-                            val = global::S.BattleActionType.BattleTurnEndChoice3;
+                        case (int)global::S.BattleActionType.JumpBackward:
+                            val = global::S.BattleActionType.JumpBackward;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice4:
-                            val = global::S.BattleActionType.BattleTurnEndChoice4;
+                        case (int)global::S.BattleActionType.ParryStepBack:
+                            val = global::S.BattleActionType.ParryStepBack;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice5:
-                            val = global::S.BattleActionType.BattleTurnEndChoice5;
+                        case (int)global::S.BattleActionType.SideStep:
+                            val = global::S.BattleActionType.SideStep;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice6:
-                            val = global::S.BattleActionType.BattleTurnEndChoice6;
+                        case (int)global::S.BattleActionType.VoltMastered:
+                            val = global::S.BattleActionType.VoltMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice7:
-                            val = global::S.BattleActionType.BattleTurnEndChoice7;
+                        case (int)global::S.BattleActionType.RemiseMastered:
+                            val = global::S.BattleActionType.RemiseMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice8:
-                            val = global::S.BattleActionType.BattleTurnEndChoice8;
+                        case (int)global::S.BattleActionType.FeintMastered:
+                            val = global::S.BattleActionType.FeintMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndChoice9:
-                            val = global::S.BattleActionType.BattleTurnEndChoice9;
+                        case (int)global::S.BattleActionType.CounterTempMastered:
+                            val = global::S.BattleActionType.CounterTempMastered;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndDefend:
-                            val = global::S.BattleActionType.BattleTurnEndDefend;
+                        case (int)global::S.BattleActionType.WeaponGame:
+                            val = global::S.BattleActionType.WeaponGame;
                             break;
-                        case (int)global::S.BattleActionType.BattleTurnEndNotDefend:
-                            val = global::S.BattleActionType.BattleTurnEndNotDefend;
+                        case (int)global::S.BattleActionType.Inquartata:
+                            val = global::S.BattleActionType.Inquartata;
                             break;
                         default:
                             b.ThrowEnumException(typeof(global::S.BattleActionType), rawActionType);
@@ -631,7 +631,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         int val2 = ((global::S.CommandRegisterBlock)a).CountOfBlocks;
         if(val2 != default(int))
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, b);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, b);
             global::ProtoBuf.ProtoWriter.WriteInt32(val2, b);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData((global::ProtoBuf.IExtensible)a, b);

@@ -1,7 +1,7 @@
 #pragma warning disable CS0612, CS1591
 public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeModel
 {
-    private static global::UserProfile.Common.M3.MoveRecordData Read(global::UserProfile.Common.M3.MoveRecordData obj, global::ProtoBuf.ProtoReader source)
+    private static global::S.MoveRecordData Read(global::S.MoveRecordData obj, global::ProtoBuf.ProtoReader source)
     {
         int key;
         while ((key = source.ReadFieldHeader()) > 0)
@@ -12,50 +12,50 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             case 1:
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MoveRecordData obj2 = new global::UserProfile.Common.M3.MoveRecordData();
+                    global::S.MoveRecordData obj2 = new global::S.MoveRecordData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj2, source);
                     obj = obj2;
                 }
                 num = source.ReadInt32();
                 if (num < 0 || num > 27)
                 {
-                    source.ThrowEnumException(typeof(global::UserProfile.Common.M3.AnimationId), num);
+                    source.ThrowEnumException(typeof(global::S.AnimationId), num);
                 }
-                obj.FromAnim = (global::UserProfile.Common.M3.AnimationId)num;
+                obj.FromAnim = (global::S.AnimationId)num;
                 break;
             case 2:
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MoveRecordData obj3 = new global::UserProfile.Common.M3.MoveRecordData();
+                    global::S.MoveRecordData obj3 = new global::S.MoveRecordData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj3, source);
                     obj = obj3;
                 }
                 num = source.ReadInt32();
                 if (num < 0 || num > 27)
                 {
-                    source.ThrowEnumException(typeof(global::UserProfile.Common.M3.AnimationId), num);
+                    source.ThrowEnumException(typeof(global::S.AnimationId), num);
                 }
-                obj.ToAnim = (global::UserProfile.Common.M3.AnimationId)num;
+                obj.ToAnim = (global::S.AnimationId)num;
                 break;
             case 3:
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MoveRecordData obj4 = new global::UserProfile.Common.M3.MoveRecordData();
+                    global::S.MoveRecordData obj4 = new global::S.MoveRecordData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj4, source);
                     obj = obj4;
                 }
                 num = source.ReadInt32();
                 if (num < 0 || num > 31 || num == 15 || num == 16)
                 {
-                    source.ThrowEnumException(typeof(global::UserProfile.Common.M3.BattleActionType), num);
+                    source.ThrowEnumException(typeof(global::S.BattleActionType), num);
                 }
-                obj.ActionType = (global::UserProfile.Common.M3.BattleActionType)num;
+                obj.ActionType = (global::S.BattleActionType)num;
                 break;
             case 4:
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MoveRecordData obj12 = new global::UserProfile.Common.M3.MoveRecordData();
+                    global::S.MoveRecordData obj12 = new global::S.MoveRecordData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj12, source);
                     obj = obj12;
                 }
@@ -67,21 +67,21 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MoveRecordData obj9 = new global::UserProfile.Common.M3.MoveRecordData();
+                    global::S.MoveRecordData obj9 = new global::S.MoveRecordData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj9, source);
                     obj = obj9;
                 }
-                System.Collections.Generic.List<global::UserProfile.Common.M3.MoveFrameData> list = obj.Frames;
+                System.Collections.Generic.List<global::S.MoveFrameData> list = obj.Frames;
                 if (list == null)
                 {
-                    list = new System.Collections.Generic.List<global::UserProfile.Common.M3.MoveFrameData>();
+                    list = new System.Collections.Generic.List<global::S.MoveFrameData>();
                 }
                 num = source.FieldNumber;
                 do
                 {
-                    System.Collections.Generic.List<global::UserProfile.Common.M3.MoveFrameData> list2 = list;
+                    System.Collections.Generic.List<global::S.MoveFrameData> list2 = list;
                     global::ProtoBuf.SubItemToken value = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                    global::UserProfile.Common.M3.MoveFrameData obj10 = Read((global::UserProfile.Common.M3.MoveFrameData)null, source);
+                    global::S.MoveFrameData obj10 = Read((global::S.MoveFrameData)null, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(value, source);
                     list2.Add(obj10);
                 }
@@ -92,7 +92,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MoveRecordData obj8 = new global::UserProfile.Common.M3.MoveRecordData();
+                    global::S.MoveRecordData obj8 = new global::S.MoveRecordData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj8, source);
                     obj = obj8;
                 }
@@ -104,7 +104,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MoveRecordData obj7 = new global::UserProfile.Common.M3.MoveRecordData();
+                    global::S.MoveRecordData obj7 = new global::S.MoveRecordData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj7, source);
                     obj = obj7;
                 }
@@ -116,7 +116,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
                 {
                     if (obj == null)
                     {
-                        global::UserProfile.Common.M3.MoveRecordData obj11 = new global::UserProfile.Common.M3.MoveRecordData();
+                        global::S.MoveRecordData obj11 = new global::S.MoveRecordData();
                         global::ProtoBuf.ProtoReader.NoteObject(obj11, source);
                         obj = obj11;
                     }
@@ -127,27 +127,27 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         }
         if (obj == null)
         {
-            global::UserProfile.Common.M3.MoveRecordData obj5 = new global::UserProfile.Common.M3.MoveRecordData();
+            global::S.MoveRecordData obj5 = new global::S.MoveRecordData();
             global::ProtoBuf.ProtoReader.NoteObject(obj5, source);
             obj = obj5;
         }
         return obj;
     }
 
-    private static void Write(global::UserProfile.Common.M3.MovesAnimationData obj, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.MovesAnimationData obj, global::ProtoBuf.ProtoWriter dest)
     {
         object obj2 = obj;
-        if (obj2.GetType() != typeof(global::UserProfile.Common.M3.MovesAnimationData))
+        if (obj2.GetType() != typeof(global::S.MovesAnimationData))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.Common.M3.MovesAnimationData), obj2.GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MovesAnimationData), obj2.GetType());
         }
-        System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData> manRecords = obj.ManRecords;
-        System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData> list;
+        System.Collections.Generic.List<global::S.MoveRecordData> manRecords = obj.ManRecords;
+        System.Collections.Generic.List<global::S.MoveRecordData> list;
         global::ProtoBuf.SubItemToken value;
         if (manRecords != null)
         {
             list = manRecords;
-            foreach (global::UserProfile.Common.M3.MoveRecordData item in list)
+            foreach (global::S.MoveRecordData item in list)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, dest);
                 value = global::ProtoBuf.ProtoWriter.StartSubItem(item, dest);
@@ -155,11 +155,11 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
                 global::ProtoBuf.ProtoWriter.EndSubItem(value, dest);
             }
         }
-        System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData> womanRecords = obj.WomanRecords;
+        System.Collections.Generic.List<global::S.MoveRecordData> womanRecords = obj.WomanRecords;
         if (womanRecords != null)
         {
             list = womanRecords;
-            foreach (global::UserProfile.Common.M3.MoveRecordData item2 in list)
+            foreach (global::S.MoveRecordData item2 in list)
             {
                 global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
                 value = global::ProtoBuf.ProtoWriter.StartSubItem(item2, dest);
@@ -170,7 +170,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
-    private static global::UserProfile.Common.M3.MovesAnimationData Read(global::UserProfile.Common.M3.MovesAnimationData obj, global::ProtoBuf.ProtoReader source)
+    private static global::S.MovesAnimationData Read(global::S.MovesAnimationData obj, global::ProtoBuf.ProtoReader source)
     {
         int key;
         while ((key = source.ReadFieldHeader()) > 0)
@@ -181,21 +181,21 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MovesAnimationData obj4 = new global::UserProfile.Common.M3.MovesAnimationData();
+                    global::S.MovesAnimationData obj4 = new global::S.MovesAnimationData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj4, source);
                     obj = obj4;
                 }
-                System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData> list2 = obj.ManRecords;
+                System.Collections.Generic.List<global::S.MoveRecordData> list2 = obj.ManRecords;
                 if (list2 == null)
                 {
-                    list2 = new System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData>();
+                    list2 = new System.Collections.Generic.List<global::S.MoveRecordData>();
                 }
                 key = source.FieldNumber;
                 do
                 {
-                    System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData> list3 = list2;
+                    System.Collections.Generic.List<global::S.MoveRecordData> list3 = list2;
                     global::ProtoBuf.SubItemToken value = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                    global::UserProfile.Common.M3.MoveRecordData obj2 = Read((global::UserProfile.Common.M3.MoveRecordData)null, source);
+                    global::S.MoveRecordData obj2 = Read((global::S.MoveRecordData)null, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(value, source);
                     list3.Add(obj2);
                 }
@@ -206,21 +206,21 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.M3.MovesAnimationData obj3 = new global::UserProfile.Common.M3.MovesAnimationData();
+                    global::S.MovesAnimationData obj3 = new global::S.MovesAnimationData();
                     global::ProtoBuf.ProtoReader.NoteObject(obj3, source);
                     obj = obj3;
                 }
-                System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData> list = obj.WomanRecords;
+                System.Collections.Generic.List<global::S.MoveRecordData> list = obj.WomanRecords;
                 if (list == null)
                 {
-                    list = new System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData>();
+                    list = new System.Collections.Generic.List<global::S.MoveRecordData>();
                 }
                 key = source.FieldNumber;
                 do
                 {
-                    System.Collections.Generic.List<global::UserProfile.Common.M3.MoveRecordData> list4 = list;
+                    System.Collections.Generic.List<global::S.MoveRecordData> list4 = list;
                     global::ProtoBuf.SubItemToken value2 = global::ProtoBuf.ProtoReader.StartSubItem(source);
-                    global::UserProfile.Common.M3.MoveRecordData obj5 = Read((global::UserProfile.Common.M3.MoveRecordData)null, source);
+                    global::S.MoveRecordData obj5 = Read((global::S.MoveRecordData)null, source);
                     global::ProtoBuf.ProtoReader.EndSubItem(value2, source);
                     list4.Add(obj5);
                 }
@@ -231,7 +231,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
                 {
                     if (obj == null)
                     {
-                        global::UserProfile.Common.M3.MovesAnimationData obj6 = new global::UserProfile.Common.M3.MovesAnimationData();
+                        global::S.MovesAnimationData obj6 = new global::S.MovesAnimationData();
                         global::ProtoBuf.ProtoReader.NoteObject(obj6, source);
                         obj = obj6;
                     }
@@ -242,19 +242,19 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         }
         if (obj == null)
         {
-            global::UserProfile.Common.M3.MovesAnimationData obj7 = new global::UserProfile.Common.M3.MovesAnimationData();
+            global::S.MovesAnimationData obj7 = new global::S.MovesAnimationData();
             global::ProtoBuf.ProtoReader.NoteObject(obj7, source);
             obj = obj7;
         }
         return obj;
     }
 
-    private static void Write(global::UserProfile.Common.NameCountStruct obj, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.NameCountStruct obj, global::ProtoBuf.ProtoWriter dest)
     {
         object obj2 = obj;
-        if (obj2.GetType() != typeof(global::UserProfile.Common.NameCountStruct))
+        if (obj2.GetType() != typeof(global::S.NameCountStruct))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.Common.NameCountStruct), obj2.GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.NameCountStruct), obj2.GetType());
         }
         string name = obj.Name;
         if (name != null && name != "")
@@ -271,7 +271,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
     }
 
-    private static global::UserProfile.Common.NameCountStruct Read(global::UserProfile.Common.NameCountStruct obj, global::ProtoBuf.ProtoReader source)
+    private static global::S.NameCountStruct Read(global::S.NameCountStruct obj, global::ProtoBuf.ProtoReader source)
     {
         int key;
         while ((key = source.ReadFieldHeader()) > 0)
@@ -282,7 +282,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.NameCountStruct obj5 = new global::UserProfile.Common.NameCountStruct();
+                    global::S.NameCountStruct obj5 = new global::S.NameCountStruct();
                     global::ProtoBuf.ProtoReader.NoteObject(obj5, source);
                     obj = obj5;
                 }
@@ -297,7 +297,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             {
                 if (obj == null)
                 {
-                    global::UserProfile.Common.NameCountStruct obj3 = new global::UserProfile.Common.NameCountStruct();
+                    global::S.NameCountStruct obj3 = new global::S.NameCountStruct();
                     global::ProtoBuf.ProtoReader.NoteObject(obj3, source);
                     obj = obj3;
                 }
@@ -309,7 +309,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
                 {
                     if (obj == null)
                     {
-                        global::UserProfile.Common.NameCountStruct obj4 = new global::UserProfile.Common.NameCountStruct();
+                        global::S.NameCountStruct obj4 = new global::S.NameCountStruct();
                         global::ProtoBuf.ProtoReader.NoteObject(obj4, source);
                         obj = obj4;
                     }
@@ -320,21 +320,21 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
         }
         if (obj == null)
         {
-            global::UserProfile.Common.NameCountStruct obj6 = new global::UserProfile.Common.NameCountStruct();
+            global::S.NameCountStruct obj6 = new global::S.NameCountStruct();
             global::ProtoBuf.ProtoReader.NoteObject(obj6, source);
             obj = obj6;
         }
         return obj;
     }
 
-    private static void Write(global::UserProfile.Common.NotificationContainer obj, global::ProtoBuf.ProtoWriter dest)
+    private static void Write(global::S.NotificationContainer obj, global::ProtoBuf.ProtoWriter dest)
     {
         object obj2 = obj;
-        if (obj2.GetType() != typeof(global::UserProfile.Common.NotificationContainer))
+        if (obj2.GetType() != typeof(global::S.NotificationContainer))
         {
-            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.Common.NotificationContainer), obj2.GetType());
+            global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::S.NotificationContainer), obj2.GetType());
         }
-        global::UserProfile.Common.CommandMoveUnlockNotification commandMoveUnlockNotification = obj.CommandMoveUnlockNotification;
+        global::S.CommandMoveUnlockNotification commandMoveUnlockNotification = obj.CommandMoveUnlockNotification;
         if (commandMoveUnlockNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
@@ -342,7 +342,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandMoveUnlockNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value, dest);
         }
-        global::UserProfile.Common.CommandQuestNotification commandQuestNotification = obj.CommandQuestNotification;
+        global::S.CommandQuestNotification commandQuestNotification = obj.CommandQuestNotification;
         if (commandQuestNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, dest);
@@ -350,7 +350,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandQuestNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value2, dest);
         }
-        global::UserProfile.Common.CommanOpenNewStyle commanOpenNewStyle = obj.CommanOpenNewStyle;
+        global::S.CommanOpenNewStyle commanOpenNewStyle = obj.CommanOpenNewStyle;
         if (commanOpenNewStyle != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, dest);
@@ -358,7 +358,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commanOpenNewStyle, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value3, dest);
         }
-        global::UserProfile.Common.CommandStyleLevelUpNotification commandStyleLevelUpNotification = obj.CommandStyleLevelUpNotification;
+        global::S.CommandStyleLevelUpNotification commandStyleLevelUpNotification = obj.CommandStyleLevelUpNotification;
         if (commandStyleLevelUpNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(8, global::ProtoBuf.WireType.String, dest);
@@ -366,7 +366,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandStyleLevelUpNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value4, dest);
         }
-        global::UserProfile.Common.CommandClubMissionCompletedNotification commandClubMissionCompletedNotification = obj.CommandClubMissionCompletedNotification;
+        global::S.CommandClubMissionCompletedNotification commandClubMissionCompletedNotification = obj.CommandClubMissionCompletedNotification;
         if (commandClubMissionCompletedNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.String, dest);
@@ -374,7 +374,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandClubMissionCompletedNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value5, dest);
         }
-        global::UserProfile.Common.CommandMenuUnlockNotification commandMenuUnlockNotification = obj.CommandMenuUnlockNotification;
+        global::S.CommandMenuUnlockNotification commandMenuUnlockNotification = obj.CommandMenuUnlockNotification;
         if (commandMenuUnlockNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.String, dest);
@@ -382,7 +382,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandMenuUnlockNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value6, dest);
         }
-        global::UserProfile.Common.CommandClubGiveRevenue commandClubGiveRevenue = obj.CommandClubGiveRevenue;
+        global::S.CommandClubGiveRevenue commandClubGiveRevenue = obj.CommandClubGiveRevenue;
         if (commandClubGiveRevenue != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.String, dest);
@@ -390,7 +390,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandClubGiveRevenue, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value7, dest);
         }
-        global::UserProfile.Common.CommandMkTowerNotification commandMkTowerNotification = obj.CommandMkTowerNotification;
+        global::S.CommandMkTowerNotification commandMkTowerNotification = obj.CommandMkTowerNotification;
         if (commandMkTowerNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.String, dest);
@@ -398,7 +398,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandMkTowerNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value8, dest);
         }
-        global::UserProfile.Common.CommandMessageBoxNotification commandMessageBoxNotification = obj.CommandMessageBoxNotification;
+        global::S.CommandMessageBoxNotification commandMessageBoxNotification = obj.CommandMessageBoxNotification;
         if (commandMessageBoxNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.String, dest);
@@ -406,7 +406,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandMessageBoxNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value9, dest);
         }
-        global::UserProfile.Common.CommandMessageBoxEventNotification commandMessageBoxEventNotification = obj.CommandMessageBoxEventNotification;
+        global::S.CommandMessageBoxEventNotification commandMessageBoxEventNotification = obj.CommandMessageBoxEventNotification;
         if (commandMessageBoxEventNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.String, dest);
@@ -414,7 +414,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandMessageBoxEventNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value10, dest);
         }
-        global::UserProfile.Common.CommandMoneyReceiveNotification commandMoneyReceiveNotification = obj.CommandMoneyReceiveNotification;
+        global::S.CommandMoneyReceiveNotification commandMoneyReceiveNotification = obj.CommandMoneyReceiveNotification;
         if (commandMoneyReceiveNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.String, dest);
@@ -422,7 +422,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandMoneyReceiveNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value11, dest);
         }
-        global::UserProfile.Common.CommandGetRewardCardsNotification commandGetRewardCardsNotification = obj.CommandGetRewardCardsNotification;
+        global::S.CommandGetRewardCardsNotification commandGetRewardCardsNotification = obj.CommandGetRewardCardsNotification;
         if (commandGetRewardCardsNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.String, dest);
@@ -430,7 +430,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandGetRewardCardsNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value12, dest);
         }
-        global::UserProfile.Common.CommandCoachQuestionNotification commandCoachQuestionNotification = obj.CommandCoachQuestionNotification;
+        global::S.CommandCoachQuestionNotification commandCoachQuestionNotification = obj.CommandCoachQuestionNotification;
         if (commandCoachQuestionNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(20, global::ProtoBuf.WireType.String, dest);
@@ -438,7 +438,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandCoachQuestionNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value13, dest);
         }
-        global::UserProfile.Common.CommandGetBonusCardNotification commandGetBonusCardNotification = obj.CommandGetBonusCardNotification;
+        global::S.CommandGetBonusCardNotification commandGetBonusCardNotification = obj.CommandGetBonusCardNotification;
         if (commandGetBonusCardNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(21, global::ProtoBuf.WireType.String, dest);
@@ -446,7 +446,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandGetBonusCardNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value14, dest);
         }
-        global::UserProfile.Common.CommandTicketPopupExecute commandTicketPopupExecute = obj.CommandTicketPopupExecute;
+        global::S.CommandTicketPopupExecute commandTicketPopupExecute = obj.CommandTicketPopupExecute;
         if (commandTicketPopupExecute != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(22, global::ProtoBuf.WireType.String, dest);
@@ -454,7 +454,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandTicketPopupExecute, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value15, dest);
         }
-        global::UserProfile.Common.CommandGetPvpPrizeNotification commandGetPvpPrizeNotification = obj.CommandGetPvpPrizeNotification;
+        global::S.CommandGetPvpPrizeNotification commandGetPvpPrizeNotification = obj.CommandGetPvpPrizeNotification;
         if (commandGetPvpPrizeNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(23, global::ProtoBuf.WireType.String, dest);
@@ -462,7 +462,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandGetPvpPrizeNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value16, dest);
         }
-        global::UserProfile.Common.CommandShowRatingScreenNotification commandShowRatingScreenNotification = obj.CommandShowRatingScreenNotification;
+        global::S.CommandShowRatingScreenNotification commandShowRatingScreenNotification = obj.CommandShowRatingScreenNotification;
         if (commandShowRatingScreenNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(24, global::ProtoBuf.WireType.String, dest);
@@ -470,7 +470,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandShowRatingScreenNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value17, dest);
         }
-        global::UserProfile.Common.CommandGetBlockerNotification commandGetBlockerNotification = obj.CommandGetBlockerNotification;
+        global::S.CommandGetBlockerNotification commandGetBlockerNotification = obj.CommandGetBlockerNotification;
         if (commandGetBlockerNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(25, global::ProtoBuf.WireType.String, dest);
@@ -478,7 +478,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandGetBlockerNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value18, dest);
         }
-        global::UserProfile.Common.CommandShowLeaguePopupNotification commandShowLeaguePopupNotification = obj.CommandShowLeaguePopupNotification;
+        global::S.CommandShowLeaguePopupNotification commandShowLeaguePopupNotification = obj.CommandShowLeaguePopupNotification;
         if (commandShowLeaguePopupNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(26, global::ProtoBuf.WireType.String, dest);
@@ -486,7 +486,7 @@ public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeMo
             Write(commandShowLeaguePopupNotification, dest);
             global::ProtoBuf.ProtoWriter.EndSubItem(value19, dest);
         }
-        global::UserProfile.Common.MessageEventMainMenuNotification messageEventMainMenuNotification = obj.MessageEventMainMenuNotification;
+        global::S.MessageEventMainMenuNotification messageEventMainMenuNotification = obj.MessageEventMainMenuNotification;
         if (messageEventMainMenuNotification != null)
         {
             global::ProtoBuf.ProtoWriter.WriteFieldHeader(27, global::ProtoBuf.WireType.String, dest);

@@ -90,27 +90,27 @@ public sealed partial class UserProfileSerializer : TypeModel
 								}
 								else
 								{
-									messageEventSenderType = MessageEventSenderType.Other;
+									messageEventSenderType = MessageEventSenderType.Letter;
 								}
 							}
 							else
 							{
-								messageEventSenderType = MessageEventSenderType.Tribe;
+								messageEventSenderType = MessageEventSenderType.Fencer;
 							}
 						}
 						else
 						{
-							messageEventSenderType = MessageEventSenderType.Buddy;
+							messageEventSenderType = MessageEventSenderType.Manager;
 						}
 					}
 					else
 					{
-						messageEventSenderType = MessageEventSenderType.Friend;
+						messageEventSenderType = MessageEventSenderType.Trainer;
 					}
 				}
 				else
 				{
-					messageEventSenderType = MessageEventSenderType.General;
+					messageEventSenderType = MessageEventSenderType.NoneSender;
 				}
 				MessageEventSenderType value13 = messageEventSenderType;
 				obj.MessageEventSenderType = value13;
@@ -228,23 +228,23 @@ public sealed partial class UserProfileSerializer : TypeModel
 			ThrowUnexpectedSubtype(typeof(CommandMkTowerNotification), obj.GetType());
 		}
 		TowerMessage towerMessage = obj.TowerMessage;
-		if (towerMessage != TowerMessage.Unlocked)
+		if (towerMessage != TowerMessage.TowerFinished)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			TowerMessage num = towerMessage;
-			if (num == TowerMessage.Unlocked)
+			if (num == TowerMessage.TowerFinished)
 			{
 				ProtoWriter.WriteInt32(0, writer);
 			}
-			else if (num == TowerMessage.UnlockedNext)
+			else if (num == TowerMessage.TowerFailed)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (num == TowerMessage.EnteredNew)
+			else if (num == TowerMessage.TowerClose)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
-			else if (num == TowerMessage.EnteredExisting)
+			else if (num == TowerMessage.TowerFirstTimeEntered)
 			{
 				ProtoWriter.WriteInt32(3, writer);
 			}
@@ -254,15 +254,15 @@ public sealed partial class UserProfileSerializer : TypeModel
 			}
 		}
 		MkTowerMode mkTowerMode = obj.MkTowerMode;
-		if (mkTowerMode != MkTowerMode.TowerHeroMagicMirror)
+		if (mkTowerMode != MkTowerMode.Normal)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			MkTowerMode num2 = mkTowerMode;
-			if (num2 == MkTowerMode.TowerHeroMagicMirror)
+			if (num2 == MkTowerMode.Normal)
 			{
 				ProtoWriter.WriteInt32(1, writer);
 			}
-			else if (num2 == MkTowerMode.MagicMirrorHeroTower)
+			else if (num2 == MkTowerMode.Expert)
 			{
 				ProtoWriter.WriteInt32(2, writer);
 			}
@@ -305,22 +305,22 @@ public sealed partial class UserProfileSerializer : TypeModel
 							}
 							else
 							{
-								towerMessage = TowerMessage.EnteredExisting;
+								towerMessage = TowerMessage.TowerFirstTimeEntered;
 							}
 						}
 						else
 						{
-							towerMessage = TowerMessage.EnteredNew;
+							towerMessage = TowerMessage.TowerClose;
 						}
 					}
 					else
 					{
-						towerMessage = TowerMessage.UnlockedNext;
+						towerMessage = TowerMessage.TowerFailed;
 					}
 				}
 				else
 				{
-					towerMessage = TowerMessage.Unlocked;
+					towerMessage = TowerMessage.TowerFinished;
 				}
 				TowerMessage value17 = towerMessage;
 				obj.TowerMessage = value17;
@@ -344,12 +344,12 @@ public sealed partial class UserProfileSerializer : TypeModel
 					}
 					else
 					{
-						mkTowerMode = MkTowerMode.MagicMirrorHeroTower;
+						mkTowerMode = MkTowerMode.Expert;
 					}
 				}
 				else
 				{
-					mkTowerMode = MkTowerMode.TowerHeroMagicMirror;
+					mkTowerMode = MkTowerMode.Normal;
 				}
 				MkTowerMode value18 = mkTowerMode;
 				obj.MkTowerMode = value18;

@@ -100,15 +100,15 @@ public sealed partial class UserProfileSerializer : TypeModel
                     int num = reader.ReadInt32();
                     if (num == 0)
                     {
-                        moveFrameState = S.MoveFrameState.Hit;
+                        moveFrameState = S.MoveFrameState.FrameNotActive;
                     }
                     else if (num == 1)
                     {
-                        moveFrameState = S.MoveFrameState.Protect;
+                        moveFrameState = S.MoveFrameState.FrameDamage;
                     }
                     else if (num == 2)
                     {
-                        moveFrameState = S.MoveFrameState.Dodge;
+                        moveFrameState = S.MoveFrameState.FrameBlock;
                     }
                     else
                     {
@@ -126,115 +126,115 @@ public sealed partial class UserProfileSerializer : TypeModel
                     int key1 = reader.ReadInt32();
                     if (key1 == 0)
                     {
-                        animationId = S.AnimationId.Idle;
+                        animationId = S.AnimationId.AnimNoneId;
                     }
                     else if (key1 == 1)
                     {
-                        animationId = S.AnimationId.PunchSequence1;
+                        animationId = S.AnimationId.AnimIdle;
                     }
                     else if (key1 == 2)
                     {
-                        animationId = S.AnimationId.PunchSequence2;
+                        animationId = S.AnimationId.AnimMoveForward;
                     }
                     else if (key1 == 3)
                     {
-                        animationId = S.AnimationId.PunchSequence3;
+                        animationId = S.AnimationId.AnimMoveBackward;
                     }
                     else if (key1 == 4)
                     {
-                        animationId = S.AnimationId.HeavyPunchSequence1;
+                        animationId = S.AnimationId.AnimJumpBack;
                     }
                     else if (key1 == 5)
                     {
-                        animationId = S.AnimationId.HeavyPunchSequence2;
+                        animationId = S.AnimationId.AnimSabreIdle;
                     }
                     else if (key1 == 6)
                     {
-                        animationId = S.AnimationId.Jab;
+                        animationId = S.AnimationId.AnimJab;
                     }
                     else if (key1 == 7)
                     {
-                        animationId = S.AnimationId.Cross;
+                        animationId = S.AnimationId.AnimLunge;
                     }
                     else if (key1 == 8)
                     {
-                        animationId = S.AnimationId.Hook;
+                        animationId = S.AnimationId.AnimParry;
                     }
                     else if (key1 == 9)
                     {
-                        animationId = S.AnimationId.Uppercut;
+                        animationId = S.AnimationId.AnimRemise;
                     }
                     else if (key1 == 10)
                     {
-                        animationId = S.AnimationId.HighKick;
+                        animationId = S.AnimationId.AnimCounterAttack;
                     }
                     else if (key1 == 11)
                     {
-                        animationId = S.AnimationId.LowKick;
+                        animationId = S.AnimationId.AnimFeint;
                     }
                     else if (key1 == 12)
                     {
-                        animationId = S.AnimationId.Roundhouse;
+                        animationId = S.AnimationId.AnimDoublet;
                     }
                     else if (key1 == 13)
                     {
-                        animationId = S.AnimationId.BodyShot;
+                        animationId = S.AnimationId.AnimBeat;
                     }
                     else if (key1 == 14)
                     {
-                        animationId = S.AnimationId.HeadSnap;
+                        animationId = S.AnimationId.AnimVolt;
                     }
                     else if (key1 == 15)
                     {
-                        animationId = S.AnimationId.KidneyShot;
+                        animationId = S.AnimationId.AnimCounterTemp;
                     }
                     else if (key1 == 16)
                     {
-                        animationId = S.AnimationId.HitReact;
+                        animationId = S.AnimationId.AnimWeaponGame;
                     }
                     else if (key1 == 17)
                     {
-                        animationId = S.AnimationId.Knockback;
+                        animationId = S.AnimationId.AnimJabMastered;
                     }
                     else if (key1 == 18)
                     {
-                        animationId = S.AnimationId.KnockdownStart;
+                        animationId = S.AnimationId.AnimLungeMastered;
                     }
                     else if (key1 == 19)
                     {
-                        animationId = S.AnimationId.KnockdownLoop;
+                        animationId = S.AnimationId.AnimParryMastered;
                     }
                     else if (key1 == 20)
                     {
-                        animationId = S.AnimationId.GetUp;
+                        animationId = S.AnimationId.AnimRemiseMastered;
                     }
                     else if (key1 == 21)
                     {
-                        animationId = S.AnimationId.GetUpSlow;
+                        animationId = S.AnimationId.AnimCounterAttackMastered;
                     }
                     else if (key1 == 22)
                     {
-                        animationId = S.AnimationId.GetUpQuick;
+                        animationId = S.AnimationId.AnimFeintMastered;
                     }
                     else if (key1 == 23)
                     {
-                        animationId = S.AnimationId.GetUpSequence;
+                        animationId = S.AnimationId.AnimDoubletMastered;
                     }
                     else if (key1 == 24)
                     {
-                        animationId = S.AnimationId.Dodge;
+                        animationId = S.AnimationId.AnimBeatMastered;
                     }
                     else if (key1 == 25)
                     {
-                        animationId = S.AnimationId.Block;
+                        animationId = S.AnimationId.AnimVoltMastered;
                     }
                     else if (key1 == 26)
                     {
-                        animationId = S.AnimationId.Guard;
+                        animationId = S.AnimationId.AnimCounterTempMastered;
                     }
                     else if (key1 == 27)
                     {
-                        animationId = S.AnimationId.Victory;
+                        animationId = S.AnimationId.AnimWeaponGameMastered;
                     }
                     else
                     {
@@ -316,18 +316,18 @@ public sealed partial class UserProfileSerializer : TypeModel
 
     private static void Write(S.MoveFrameState object_, ProtoWriter writer)
     {
-        ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
-        if (object_ == S.MoveFrameState.Hit)
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+        if (object_ == S.MoveFrameState.FrameNotActive)
         {
             ProtoWriter.WriteInt32(0, writer);
             return;
         }
-        else if (object_ == S.MoveFrameState.Protect)
+        else if (object_ == S.MoveFrameState.FrameDamage)
         {
             ProtoWriter.WriteInt32(1, writer);
             return;
         }
-        else if (object_ == S.MoveFrameState.Dodge)
+        else if (object_ == S.MoveFrameState.FrameBlock)
         {
             ProtoWriter.WriteInt32(2, writer);
             return;
@@ -345,15 +345,15 @@ public sealed partial class UserProfileSerializer : TypeModel
         int num = reader.ReadInt32();
         if (num == 0)
         {
-            moveFrameState = S.MoveFrameState.Hit;
+            moveFrameState = S.MoveFrameState.FrameNotActive;
         }
         else if (num == 1)
         {
-            moveFrameState = S.MoveFrameState.Protect;
+            moveFrameState = S.MoveFrameState.FrameDamage;
         }
         else if (num == 2)
         {
-            moveFrameState = S.MoveFrameState.Dodge;
+            moveFrameState = S.MoveFrameState.FrameBlock;
         }
         else
         {
@@ -370,119 +370,119 @@ public sealed partial class UserProfileSerializer : TypeModel
         }
         S.AnimationId animationId = object_.FromAnim;
         S.AnimationId animationId1 = animationId;
-        if (animationId != S.AnimationId.Idle)
+        if (animationId != S.AnimationId.AnimNoneId)
         {
-            ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
             S.AnimationId animationId2 = animationId1;
-            if (animationId2 == S.AnimationId.Idle)
+            if (animationId2 == S.AnimationId.AnimNoneId)
             {
                 ProtoWriter.WriteInt32(0, writer);
             }
-            else if (animationId2 == S.AnimationId.PunchSequence1)
+            else if (animationId2 == S.AnimationId.AnimIdle)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (animationId2 == S.AnimationId.PunchSequence2)
+            else if (animationId2 == S.AnimationId.AnimMoveForward)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (animationId2 == S.AnimationId.PunchSequence3)
+            else if (animationId2 == S.AnimationId.AnimMoveBackward)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
-            else if (animationId2 == S.AnimationId.HeavyPunchSequence1)
+            else if (animationId2 == S.AnimationId.AnimJumpBack)
             {
                 ProtoWriter.WriteInt32(4, writer);
             }
-            else if (animationId2 == S.AnimationId.HeavyPunchSequence2)
+            else if (animationId2 == S.AnimationId.AnimSabreIdle)
             {
                 ProtoWriter.WriteInt32(5, writer);
             }
-            else if (animationId2 == S.AnimationId.Jab)
+            else if (animationId2 == S.AnimationId.AnimJab)
             {
                 ProtoWriter.WriteInt32(6, writer);
             }
-            else if (animationId2 == S.AnimationId.Cross)
+            else if (animationId2 == S.AnimationId.AnimLunge)
             {
                 ProtoWriter.WriteInt32(7, writer);
             }
-            else if (animationId2 == S.AnimationId.Hook)
+            else if (animationId2 == S.AnimationId.AnimParry)
             {
                 ProtoWriter.WriteInt32(8, writer);
             }
-            else if (animationId2 == S.AnimationId.Uppercut)
+            else if (animationId2 == S.AnimationId.AnimRemise)
             {
                 ProtoWriter.WriteInt32(9, writer);
             }
-            else if (animationId2 == S.AnimationId.HighKick)
+            else if (animationId2 == S.AnimationId.AnimCounterAttack)
             {
                 ProtoWriter.WriteInt32(10, writer);
             }
-            else if (animationId2 == S.AnimationId.LowKick)
+            else if (animationId2 == S.AnimationId.AnimFeint)
             {
                 ProtoWriter.WriteInt32(11, writer);
             }
-            else if (animationId2 == S.AnimationId.Roundhouse)
+            else if (animationId2 == S.AnimationId.AnimDoublet)
             {
                 ProtoWriter.WriteInt32(12, writer);
             }
-            else if (animationId2 == S.AnimationId.BodyShot)
+            else if (animationId2 == S.AnimationId.AnimBeat)
             {
                 ProtoWriter.WriteInt32(13, writer);
             }
-            else if (animationId2 == S.AnimationId.HeadSnap)
+            else if (animationId2 == S.AnimationId.AnimVolt)
             {
                 ProtoWriter.WriteInt32(14, writer);
             }
-            else if (animationId2 == S.AnimationId.KidneyShot)
+            else if (animationId2 == S.AnimationId.AnimCounterTemp)
             {
                 ProtoWriter.WriteInt32(15, writer);
             }
-            else if (animationId2 == S.AnimationId.HitReact)
+            else if (animationId2 == S.AnimationId.AnimWeaponGame)
             {
                 ProtoWriter.WriteInt32(16, writer);
             }
-            else if (animationId2 == S.AnimationId.Knockback)
+            else if (animationId2 == S.AnimationId.AnimJabMastered)
             {
                 ProtoWriter.WriteInt32(17, writer);
             }
-            else if (animationId2 == S.AnimationId.KnockdownStart)
+            else if (animationId2 == S.AnimationId.AnimLungeMastered)
             {
                 ProtoWriter.WriteInt32(18, writer);
             }
-            else if (animationId2 == S.AnimationId.KnockdownLoop)
+            else if (animationId2 == S.AnimationId.AnimParryMastered)
             {
                 ProtoWriter.WriteInt32(19, writer);
             }
-            else if (animationId2 == S.AnimationId.GetUp)
+            else if (animationId2 == S.AnimationId.AnimRemiseMastered)
             {
                 ProtoWriter.WriteInt32(20, writer);
             }
-            else if (animationId2 == S.AnimationId.GetUpSlow)
+            else if (animationId2 == S.AnimationId.AnimCounterAttackMastered)
             {
                 ProtoWriter.WriteInt32(21, writer);
             }
-            else if (animationId2 == S.AnimationId.GetUpQuick)
+            else if (animationId2 == S.AnimationId.AnimFeintMastered)
             {
                 ProtoWriter.WriteInt32(22, writer);
             }
-            else if (animationId2 == S.AnimationId.GetUpSequence)
+            else if (animationId2 == S.AnimationId.AnimDoubletMastered)
             {
                 ProtoWriter.WriteInt32(23, writer);
             }
-            else if (animationId2 == S.AnimationId.Dodge)
+            else if (animationId2 == S.AnimationId.AnimBeatMastered)
             {
                 ProtoWriter.WriteInt32(24, writer);
             }
-            else if (animationId2 == S.AnimationId.Block)
+            else if (animationId2 == S.AnimationId.AnimVoltMastered)
             {
                 ProtoWriter.WriteInt32(25, writer);
             }
-            else if (animationId2 == S.AnimationId.Guard)
+            else if (animationId2 == S.AnimationId.AnimCounterTempMastered)
             {
                 ProtoWriter.WriteInt32(26, writer);
             }
-            else if (animationId2 == S.AnimationId.Victory)
+            else if (animationId2 == S.AnimationId.AnimWeaponGameMastered)
             {
                 ProtoWriter.WriteInt32(27, writer);
             }
@@ -493,119 +493,119 @@ public sealed partial class UserProfileSerializer : TypeModel
         }
         animationId = object_.ToAnim;
         animationId1 = animationId;
-        if (animationId != S.AnimationId.Idle)
+        if (animationId != S.AnimationId.AnimNoneId)
         {
-            ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             S.AnimationId animationId3 = animationId1;
-            if (animationId3 == S.AnimationId.Idle)
+            if (animationId3 == S.AnimationId.AnimNoneId)
             {
                 ProtoWriter.WriteInt32(0, writer);
             }
-            else if (animationId3 == S.AnimationId.PunchSequence1)
+            else if (animationId3 == S.AnimationId.AnimIdle)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (animationId3 == S.AnimationId.PunchSequence2)
+            else if (animationId3 == S.AnimationId.AnimMoveForward)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (animationId3 == S.AnimationId.PunchSequence3)
+            else if (animationId3 == S.AnimationId.AnimMoveBackward)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
-            else if (animationId3 == S.AnimationId.HeavyPunchSequence1)
+            else if (animationId3 == S.AnimationId.AnimJumpBack)
             {
                 ProtoWriter.WriteInt32(4, writer);
             }
-            else if (animationId3 == S.AnimationId.HeavyPunchSequence2)
+            else if (animationId3 == S.AnimationId.AnimSabreIdle)
             {
                 ProtoWriter.WriteInt32(5, writer);
             }
-            else if (animationId3 == S.AnimationId.Jab)
+            else if (animationId3 == S.AnimationId.AnimJab)
             {
                 ProtoWriter.WriteInt32(6, writer);
             }
-            else if (animationId3 == S.AnimationId.Cross)
+            else if (animationId3 == S.AnimationId.AnimLunge)
             {
                 ProtoWriter.WriteInt32(7, writer);
             }
-            else if (animationId3 == S.AnimationId.Hook)
+            else if (animationId3 == S.AnimationId.AnimParry)
             {
                 ProtoWriter.WriteInt32(8, writer);
             }
-            else if (animationId3 == S.AnimationId.Uppercut)
+            else if (animationId3 == S.AnimationId.AnimRemise)
             {
                 ProtoWriter.WriteInt32(9, writer);
             }
-            else if (animationId3 == S.AnimationId.HighKick)
+            else if (animationId3 == S.AnimationId.AnimCounterAttack)
             {
                 ProtoWriter.WriteInt32(10, writer);
             }
-            else if (animationId3 == S.AnimationId.LowKick)
+            else if (animationId3 == S.AnimationId.AnimFeint)
             {
                 ProtoWriter.WriteInt32(11, writer);
             }
-            else if (animationId3 == S.AnimationId.Roundhouse)
+            else if (animationId3 == S.AnimationId.AnimDoublet)
             {
                 ProtoWriter.WriteInt32(12, writer);
             }
-            else if (animationId3 == S.AnimationId.BodyShot)
+            else if (animationId3 == S.AnimationId.AnimBeat)
             {
                 ProtoWriter.WriteInt32(13, writer);
             }
-            else if (animationId3 == S.AnimationId.HeadSnap)
+            else if (animationId3 == S.AnimationId.AnimVolt)
             {
                 ProtoWriter.WriteInt32(14, writer);
             }
-            else if (animationId3 == S.AnimationId.KidneyShot)
+            else if (animationId3 == S.AnimationId.AnimCounterTemp)
             {
                 ProtoWriter.WriteInt32(15, writer);
             }
-            else if (animationId3 == S.AnimationId.HitReact)
+            else if (animationId3 == S.AnimationId.AnimWeaponGame)
             {
                 ProtoWriter.WriteInt32(16, writer);
             }
-            else if (animationId3 == S.AnimationId.Knockback)
+            else if (animationId3 == S.AnimationId.AnimJabMastered)
             {
                 ProtoWriter.WriteInt32(17, writer);
             }
-            else if (animationId3 == S.AnimationId.KnockdownStart)
+            else if (animationId3 == S.AnimationId.AnimLungeMastered)
             {
                 ProtoWriter.WriteInt32(18, writer);
             }
-            else if (animationId3 == S.AnimationId.KnockdownLoop)
+            else if (animationId3 == S.AnimationId.AnimParryMastered)
             {
                 ProtoWriter.WriteInt32(19, writer);
             }
-            else if (animationId3 == S.AnimationId.GetUp)
+            else if (animationId3 == S.AnimationId.AnimRemiseMastered)
             {
                 ProtoWriter.WriteInt32(20, writer);
             }
-            else if (animationId3 == S.AnimationId.GetUpSlow)
+            else if (animationId3 == S.AnimationId.AnimCounterAttackMastered)
             {
                 ProtoWriter.WriteInt32(21, writer);
             }
-            else if (animationId3 == S.AnimationId.GetUpQuick)
+            else if (animationId3 == S.AnimationId.AnimFeintMastered)
             {
                 ProtoWriter.WriteInt32(22, writer);
             }
-            else if (animationId3 == S.AnimationId.GetUpSequence)
+            else if (animationId3 == S.AnimationId.AnimDoubletMastered)
             {
                 ProtoWriter.WriteInt32(23, writer);
             }
-            else if (animationId3 == S.AnimationId.Dodge)
+            else if (animationId3 == S.AnimationId.AnimBeatMastered)
             {
                 ProtoWriter.WriteInt32(24, writer);
             }
-            else if (animationId3 == S.AnimationId.Block)
+            else if (animationId3 == S.AnimationId.AnimVoltMastered)
             {
                 ProtoWriter.WriteInt32(25, writer);
             }
-            else if (animationId3 == S.AnimationId.Guard)
+            else if (animationId3 == S.AnimationId.AnimCounterTempMastered)
             {
                 ProtoWriter.WriteInt32(26, writer);
             }
-            else if (animationId3 == S.AnimationId.Victory)
+            else if (animationId3 == S.AnimationId.AnimWeaponGameMastered)
             {
                 ProtoWriter.WriteInt32(27, writer);
             }
@@ -616,127 +616,127 @@ public sealed partial class UserProfileSerializer : TypeModel
         }
         S.BattleActionType battleActionType = object_.ActionType;
         S.BattleActionType battleActionType1 = battleActionType;
-        if (battleActionType != S.BattleActionType.Idle)
+        if (battleActionType != S.BattleActionType.Null)
         {
-            ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
             S.BattleActionType battleActionType2 = battleActionType1;
-            if (battleActionType2 == S.BattleActionType.Idle)
+            if (battleActionType2 == S.BattleActionType.Null)
             {
                 ProtoWriter.WriteInt32(0, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Punch)
+            else if (battleActionType2 == S.BattleActionType.Jab)
             {
                 ProtoWriter.WriteInt32(1, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.PunchSequence1)
+            else if (battleActionType2 == S.BattleActionType.Feint)
             {
                 ProtoWriter.WriteInt32(2, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.PunchSequence2)
+            else if (battleActionType2 == S.BattleActionType.Parry)
             {
                 ProtoWriter.WriteInt32(3, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.PunchSequence3)
+            else if (battleActionType2 == S.BattleActionType.AttackJump)
             {
                 ProtoWriter.WriteInt32(4, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.HeavyPunchSequence1)
+            else if (battleActionType2 == S.BattleActionType.CounterAttack)
             {
                 ProtoWriter.WriteInt32(5, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.HeavyPunchSequence2)
+            else if (battleActionType2 == S.BattleActionType.Second)
             {
                 ProtoWriter.WriteInt32(6, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.JabJab)
+            else if (battleActionType2 == S.BattleActionType.Doublet)
             {
                 ProtoWriter.WriteInt32(7, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.JabCross)
+            else if (battleActionType2 == S.BattleActionType.Lunge)
             {
                 ProtoWriter.WriteInt32(8, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.JabHook)
+            else if (battleActionType2 == S.BattleActionType.Beat)
             {
                 ProtoWriter.WriteInt32(9, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.JabUppercut)
+            else if (battleActionType2 == S.BattleActionType.Remise)
             {
                 ProtoWriter.WriteInt32(10, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.CrossRight)
+            else if (battleActionType2 == S.BattleActionType.CounterTemp)
             {
                 ProtoWriter.WriteInt32(11, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.HookRight)
+            else if (battleActionType2 == S.BattleActionType.Volt)
             {
                 ProtoWriter.WriteInt32(12, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.UppercutRight)
+            else if (battleActionType2 == S.BattleActionType.WeaponGame)
             {
                 ProtoWriter.WriteInt32(13, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.BodyShot)
+            else if (battleActionType2 == S.BattleActionType.Inquartata)
             {
                 ProtoWriter.WriteInt32(14, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.HighKick)
+            else if (battleActionType2 == S.BattleActionType.DoubletSecondPart)
             {
                 ProtoWriter.WriteInt32(17, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.LowKick)
+            else if (battleActionType2 == S.BattleActionType.JumpForward)
             {
                 ProtoWriter.WriteInt32(18, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.RoundhouseKick)
+            else if (battleActionType2 == S.BattleActionType.JumpBackward)
             {
                 ProtoWriter.WriteInt32(19, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Hit)
+            else if (battleActionType2 == S.BattleActionType.ParryStepBack)
             {
                 ProtoWriter.WriteInt32(20, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.HitBack)
+            else if (battleActionType2 == S.BattleActionType.SideStep)
             {
                 ProtoWriter.WriteInt32(21, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.HitKnockback)
+            else if (battleActionType2 == S.BattleActionType.VoltMastered)
             {
                 ProtoWriter.WriteInt32(22, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Knockdown)
+            else if (battleActionType2 == S.BattleActionType.RemiseMastered)
             {
                 ProtoWriter.WriteInt32(23, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.GetUpSlow)
+            else if (battleActionType2 == S.BattleActionType.FeintMastered)
             {
                 ProtoWriter.WriteInt32(24, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.GetUpQuick)
+            else if (battleActionType2 == S.BattleActionType.CounterTempMastered)
             {
                 ProtoWriter.WriteInt32(25, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.GetUpSequence)
+            else if (battleActionType2 == S.BattleActionType.LungeMastered)
             {
                 ProtoWriter.WriteInt32(26, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Dodge)
+            else if (battleActionType2 == S.BattleActionType.JabMastered)
             {
                 ProtoWriter.WriteInt32(27, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Block)
+            else if (battleActionType2 == S.BattleActionType.DoubletMastered)
             {
                 ProtoWriter.WriteInt32(28, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Guard)
+            else if (battleActionType2 == S.BattleActionType.BeatMastered)
             {
                 ProtoWriter.WriteInt32(29, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Victory)
+            else if (battleActionType2 == S.BattleActionType.ParryMastered)
             {
                 ProtoWriter.WriteInt32(30, writer);
             }
-            else if (battleActionType2 == S.BattleActionType.Lose)
+            else if (battleActionType2 == S.BattleActionType.CounterAttackMastered)
             {
                 ProtoWriter.WriteInt32(31, writer);
             }

@@ -2,35 +2,33 @@ using System;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using UserProfile;
+using S;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace UserProfilePrecompiled
-{
     public sealed partial class UserProfileSerializer : global::ProtoBuf.Meta.TypeModel
     {
-        private static global::UserProfile.MkTowerMode Read(global::UserProfile.MkTowerMode obj, global::ProtoBuf.ProtoReader reader)
+        private static global::S.MkTowerMode Read(global::S.MkTowerMode obj, global::ProtoBuf.ProtoReader reader)
         {
-            object value = default(global::UserProfile.MkTowerMode);
+            object value = default(global::S.MkTowerMode);
             int key = reader.ReadInt32();
             switch(key)
             {
             case 1:
-                value = global::UserProfile.MkTowerMode.TrackNormal;
+                value = global::S.MkTowerMode.Normal;
                 break;
             case 2:
-                value = global::UserProfile.MkTowerMode.TrackExtended;
+                value = global::S.MkTowerMode.Expert;
                 break;
             default:
-                reader.ThrowEnumException(typeof(global::UserProfile.MkTowerMode), key);
+                reader.ThrowEnumException(typeof(global::S.MkTowerMode), key);
                 break;
             }
             return (MkTowerMode)value;
         }
 
-        private static void Write(global::UserProfile.MkTowerState obj, global::ProtoBuf.ProtoWriter writer)
+        private static void Write(global::S.MkTowerState obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if((object)((object)obj).GetType() != (object)typeof(global::UserProfile.MkTowerState)){TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.MkTowerState), ((object)obj).GetType());}
+            if((object)((object)obj).GetType() != (object)typeof(global::S.MkTowerState)){TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MkTowerState), ((object)obj).GetType());}
             bool val1 = obj.ChallengeStarted;
             if(val1)
             {
@@ -81,15 +79,15 @@ namespace UserProfilePrecompiled
                 ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val8, writer);
             }
-            if(obj.MkTowerMode != global::UserProfile.MkTowerMode.TrackNormal)
+            if(obj.MkTowerMode != global::S.MkTowerMode.Normal)
             {
                 ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, writer);
                 var tmp = obj.MkTowerMode;
                 switch(tmp){
-                case global::UserProfile.MkTowerMode.TrackNormal:
+                case global::S.MkTowerMode.Normal:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::UserProfile.MkTowerMode.TrackExtended:
+                case global::S.MkTowerMode.Expert:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -99,8 +97,8 @@ namespace UserProfilePrecompiled
             }
             if(obj.Steps != null)
             {
-                global::System.Collections.Generic.List<global::UserProfile.TowerStep> tos=obj.Steps;
-                foreach (global::UserProfile.TowerStep val9 in tos){
+                global::System.Collections.Generic.List<global::S.TowerStep> tos=obj.Steps;
+                foreach (global::S.TowerStep val9 in tos){
                 	ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.String, writer);
                 	global::ProtoBuf.SubItemToken val10 = ProtoWriter.StartSubItem(val9, writer);
                 	Write(val9, writer);
@@ -118,105 +116,105 @@ namespace UserProfilePrecompiled
             ProtoWriter.AppendExtensionData(obj, writer);
         }
 
-        private static global::UserProfile.MkTowerState Read(global::UserProfile.MkTowerState obj, global::ProtoBuf.ProtoReader reader)
+        private static global::S.MkTowerState Read(global::S.MkTowerState obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             while((num = reader.ReadFieldHeader()) > 0)
                 switch(num)
                 {
                 case 1:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     bool val14 = reader.ReadBoolean();
                     obj.ChallengeStarted = val14;
                     break;
                 case 3:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     int val15 = reader.ReadInt32();
                     obj.TotalWins = val15;
                     break;
                 case 8:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     bool val16 = reader.ReadBoolean();
                     obj.BattleStarted = val16;
                     break;
                 case 10:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     int val17 = reader.ReadInt32();
                     obj.LastWinMkPointsBonus = val17;
                     break;
                 case 11:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     global::System.Collections.Generic.List<string> val18 = obj.CollectedRevenues;
                     if(val18 == null){val18 = new global::System.Collections.Generic.List<string>();}
                     do { val18.Add(reader.ReadString());}while(reader.TryReadFieldHeader(reader.FieldNumber));
                     break;
                 case 12:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     bool val20 = reader.ReadBoolean();
                     obj.TowerCompleted = val20;
                     break;
                 case 13:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     bool val21 = reader.ReadBoolean();
                     obj.UnlockedMode = val21;
                     break;
                 case 14:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     int val22 = reader.ReadInt32();
                     obj.MkPoints = val22;
                     break;
                 case 15:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
-                    object value23 = default(global::UserProfile.MkTowerMode);
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
+                    object value23 = default(global::S.MkTowerMode);
                     int key23 = reader.ReadInt32();
                     switch(key23)
                     {
                     case 1:
-                        value23 = global::UserProfile.MkTowerMode.TrackNormal;
+                        value23 = global::S.MkTowerMode.Normal;
                         break;
                     case 2:
-                        value23 = global::UserProfile.MkTowerMode.TrackExtended;
+                        value23 = global::S.MkTowerMode.Expert;
                         break;
                     default:
-                        reader.ThrowEnumException(typeof(global::UserProfile.MkTowerMode), key23);
+                        reader.ThrowEnumException(typeof(global::S.MkTowerMode), key23);
                         break;
                     }
                     value23 = (MkTowerMode)value23;
-                    obj.MkTowerMode = (global::UserProfile.MkTowerMode)value23;
+                    obj.MkTowerMode = (global::S.MkTowerMode)value23;
                     break;
                 case 16:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
-                    global::System.Collections.Generic.List<global::UserProfile.TowerStep> val24 = obj.Steps;
-                    if(val24 == null){val24 = new global::System.Collections.Generic.List<global::UserProfile.TowerStep>();}
-                    do { global::System.Collections.Generic.List<global::UserProfile.TowerStep> tos=val24;global::ProtoBuf.SubItemToken val25 = ProtoBuf.ProtoReader.StartSubItem(reader);global::UserProfile.TowerStep val26 = Read((global::UserProfile.TowerStep) null, reader);ProtoBuf.ProtoReader.EndSubItem(val25, reader);tos.Add(val26);}while(reader.TryReadFieldHeader(reader.FieldNumber));
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
+                    global::System.Collections.Generic.List<global::S.TowerStep> val24 = obj.Steps;
+                    if(val24 == null){val24 = new global::System.Collections.Generic.List<global::S.TowerStep>();}
+                    do { global::System.Collections.Generic.List<global::S.TowerStep> tos=val24;global::ProtoBuf.SubItemToken val25 = ProtoBuf.ProtoReader.StartSubItem(reader);global::S.TowerStep val26 = Read((global::S.TowerStep) null, reader);ProtoBuf.ProtoReader.EndSubItem(val25, reader);tos.Add(val26);}while(reader.TryReadFieldHeader(reader.FieldNumber));
                     break;
                 case 17:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     global::System.Collections.Generic.List<string> val28 = obj.PassedEvents;
                     if(val28 == null){val28 = new global::System.Collections.Generic.List<string>();}
                     do { val28.Add(reader.ReadString());}while(reader.TryReadFieldHeader(reader.FieldNumber));
                     break;
                 default:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
                     reader.AppendExtensionData(obj);
                     break;
                 }
-            if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerState(), reader);}
+            if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerState(), reader);}
             return (MkTowerState)obj;
         }
 
-        private static void Write(global::UserProfile.MkTowerStates obj, global::ProtoBuf.ProtoWriter writer)
+        private static void Write(global::S.MkTowerStates obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if((object)((object)obj).GetType() != (object)typeof(global::UserProfile.MkTowerStates)){TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.MkTowerStates), ((object)obj).GetType());}
-            if(obj.ModeActive != global::UserProfile.MkTowerMode.TrackNormal)
+            if((object)((object)obj).GetType() != (object)typeof(global::S.MkTowerStates)){TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MkTowerStates), ((object)obj).GetType());}
+            if(obj.ModeActive != global::S.MkTowerMode.Normal)
             {
                 ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
                 var tmp = obj.ModeActive;
                 switch(tmp){
-                case global::UserProfile.MkTowerMode.TrackNormal:
+                case global::S.MkTowerMode.Normal:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::UserProfile.MkTowerMode.TrackExtended:
+                case global::S.MkTowerMode.Expert:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -226,8 +224,8 @@ namespace UserProfilePrecompiled
             }
             if(obj.TowerModes != null)
             {
-                global::System.Collections.Generic.List<global::UserProfile.MkTowerState> tos=obj.TowerModes;
-                foreach (global::UserProfile.MkTowerState val27 in tos){
+                global::System.Collections.Generic.List<global::S.MkTowerState> tos=obj.TowerModes;
+                foreach (global::S.MkTowerState val27 in tos){
                 	ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.String, writer);
                 	global::ProtoBuf.SubItemToken val29 = ProtoWriter.StartSubItem(val27, writer);
                 	Write(val27, writer);
@@ -237,67 +235,67 @@ namespace UserProfilePrecompiled
             ProtoWriter.AppendExtensionData(obj, writer);
         }
 
-        private static global::UserProfile.MkTowerStates Read(global::UserProfile.MkTowerStates obj, global::ProtoBuf.ProtoReader reader)
+        private static global::S.MkTowerStates Read(global::S.MkTowerStates obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             while((num = reader.ReadFieldHeader()) > 0)
                 switch(num)
                 {
                 case 3:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerStates(), reader);}
-                    object value32 = default(global::UserProfile.MkTowerMode);
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerStates(), reader);}
+                    object value32 = default(global::S.MkTowerMode);
                     int key32 = reader.ReadInt32();
                     switch(key32)
                     {
                     case 1:
-                        value32 = global::UserProfile.MkTowerMode.TrackNormal;
+                        value32 = global::S.MkTowerMode.Normal;
                         break;
                     case 2:
-                        value32 = global::UserProfile.MkTowerMode.TrackExtended;
+                        value32 = global::S.MkTowerMode.Expert;
                         break;
                     default:
-                        reader.ThrowEnumException(typeof(global::UserProfile.MkTowerMode), key32);
+                        reader.ThrowEnumException(typeof(global::S.MkTowerMode), key32);
                         break;
                     }
                     value32 = (MkTowerMode)value32;
-                    obj.ModeActive = (global::UserProfile.MkTowerMode)value32;
+                    obj.ModeActive = (global::S.MkTowerMode)value32;
                     break;
                 case 5:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerStates(), reader);}
-                    global::System.Collections.Generic.List<global::UserProfile.MkTowerState> val33 = obj.TowerModes;
-                    if(val33 == null){val33 = new global::System.Collections.Generic.List<global::UserProfile.MkTowerState>();}
-                    do { global::System.Collections.Generic.List<global::UserProfile.MkTowerState> tos=val33;global::ProtoBuf.SubItemToken val34 = ProtoBuf.ProtoReader.StartSubItem(reader);global::UserProfile.MkTowerState val35 = Read((global::UserProfile.MkTowerState) null, reader);ProtoBuf.ProtoReader.EndSubItem(val34, reader);tos.Add(val35);}while(reader.TryReadFieldHeader(reader.FieldNumber));
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerStates(), reader);}
+                    global::System.Collections.Generic.List<global::S.MkTowerState> val33 = obj.TowerModes;
+                    if(val33 == null){val33 = new global::System.Collections.Generic.List<global::S.MkTowerState>();}
+                    do { global::System.Collections.Generic.List<global::S.MkTowerState> tos=val33;global::ProtoBuf.SubItemToken val34 = ProtoBuf.ProtoReader.StartSubItem(reader);global::S.MkTowerState val35 = Read((global::S.MkTowerState) null, reader);ProtoBuf.ProtoReader.EndSubItem(val34, reader);tos.Add(val35);}while(reader.TryReadFieldHeader(reader.FieldNumber));
                     break;
                 default:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerStates(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerStates(), reader);}
                     reader.AppendExtensionData(obj);
                     break;
                 }
-            if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MkTowerStates(), reader);}
+            if(obj==null){ProtoReader.NoteObject(obj=new global::S.MkTowerStates(), reader);}
             return (MkTowerStates)obj;
         }
 
-        private static void Write(global::UserProfile.MoneyCard obj, global::ProtoBuf.ProtoWriter writer)
+        private static void Write(global::S.MoneyCard obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if((object)((object)obj).GetType() != (object)typeof(global::UserProfile.MoneyCard)){TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.MoneyCard), ((object)obj).GetType());}
+            if((object)((object)obj).GetType() != (object)typeof(global::S.MoneyCard)){TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MoneyCard), ((object)obj).GetType());}
             int val36 = obj.value;
             if(val36 != default(int))
             {
                 ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
                 ProtoBuf.ProtoWriter.WriteInt32(val36, writer);
             }
-            if(obj.moneyType != global::UserProfile.MoneyType.MoneyType_0)
+            if(obj.moneyType != global::S.MoneyType.MoneyTypeIngame)
             {
                 ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
                 var tmp = obj.moneyType;
                 switch(tmp){
-                case global::UserProfile.MoneyType.MoneyType_0:
+                case global::S.MoneyType.MoneyTypeIngame:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::UserProfile.MoneyType.MoneyType_1:
+                case global::S.MoneyType.MoneyTypeReal:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::UserProfile.MoneyType.MoneyType_2:
+                case global::S.MoneyType.MoneyTower:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -308,51 +306,51 @@ namespace UserProfilePrecompiled
             ProtoWriter.AppendExtensionData(obj, writer);
         }
 
-        private static global::UserProfile.MoneyCard Read(global::UserProfile.MoneyCard obj, global::ProtoBuf.ProtoReader reader)
+        private static global::S.MoneyCard Read(global::S.MoneyCard obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             while((num = reader.ReadFieldHeader()) > 0)
                 switch(num)
                 {
                 case 1:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyCard(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyCard(), reader);}
                     int val37 = reader.ReadInt32();
                     obj.value = val37;
                     break;
                 case 2:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyCard(), reader);}
-                    object value38 = default(global::UserProfile.MoneyType);
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyCard(), reader);}
+                    object value38 = default(global::S.MoneyType);
                     int key38 = reader.ReadInt32();
                     switch(key38)
                     {
                     case 0:
-                        value38 = global::UserProfile.MoneyType.MoneyType_0;
+                        value38 = global::S.MoneyType.MoneyTypeIngame;
                         break;
                     case 1:
-                        value38 = global::UserProfile.MoneyType.MoneyType_1;
+                        value38 = global::S.MoneyType.MoneyTypeReal;
                         break;
                     case 2:
-                        value38 = global::UserProfile.MoneyType.MoneyType_2;
+                        value38 = global::S.MoneyType.MoneyTower;
                         break;
                     default:
-                        reader.ThrowEnumException(typeof(global::UserProfile.MoneyType), key38);
+                        reader.ThrowEnumException(typeof(global::S.MoneyType), key38);
                         break;
                     }
                     value38 = (MoneyType)value38;
-                    obj.moneyType = (global::UserProfile.MoneyType)value38;
+                    obj.moneyType = (global::S.MoneyType)value38;
                     break;
                 default:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyCard(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyCard(), reader);}
                     reader.AppendExtensionData(obj);
                     break;
                 }
-            if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyCard(), reader);}
+            if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyCard(), reader);}
             return (MoneyCard)obj;
         }
 
-        private static void Write(global::UserProfile.MoneyPackageState obj, global::ProtoBuf.ProtoWriter writer)
+        private static void Write(global::S.MoneyPackageState obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if((object)((object)obj).GetType() != (object)typeof(global::UserProfile.MoneyPackageState)){TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.MoneyPackageState), ((object)obj).GetType());}
+            if((object)((object)obj).GetType() != (object)typeof(global::S.MoneyPackageState)){TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MoneyPackageState), ((object)obj).GetType());}
             string val39 = obj.PackageId;
             if(val39 != null && val39!="")
             {
@@ -362,14 +360,14 @@ namespace UserProfilePrecompiled
             ProtoWriter.AppendExtensionData(obj, writer);
         }
 
-        private static global::UserProfile.MoneyPackageState Read(global::UserProfile.MoneyPackageState obj, global::ProtoBuf.ProtoReader reader)
+        private static global::S.MoneyPackageState Read(global::S.MoneyPackageState obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             while((num = reader.ReadFieldHeader()) > 0)
                 switch(num)
                 {
                 case 1:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyPackageState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyPackageState(), reader);}
                     string val40 = reader.ReadString();
                     if(val40 != null)
                     {
@@ -377,21 +375,21 @@ namespace UserProfilePrecompiled
                     }
                     break;
                 default:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyPackageState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyPackageState(), reader);}
                     reader.AppendExtensionData(obj);
                     break;
                 }
-            if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyPackageState(), reader);}
+            if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyPackageState(), reader);}
             return (MoneyPackageState)obj;
         }
 
-        private static void Write(global::UserProfile.MoneyState obj, global::ProtoBuf.ProtoWriter writer)
+        private static void Write(global::S.MoneyState obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if((object)((object)obj).GetType() != (object)typeof(global::UserProfile.MoneyState)){TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.MoneyState), ((object)obj).GetType());}
+            if((object)((object)obj).GetType() != (object)typeof(global::S.MoneyState)){TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MoneyState), ((object)obj).GetType());}
             if(obj.MoneyPackageStates != null)
             {
-                global::System.Collections.Generic.List<global::UserProfile.MoneyPackageState> tos=obj.MoneyPackageStates;
-                foreach (global::UserProfile.MoneyPackageState val41 in tos){
+                global::System.Collections.Generic.List<global::S.MoneyPackageState> tos=obj.MoneyPackageStates;
+                foreach (global::S.MoneyPackageState val41 in tos){
                 	ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
                 	global::ProtoBuf.SubItemToken val42 = ProtoWriter.StartSubItem(val41, writer);
                 	Write(val41, writer);
@@ -401,39 +399,39 @@ namespace UserProfilePrecompiled
             ProtoWriter.AppendExtensionData(obj, writer);
         }
 
-        private static global::UserProfile.MoneyState Read(global::UserProfile.MoneyState obj, global::ProtoBuf.ProtoReader reader)
+        private static global::S.MoneyState Read(global::S.MoneyState obj, global::ProtoBuf.ProtoReader reader)
         {
             int num;
             while((num = reader.ReadFieldHeader()) > 0)
                 switch(num)
                 {
                 case 1:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyState(), reader);}
-                    global::System.Collections.Generic.List<global::UserProfile.MoneyPackageState> val43 = obj.MoneyPackageStates;
-                    if(val43 == null){val43 = new global::System.Collections.Generic.List<global::UserProfile.MoneyPackageState>();}
-                    do { global::System.Collections.Generic.List<global::UserProfile.MoneyPackageState> tos=val43;global::ProtoBuf.SubItemToken val44 = ProtoBuf.ProtoReader.StartSubItem(reader);global::UserProfile.MoneyPackageState val45 = Read((global::UserProfile.MoneyPackageState) null, reader);ProtoBuf.ProtoReader.EndSubItem(val44, reader);tos.Add(val45);}while(reader.TryReadFieldHeader(reader.FieldNumber));
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyState(), reader);}
+                    global::System.Collections.Generic.List<global::S.MoneyPackageState> val43 = obj.MoneyPackageStates;
+                    if(val43 == null){val43 = new global::System.Collections.Generic.List<global::S.MoneyPackageState>();}
+                    do { global::System.Collections.Generic.List<global::S.MoneyPackageState> tos=val43;global::ProtoBuf.SubItemToken val44 = ProtoBuf.ProtoReader.StartSubItem(reader);global::S.MoneyPackageState val45 = Read((global::S.MoneyPackageState) null, reader);ProtoBuf.ProtoReader.EndSubItem(val44, reader);tos.Add(val45);}while(reader.TryReadFieldHeader(reader.FieldNumber));
                     break;
                 default:
-                    if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyState(), reader);}
+                    if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyState(), reader);}
                     reader.AppendExtensionData(obj);
                     break;
                 }
-            if(obj==null){ProtoReader.NoteObject(obj=new global::UserProfile.MoneyState(), reader);}
+            if(obj==null){ProtoReader.NoteObject(obj=new global::S.MoneyState(), reader);}
             return (MoneyState)obj;
         }
 
-        private static void Write(global::UserProfile.MoneyType obj, global::ProtoBuf.ProtoWriter writer)
+        private static void Write(global::S.MoneyType obj, global::ProtoBuf.ProtoWriter writer)
         {
             ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
             var tmp = obj;
             switch(tmp){
-            case global::UserProfile.MoneyType.MoneyType_0:
+            case global::S.MoneyType.MoneyTypeIngame:
                 ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                 break;
-            case global::UserProfile.MoneyType.MoneyType_1:
+            case global::S.MoneyType.MoneyTypeReal:
                 ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                 break;
-            case global::UserProfile.MoneyType.MoneyType_2:
+            case global::S.MoneyType.MoneyTower:
                 ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                 break;
             default:
@@ -442,31 +440,31 @@ namespace UserProfilePrecompiled
             }
         }
 
-        private static global::UserProfile.MoneyType Read(global::UserProfile.MoneyType obj, global::ProtoBuf.ProtoReader reader)
+        private static global::S.MoneyType Read(global::S.MoneyType obj, global::ProtoBuf.ProtoReader reader)
         {
-            object value = default(global::UserProfile.MoneyType);
+            object value = default(global::S.MoneyType);
             int key = reader.ReadInt32();
             switch(key)
             {
             case 0:
-                value = global::UserProfile.MoneyType.MoneyType_0;
+                value = global::S.MoneyType.MoneyTypeIngame;
                 break;
             case 1:
-                value = global::UserProfile.MoneyType.MoneyType_1;
+                value = global::S.MoneyType.MoneyTypeReal;
                 break;
             case 2:
-                value = global::UserProfile.MoneyType.MoneyType_2;
+                value = global::S.MoneyType.MoneyTower;
                 break;
             default:
-                reader.ThrowEnumException(typeof(global::UserProfile.MoneyType), key);
+                reader.ThrowEnumException(typeof(global::S.MoneyType), key);
                 break;
             }
             return (MoneyType)value;
         }
 
-        private static void Write(global::UserProfile.MoveFrameData obj, global::ProtoBuf.ProtoWriter writer)
+        private static void Write(global::S.MoveFrameData obj, global::ProtoBuf.ProtoWriter writer)
         {
-            if((object)((object)obj).GetType() != (object)typeof(global::UserProfile.MoveFrameData)){TypeModel.ThrowUnexpectedSubtype(typeof(global::UserProfile.MoveFrameData), ((object)obj).GetType());}
+            if((object)((object)obj).GetType() != (object)typeof(global::S.MoveFrameData)){TypeModel.ThrowUnexpectedSubtype(typeof(global::S.MoveFrameData), ((object)obj).GetType());}
             int val46 = obj.FrameNum;
             if(val46 != default(int))
             {
@@ -494,18 +492,18 @@ namespace UserProfilePrecompiled
                 Write(obj.AttackerPos, writer);
                 ProtoWriter.EndSubItem(val49, writer);
             }
-            if(obj.State != global::UserProfile.MoveFrameState.Started)
+            if(obj.State != global::S.MoveFrameState.FrameNotActive)
             {
                 ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
                 var tmp = obj.State;
                 switch(tmp){
-                case global::UserProfile.MoveFrameState.Started:
+                case global::S.MoveFrameState.FrameNotActive:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::UserProfile.MoveFrameState.Hitted:
+                case global::S.MoveFrameState.FrameDamage:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::UserProfile.MoveFrameState.Blocked:
+                case global::S.MoveFrameState.FrameBlock:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
                 default:
@@ -513,93 +511,93 @@ namespace UserProfilePrecompiled
                     break;
                 }
             }
-            if(obj.AnimId != global::UserProfile.AnimationId.Default)
+            if(obj.AnimId != global::S.AnimationId.AnimNoneId)
             {
                 ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
                 var tmp = obj.AnimId;
                 switch(tmp){
-                case global::UserProfile.AnimationId.Default:
+                case global::S.AnimationId.AnimNoneId:
                     ProtoBuf.ProtoWriter.WriteInt32(0, writer);
                     break;
-                case global::UserProfile.AnimationId.BoAttack1:
+                case global::S.AnimationId.AnimIdle:
                     ProtoBuf.ProtoWriter.WriteInt32(1, writer);
                     break;
-                case global::UserProfile.AnimationId.BoAttack21:
+                case global::S.AnimationId.AnimMoveForward:
                     ProtoBuf.ProtoWriter.WriteInt32(2, writer);
                     break;
-                case global::UserProfile.AnimationId.BoAttack22:
+                case global::S.AnimationId.AnimMoveBackward:
                     ProtoBuf.ProtoWriter.WriteInt32(3, writer);
                     break;
-                case global::UserProfile.AnimationId.BoAttack31:
+                case global::S.AnimationId.AnimJumpBack:
                     ProtoBuf.ProtoWriter.WriteInt32(4, writer);
                     break;
-                case global::UserProfile.AnimationId.BoAttack32:
+                case global::S.AnimationId.AnimSabreIdle:
                     ProtoBuf.ProtoWriter.WriteInt32(5, writer);
                     break;
-                case global::UserProfile.AnimationId.WoAttack1:
+                case global::S.AnimationId.AnimJab:
                     ProtoBuf.ProtoWriter.WriteInt32(6, writer);
                     break;
-                case global::UserProfile.AnimationId.WoAttack21:
+                case global::S.AnimationId.AnimLunge:
                     ProtoBuf.ProtoWriter.WriteInt32(7, writer);
                     break;
-                case global::UserProfile.AnimationId.WoAttack22:
+                case global::S.AnimationId.AnimParry:
                     ProtoBuf.ProtoWriter.WriteInt32(8, writer);
                     break;
-                case global::UserProfile.AnimationId.WoAttack31:
+                case global::S.AnimationId.AnimRemise:
                     ProtoBuf.ProtoWriter.WriteInt32(9, writer);
                     break;
-                case global::UserProfile.AnimationId.WoAttack32:
+                case global::S.AnimationId.AnimCounterAttack:
                     ProtoBuf.ProtoWriter.WriteInt32(10, writer);
                     break;
-                case global::UserProfile.AnimationId.BlockStart1:
+                case global::S.AnimationId.AnimFeint:
                     ProtoBuf.ProtoWriter.WriteInt32(11, writer);
                     break;
-                case global::UserProfile.AnimationId.BlockStart2:
+                case global::S.AnimationId.AnimDoublet:
                     ProtoBuf.ProtoWriter.WriteInt32(12, writer);
                     break;
-                case global::UserProfile.AnimationId.BlockN:
+                case global::S.AnimationId.AnimBeat:
                     ProtoBuf.ProtoWriter.WriteInt32(13, writer);
                     break;
-                case global::UserProfile.AnimationId.BlockM:
+                case global::S.AnimationId.AnimVolt:
                     ProtoBuf.ProtoWriter.WriteInt32(14, writer);
                     break;
-                case global::UserProfile.AnimationId.RestrictionShield:
+                case global::S.AnimationId.AnimCounterTemp:
                     ProtoBuf.ProtoWriter.WriteInt32(15, writer);
                     break;
-                case global::UserProfile.AnimationId.MouseRightAttack:
+                case global::S.AnimationId.AnimWeaponGame:
                     ProtoBuf.ProtoWriter.WriteInt32(16, writer);
                     break;
-                case global::UserProfile.AnimationId.MouseRightAttackOnNinja:
+                case global::S.AnimationId.AnimJabMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(17, writer);
                     break;
-                case global::UserProfile.AnimationId.AttackToDie:
+                case global::S.AnimationId.AnimLungeMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(18, writer);
                     break;
-                case global::UserProfile.AnimationId.AttackToDie_2:
+                case global::S.AnimationId.AnimParryMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(19, writer);
                     break;
-                case global::UserProfile.AnimationId.BoMushroomMove:
+                case global::S.AnimationId.AnimRemiseMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(20, writer);
                     break;
-                case global::UserProfile.AnimationId.BoMushroomAttack:
+                case global::S.AnimationId.AnimCounterAttackMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(21, writer);
                     break;
-                case global::UserProfile.AnimationId.WoMushroomMove:
+                case global::S.AnimationId.AnimFeintMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(22, writer);
                     break;
-                case global::UserProfile.AnimationId.WoMushroomAttack:
+                case global::S.AnimationId.AnimDoubletMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(23, writer);
                     break;
-                case global::UserProfile.AnimationId.BoFlyingPumpkinMove:
+                case global::S.AnimationId.AnimBeatMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(24, writer);
                     break;
-                case global::UserProfile.AnimationId.BoFlyingPumpkinAttack:
+                case global::S.AnimationId.AnimVoltMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(25, writer);
                     break;
-                case global::UserProfile.AnimationId.WoFlyingPumpkinMove:
+                case global::S.AnimationId.AnimCounterTempMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(26, writer);
                     break;
-                case global::UserProfile.AnimationId.WoFlyingPumpkinAttack:
+                case global::S.AnimationId.AnimWeaponGameMastered:
                     ProtoBuf.ProtoWriter.WriteInt32(27, writer);
                     break;
                 default:
@@ -630,5 +628,4 @@ namespace UserProfilePrecompiled
             ProtoWriter.AppendExtensionData(obj, writer);
         }
     }
-}
 #pragma warning restore CS1591, CS0612, CS3021, IDE1006

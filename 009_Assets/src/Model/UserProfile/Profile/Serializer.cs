@@ -13,15 +13,15 @@ public sealed partial class UserProfileSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CommandSetMode), ((object)a).GetType());
 		}
 		MkTowerMode setMode = a.SetMode;
-		if (setMode != MkTowerMode.Edit)
+		if (setMode != MkTowerMode.Normal)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			switch (setMode)
 			{
-			case MkTowerMode.Edit:
+			case MkTowerMode.Normal:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case MkTowerMode.Combat:
+			case MkTowerMode.Expert:
 				ProtoWriter.WriteInt32(2, b);
 				break;
 			default:
@@ -50,10 +50,10 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (enumValue)
 				{
 				case 1:
-					setMode = MkTowerMode.Edit;
+					setMode = MkTowerMode.Normal;
 					break;
 				case 2:
-					setMode = MkTowerMode.Combat;
+					setMode = MkTowerMode.Expert;
 					break;
 				default:
 					b.ThrowEnumException(typeof(MkTowerMode), enumValue);
@@ -86,12 +86,12 @@ public sealed partial class UserProfileSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CommandSetCydaRioerMetaTutorialStepPassed), ((object)a).GetType());
 		}
 		MetaTutorialCydaRioersFlags flag = a.flag;
-		if (flag != MetaTutorialCydaRioersFlags.OpenMeta)
+		if (flag != MetaTutorialCydaRioersFlags.FirstGameEnter_)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			switch (flag)
 			{
-			case MetaTutorialCydaRioersFlags.OpenMeta:
+			case MetaTutorialCydaRioersFlags.FirstGameEnter_:
 				ProtoWriter.WriteInt32(1, b);
 				break;
 			case (MetaTutorialCydaRioersFlags)2:
@@ -165,7 +165,7 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (enumValue)
 				{
 				case 1:
-					flag = MetaTutorialCydaRioersFlags.OpenMeta;
+					flag = MetaTutorialCydaRioersFlags.FirstGameEnter_;
 					break;
 				case 2:
 					flag = (MetaTutorialCydaRioersFlags)2;
@@ -243,21 +243,21 @@ public sealed partial class UserProfileSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(CommandSetOldPlayerMetaTutorialStepPassed), ((object)a).GetType());
 		}
 		MetaTutorialOldPlayersFlags flag = a.flag;
-		if (flag != MetaTutorialOldPlayersFlags.Open)
+		if (flag != MetaTutorialOldPlayersFlags.FirstGameEnter__)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			switch (flag)
 			{
-			case MetaTutorialOldPlayersFlags.Open:
+			case MetaTutorialOldPlayersFlags.FirstGameEnter__:
 				ProtoWriter.WriteInt32(1, b);
 				break;
-			case MetaTutorialOldPlayersFlags.Switch:
+			case MetaTutorialOldPlayersFlags.MainMenuFirstEnter__:
 				ProtoWriter.WriteInt32(2, b);
 				break;
-			case MetaTutorialOldPlayersFlags.FactoryInfo:
+			case MetaTutorialOldPlayersFlags.CustomizationFirstEnter__:
 				ProtoWriter.WriteInt32(4, b);
 				break;
-			case MetaTutorialOldPlayersFlags.Close:
+			case MetaTutorialOldPlayersFlags.StylesFirstEnter__:
 				ProtoWriter.WriteInt32(8, b);
 				break;
 			default:
@@ -286,16 +286,16 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (enumValue)
 				{
 				case 1:
-					flag = MetaTutorialOldPlayersFlags.Open;
+					flag = MetaTutorialOldPlayersFlags.FirstGameEnter__;
 					break;
 				case 2:
-					flag = MetaTutorialOldPlayersFlags.Switch;
+					flag = MetaTutorialOldPlayersFlags.MainMenuFirstEnter__;
 					break;
 				case 4:
-					flag = MetaTutorialOldPlayersFlags.FactoryInfo;
+					flag = MetaTutorialOldPlayersFlags.CustomizationFirstEnter__;
 					break;
 				case 8:
-					flag = MetaTutorialOldPlayersFlags.Close;
+					flag = MetaTutorialOldPlayersFlags.StylesFirstEnter__;
 					break;
 				default:
 					b.ThrowEnumException(typeof(MetaTutorialOldPlayersFlags), enumValue);
@@ -330,7 +330,7 @@ public sealed partial class UserProfileSerializer : TypeModel
 		int flag = a.Flag;
 		if (flag != 0)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteInt32(flag, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -431,7 +431,7 @@ public sealed partial class UserProfileSerializer : TypeModel
 		bool used = a.Used;
 		if (used)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(used, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -480,7 +480,7 @@ public sealed partial class UserProfileSerializer : TypeModel
 		bool isSequenceActive = a.IsSequenceActive;
 		if (isSequenceActive)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(isSequenceActive, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -529,7 +529,7 @@ public sealed partial class UserProfileSerializer : TypeModel
 		bool value = a.value;
 		if (value)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(value, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);
@@ -775,7 +775,7 @@ public sealed partial class UserProfileSerializer : TypeModel
 		bool forced = a.Forced;
 		if (forced)
 		{
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, b);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, b);
 			ProtoWriter.WriteBoolean(forced, b);
 		}
 		ProtoWriter.AppendExtensionData(a, b);

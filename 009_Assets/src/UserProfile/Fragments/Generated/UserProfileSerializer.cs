@@ -9,11 +9,11 @@ public sealed partial class UserProfileSerializer : TypeModel
         int token = source.ReadInt32();
         switch (token)
         {
-            case (int)global::S.BattleProtocolRecordResult.Failed: return global::S.BattleProtocolRecordResult.Failed;
-            case (int)global::S.BattleProtocolRecordResult.Won: return global::S.BattleProtocolRecordResult.Won;
-            case (int)global::S.BattleProtocolRecordResult.Lose: return global::S.BattleProtocolRecordResult.Lose;
-            case (int)global::S.BattleProtocolRecordResult.Draw: return global::S.BattleProtocolRecordResult.Draw;
-            case (int)global::S.BattleProtocolRecordResult.Unknown: return global::S.BattleProtocolRecordResult.Unknown;
+            case (int)global::S.BattleProtocolRecordResult.ActionResultNull: return global::S.BattleProtocolRecordResult.ActionResultNull;
+            case (int)global::S.BattleProtocolRecordResult.ActionResultHit: return global::S.BattleProtocolRecordResult.ActionResultHit;
+            case (int)global::S.BattleProtocolRecordResult.ActionResultMiss: return global::S.BattleProtocolRecordResult.ActionResultMiss;
+            case (int)global::S.BattleProtocolRecordResult.ActionResultBlocked: return global::S.BattleProtocolRecordResult.ActionResultBlocked;
+            case (int)global::S.BattleProtocolRecordResult.ActionResultTakeHit: return global::S.BattleProtocolRecordResult.ActionResultTakeHit;
         }
         source.ThrowEnumException(typeof(global::S.BattleProtocolRecordResult), token);
         return value;
@@ -72,10 +72,10 @@ public sealed partial class UserProfileSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case global::S.BonusCardShowPlace.BeforeReward:
+            case global::S.BonusCardShowPlace.InBattle:
                 ProtoWriter.WriteInt32((int)value, dest);
                 break;
-            case global::S.BonusCardShowPlace.InsteadReward:
+            case global::S.BonusCardShowPlace.AfterBuy:
                 ProtoWriter.WriteInt32((int)value, dest);
                 break;
             default:
@@ -88,8 +88,8 @@ public sealed partial class UserProfileSerializer : TypeModel
         int token = source.ReadInt32();
         switch (token)
         {
-            case (int)global::S.BonusCardShowPlace.BeforeReward: return global::S.BonusCardShowPlace.BeforeReward;
-            case (int)global::S.BonusCardShowPlace.InsteadReward: return global::S.BonusCardShowPlace.InsteadReward;
+            case (int)global::S.BonusCardShowPlace.InBattle: return global::S.BonusCardShowPlace.InBattle;
+            case (int)global::S.BonusCardShowPlace.AfterBuy: return global::S.BonusCardShowPlace.AfterBuy;
         }
         source.ThrowEnumException(typeof(global::S.BonusCardShowPlace), token);
         return value;
@@ -205,10 +205,10 @@ public sealed partial class UserProfileSerializer : TypeModel
         ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
         switch (value)
         {
-            case global::S.CampaignCameraType.Follow:
+            case global::S.CampaignCameraType.CampaignCameraTypeRegular:
                 ProtoWriter.WriteInt32((int)value, dest);
                 break;
-            case global::S.CampaignCameraType.Room:
+            case global::S.CampaignCameraType.CampaignCameraTypeTraining:
                 ProtoWriter.WriteInt32((int)value, dest);
                 break;
             default:
@@ -221,8 +221,8 @@ public sealed partial class UserProfileSerializer : TypeModel
         int token = source.ReadInt32();
         switch (token)
         {
-            case (int)global::S.CampaignCameraType.Follow: return global::S.CampaignCameraType.Follow;
-            case (int)global::S.CampaignCameraType.Room: return global::S.CampaignCameraType.Room;
+            case (int)global::S.CampaignCameraType.CampaignCameraTypeRegular: return global::S.CampaignCameraType.CampaignCameraTypeRegular;
+            case (int)global::S.CampaignCameraType.CampaignCameraTypeTraining: return global::S.CampaignCameraType.CampaignCameraTypeTraining;
         }
         source.ThrowEnumException(typeof(global::S.CampaignCameraType), token);
         return value;
@@ -328,18 +328,18 @@ public sealed partial class UserProfileSerializer : TypeModel
         }
         {
             global::S.EventState tmp = value.EventState;
-            if (tmp != global::S.EventState.Hidden)
+            if (tmp != global::S.EventState.Locked)
             {
                 ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Variant, dest);
                 switch (tmp)
                 {
-                    case global::S.EventState.Hidden:
+                    case global::S.EventState.Locked:
                         ProtoWriter.WriteInt32((int)tmp, dest);
                         break;
-                    case global::S.EventState.Doable:
+                    case global::S.EventState.Opened:
                         ProtoWriter.WriteInt32((int)tmp, dest);
                         break;
-                    case global::S.EventState.Complete:
+                    case global::S.EventState.Passed:
                         ProtoWriter.WriteInt32((int)tmp, dest);
                         break;
                     default:
@@ -397,9 +397,9 @@ public sealed partial class UserProfileSerializer : TypeModel
                         int token = source.ReadInt32();
                         switch (token)
                         {
-                            case (int)global::S.EventState.Hidden: value.EventState = global::S.EventState.Hidden; break;
-                            case (int)global::S.EventState.Doable: value.EventState = global::S.EventState.Doable; break;
-                            case (int)global::S.EventState.Complete: value.EventState = global::S.EventState.Complete; break;
+                            case (int)global::S.EventState.Locked: value.EventState = global::S.EventState.Locked; break;
+                            case (int)global::S.EventState.Opened: value.EventState = global::S.EventState.Opened; break;
+                            case (int)global::S.EventState.Passed: value.EventState = global::S.EventState.Passed; break;
                             default: source.ThrowEnumException(typeof(global::S.EventState), token); break;
                         }
                     }

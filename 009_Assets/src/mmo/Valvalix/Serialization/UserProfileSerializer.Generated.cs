@@ -399,9 +399,9 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
     private static void Write(S.CommandCoachQuestionNotification value , ProtoBuf.ProtoWriter writer) {
         if((object)((object)value).GetType() != (object)typeof(S.CommandCoachQuestionNotification)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(S.CommandCoachQuestionNotification), ((object)value).GetType());
         S.CoachQestionType questionType = value.questionType;
-        if(questionType != S.CoachQestionType.Dialog) {
+        if(questionType != S.CoachQestionType.PvpEnter) {
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
-            if(questionType == S.CoachQestionType.Dialog) ProtoBuf.ProtoWriter.WriteInt32(1, writer); else if(questionType == S.CoachQestionType.Generic) ProtoBuf.ProtoWriter.WriteInt32(2, writer); else if(questionType == S.CoachQestionType.Notification) ProtoBuf.ProtoWriter.WriteInt32(3, writer); else if(questionType == S.CoachQestionType.WinPage) ProtoBuf.ProtoWriter.WriteInt32(4, writer); else ProtoBuf.ProtoWriter.ThrowEnumException(writer, questionType);
+            if(questionType == S.CoachQestionType.PvpEnter) ProtoBuf.ProtoWriter.WriteInt32(1, writer); else if(questionType == S.CoachQestionType.ClubEnter) ProtoBuf.ProtoWriter.WriteInt32(2, writer); else if(questionType == S.CoachQestionType.TowerEnter) ProtoBuf.ProtoWriter.WriteInt32(3, writer); else if(questionType == S.CoachQestionType.TutorialPackage) ProtoBuf.ProtoWriter.WriteInt32(4, writer); else ProtoBuf.ProtoWriter.ThrowEnumException(writer, questionType);
         }
         ProtoBuf.ProtoWriter.AppendExtensionData((ProtoBuf.IExtensible)value, writer);
     }
@@ -417,7 +417,7 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
                     value = created;
                 }
                 int number = reader.ReadInt32();
-                if(number == 1) questionType = S.CoachQestionType.Dialog; else if(number == 2) questionType = S.CoachQestionType.Generic; else if(number == 3) questionType = S.CoachQestionType.Notification; else if(number == 4) questionType = S.CoachQestionType.WinPage; else reader.ThrowEnumException(typeof(S.CoachQestionType), number);
+                if(number == 1) questionType = S.CoachQestionType.PvpEnter; else if(number == 2) questionType = S.CoachQestionType.ClubEnter; else if(number == 3) questionType = S.CoachQestionType.TowerEnter; else if(number == 4) questionType = S.CoachQestionType.TutorialPackage; else reader.ThrowEnumException(typeof(S.CoachQestionType), number);
                 value.questionType = questionType;
             break;
             default:

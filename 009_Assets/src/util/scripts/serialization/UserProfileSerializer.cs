@@ -3,7 +3,7 @@ using ProtoBuf;
 using ProtoBuf.Meta;
 using S;
 
-public sealed class UserProfileSerializer : TypeModel
+public sealed partial class UserProfileSerializer : TypeModel
 {
 	private static void Write(EnergyState value, ProtoWriter writer)
 	{
@@ -76,11 +76,11 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(EventState value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != EventState.ES_CLAIMED)
+		if (value != EventState.Locked)
 		{
-			if (value != EventState.ES_BLOCKED)
+			if (value != EventState.Opened)
 			{
-				if (value != EventState.ES_AVAILABLE)
+				if (value != EventState.Passed)
 				{
 					ProtoWriter.ThrowEnumException(writer, value);
 				}
@@ -114,17 +114,17 @@ public sealed class UserProfileSerializer : TypeModel
 				}
 				else
 				{
-					result = EventState.ES_AVAILABLE;
+					result = EventState.Passed;
 				}
 			}
 			else
 			{
-				result = EventState.ES_BLOCKED;
+				result = EventState.Opened;
 			}
 		}
 		else
 		{
-			result = EventState.ES_CLAIMED;
+			result = EventState.Locked;
 		}
 		return result;
 	}
@@ -203,15 +203,15 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(ItemCardType value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != ItemCardType.ICT_GENERAL)
+		if (value != ItemCardType.Head)
 		{
-			if (value != ItemCardType.ICT_CONSUMABLE)
+			if (value != ItemCardType.Body)
 			{
-				if (value != ItemCardType.ICT_WEAPON)
+				if (value != ItemCardType.Legs)
 				{
-					if (value != ItemCardType.ICT_ARMOR)
+					if (value != ItemCardType.Banner)
 					{
-						if (value != ItemCardType.ICT_ADVANCED_ARMOR)
+						if (value != ItemCardType.Weapon)
 						{
 							ProtoWriter.ThrowEnumException(writer, value);
 						}
@@ -259,27 +259,27 @@ public sealed class UserProfileSerializer : TypeModel
 						}
 						else
 						{
-							result = ItemCardType.ICT_ADVANCED_ARMOR;
+							result = ItemCardType.Weapon;
 						}
 					}
 					else
 					{
-						result = ItemCardType.ICT_ARMOR;
+						result = ItemCardType.Banner;
 					}
 				}
 				else
 				{
-					result = ItemCardType.ICT_WEAPON;
+					result = ItemCardType.Legs;
 				}
 			}
 			else
 			{
-				result = ItemCardType.ICT_CONSUMABLE;
+				result = ItemCardType.Body;
 			}
 		}
 		else
 		{
-			result = ItemCardType.ICT_GENERAL;
+			result = ItemCardType.Head;
 		}
 		return result;
 	}
@@ -297,14 +297,14 @@ public sealed class UserProfileSerializer : TypeModel
 			ProtoWriter.WriteString(id, writer);
 		}
 		ItemStyleState stateStyle = value.StateStyle;
-		if (stateStyle != ItemStyleState.ISS_DEFAULT)
+		if (stateStyle != ItemStyleState.Lock)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
-			if (stateStyle != ItemStyleState.ISS_DEFAULT)
+			if (stateStyle != ItemStyleState.Lock)
 			{
-				if (stateStyle != ItemStyleState.ISS_UPGRADE)
+				if (stateStyle != ItemStyleState.Unlock)
 				{
-					if (stateStyle != ItemStyleState.ISS_COLLECTION)
+					if (stateStyle != ItemStyleState.Own)
 					{
 						ProtoWriter.ThrowEnumException(writer, stateStyle);
 					}
@@ -324,16 +324,16 @@ public sealed class UserProfileSerializer : TypeModel
 			}
 		}
 		StyleSchoolType schoolType = value.SchoolType;
-		if (schoolType != StyleSchoolType.SST_NONE)
+		if (schoolType != StyleSchoolType.NoneStyle)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			if (schoolType != StyleSchoolType.SST_NONE)
+			if (schoolType != StyleSchoolType.NoneStyle)
 			{
-				if (schoolType != StyleSchoolType.SST_WIZARD)
+				if (schoolType != StyleSchoolType.Dance)
 				{
-					if (schoolType != StyleSchoolType.SST_WARRIOR)
+					if (schoolType != StyleSchoolType.Balance)
 					{
-						if (schoolType != StyleSchoolType.SST_NECROMANCER)
+						if (schoolType != StyleSchoolType.Power)
 						{
 							ProtoWriter.ThrowEnumException(writer, schoolType);
 						}
@@ -401,22 +401,22 @@ public sealed class UserProfileSerializer : TypeModel
 								}
 								else
 								{
-									schoolType = StyleSchoolType.SST_NECROMANCER;
+									schoolType = StyleSchoolType.Power;
 								}
 							}
 							else
 							{
-								schoolType = StyleSchoolType.SST_WARRIOR;
+								schoolType = StyleSchoolType.Balance;
 							}
 						}
 						else
 						{
-							schoolType = StyleSchoolType.SST_WIZARD;
+							schoolType = StyleSchoolType.Dance;
 						}
 					}
 					else
 					{
-						schoolType = StyleSchoolType.SST_NONE;
+						schoolType = StyleSchoolType.NoneStyle;
 					}
 					value.SchoolType = schoolType;
 				}
@@ -439,17 +439,17 @@ public sealed class UserProfileSerializer : TypeModel
 							}
 							else
 							{
-								stateStyle = ItemStyleState.ISS_COLLECTION;
+								stateStyle = ItemStyleState.Own;
 							}
 						}
 						else
 						{
-							stateStyle = ItemStyleState.ISS_UPGRADE;
+							stateStyle = ItemStyleState.Unlock;
 						}
 					}
 					else
 					{
-						stateStyle = ItemStyleState.ISS_DEFAULT;
+						stateStyle = ItemStyleState.Lock;
 					}
 					value.StateStyle = stateStyle;
 				}
@@ -481,11 +481,11 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(ItemStyleState value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != ItemStyleState.ISS_DEFAULT)
+		if (value != ItemStyleState.Lock)
 		{
-			if (value != ItemStyleState.ISS_UPGRADE)
+			if (value != ItemStyleState.Unlock)
 			{
-				if (value != ItemStyleState.ISS_COLLECTION)
+				if (value != ItemStyleState.Own)
 				{
 					ProtoWriter.ThrowEnumException(writer, value);
 				}
@@ -519,17 +519,17 @@ public sealed class UserProfileSerializer : TypeModel
 				}
 				else
 				{
-					result = ItemStyleState.ISS_COLLECTION;
+					result = ItemStyleState.Own;
 				}
 			}
 			else
 			{
-				result = ItemStyleState.ISS_UPGRADE;
+				result = ItemStyleState.Unlock;
 			}
 		}
 		else
 		{
-			result = ItemStyleState.ISS_DEFAULT;
+			result = ItemStyleState.Lock;
 		}
 		return result;
 	}
@@ -605,13 +605,13 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(MessageEventFormatVariableType value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != MessageEventFormatVariableType.MEFVT_NICK)
+		if (value != MessageEventFormatVariableType.Empty)
 		{
-			if (value != MessageEventFormatVariableType.MEFVT_CLAN_S)
+			if (value != MessageEventFormatVariableType.Gender)
 			{
-				if (value != MessageEventFormatVariableType.MEFVT_CLAN_P)
+				if (value != MessageEventFormatVariableType.OpponentName)
 				{
-					if (value != MessageEventFormatVariableType.MEFVT_CASE)
+					if (value != MessageEventFormatVariableType.BossName)
 					{
 						ProtoWriter.ThrowEnumException(writer, value);
 					}
@@ -652,22 +652,22 @@ public sealed class UserProfileSerializer : TypeModel
 					}
 					else
 					{
-						result = MessageEventFormatVariableType.MEFVT_CASE;
+						result = MessageEventFormatVariableType.BossName;
 					}
 				}
 				else
 				{
-					result = MessageEventFormatVariableType.MEFVT_CLAN_P;
+					result = MessageEventFormatVariableType.OpponentName;
 				}
 			}
 			else
 			{
-				result = MessageEventFormatVariableType.MEFVT_CLAN_S;
+				result = MessageEventFormatVariableType.Gender;
 			}
 		}
 		else
 		{
-			result = MessageEventFormatVariableType.MEFVT_NICK;
+			result = MessageEventFormatVariableType.Empty;
 		}
 		return result;
 	}
@@ -726,15 +726,15 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(MessageEventSenderType value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != MessageEventSenderType.MEST_NPC)
+		if (value != MessageEventSenderType.Letter)
 		{
-			if (value != MessageEventSenderType.MEST_PLAYER)
+			if (value != MessageEventSenderType.NoneSender)
 			{
-				if (value != MessageEventSenderType.MEST_SYSTEM)
+				if (value != MessageEventSenderType.Trainer)
 				{
-					if (value != MessageEventSenderType.MEST_TREASURE_MESSAGE)
+					if (value != MessageEventSenderType.Manager)
 					{
-						if (value != MessageEventSenderType.MEST_MESSAGE)
+						if (value != MessageEventSenderType.Fencer)
 						{
 							ProtoWriter.ThrowEnumException(writer, value);
 						}
@@ -782,27 +782,27 @@ public sealed class UserProfileSerializer : TypeModel
 						}
 						else
 						{
-							result = MessageEventSenderType.MEST_NPC;
+							result = MessageEventSenderType.Letter;
 						}
 					}
 					else
 					{
-						result = MessageEventSenderType.MEST_MESSAGE;
+						result = MessageEventSenderType.Fencer;
 					}
 				}
 				else
 				{
-					result = MessageEventSenderType.MEST_TREASURE_MESSAGE;
+					result = MessageEventSenderType.Manager;
 				}
 			}
 			else
 			{
-				result = MessageEventSenderType.MEST_SYSTEM;
+				result = MessageEventSenderType.Trainer;
 			}
 		}
 		else
 		{
-			result = MessageEventSenderType.MEST_PLAYER;
+			result = MessageEventSenderType.NoneSender;
 		}
 		return result;
 	}
@@ -810,17 +810,17 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(MessageEventTriggerType value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != MessageEventTriggerType.MET_ON_IDLE)
+		if (value != MessageEventTriggerType.UnlockedEvent)
 		{
-			if (value != MessageEventTriggerType.MET_ON_LOGIN)
+			if (value != MessageEventTriggerType.StartedCampaignEvent)
 			{
-				if (value != MessageEventTriggerType.MET_ON_LOGOUT)
+				if (value != MessageEventTriggerType.WonCampaignEvent)
 				{
-					if (value != MessageEventTriggerType.MET_ON_ACTION)
+					if (value != MessageEventTriggerType.LostCampaignEvent)
 					{
-						if (value != MessageEventTriggerType.MET_ON_PARAMS_CHANGED)
+						if (value != MessageEventTriggerType.FirstRoundInEvent)
 						{
-							if (value != MessageEventTriggerType.MET_ON_EVENT)
+							if (value != MessageEventTriggerType.CustomEvent)
 							{
 								ProtoWriter.ThrowEnumException(writer, value);
 							}
@@ -875,32 +875,32 @@ public sealed class UserProfileSerializer : TypeModel
 							}
 							else
 							{
-								result = MessageEventTriggerType.MET_ON_EVENT;
+								result = MessageEventTriggerType.CustomEvent;
 							}
 						}
 						else
 						{
-							result = MessageEventTriggerType.MET_ON_PARAMS_CHANGED;
+							result = MessageEventTriggerType.FirstRoundInEvent;
 						}
 					}
 					else
 					{
-						result = MessageEventTriggerType.MET_ON_ACTION;
+						result = MessageEventTriggerType.LostCampaignEvent;
 					}
 				}
 				else
 				{
-					result = MessageEventTriggerType.MET_ON_LOGOUT;
+					result = MessageEventTriggerType.WonCampaignEvent;
 				}
 			}
 			else
 			{
-				result = MessageEventTriggerType.MET_ON_LOGIN;
+				result = MessageEventTriggerType.StartedCampaignEvent;
 			}
 		}
 		else
 		{
-			result = MessageEventTriggerType.MET_ON_IDLE;
+			result = MessageEventTriggerType.UnlockedEvent;
 		}
 		return result;
 	}
@@ -908,37 +908,37 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(MetaTutorialCydaRioersFlags value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != MetaTutorialCydaRioersFlags.MTNPF_NOTIFY_COME_BACK)
+		if (value != MetaTutorialCydaRioersFlags.FirstGameEnter_)
 		{
-			if (value != MetaTutorialCydaRioersFlags.MTNPF_CAMP_PRESENTATION)
+			if (value != MetaTutorialCydaRioersFlags.MainMenuFirstEnter_)
 			{
-				if (value != MetaTutorialCydaRioersFlags.MTNPF_CAMP_UPGRADE)
+				if (value != MetaTutorialCydaRioersFlags.CampaignMMXFirstEnter_)
 				{
-					if (value != MetaTutorialCydaRioersFlags.MTNPF_PLAY_LEVEL)
+					if (value != MetaTutorialCydaRioersFlags.PVEFirstWin_)
 					{
-						if (value != MetaTutorialCydaRioersFlags.MTNPF_AFTER_PLAY_LEVEL_UPGRADE)
+						if (value != MetaTutorialCydaRioersFlags.CustomizationFirstEnter_)
 						{
-							if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_WIZARD_STYLE)
+							if (value != MetaTutorialCydaRioersFlags.FirstItemCardEquipped_)
 							{
-								if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_WARRIOR_STYLE)
+								if (value != MetaTutorialCydaRioersFlags.ConcentrationPassed_)
 								{
-									if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_NECROMANCER_STYLE)
+									if (value != MetaTutorialCydaRioersFlags.PVESecondWin_)
 									{
-										if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_MINER_STYLE)
+										if (value != MetaTutorialCydaRioersFlags.StylesFirstEnter_)
 										{
-											if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE)
+											if (value != MetaTutorialCydaRioersFlags.PVEThirdWin_)
 											{
-												if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE2)
+												if (value != MetaTutorialCydaRioersFlags.CustomizationSecondEnter_)
 												{
-													if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE3)
+													if (value != MetaTutorialCydaRioersFlags.PVEFourthWin_)
 													{
-														if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE4)
+														if (value != MetaTutorialCydaRioersFlags.ShopFirstEnter_)
 														{
-															if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_WORKER1_STYLE)
+															if (value != MetaTutorialCydaRioersFlags.FreeCardGetted_)
 															{
-																if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_WORKER2_STYLE)
+																if (value != MetaTutorialCydaRioersFlags.PackageFreeGetted_)
 																{
-																	if (value != MetaTutorialCydaRioersFlags.MTNPF_OPEN_WORKER3_STYLE)
+																	if (value != MetaTutorialCydaRioersFlags.PackageFreeAvailiable_)
 																	{
 																		ProtoWriter.ThrowEnumException(writer, value);
 																	}
@@ -1063,82 +1063,82 @@ public sealed class UserProfileSerializer : TypeModel
 																	}
 																	else
 																	{
-																		result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_WORKER3_STYLE;
+																		result = MetaTutorialCydaRioersFlags.PackageFreeAvailiable_;
 																	}
 																}
 																else
 																{
-																	result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_WORKER2_STYLE;
+																	result = MetaTutorialCydaRioersFlags.PackageFreeGetted_;
 																}
 															}
 															else
 															{
-																result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_WORKER1_STYLE;
+																result = MetaTutorialCydaRioersFlags.FreeCardGetted_;
 															}
 														}
 														else
 														{
-															result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE4;
+															result = MetaTutorialCydaRioersFlags.ShopFirstEnter_;
 														}
 													}
 													else
 													{
-														result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE3;
+														result = MetaTutorialCydaRioersFlags.PVEFourthWin_;
 													}
 												}
 												else
 												{
-													result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE2;
+													result = MetaTutorialCydaRioersFlags.CustomizationSecondEnter_;
 												}
 											}
 											else
 											{
-												result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_SKI_STYLE;
+												result = MetaTutorialCydaRioersFlags.PVEThirdWin_;
 											}
 										}
 										else
 										{
-											result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_MINER_STYLE;
+											result = MetaTutorialCydaRioersFlags.StylesFirstEnter_;
 										}
 									}
 									else
 									{
-										result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_NECROMANCER_STYLE;
+										result = MetaTutorialCydaRioersFlags.PVESecondWin_;
 									}
 								}
 								else
 								{
-									result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_WARRIOR_STYLE;
+									result = MetaTutorialCydaRioersFlags.ConcentrationPassed_;
 								}
 							}
 							else
 							{
-								result = MetaTutorialCydaRioersFlags.MTNPF_OPEN_WIZARD_STYLE;
+								result = MetaTutorialCydaRioersFlags.FirstItemCardEquipped_;
 							}
 						}
 						else
 						{
-							result = MetaTutorialCydaRioersFlags.MTNPF_AFTER_PLAY_LEVEL_UPGRADE;
+							result = MetaTutorialCydaRioersFlags.CustomizationFirstEnter_;
 						}
 					}
 					else
 					{
-						result = MetaTutorialCydaRioersFlags.MTNPF_PLAY_LEVEL;
+						result = MetaTutorialCydaRioersFlags.PVEFirstWin_;
 					}
 				}
 				else
 				{
-					result = MetaTutorialCydaRioersFlags.MTNPF_CAMP_UPGRADE;
+					result = MetaTutorialCydaRioersFlags.CampaignMMXFirstEnter_;
 				}
 			}
 			else
 			{
-				result = MetaTutorialCydaRioersFlags.MTNPF_CAMP_PRESENTATION;
+				result = MetaTutorialCydaRioersFlags.MainMenuFirstEnter_;
 			}
 		}
 		else
 		{
-			result = MetaTutorialCydaRioersFlags.MTNPF_NOTIFY_COME_BACK;
+			result = MetaTutorialCydaRioersFlags.FirstGameEnter_;
 		}
 		return result;
 	}
@@ -1146,13 +1146,13 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(MetaTutorialOldPlayersFlags value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != MetaTutorialOldPlayersFlags.MTOPF_TASKS)
+		if (value != MetaTutorialOldPlayersFlags.FirstGameEnter__)
 		{
-			if (value != MetaTutorialOldPlayersFlags.MTOPF_RATING)
+			if (value != MetaTutorialOldPlayersFlags.MainMenuFirstEnter__)
 			{
-				if (value != MetaTutorialOldPlayersFlags.MTOPF_WORKSHOP)
+				if (value != MetaTutorialOldPlayersFlags.CustomizationFirstEnter__)
 				{
-					if (value != MetaTutorialOldPlayersFlags.MTOPF_FACEBOOK)
+					if (value != MetaTutorialOldPlayersFlags.StylesFirstEnter__)
 					{
 						ProtoWriter.ThrowEnumException(writer, value);
 					}
@@ -1193,22 +1193,22 @@ public sealed class UserProfileSerializer : TypeModel
 					}
 					else
 					{
-						result = MetaTutorialOldPlayersFlags.MTOPF_FACEBOOK;
+						result = MetaTutorialOldPlayersFlags.StylesFirstEnter__;
 					}
 				}
 				else
 				{
-					result = MetaTutorialOldPlayersFlags.MTOPF_WORKSHOP;
+					result = MetaTutorialOldPlayersFlags.CustomizationFirstEnter__;
 				}
 			}
 			else
 			{
-				result = MetaTutorialOldPlayersFlags.MTOPF_RATING;
+				result = MetaTutorialOldPlayersFlags.MainMenuFirstEnter__;
 			}
 		}
 		else
 		{
-			result = MetaTutorialOldPlayersFlags.MTOPF_TASKS;
+			result = MetaTutorialOldPlayersFlags.FirstGameEnter__;
 		}
 		return result;
 	}
@@ -1216,9 +1216,9 @@ public sealed class UserProfileSerializer : TypeModel
 	private static void Write(MkTowerMode value, ProtoWriter writer)
 	{
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-		if (value != MkTowerMode.TOWER_MODE_CLASSIC)
+		if (value != MkTowerMode.Normal)
 		{
-			if (value != MkTowerMode.TOWER_MODE_EXTREME)
+			if (value != MkTowerMode.Expert)
 			{
 				ProtoWriter.ThrowEnumException(writer, value);
 			}

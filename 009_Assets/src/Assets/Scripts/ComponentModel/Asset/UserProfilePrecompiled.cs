@@ -5,7 +5,6 @@ using System.Collections.Generic;
 using System.Xml.Serialization;
 
 #pragma warning disable 1591, 0612
-namespace ProtoBuf.Meta {
     public sealed partial class UserProfileSerializer : TypeModel {
         
         static UserProfileSerializer() {
@@ -235,5 +234,4 @@ namespace ProtoBuf.Meta {
                 };
         }
     }
-}
 #pragma warning restore 1591, 0612

@@ -6,7 +6,7 @@ using S;
 public sealed partial class UserProfileSerializer : TypeModel {
 	public UserProfileSerializer() {
 	}
-	protected internal override Object Deserialize(Int32 fieldNumber, Object value, ProtoReader source) {
+	protected override Object Deserialize(Int32 fieldNumber, Object value, ProtoReader source) {
 		switch (fieldNumber) {
 			case 0: {
 				return ReadBoxedAbilityType(value, source);

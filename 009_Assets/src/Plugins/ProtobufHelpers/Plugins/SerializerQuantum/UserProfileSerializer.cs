@@ -21,16 +21,16 @@ private static void Write(SportsmanState state, global::ProtoBuf.ProtoWriter wri
 				}
 			}
 			PlayerChar character = state.Character;
-			if (character != PlayerChar.SDShotgun) {
+			if (character != PlayerChar.Undefined) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
 				PlayerChar character2 = character;
-				if (character2 == PlayerChar.SDSniper) {
+				if (character2 == PlayerChar.Man) {
 					global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 				} else {
-					if (character2 == PlayerChar.SDLaser) {
+					if (character2 == PlayerChar.Woman) {
 						global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 					} else {
-						if (character2 == PlayerChar.SDShotgun) {
+						if (character2 == PlayerChar.Undefined) {
 							global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 						} else {
 							global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, character);
@@ -180,76 +180,76 @@ private static void Write(SportsmanState state, global::ProtoBuf.ProtoWriter wri
 				foreach (CampaignEventType campaignEventType in EventTypes) {
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(39, global::ProtoBuf.WireType.Variant, writer);
 					CampaignEventType campaignEventType2 = campaignEventType;
-					if (campaignEventType2 == CampaignEventType.None) {
+					if (campaignEventType2 == CampaignEventType.CampaignEventTypeRegular) {
 						global::ProtoBuf.ProtoWriter.WriteInt32(0, writer);
 					} else {
-						if (campaignEventType2 == CampaignEventType.ExtraMission) {
+						if (campaignEventType2 == CampaignEventType.CampaignEventTypeSabre) {
 							global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 						} else {
-							if (campaignEventType2 == CampaignEventType.GoldenMission) {
+							if (campaignEventType2 == CampaignEventType.CampaignEventTypeOneTouch) {
 								global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 							} else {
-								if (campaignEventType2 == CampaignEventType.TutorialExtraMission) {
+								if (campaignEventType2 == CampaignEventType.CampaignEventTypeNonStop) {
 									global::ProtoBuf.ProtoWriter.WriteInt32(3, writer);
 								} else {
-									if (campaignEventType2 == CampaignEventType.ChampionEvent) {
+									if (campaignEventType2 == CampaignEventType.CampaignEventTypeInfiniteHits) {
 										global::ProtoBuf.ProtoWriter.WriteInt32(4, writer);
 									} else {
-										if (campaignEventType2 == CampaignEventType.BonusCard) {
+										if (campaignEventType2 == CampaignEventType.CampaignEventTypeDebug) {
 											global::ProtoBuf.ProtoWriter.WriteInt32(6, writer);
 										} else {
-											if (campaignEventType2 == CampaignEventType.BonusCardInGold) {
+											if (campaignEventType2 == CampaignEventType.CampaignEventTypeSlideTap) {
 												global::ProtoBuf.ProtoWriter.WriteInt32(5, writer);
 											} else {
-												if (campaignEventType2 == CampaignEventType.PvpRewardInGold) {
+												if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialDoublet) {
 													global::ProtoBuf.ProtoWriter.WriteInt32(7, writer);
 												} else {
-													if (campaignEventType2 == CampaignEventType.PvpRewardInReal) {
+													if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialFeint) {
 														global::ProtoBuf.ProtoWriter.WriteInt32(8, writer);
 													} else {
-														if (campaignEventType2 == CampaignEventType.IapOffer) {
+														if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialVolt) {
 															global::ProtoBuf.ProtoWriter.WriteInt32(9, writer);
 														} else {
-															if (campaignEventType2 == CampaignEventType.Shop) {
+															if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialBeat) {
 																global::ProtoBuf.ProtoWriter.WriteInt32(10, writer);
 															} else {
-																if (campaignEventType2 == CampaignEventType.BoostedSumOffer) {
+																if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialRiposte) {
 																	global::ProtoBuf.ProtoWriter.WriteInt32(11, writer);
 																} else {
-																	if (campaignEventType2 == CampaignEventType.FreePlayedBattle) {
+																	if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialCounterTemp) {
 																		global::ProtoBuf.ProtoWriter.WriteInt32(12, writer);
 																	} else {
-																		if (campaignEventType2 == CampaignEventType.LobbyPlayFree) {
+																		if (campaignEventType2 == CampaignEventType.CampaignEventTypeCup) {
 																			global::ProtoBuf.ProtoWriter.WriteInt32(13, writer);
 																		} else {
-																			if (campaignEventType2 == CampaignEventType.DuelPrize) {
+																			if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialFirstBattle) {
 																				global::ProtoBuf.ProtoWriter.WriteInt32(14, writer);
 																			} else {
-																				if (campaignEventType2 == CampaignEventType.ClubMission) {
+																				if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialBasics) {
 																					global::ProtoBuf.ProtoWriter.WriteInt32(15, writer);
 																				} else {
-																					if (campaignEventType2 == CampaignEventType.BonusCardWithCurrency) {
+																					if (campaignEventType2 == CampaignEventType.CampaignEventTypeTryCustomization) {
 																						global::ProtoBuf.ProtoWriter.WriteInt32(16, writer);
 																					} else {
-																						if (campaignEventType2 == CampaignEventType.MkSale) {
+																						if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialJab) {
 																							global::ProtoBuf.ProtoWriter.WriteInt32(17, writer);
 																						} else {
-																							if (campaignEventType2 == CampaignEventType.MkServiceOffer) {
+																							if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialLunge) {
 																								global::ProtoBuf.ProtoWriter.WriteInt32(18, writer);
 																							} else {
-																								if (campaignEventType2 == CampaignEventType.MkTowerTicket) {
+																								if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialParry) {
 																									global::ProtoBuf.ProtoWriter.WriteInt32(19, writer);
 																								} else {
-																									if (campaignEventType2 == CampaignEventType.EnrollBonus) {
+																									if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialFocus) {
 																										global::ProtoBuf.ProtoWriter.WriteInt32(20, writer);
 																									} else {
-																										if (campaignEventType2 == CampaignEventType.WelcomePack) {
+																										if (campaignEventType2 == CampaignEventType.CampaignEventTypeMultiStage) {
 																											global::ProtoBuf.ProtoWriter.WriteInt32(21, writer);
 																										} else {
-																											if (campaignEventType2 == CampaignEventType.ExtraWelcomePack) {
+																											if (campaignEventType2 == CampaignEventType.CampaignEventTypeTutorialIntro) {
 																												global::ProtoBuf.ProtoWriter.WriteInt32(22, writer);
 																											} else {
-																												if (campaignEventType2 == CampaignEventType.DailyLogin) {
+																												if (campaignEventType2 == CampaignEventType.CampaignEventTypeDuel) {
 																													global::ProtoBuf.ProtoWriter.WriteInt32(23, writer);
 																												} else {
 																													global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, campaignEventType);
@@ -451,13 +451,13 @@ private static void Write(SportsmanState state, global::ProtoBuf.ProtoWriter wri
 				global::ProtoBuf.ProtoWriter.WriteInt32(metaTutorialOldPlayersFlags, writer);
 			}
 			ConcentrationTutorialPassedState concentrationTutorialPassedState = state.ConcentrationTutorialPassedState;
-			if (concentrationTutorialPassedState != ConcentrationTutorialPassedState.Inactive) {
+			if (concentrationTutorialPassedState != ConcentrationTutorialPassedState.NotPassed_) {
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(84, global::ProtoBuf.WireType.Variant, writer);
 				ConcentrationTutorialPassedState concentrationTutorialPassedState2 = concentrationTutorialPassedState;
-				if (concentrationTutorialPassedState2 == ConcentrationTutorialPassedState.Inactive) {
+				if (concentrationTutorialPassedState2 == ConcentrationTutorialPassedState.NotPassed_) {
 					global::ProtoBuf.ProtoWriter.WriteInt32(1, writer);
 				} else {
-					if (concentrationTutorialPassedState2 == ConcentrationTutorialPassedState.PassedSuccessfully) {
+					if (concentrationTutorialPassedState2 == ConcentrationTutorialPassedState.Passed_) {
 						global::ProtoBuf.ProtoWriter.WriteInt32(2, writer);
 					} else {
 						global::ProtoBuf.ProtoWriter.ThrowEnumException(writer, concentrationTutorialPassedState);

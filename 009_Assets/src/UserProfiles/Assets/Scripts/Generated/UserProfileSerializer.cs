@@ -10,7 +10,7 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel
         num = obj.Amount;
         if(num != (int)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -303,13 +303,13 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel
         }
         S.BonusCardShowPlace val = default(S.BonusCardShowPlace);
         val = obj.BonusCardShowPlace;
-        if(val != S.BonusCardShowPlace.__BonusNotShow)
+        if(val != S.BonusCardShowPlace.InBattle)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             switch(val)
             {
-                case S.BonusCardShowPlace.__BonusNotShow: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.BonusCardShowPlace.__BonusNotShow, dest); break;
-                case S.BonusCardShowPlace.BonusShowCardselect: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.BonusCardShowPlace.BonusShowCardselect, dest); break;
+                case S.BonusCardShowPlace.InBattle: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.BonusCardShowPlace.InBattle, dest); break;
+                case S.BonusCardShowPlace.AfterBuy: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.BonusCardShowPlace.AfterBuy, dest); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val); break;
             }
         }
@@ -329,8 +329,8 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel
                     int num1 = source.ReadInt32();
                     switch(num1)
                     {
-                        case (int)S.BonusCardShowPlace.__BonusNotShow: val = S.BonusCardShowPlace.__BonusNotShow; break;
-                        case (int)S.BonusCardShowPlace.BonusShowCardselect: val = S.BonusCardShowPlace.BonusShowCardselect; break;
+                        case (int)S.BonusCardShowPlace.InBattle: val = S.BonusCardShowPlace.InBattle; break;
+                        case (int)S.BonusCardShowPlace.AfterBuy: val = S.BonusCardShowPlace.AfterBuy; break;
                         default: source.ThrowEnumException(typeof(S.BonusCardShowPlace), num1); break;
                     }
                     obj.BonusCardShowPlace = val;
@@ -407,7 +407,7 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel
         num = obj.Amount;
         if(num != (int)0)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
             global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
         }
         global::ProtoBuf.ProtoWriter.AppendExtensionData(obj, dest);
@@ -693,14 +693,14 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel
         }
         S.RewardScreenState val2 = default(S.RewardScreenState);
         val2 = obj.rewardScreenState;
-        if(val2 != S.RewardScreenState.__NotShow)
+        if(val2 != S.RewardScreenState.ToEquipmentAndContinue)
         {
-            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Varint, dest);
+            global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
             switch(val2)
             {
-                case S.RewardScreenState.__NotShow: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.RewardScreenState.__NotShow, dest); break;
-                case S.RewardScreenState.ShowRewardScreen: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.RewardScreenState.ShowRewardScreen, dest); break;
-                case S.RewardScreenState.ShowCTADialog: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.RewardScreenState.ShowCTADialog, dest); break;
+                case S.RewardScreenState.ToEquipmentAndContinue: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.RewardScreenState.ToEquipmentAndContinue, dest); break;
+                case S.RewardScreenState.ToEquipment: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.RewardScreenState.ToEquipment, dest); break;
+                case S.RewardScreenState.ToContinue: global::ProtoBuf.ProtoWriter.WriteInt32((int)S.RewardScreenState.ToContinue, dest); break;
                 default: global::ProtoBuf.ProtoWriter.ThrowEnumException(dest, val2); break;
             }
         }

@@ -380,10 +380,10 @@ public sealed partial class UserProfileSerializer : TypeModel
             case (S.QuestClass)0:
                  ProtoWriter.WriteInt32(0, dest);
                  break;
-            case S.QuestClass.Dynamic:
+            case S.QuestClass.StyleGroupQuest:
                  ProtoWriter.WriteInt32(1, dest);
                  break;
-            case S.QuestClass.Event:
+            case S.QuestClass.Achievement:
                  ProtoWriter.WriteInt32(2, dest);
                  break;
             default:
@@ -399,9 +399,9 @@ public sealed partial class UserProfileSerializer : TypeModel
             case 0:
                  return (S.QuestClass)0;
             case 1:
-                 return S.QuestClass.Dynamic;
+                 return S.QuestClass.StyleGroupQuest;
             case 2:
-                 return S.QuestClass.Event;
+                 return S.QuestClass.Achievement;
             default:
                 source.ThrowEnumException(typeof(S.QuestClass), number);
                 break;
@@ -423,13 +423,13 @@ public sealed partial class UserProfileSerializer : TypeModel
                 case (S.EloRatingGameResult)0:
                      ProtoWriter.WriteInt32(0, dest);
                      break;
-                case S.EloRatingGameResult.Win:
+                case S.EloRatingGameResult.GameResultWin:
                      ProtoWriter.WriteInt32(1, dest);
                      break;
-                case S.EloRatingGameResult.Lose:
+                case S.EloRatingGameResult.GameResultLoose:
                      ProtoWriter.WriteInt32(2, dest);
                      break;
-                case S.EloRatingGameResult.Draw:
+                case S.EloRatingGameResult.GameResultNone:
                      ProtoWriter.WriteInt32(3, dest);
                      break;
                 default:
@@ -555,13 +555,13 @@ public sealed partial class UserProfileSerializer : TypeModel
                              value.LastGameResult = (S.EloRatingGameResult)0;
                              break;
                         case 1:
-                             value.LastGameResult = S.EloRatingGameResult.Win;
+                             value.LastGameResult = S.EloRatingGameResult.GameResultWin;
                              break;
                         case 2:
-                             value.LastGameResult = S.EloRatingGameResult.Lose;
+                             value.LastGameResult = S.EloRatingGameResult.GameResultLoose;
                              break;
                         case 3:
-                             value.LastGameResult = S.EloRatingGameResult.Draw;
+                             value.LastGameResult = S.EloRatingGameResult.GameResultNone;
                              break;
                         default:
                             source.ThrowEnumException(typeof(S.EloRatingGameResult), gameResult);

@@ -1,6 +1,5 @@
 using ProtoBuf;
 using ProtoBuf.Meta;
-using S = global::Sportscasters;
 using System;
 using System.Collections.Generic;
 

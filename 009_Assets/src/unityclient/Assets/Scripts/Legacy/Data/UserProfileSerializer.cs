@@ -101,127 +101,127 @@ public sealed partial class UserProfileSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case QuestType.STANDARD_GAME_WINS:
+		case QuestType.WinCounter:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case QuestType.STANDARD_GAME_PLAYED:
+		case QuestType.WinCounterFriends:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case QuestType.OPEN_BOOSTERS:
+		case QuestType.WinWithoutDefend:
 			ProtoWriter.WriteInt32(4, dest);
 			break;
-		case QuestType.STANDARD_KILL_MINIONS:
+		case QuestType.WinFlawless:
 			ProtoWriter.WriteInt32(5, dest);
 			break;
-		case QuestType.UNIQUE_CARDS_ON_BATTLEFIELD:
+		case QuestType.BattleActionUse:
 			ProtoWriter.WriteInt32(6, dest);
 			break;
-		case QuestType.FIREBALL_KILL_MINIONS:
+		case QuestType.BattleActionWinUse:
 			ProtoWriter.WriteInt32(7, dest);
 			break;
-		case QuestType.HEROPOWER_ON_BATTLEFIELD:
+		case QuestType.WinStreak:
 			ProtoWriter.WriteInt32(8, dest);
 			break;
-		case QuestType.SPELL_ON_BATTLEFIELD:
+		case QuestType.CompleteTutorial:
 			ProtoWriter.WriteInt32(9, dest);
 			break;
-		case QuestType.MINION_KILLS_MINIONS:
+		case QuestType.WinWithStyleGroupType:
 			ProtoWriter.WriteInt32(10, dest);
 			break;
-		case QuestType.SUMMON_NEW_MINIONS:
+		case QuestType.UseParry:
 			ProtoWriter.WriteInt32(11, dest);
 			break;
-		case QuestType.STANDARD_HERO_KILL_MINIONS:
+		case QuestType.ReachLevel:
 			ProtoWriter.WriteInt32(12, dest);
 			break;
-		case QuestType.STANDARD_HERO_SPELL_KILL_MINIONS:
+		case QuestType.FacebookFriendBattle:
 			ProtoWriter.WriteInt32(13, dest);
 			break;
-		case QuestType.MINION_STUN_MINIONS:
+		case QuestType.CollectSet:
 			ProtoWriter.WriteInt32(14, dest);
 			break;
-		case QuestType.MINION_STUN_MINIONS_SEQUENCE:
+		case QuestType.UpgradeStyle:
 			ProtoWriter.WriteInt32(15, dest);
 			break;
-		case QuestType.CARDS_WITH_RARITIES_ON_BATTLEFIELD:
+		case QuestType.SuperFastAttack:
 			ProtoWriter.WriteInt32(16, dest);
 			break;
-		case QuestType.RARE_CARDS_ON_BATTLEFIELD:
+		case QuestType.QuestFinishEvent:
 			ProtoWriter.WriteInt32(17, dest);
 			break;
-		case QuestType.FIREBALL_KILL_SCENARIO_WITH_ONE_MINION:
+		case QuestType.QuestFinishMultistep:
 			ProtoWriter.WriteInt32(18, dest);
 			break;
-		case QuestType.LESS_OR_EQUAL_ROUNDS_USED_FOR_VICTORY:
+		case QuestType.QuestPvpWin:
 			ProtoWriter.WriteInt32(19, dest);
 			break;
-		case QuestType.UNLEASH_MINIONS_WITH_HEALTH_ON_BATTLEFIELD:
+		case QuestType.QuestPvpFinishTournament:
 			ProtoWriter.WriteInt32(20, dest);
 			break;
-		case QuestType.MINIONS_WITH_COST_ON_BATTLEFIELD:
+		case QuestType.QuestFinishPvpQuests:
 			ProtoWriter.WriteInt32(21, dest);
 			break;
-		case QuestType.DAMAGE_MINIONS:
+		case QuestType.QuestFinishClubMission:
 			ProtoWriter.WriteInt32(22, dest);
 			break;
-		case QuestType.UNIQUE_MINION_CLASSES_ON_BATTLEFIELD:
+		case QuestType.QuestInviteInClub:
 			ProtoWriter.WriteInt32(23, dest);
 			break;
-		case QuestType.COMBO_DRAW_WITH_MINIONS:
+		case QuestType.QuestManyFriends:
 			ProtoWriter.WriteInt32(24, dest);
 			break;
-		case QuestType.COMBO_HAND_WITH_SPELLS:
+		case QuestType.QuestCollectWeapons:
 			ProtoWriter.WriteInt32(25, dest);
 			break;
-		case QuestType.COMBO_PLAYS_WITH_MINIONS_IN_ROW_BY_ARCHETYPE:
+		case QuestType.QuestCollectBanners:
 			ProtoWriter.WriteInt32(26, dest);
 			break;
-		case QuestType.COMBO_PLAYS_WITH_SPELLS_IN_ROW_BY_ARCHETYPE:
+		case QuestType.QuestCollectPirateSet:
 			ProtoWriter.WriteInt32(27, dest);
 			break;
-		case QuestType.COMBO_PLAYS_WITH_VALUES_IN_ROW_BY_ARCHETYPE:
+		case QuestType.QuestBuyColor:
 			ProtoWriter.WriteInt32(28, dest);
 			break;
-		case QuestType.EVOLVE_MINIONS:
+		case QuestType.QuestOpenAllActions:
 			ProtoWriter.WriteInt32(29, dest);
 			break;
-		case QuestType.EVOLVE_MINIONS_WITH_HEALTH:
+		case QuestType.QuestUseManyStyles:
 			ProtoWriter.WriteInt32(30, dest);
 			break;
-		case QuestType.EVOLVE_MINIONS_WITH_TAG:
+		case QuestType.QuestFirstAttack:
 			ProtoWriter.WriteInt32(31, dest);
 			break;
-		case QuestType.CHOOSE_ONE_USED:
+		case QuestType.QuestNonStopAttack:
 			ProtoWriter.WriteInt32(32, dest);
 			break;
-		case QuestType.CHOOSE_ONE_DRAW_MULLIGAN_OPTION:
+		case QuestType.QuestManyPointsInTimed:
 			ProtoWriter.WriteInt32(33, dest);
 			break;
-		case QuestType.ADAPT_MINIONS:
+		case QuestType.QuestBlockAttack:
 			ProtoWriter.WriteInt32(34, dest);
 			break;
-		case QuestType.ADAPT_MINIONS_WITH_TAG:
+		case QuestType.QuestUseFocus:
 			ProtoWriter.WriteInt32(35, dest);
 			break;
-		case QuestType.MINION_ATTACK:
+		case QuestType.ReachCity:
 			ProtoWriter.WriteInt32(36, dest);
 			break;
-		case QuestType.DEATHRATTLE_MINIONS:
+		case QuestType.ReachEvent:
 			ProtoWriter.WriteInt32(37, dest);
 			break;
-		case QuestType.MINIONS_DIE:
+		case QuestType.QuestCollectEquip:
 			ProtoWriter.WriteInt32(38, dest);
 			break;
-		case QuestType.GET_MINIONS_FROM_TAG_INTO_HAND:
+		case QuestType.QuestUpgradeEquip:
 			ProtoWriter.WriteInt32(39, dest);
 			break;
-		case QuestType.GET_MINIONS_OF_CLASS_INTO_HAND:
+		case QuestType.QuestMaxUpgradeEquip:
 			ProtoWriter.WriteInt32(40, dest);
 			break;
-		case QuestType.KILL_MINIONS_WITH_POWER:
+		case QuestType.QuestActivateBonusEquip:
 			ProtoWriter.WriteInt32(41, dest);
 			break;
-		case QuestType.FINISHING_BLOW_WITH_MINIONS_OF_CLASS:
+		case QuestType.QuestUseManyBattleActions:
 			ProtoWriter.WriteInt32(42, dest);
 			break;
 		default:
@@ -237,127 +237,127 @@ public sealed partial class UserProfileSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = QuestType.STANDARD_GAME_WINS;
+			result = QuestType.WinCounter;
 			break;
 		case 1:
-			result = QuestType.STANDARD_GAME_PLAYED;
+			result = QuestType.WinCounterFriends;
 			break;
 		case 4:
-			result = QuestType.OPEN_BOOSTERS;
+			result = QuestType.WinWithoutDefend;
 			break;
 		case 5:
-			result = QuestType.STANDARD_KILL_MINIONS;
+			result = QuestType.WinFlawless;
 			break;
 		case 6:
-			result = QuestType.UNIQUE_CARDS_ON_BATTLEFIELD;
+			result = QuestType.BattleActionUse;
 			break;
 		case 7:
-			result = QuestType.FIREBALL_KILL_MINIONS;
+			result = QuestType.BattleActionWinUse;
 			break;
 		case 8:
-			result = QuestType.HEROPOWER_ON_BATTLEFIELD;
+			result = QuestType.WinStreak;
 			break;
 		case 9:
-			result = QuestType.SPELL_ON_BATTLEFIELD;
+			result = QuestType.CompleteTutorial;
 			break;
 		case 10:
-			result = QuestType.MINION_KILLS_MINIONS;
+			result = QuestType.WinWithStyleGroupType;
 			break;
 		case 11:
-			result = QuestType.SUMMON_NEW_MINIONS;
+			result = QuestType.UseParry;
 			break;
 		case 12:
-			result = QuestType.STANDARD_HERO_KILL_MINIONS;
+			result = QuestType.ReachLevel;
 			break;
 		case 13:
-			result = QuestType.STANDARD_HERO_SPELL_KILL_MINIONS;
+			result = QuestType.FacebookFriendBattle;
 			break;
 		case 14:
-			result = QuestType.MINION_STUN_MINIONS;
+			result = QuestType.CollectSet;
 			break;
 		case 15:
-			result = QuestType.MINION_STUN_MINIONS_SEQUENCE;
+			result = QuestType.UpgradeStyle;
 			break;
 		case 16:
-			result = QuestType.CARDS_WITH_RARITIES_ON_BATTLEFIELD;
+			result = QuestType.SuperFastAttack;
 			break;
 		case 17:
-			result = QuestType.RARE_CARDS_ON_BATTLEFIELD;
+			result = QuestType.QuestFinishEvent;
 			break;
 		case 18:
-			result = QuestType.FIREBALL_KILL_SCENARIO_WITH_ONE_MINION;
+			result = QuestType.QuestFinishMultistep;
 			break;
 		case 19:
-			result = QuestType.LESS_OR_EQUAL_ROUNDS_USED_FOR_VICTORY;
+			result = QuestType.QuestPvpWin;
 			break;
 		case 20:
-			result = QuestType.UNLEASH_MINIONS_WITH_HEALTH_ON_BATTLEFIELD;
+			result = QuestType.QuestPvpFinishTournament;
 			break;
 		case 21:
-			result = QuestType.MINIONS_WITH_COST_ON_BATTLEFIELD;
+			result = QuestType.QuestFinishPvpQuests;
 			break;
 		case 22:
-			result = QuestType.DAMAGE_MINIONS;
+			result = QuestType.QuestFinishClubMission;
 			break;
 		case 23:
-			result = QuestType.UNIQUE_MINION_CLASSES_ON_BATTLEFIELD;
+			result = QuestType.QuestInviteInClub;
 			break;
 		case 24:
-			result = QuestType.COMBO_DRAW_WITH_MINIONS;
+			result = QuestType.QuestManyFriends;
 			break;
 		case 25:
-			result = QuestType.COMBO_HAND_WITH_SPELLS;
+			result = QuestType.QuestCollectWeapons;
 			break;
 		case 26:
-			result = QuestType.COMBO_PLAYS_WITH_MINIONS_IN_ROW_BY_ARCHETYPE;
+			result = QuestType.QuestCollectBanners;
 			break;
 		case 27:
-			result = QuestType.COMBO_PLAYS_WITH_SPELLS_IN_ROW_BY_ARCHETYPE;
+			result = QuestType.QuestCollectPirateSet;
 			break;
 		case 28:
-			result = QuestType.COMBO_PLAYS_WITH_VALUES_IN_ROW_BY_ARCHETYPE;
+			result = QuestType.QuestBuyColor;
 			break;
 		case 29:
-			result = QuestType.EVOLVE_MINIONS;
+			result = QuestType.QuestOpenAllActions;
 			break;
 		case 30:
-			result = QuestType.EVOLVE_MINIONS_WITH_HEALTH;
+			result = QuestType.QuestUseManyStyles;
 			break;
 		case 31:
-			result = QuestType.EVOLVE_MINIONS_WITH_TAG;
+			result = QuestType.QuestFirstAttack;
 			break;
 		case 32:
-			result = QuestType.CHOOSE_ONE_USED;
+			result = QuestType.QuestNonStopAttack;
 			break;
 		case 33:
-			result = QuestType.CHOOSE_ONE_DRAW_MULLIGAN_OPTION;
+			result = QuestType.QuestManyPointsInTimed;
 			break;
 		case 34:
-			result = QuestType.ADAPT_MINIONS;
+			result = QuestType.QuestBlockAttack;
 			break;
 		case 35:
-			result = QuestType.ADAPT_MINIONS_WITH_TAG;
+			result = QuestType.QuestUseFocus;
 			break;
 		case 36:
-			result = QuestType.MINION_ATTACK;
+			result = QuestType.ReachCity;
 			break;
 		case 37:
-			result = QuestType.DEATHRATTLE_MINIONS;
+			result = QuestType.ReachEvent;
 			break;
 		case 38:
-			result = QuestType.MINIONS_DIE;
+			result = QuestType.QuestCollectEquip;
 			break;
 		case 39:
-			result = QuestType.GET_MINIONS_FROM_TAG_INTO_HAND;
+			result = QuestType.QuestUpgradeEquip;
 			break;
 		case 40:
-			result = QuestType.GET_MINIONS_OF_CLASS_INTO_HAND;
+			result = QuestType.QuestMaxUpgradeEquip;
 			break;
 		case 41:
-			result = QuestType.KILL_MINIONS_WITH_POWER;
+			result = QuestType.QuestActivateBonusEquip;
 			break;
 		case 42:
-			result = QuestType.FINISHING_BLOW_WITH_MINIONS_OF_CLASS;
+			result = QuestType.QuestUseManyBattleActions;
 			break;
 		default:
 			source.ThrowEnumException(typeof(QuestType), num);
@@ -371,13 +371,13 @@ public sealed partial class UserProfileSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case RewardScreenState.USING_REWARD:
+		case RewardScreenState.ToEquipmentAndContinue:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
-		case RewardScreenState.RECEIVED_CARD:
+		case RewardScreenState.ToEquipment:
 			ProtoWriter.WriteInt32(2, dest);
 			break;
-		case RewardScreenState.RECEIVED_PACK:
+		case RewardScreenState.ToContinue:
 			ProtoWriter.WriteInt32(3, dest);
 			break;
 		default:
@@ -393,13 +393,13 @@ public sealed partial class UserProfileSerializer : TypeModel
 		switch (num)
 		{
 		case 1:
-			result = RewardScreenState.USING_REWARD;
+			result = RewardScreenState.ToEquipmentAndContinue;
 			break;
 		case 2:
-			result = RewardScreenState.RECEIVED_CARD;
+			result = RewardScreenState.ToEquipment;
 			break;
 		case 3:
-			result = RewardScreenState.RECEIVED_PACK;
+			result = RewardScreenState.ToContinue;
 			break;
 		default:
 			source.ThrowEnumException(typeof(RewardScreenState), num);
@@ -529,15 +529,15 @@ public sealed partial class UserProfileSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(ShopCardSlot), value.GetType());
 		}
 		ShopCardSlotState state = value.State;
-		if (state != ShopCardSlotState.SOLD_OUT)
+		if (state != ShopCardSlotState.ReadyForGeneration)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (state)
 			{
-			case ShopCardSlotState.SOLD_OUT:
+			case ShopCardSlotState.ReadyForGeneration:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case ShopCardSlotState.PURCHASEABLE:
+			case ShopCardSlotState.Generated:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
 			default:
@@ -546,15 +546,15 @@ public sealed partial class UserProfileSerializer : TypeModel
 			}
 		}
 		ShopCardSlotPurchaseState purchaseState = value.PurchaseState;
-		if (purchaseState != ShopCardSlotPurchaseState.BLOCKED)
+		if (purchaseState != ShopCardSlotPurchaseState.Available)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 			switch (purchaseState)
 			{
-			case ShopCardSlotPurchaseState.BLOCKED:
+			case ShopCardSlotPurchaseState.Available:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case ShopCardSlotPurchaseState.NOT_OWNED:
+			case ShopCardSlotPurchaseState.Purchased:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
 			default:
@@ -598,10 +598,10 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (stateValue)
 				{
 				case 0:
-					state = ShopCardSlotState.SOLD_OUT;
+					state = ShopCardSlotState.ReadyForGeneration;
 					break;
 				case 1:
-					state = ShopCardSlotState.PURCHASEABLE;
+					state = ShopCardSlotState.Generated;
 					break;
 				default:
 					source.ThrowEnumException(typeof(ShopCardSlotState), stateValue);
@@ -622,10 +622,10 @@ public sealed partial class UserProfileSerializer : TypeModel
 				switch (purchaseStateValue)
 				{
 				case 0:
-					purchaseState = ShopCardSlotPurchaseState.BLOCKED;
+					purchaseState = ShopCardSlotPurchaseState.Available;
 					break;
 				case 1:
-					purchaseState = ShopCardSlotPurchaseState.NOT_OWNED;
+					purchaseState = ShopCardSlotPurchaseState.Purchased;
 					break;
 				default:
 					source.ThrowEnumException(typeof(ShopCardSlotPurchaseState), purchaseStateValue);
@@ -686,10 +686,10 @@ public sealed partial class UserProfileSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case ShopCardSlotPurchaseState.BLOCKED:
+		case ShopCardSlotPurchaseState.Available:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case ShopCardSlotPurchaseState.NOT_OWNED:
+		case ShopCardSlotPurchaseState.Purchased:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
 		default:
@@ -705,10 +705,10 @@ public sealed partial class UserProfileSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = ShopCardSlotPurchaseState.BLOCKED;
+			result = ShopCardSlotPurchaseState.Available;
 			break;
 		case 1:
-			result = ShopCardSlotPurchaseState.NOT_OWNED;
+			result = ShopCardSlotPurchaseState.Purchased;
 			break;
 		default:
 			source.ThrowEnumException(typeof(ShopCardSlotPurchaseState), num);
@@ -722,10 +722,10 @@ public sealed partial class UserProfileSerializer : TypeModel
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 		switch (value)
 		{
-		case ShopCardSlotState.SOLD_OUT:
+		case ShopCardSlotState.ReadyForGeneration:
 			ProtoWriter.WriteInt32(0, dest);
 			break;
-		case ShopCardSlotState.PURCHASEABLE:
+		case ShopCardSlotState.Generated:
 			ProtoWriter.WriteInt32(1, dest);
 			break;
 		default:
@@ -741,10 +741,10 @@ public sealed partial class UserProfileSerializer : TypeModel
 		switch (num)
 		{
 		case 0:
-			result = ShopCardSlotState.SOLD_OUT;
+			result = ShopCardSlotState.ReadyForGeneration;
 			break;
 		case 1:
-			result = ShopCardSlotState.PURCHASEABLE;
+			result = ShopCardSlotState.Generated;
 			break;
 		default:
 			source.ThrowEnumException(typeof(ShopCardSlotState), num);
@@ -888,24 +888,24 @@ public sealed partial class UserProfileSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(SlotState), value.GetType());
 		}
 		ItemCardType type = value.Type;
-		if (type != ItemCardType.REGULAR)
+		if (type != ItemCardType.Head)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 			switch (type)
 			{
-			case ItemCardType.REGULAR:
+			case ItemCardType.Head:
 				ProtoWriter.WriteInt32(0, dest);
 				break;
-			case ItemCardType.GOLD:
+			case ItemCardType.Body:
 				ProtoWriter.WriteInt32(1, dest);
 				break;
-			case ItemCardType.DIAMOND:
+			case ItemCardType.Legs:
 				ProtoWriter.WriteInt32(2, dest);
 				break;
-			case ItemCardType.SIGNATURE:
+			case ItemCardType.Banner:
 				ProtoWriter.WriteInt32(3, dest);
 				break;
-			case ItemCardType.SIGNATURE_PRIZE:
+			case ItemCardType.Weapon:
 				ProtoWriter.WriteInt32(4, dest);
 				break;
 			default:
