@@ -1,6 +1,6 @@
 using System;
-using UnityNpgsqlTypes;
-using SM.Core;
+using NpgsqlTypes;
+using BRITEVEX.Core;
 
 namespace BRITEVEX.DB
 {

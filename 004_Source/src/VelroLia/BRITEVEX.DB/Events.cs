@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using UnityNpgsqlTypes;
-using SM.Core;
+using NpgsqlTypes;
+using BRITEVEX.Core;
 
 namespace BRITEVEX.DB
 {
@@ -249,15 +249,15 @@ namespace BRITEVEX.DB
 						return;
 					}
 
-					if (lastError.Contains("Code: 42P01"))
+					if (lastError.Contains("42P01:"))
 					{
 						if (CreateTable(connection, logName, args) == false) return;
 					}
-					else if (lastError.Contains("Code: 42703") || lastError.Contains("Code: 42804"))
+					else if (lastError.Contains("42703:") || lastError.Contains("42804:"))
 					{
 						if (AlterTable(connection, logName, args) == false) return;
 					}
-					else if (lastError.Contains("Code: 23514"))
+					else if (lastError.Contains("23514:"))
 					{
 						if (UpdateDomains(connection, logName, args, false) == false) return;
 					}
@@ -344,7 +344,7 @@ namespace BRITEVEX.DB
 				catch (Exception e)
 				{
 					bool retryOfRetry = false;
-					if (retry == false && e.ToString().Contains("Code: 42704"))
+					if (retry == false && e.ToString().Contains("42704:"))
 					{
 						retryOfRetry = UpdateDomains(connection, logName, args, true);
 					}
@@ -532,11 +532,11 @@ namespace BRITEVEX.DB
 						if (retryOfRetry == false)
 						{
 							string error = e.ToString();
-							if (error.Contains("Code: 23514"))
+							if (error.Contains("23514:"))
 							{
 								retry = UpdateDomains(connection, logName, args, false);
 							}
-							else if (error.Contains("Code: 42704"))
+							else if (error.Contains("42704:"))
 							{
 								retry = UpdateDomains(connection, logName, args, true);
 							}
@@ -600,7 +600,7 @@ namespace BRITEVEX.DB
 			}
 			catch (Exception e)
 			{
-				if (e.ToString().Contains("Code: 42710") == false)
+				if (e.ToString().Contains("42710:") == false)
 				{
 					LogError(connection, "execute", "Cannot create new domain " + name + " for log " + logName + ". " + e.ToString());
 					return false;

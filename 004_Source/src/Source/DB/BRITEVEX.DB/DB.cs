@@ -10,7 +10,7 @@ namespace BRITEVEX.DB
 	using System.Reflection;
 	using System.Text;
 	using System.Text.RegularExpressions;
-	using UnityNpgsql;
+	using Npgsql;
 	using BRITEVEX.Core;
 
 	public class DB : IDBProvider
@@ -24,6 +24,8 @@ namespace BRITEVEX.DB
 
 		static DB()
 		{
+			// The library writes UTC DateTimes to "timestamp" columns, which Npgsql 6+ refuses by default.
+			AppContext.SetSwitch("Npgsql.EnableLegacyTimestampBehavior", true);
 			Serialization.Init();
 		}
 
@@ -66,7 +68,7 @@ namespace BRITEVEX.DB
 
 		public static string GetConnectionString(string server, int port, string user, string password, string database, int minPoolSize, int maxPoolSize, bool pooling = true, int connectionLifeTime = DefaultConnectionLifeTime, int commandTimeout = DefaultCommandTimeout)
 		{
-			var connectionString = string.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};MinPoolSize={5};MaxPoolSize={6};Encoding=Unicode;ConnectionLifeTime={7};CommandTimeout={8};Pooling={9};", server, port, user, password, database, minPoolSize, maxPoolSize, connectionLifeTime, commandTimeout, pooling);
+			var connectionString = string.Format("Server={0};Port={1};User Id={2};Password={3};Database={4};MinPoolSize={5};MaxPoolSize={6};Encoding=UTF8;ConnectionLifeTime={7};CommandTimeout={8};Pooling={9};", server, port, user, password, database, minPoolSize, maxPoolSize, connectionLifeTime, commandTimeout, pooling);
 			return connectionString;
 		}
 

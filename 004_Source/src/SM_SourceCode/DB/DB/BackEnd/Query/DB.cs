@@ -2,8 +2,8 @@ using System;
 using System.Text;
 using System.Data;
 using System.Diagnostics;
-using UnityNpgsql;
-using UnityNpgsqlTypes;
+using Npgsql;
+using NpgsqlTypes;
 using BRITEVEX.Core;
 using BRITEVEX.Core.Serialization;
 
@@ -24,7 +24,7 @@ namespace BRITEVEX.DB
 		public DBValue(object data, DBType type)
 		{
 			m_data = data;
-			m_type = type;
+			m_type = (NpgsqlDbType)type;
 		}
 	}
 

@@ -3,9 +3,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Data;
-using UnityNpgsql;
+using Npgsql;
 using BRITEVEX.Core;
-using UnityNpgsqlTypes;
+using NpgsqlTypes;
 using BRITEVEX.Core.Serialization;
 
 namespace BRITEVEX.DB
