@@ -88,6 +88,9 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 			case global::S.TutorialFlags.FirstDuel:
 				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.FirstDuel, writer);
 			break;
+			case global::S.TutorialFlags.OldPlayerTutorialFastForwarded:
+				ProtoBuf.ProtoWriter.WriteInt32((int)global::S.TutorialFlags.OldPlayerTutorialFastForwarded, writer);
+			break;
 			default:
 				ProtoBuf.ProtoWriter.ThrowEnumException(writer, (object)flag);
 			break;
@@ -184,6 +187,9 @@ public sealed partial class UserProfileSerializer : ProtoBuf.Meta.TypeModel {
 				break;
 				case global::S.TutorialFlags.FirstDuel:
 					flag = global::S.TutorialFlags.FirstDuel;
+				break;
+				case global::S.TutorialFlags.OldPlayerTutorialFastForwarded:
+					flag = global::S.TutorialFlags.OldPlayerTutorialFastForwarded;
 				break;
 				default:
 					reader.ThrowEnumException(typeof(global::S.TutorialFlags), rawFlag);

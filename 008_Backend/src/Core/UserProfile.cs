@@ -86,7 +86,9 @@ namespace S
 		[ProtoEnum(Name = @"QuestActivateBonusEquip", Value = 41)]
 		QuestActivateBonusEquip = 41,
 		[ProtoEnum(Name = @"QuestUseManyBattleActions", Value = 42)]
-		QuestUseManyBattleActions = 42
+		QuestUseManyBattleActions = 42,
+		[ProtoEnum(Name = @"SeasonPassAdv", Value = 43)]
+		SeasonPassAdv = 43
 	}
 
 	[ProtoContract(Name = @"RewardScreenState")]
@@ -234,7 +236,9 @@ namespace S
 		[ProtoEnum(Name = @"LeaderboardsTutor", Value = 33554432)]
 		LeaderboardsTutor = 33554432,
 		[ProtoEnum(Name = @"FirstDuel", Value = 67108864)]
-		FirstDuel = 67108864
+		FirstDuel = 67108864,
+		[ProtoEnum(Name = @"OldPlayerTutorialFastForwarded", Value = 134217728)]
+		OldPlayerTutorialFastForwarded = 134217728
 	}
 
 }

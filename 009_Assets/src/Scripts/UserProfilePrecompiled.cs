@@ -400,6 +400,9 @@ public sealed partial class UserProfileSerializer : TypeModel
 		case global::S.TutorialFlags.FirstDuel:
 			global::ProtoBuf.ProtoWriter.WriteInt32(67108864, dest);
 			break;
+		case global::S.TutorialFlags.OldPlayerTutorialFastForwarded:
+			global::ProtoBuf.ProtoWriter.WriteInt32(134217728, dest);
+			break;
 		}
 	}
 
@@ -492,6 +495,9 @@ public sealed partial class UserProfileSerializer : TypeModel
 			break;
 		case 67108864:
 			result = global::S.TutorialFlags.FirstDuel;
+			break;
+		case 134217728:
+			result = global::S.TutorialFlags.OldPlayerTutorialFastForwarded;
 			break;
 		}
 		return result;

@@ -11,6 +11,9 @@ namespace S
         StyleGroupQuest = 1,
         
         [global::ProtoBuf.ProtoEnum(Name=@"Achievement", Value=2)]
-        Achievement = 2
+        Achievement = 2,
+        
+        [global::ProtoBuf.ProtoEnum(Name=@"SystemMessage", Value=3)]
+        SystemMessage = 3
     }
 }

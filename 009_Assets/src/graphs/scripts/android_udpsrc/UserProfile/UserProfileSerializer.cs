@@ -386,6 +386,9 @@ public sealed partial class UserProfileSerializer : TypeModel
             case S.QuestClass.Achievement:
                  ProtoWriter.WriteInt32(2, dest);
                  break;
+            case S.QuestClass.SystemMessage:
+                 ProtoWriter.WriteInt32(3, dest);
+                 break;
             default:
                 ProtoWriter.ThrowEnumException(dest, value);
                 break;
@@ -402,6 +405,8 @@ public sealed partial class UserProfileSerializer : TypeModel
                  return S.QuestClass.StyleGroupQuest;
             case 2:
                  return S.QuestClass.Achievement;
+            case 3:
+                 return S.QuestClass.SystemMessage;
             default:
                 source.ThrowEnumException(typeof(S.QuestClass), number);
                 break;

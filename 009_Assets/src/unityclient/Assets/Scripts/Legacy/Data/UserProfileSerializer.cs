@@ -224,6 +224,9 @@ public sealed partial class UserProfileSerializer : TypeModel
 		case QuestType.QuestUseManyBattleActions:
 			ProtoWriter.WriteInt32(42, dest);
 			break;
+		case QuestType.SeasonPassAdv:
+			ProtoWriter.WriteInt32(43, dest);
+			break;
 		default:
 			ProtoWriter.ThrowEnumException(dest, value);
 			break;
@@ -358,6 +361,9 @@ public sealed partial class UserProfileSerializer : TypeModel
 			break;
 		case 42:
 			result = QuestType.QuestUseManyBattleActions;
+			break;
+		case 43:
+			result = QuestType.SeasonPassAdv;
 			break;
 		default:
 			source.ThrowEnumException(typeof(QuestType), num);
