@@ -1,0 +1,50 @@
+// Stand-in for Master Audio (Dark Tonic, namespace DarkTonic.MasterAudio): the scene's audio manager.
+// It plays nothing; it records each call the game makes in Calls. A fade ends at once, so its
+// completion callback runs at once.
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+namespace DarkTonic.MasterAudio
+{
+    public class MasterAudio : MonoBehaviour
+    {
+        public static readonly List<string> Calls = new List<string>();
+
+        public static void PlaySound(string sType)
+        {
+            Calls.Add("PlaySound " + sType);
+        }
+
+        public static void PlaySound(string sType, float volumePercentage)
+        {
+            Calls.Add("PlaySound " + sType + " " + volumePercentage);
+        }
+
+        public static void StopAllOfSound(string sType)
+        {
+            Calls.Add("StopAllOfSound " + sType);
+        }
+
+        public static void MuteGroup(string sType)
+        {
+            Calls.Add("MuteGroup " + sType);
+        }
+
+        public static void UnmuteGroup(string sType)
+        {
+            Calls.Add("UnmuteGroup " + sType);
+        }
+
+        public static void StopBus(string busName)
+        {
+            Calls.Add("StopBus " + busName);
+        }
+
+        public static void FadeSoundGroupToVolume(string sType, float newVolume, float fadeTime, Action completionCallback = null)
+        {
+            Calls.Add("FadeSoundGroupToVolume " + sType + " " + newVolume);
+            completionCallback?.Invoke();
+        }
+    }
+}
