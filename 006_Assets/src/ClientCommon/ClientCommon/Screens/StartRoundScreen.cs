@@ -4,7 +4,6 @@ using Fencing.Scripts.Enums;
 using DraviBex.NotificationSystem;
 using DraviBex.UI;
 using UnityEngine;
-using UnityEngine.Serialization;
 
 namespace Fencing
 {

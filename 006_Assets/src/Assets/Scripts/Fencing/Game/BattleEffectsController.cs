@@ -3,7 +3,6 @@ using DG.Tweening;
 using DraviBex.Utils;
 using UnityDI;
 using UnityEngine;
-using UnityEngine.Rendering;
 using Object = UnityEngine.Object;
 
 namespace Fencing

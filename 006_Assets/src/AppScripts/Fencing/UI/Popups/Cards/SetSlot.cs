@@ -1,7 +1,6 @@
 using UnityEngine;
 using UnityEngine.UI;
 using UnityDI;
-using UnityEngine.Serialization;
 using Fencing.UI.Cards;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;

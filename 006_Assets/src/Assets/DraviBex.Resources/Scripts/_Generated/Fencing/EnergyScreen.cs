@@ -8,7 +8,6 @@ using DraviBex.UI;
 using UiData;
 using UnityDI;
 using UnityEngine;
-using UnityEngine.Assertions;
 
 namespace Fencing
 {

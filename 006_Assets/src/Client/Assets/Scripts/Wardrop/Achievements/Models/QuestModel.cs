@@ -9,7 +9,6 @@ using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
 using UnityDI;
 using UnityEngine;
-using UnityEngine.Assertions;
 using DraviBex.UI;
 
 namespace Fencing

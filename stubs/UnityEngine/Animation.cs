@@ -1,0 +1,127 @@
+// Stand-in for the Unity engine's animation classes (UnityEngine): Animator, Animation, AnimationClip,
+// AnimationState, AnimationEvent, RuntimeAnimatorController. Parameters and states are held; nothing moves.
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public class RuntimeAnimatorController : Object
+    {
+        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
+    }
+
+    public class Animator : Behaviour
+    {
+        readonly Dictionary<string, object> m_parameters = new Dictionary<string, object>();
+
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+        public float speed { get; set; } = 1f;
+        public bool applyRootMotion { get; set; }
+
+        /// <summary>The state last asked for by Play or CrossFade.</summary>
+        public string CurrentState { get; private set; }
+
+        public void SetTrigger(string name) { m_parameters[name] = true; }
+        public void ResetTrigger(string name) { m_parameters.Remove(name); }
+        public void SetBool(string name, bool value) { m_parameters[name] = value; }
+        public bool GetBool(string name) { return m_parameters.TryGetValue(name, out var v) && v is bool b && b; }
+        public void SetInteger(string name, int value) { m_parameters[name] = value; }
+        public int GetInteger(string name) { return m_parameters.TryGetValue(name, out var v) && v is int i ? i : 0; }
+        public void SetFloat(string name, float value) { m_parameters[name] = value; }
+        public float GetFloat(string name) { return m_parameters.TryGetValue(name, out var v) && v is float f ? f : 0f; }
+        public void Play(string stateName) { CurrentState = stateName; }
+        public void Play(string stateName, int layer) { CurrentState = stateName; }
+        public void Play(string stateName, int layer, float normalizedTime) { CurrentState = stateName; }
+        public void CrossFade(string stateName, float normalizedTransitionDuration) { CurrentState = stateName; }
+        public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) { CurrentState = stateName; }
+        public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTimeOffset) { CurrentState = stateName; }
+        public void Update(float deltaTime) { }
+        public void Rebind() { m_parameters.Clear(); }
+    }
+
+    public sealed class AnimationClip : Object
+    {
+        public float length { get; set; }
+        public float frameRate { get; set; } = 60f;
+        public WrapMode wrapMode { get; set; }
+        public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
+        public void AddEvent(AnimationEvent evt) { events = events.Concat(new[] { evt }).ToArray(); }
+    }
+
+    public sealed class AnimationEvent
+    {
+        public string functionName { get; set; }
+        public float time { get; set; }
+        public string stringParameter { get; set; }
+        public float floatParameter { get; set; }
+        public int intParameter { get; set; }
+    }
+
+    public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
+
+    public sealed class AnimationState
+    {
+        public string name { get; internal set; }
+        public AnimationClip clip { get; internal set; }
+        public float time { get; set; }
+        public float speed { get; set; } = 1f;
+        public float normalizedTime { get; set; }
+        public float length { get { return clip != null ? clip.length : 0f; } }
+        public bool enabled { get; set; }
+        public float weight { get; set; }
+        public WrapMode wrapMode { get; set; }
+    }
+
+    public sealed class Animation : Behaviour, IEnumerable
+    {
+        readonly List<AnimationState> m_states = new List<AnimationState>();
+        AnimationState m_playing;
+
+        public AnimationClip clip { get; set; }
+        public bool playAutomatically { get; set; } = true;
+        public WrapMode wrapMode { get; set; }
+        public bool isPlaying { get { return m_playing != null; } }
+
+        public AnimationState this[string name] { get { return State(name); } }
+
+        AnimationState State(string name)
+        {
+            var state = m_states.FirstOrDefault(s => s.name == name);
+            if (state == null && clip != null && clip.name == name)
+            {
+                state = new AnimationState { name = name, clip = clip };
+                m_states.Add(state);
+            }
+            return state;
+        }
+
+        public void AddClip(AnimationClip clip, string newName)
+        {
+            m_states.RemoveAll(s => s.name == newName);
+            m_states.Add(new AnimationState { name = newName, clip = clip });
+        }
+
+        public AnimationClip GetClip(string name) { return State(name)?.clip; }
+        public int GetClipCount() { return m_states.Count; }
+
+        public bool Play() { return clip != null && Play(clip.name); }
+
+        public bool Play(string animation)
+        {
+            m_playing = State(animation);
+            if (m_playing == null) return false;
+            m_playing.time = 0f;
+            m_playing.enabled = true;
+            return true;
+        }
+
+        public bool IsPlaying(string name) { return m_playing != null && m_playing.name == name; }
+        public void Stop() { m_playing = null; }
+        public void Stop(string name) { if (IsPlaying(name)) m_playing = null; }
+        public void Rewind() { foreach (var s in m_states) s.time = 0f; }
+        public void Rewind(string name) { var s = State(name); if (s != null) s.time = 0f; }
+        public void Sample() { }
+        public IEnumerator GetEnumerator() { return m_states.ToList().GetEnumerator(); }
+    }
+}

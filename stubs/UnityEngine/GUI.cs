@@ -1,0 +1,70 @@
+// Stand-in for the Unity engine's immediate-mode GUI (UnityEngine: GUI, GUILayout, GUILayoutOption, Event,
+// EventType) and TextGenerator. Nothing is drawn and no control is ever clicked; text fields keep their text.
+namespace UnityEngine
+{
+    public static class GUI
+    {
+        static string s_nextControlName = "";
+
+        public static void SetNextControlName(string name) { s_nextControlName = name; }
+
+        // No control takes the focus here.
+        public static string GetNameOfFocusedControl() { return ""; }
+    }
+
+    public sealed class GUILayoutOption
+    {
+        internal readonly string m_kind;
+        internal readonly object m_value;
+        internal GUILayoutOption(string kind, object value) { m_kind = kind; m_value = value; }
+    }
+
+    public static class GUILayout
+    {
+        public static GUILayoutOption Height(float height) { return new GUILayoutOption("Height", height); }
+        public static GUILayoutOption ExpandWidth(bool expand) { return new GUILayoutOption("ExpandWidth", expand); }
+        public static void BeginHorizontal(params GUILayoutOption[] options) { }
+        public static void EndHorizontal() { }
+        public static void BeginVertical(params GUILayoutOption[] options) { }
+        public static void EndVertical() { }
+        public static void Label(string text, params GUILayoutOption[] options) { }
+        public static bool Button(string text, params GUILayoutOption[] options) { return false; }
+        public static string TextField(string text, params GUILayoutOption[] options) { return text; }
+    }
+
+    public enum EventType { MouseDown = 0, MouseUp = 1, MouseDrag = 3, KeyDown = 4, KeyUp = 5, Repaint = 7, Layout = 8, Used = 12 }
+
+    public sealed class Event
+    {
+        public static Event current { get; } = new Event();
+
+        public EventType type { get; set; } = EventType.Layout;
+        public KeyCode keyCode { get; set; }
+        public char character { get; set; }
+        public void Use() { type = EventType.Used; }
+    }
+
+    public struct TextGenerationSettings
+    {
+        public Font font;
+        public int fontSize;
+        public FontStyle fontStyle;
+        public bool resizeTextForBestFit;
+        public int resizeTextMinSize;
+        public int resizeTextMaxSize;
+        public float scaleFactor;
+        public Vector2 generationExtents;
+    }
+
+    public sealed class TextGenerator
+    {
+        /// <summary>With nothing measured, best fit takes the largest size allowed.</summary>
+        public int fontSizeUsedForBestFit { get; private set; }
+
+        public bool Populate(string str, TextGenerationSettings settings)
+        {
+            fontSizeUsedForBestFit = settings.resizeTextForBestFit ? settings.resizeTextMaxSize : settings.fontSize;
+            return true;
+        }
+    }
+}
