@@ -1,5 +1,7 @@
 // Stand-in for DOTween (Demigiant, namespace DG.Tweening): the DOTween entry class, its getter/setter
 // delegates and Ease. Every tween completes at once: its end value is set when it is made.
+using UnityEngine;
+
 namespace DG.Tweening
 {
     public delegate T DOGetter<out T>();
@@ -24,6 +26,11 @@ namespace DG.Tweening
         }
 
         public static Tweener To(DOGetter<float> getter, DOSetter<float> setter, float endValue, float duration)
+        {
+            return Tweener.Completed(() => setter(endValue));
+        }
+
+        public static Tweener To(DOGetter<Vector2> getter, DOSetter<Vector2> setter, Vector2 endValue, float duration)
         {
             return Tweener.Completed(() => setter(endValue));
         }

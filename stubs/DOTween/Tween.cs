@@ -21,6 +21,11 @@ namespace DG.Tweening
         {
             if (m_complete && !m_killed && action != null) action();
         }
+
+        public Tween Play()
+        {
+            return this;
+        }
     }
 
     public class Tweener : Tween
@@ -40,6 +45,16 @@ namespace DG.Tweening
         {
             m_complete = true;
         }
+
+        public Sequence Append(Tween t) { return this; }
+        public Sequence Join(Tween t) { return this; }
+        public Sequence AppendInterval(float interval) { return this; }
+
+        public Sequence AppendCallback(TweenCallback callback)
+        {
+            AddOnComplete(callback);
+            return this;
+        }
     }
 
     public static class TweenSettingsExtensions
@@ -54,21 +69,10 @@ namespace DG.Tweening
             t.AddOnComplete(action);
             return t;
         }
-
-        public static Sequence Append(this Sequence s, Tween t) { return s; }
-        public static Sequence Join(this Sequence s, Tween t) { return s; }
-        public static Sequence AppendInterval(this Sequence s, float interval) { return s; }
-
-        public static Sequence AppendCallback(this Sequence s, TweenCallback callback)
-        {
-            s.AddOnComplete(callback);
-            return s;
-        }
     }
 
     public static class TweenExtensions
     {
-        public static T Play<T>(this T t) where T : Tween { return t; }
         public static T Pause<T>(this T t) where T : Tween { return t; }
         public static bool IsComplete(this Tween t) { return t.m_complete; }
 
