@@ -64,14 +64,14 @@ namespace DraviBex.SharedLogic.Defs
         public bool HasTicket;
         public bool ShowStats;
 
-        public bool IsEvent => CampaignSection == CampaignSection.Event;
-        public bool IsTutorial => CampaignSection == CampaignSection.Tutorial;
+        public bool IsEvent => CampaignSection == CampaignSection.CampaignSectionEvents;
+        public bool IsTutorial => CampaignSection == CampaignSection.CampaignSectionTutorial;
 
-        public bool IsCampaign => IsEvent || CampaignSection == CampaignSection.Campaign;
+        public bool IsCampaign => IsEvent || CampaignSection == CampaignSection.CampaignSectionLadder;
 
-        public bool IsPvp => CampaignSection == CampaignSection.Pvp;
+        public bool IsPvp => CampaignSection == CampaignSection.CampaignSectionPVP;
         
-        public bool IsTower => CampaignSection == CampaignSection.Tower;
+        public bool IsTower => CampaignSection == CampaignSection.CampaignSectionMkTower;
 
         public int GetStagesCount(Definitions defs)
         {

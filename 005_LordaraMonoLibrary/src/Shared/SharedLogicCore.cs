@@ -251,8 +251,8 @@ namespace DraviBex.SharedLogic
             {
                 if (!string.IsNullOrEmpty(command.CommandSetEventTypePlayed.CurrentLevel))
                     this.Context.CampaignModule.SetEventTypePlayed(command.CommandSetEventTypePlayed);
-                if (command.CommandSetEventTypePlayed.EventType == CampaignEventType.FLASH_LECTION)
-                    this.Context.CampaignModule.SetEventTypePlayed(CampaignEventType.FLASH_LECTION);
+                if (command.CommandSetEventTypePlayed.EventType == CampaignEventType.CampaignEventTypeCup)
+                    this.Context.CampaignModule.SetEventTypePlayed(CampaignEventType.CampaignEventTypeCup);
             }
             else if (command.CommandSetMenuVisited != null)
             {

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System;
-using S = DraviBex.SerializableClasses;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Entities;
 using DraviBex.SharedLogic.Entity;
@@ -67,11 +66,11 @@ namespace DraviBex.SharedLogic.Modules
                 switch (TowerLevel)
                 {
                     case 0:
-                        return S.CampaignTier.MkTowerSlot01;
+                        return S.CampaignTier.MKTierA;
                     case 1:
-                        return S.CampaignTier.MkTowerSlot02;
+                        return S.CampaignTier.MKTierB;
                     case 2:
-                        return S.CampaignTier.MkTowerSlot03;
+                        return S.CampaignTier.MKTierC;
                     default:
                         throw new Exception("Invalid tower level " + TowerLevel);
                 }
@@ -145,7 +144,7 @@ namespace DraviBex.SharedLogic.Modules
             int attacksCounter, int blocksCounter, DateTime timestamp
         )
         {
-            if(roundResult == S.EloRatingGameResult.TimeExpiredLoss || roundResult == S.EloRatingGameResult.Loss)
+            if(roundResult == S.EloRatingGameResult.GameResultNone || roundResult == S.EloRatingGameResult.GameResultLoose)
             {
                 TowerReset();
             }
@@ -208,7 +207,7 @@ namespace DraviBex.SharedLogic.Modules
         {
             var cards = new List<S.ItemCardState> {GetStrongestCard(S.ItemCardType.Body), 
                                                     GetStrongestCard(S.ItemCardType.Head),
-                                                    GetStrongestCard(S.ItemCardType.LegsRight),
+                                                    GetStrongestCard(S.ItemCardType.Legs),
                                                     GetStrongestCard(S.ItemCardType.Banner), 
                                                     GetStrongestCard(S.ItemCardType.Weapon)};
 

@@ -62,10 +62,10 @@ namespace DraviBex.SharedLogic.Modules
                 if (tier == null) return false;
 
                 var currentBossFightDef = _sharedLogicCore.Defs.LevelDefs
-                    .FirstOrDefault(x => x.CampaignSection == CampaignSection.CompleteTier && x.Tier == tier.Tier);
+                    .FirstOrDefault(x => x.CampaignSection == CampaignSection.CampaignSectionLadder && x.Tier == tier.Tier);
                 if (currentBossFightDef == null) return false;
 
-                if (tier.Tier == CampaignTier.Epic)
+                if (tier.Tier == CampaignTier.CampaignTierZ)
                 {
                     var bossFightState = GetLevelState(currentBossFightDef.Id);
                     if (bossFightState != null && bossFightState.EventState == EventState.Passed)
@@ -95,7 +95,7 @@ namespace DraviBex.SharedLogic.Modules
             get
             {
                 var currentLevelState =
-                    _sharedLogicCore.State.Levels.Last(x => x.EventState == EventState.Progress ||
+                    _sharedLogicCore.State.Levels.Last(x => x.EventState == EventState.Opened ||
                         (x.EventState == EventState.Passed && x.PassedCounter == 1));
 
                 var nextLevelState =
@@ -130,7 +130,7 @@ namespace DraviBex.SharedLogic.Modules
                     }
                     else
                     {
-                        state.EventState = EventState.Progress;
+                        state.EventState = EventState.Opened;
                     }
 
 
@@ -163,22 +163,22 @@ namespace DraviBex.SharedLogic.Modules
             }
             else
             {
-                if (levelDef.CampaignSection != CampaignSection.Tutorial)
+                if (levelDef.CampaignSection != CampaignSection.CampaignSectionTutorial)
                 {
-                    _sharedLogicCore.Context.PlayerStatisticsModule.RegisterGame(cmd.Result == EloRatingGameResult.Win, levelDef.CampaignSection);
+                    _sharedLogicCore.Context.PlayerStatisticsModule.RegisterGame(cmd.Result == EloRatingGameResult.GameResultWin, levelDef.CampaignSection);
                     _sharedLogicCore.Context.PlayerStatisticsModule.BattleFinishedByStatistics(
-                        _sharedLogicCore.Context.ItemCardModule.GetEquippedCardDefByType(ItemCardType.Hologram).ItemId,
+                        _sharedLogicCore.Context.ItemCardModule.GetEquippedCardDefByType(ItemCardType.Weapon).ItemId,
                         _sharedLogicCore.Context.StyleModule.CurrentStyleId);
                 }
 
                 var normalLevelState = _sharedLogicCore.State.Levels.FirstOrDefault(x => x.Id == levelDef.Id);
 
                 var isPassable = normalLevelState != null &&
-                                 (levelDef.CampaignSection == CampaignSection.Common ||
-                                  levelDef.CampaignSection == CampaignSection.CompleteTier);
+                                 (levelDef.CampaignSection == CampaignSection.CampaignSectionEvents ||
+                                  levelDef.CampaignSection == CampaignSection.CampaignSectionLadder);
                 
-                var isGetCampaignRevenues = normalLevelState != null && cmd.Result == EloRatingGameResult.Win &&
-                                            ((isPassable && normalLevelState.EventState == EventState.Progress) || !isPassable);
+                var isGetCampaignRevenues = normalLevelState != null && cmd.Result == EloRatingGameResult.GameResultWin &&
+                                            ((isPassable && normalLevelState.EventState == EventState.Opened) || !isPassable);
 
                 if (normalLevelState != null)
                 {
@@ -203,13 +203,13 @@ namespace DraviBex.SharedLogic.Modules
                 {
                     ProcessPvePlayerSkill(levelDef, cmd);
 
-                    if (cmd.Result == EloRatingGameResult.Win && (levelDef.IsCampaign || levelDef.IsTutorial))
+                    if (cmd.Result == EloRatingGameResult.GameResultWin && (levelDef.IsCampaign || levelDef.IsTutorial))
                     {
                         MarkLevelPassed(cmd.CurrentLevel, out var state);
 
-                        if (levelDef.CampaignSection == CampaignSection.CompleteTier)
+                        if (levelDef.CampaignSection == CampaignSection.CampaignSectionLadder)
                         {
-                            if (state == EventState.Progress)
+                            if (state == EventState.Opened)
                             {
                                 TryUnlockNextTierEvents(levelDef);
                                 TryUnlockBlockedLevel(levelDef);
@@ -228,7 +228,7 @@ namespace DraviBex.SharedLogic.Modules
                         }
                         else
                         {
-                            if (state == EventState.Progress)
+                            if (state == EventState.Opened)
                             {
                                 var nextLevelState = NextLevelState;
                                 if (nextLevelState != null)
@@ -260,7 +260,7 @@ namespace DraviBex.SharedLogic.Modules
         internal void UnlockLevel(CampaignLevelState nextLevelState, CampaignLevelDef levelDef)
         {
             OnUnlockCampaignEvent(CampaignLevelUtils.NumberLevel(levelDef, _sharedLogicCore));
-            nextLevelState.EventState = EventState.Progress;
+            nextLevelState.EventState = EventState.Opened;
             IsNewEventUnlocked = true;
         }
 
@@ -297,7 +297,7 @@ namespace DraviBex.SharedLogic.Modules
 
                 lockerDefs.Clear();
 
-                if (isCampaingSection && currentLevelState == EventState.Progress)
+                if (isCampaingSection && currentLevelState == EventState.Opened)
                 {
                     OnEventCompleted(timestamp);
                 }
@@ -319,8 +319,8 @@ namespace DraviBex.SharedLogic.Modules
 
         private void TryRegisterPlayerStyle(EloRatingGameResult result, CampaignSection campaignSection)
         {
-            if (result != EloRatingGameResult.Win) return;
-            if (campaignSection != CampaignSection.Tutorial)
+            if (result != EloRatingGameResult.GameResultWin) return;
+            if (campaignSection != CampaignSection.CampaignSectionTutorial)
             {
                 _sharedLogicCore.Context.PlayerStatisticsModule.RegisterWinWithStyleGroup(_sharedLogicCore.Context.StyleModule.CurrentStyleId);
             }
@@ -342,14 +342,14 @@ namespace DraviBex.SharedLogic.Modules
 
         private void TryGiveTutorialPackage(EloRatingGameResult result, CampaignLevelDef levelDef)
         {
-            if ((result == EloRatingGameResult.Lose || result == EloRatingGameResult.Draw) && levelDef.IsCampaign)
+            if ((result == EloRatingGameResult.GameResultLoose || result == EloRatingGameResult.GameResultDraw) && levelDef.IsCampaign)
             {
                 if (levelDef.GiveTutorialPackageForLoose)
                 {
-                    if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.TutorialOldPlayers))
+                    if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeAvailiable_))
                     {
                         _sharedLogicCore.Context.TutorialModule.SetMetaTutorialStepPassed(
-                            MetaTutorialCydaRioersFlags.TutorialOldPlayers);
+                            MetaTutorialCydaRioersFlags.PackageFreeAvailiable_);
                     }
                 }
             }
@@ -359,21 +359,21 @@ namespace DraviBex.SharedLogic.Modules
         {
             if (!isGiveTutorialPackage) return;
 
-            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.TutorialOldPlayers))
+            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeAvailiable_))
             {
                 return;
             }
 
-            _sharedLogicCore.Context.TutorialModule.SetMetaTutorialStepUnPassed(MetaTutorialCydaRioersFlags.TutorialOldPlayers);
+            _sharedLogicCore.Context.TutorialModule.SetMetaTutorialStepUnPassed(MetaTutorialCydaRioersFlags.PackageFreeAvailiable_);
             _sharedLogicCore.Context.CampaignModule.SetMessageEventUnreceived("tutorial_old_players_2_1");
             _sharedLogicCore.Context.CampaignModule.SetMessageEventUnreceived("tutorial_old_players_3");
         }
 
         private void ProcessPvePlayerSkill(CampaignLevelDef levelDef, CommandPvpProcessResults cmd)
         {
-            var hasSkillPoints = levelDef.CampaignSection != CampaignSection.Tutorial &&
-                                levelDef.CampaignSection != CampaignSection.EndlessMode &&
-                                levelDef.EventType != CampaignEventType.WithAbilitiesInfiniteHits;
+            var hasSkillPoints = levelDef.CampaignSection != CampaignSection.CampaignSectionTutorial &&
+                                levelDef.CampaignSection != CampaignSection.CampaignSectionMkTower &&
+                                levelDef.EventType != CampaignEventType.CampaignEventTypeInfiniteHits;
                 
             if (!hasSkillPoints)
                 return;
@@ -382,32 +382,32 @@ namespace DraviBex.SharedLogic.Modules
             var lastPveLevel = _sharedLogicCore.Context.PlayerSkillModule.CurrentPveSkillLevel;
 
             float pointsToAdd = 0;
-            if (cmd.Result == EloRatingGameResult.Win)
+            if (cmd.Result == EloRatingGameResult.GameResultWin)
                 pointsToAdd = skillDef.PointsPerWin;
-            else if (cmd.Result == EloRatingGameResult.Lose)
+            else if (cmd.Result == EloRatingGameResult.GameResultLoose)
                 pointsToAdd = skillDef.PointsPerDefeat;
 
             switch (levelDef.EventType)
             {
-                case CampaignEventType.Common:
+                case CampaignEventType.CampaignEventTypeRegular:
                     pointsToAdd *= skillDef.RegularEventModifier;
                     break;
-                case CampaignEventType.Rapier:
+                case CampaignEventType.CampaignEventTypeSabre:
                     pointsToAdd *= skillDef.SabreEventModifier;
                     break;
-                case CampaignEventType.OneTouch:
+                case CampaignEventType.CampaignEventTypeOneTouch:
                     pointsToAdd *= skillDef.OneTouchEventModifier;
                     break;
-                case CampaignEventType.WithAbilities:
+                case CampaignEventType.CampaignEventTypeNonStop:
                     pointsToAdd *= skillDef.OneTouchEventModifier;
                     break;
-                case CampaignEventType.InfiniteHits:
+                case CampaignEventType.CampaignEventTypeInfiniteHits:
                     pointsToAdd *= skillDef.InfiniteHitsEventModifier;
                     break;
-                case CampaignEventType.Duel:
+                case CampaignEventType.CampaignEventTypeDuel:
                     pointsToAdd *= skillDef.DuelEventModifier;
                     break;
-                case CampaignEventType.Tutorial:
+                case CampaignEventType.CampaignEventTypeTutorialBasics:
                     pointsToAdd = 0;
                     break;
             }
@@ -510,11 +510,11 @@ namespace DraviBex.SharedLogic.Modules
        public int GetFlawlessVictoryRevenueBonus(
            CampaignLevelDef level, EloRatingGameResult result, int opponentPoints, int opponentHits)
        {
-           if (level.CampaignSection == CampaignSection.BossFight ||
-               level.CampaignSection == CampaignSection.Tutorial ||
-               level.EventType == CampaignEventType.OneTouch ||
-               level.EventType == CampaignEventType.WithAbilitiesInfiniteHits ||
-               result != EloRatingGameResult.Win)
+           if (level.CampaignSection == CampaignSection.CampaignSectionLadder ||
+               level.CampaignSection == CampaignSection.CampaignSectionTutorial ||
+               level.EventType == CampaignEventType.CampaignEventTypeOneTouch ||
+               level.EventType == CampaignEventType.CampaignEventTypeInfiniteHits ||
+               result != EloRatingGameResult.GameResultWin)
            {
                return 0;
            }
@@ -529,7 +529,7 @@ namespace DraviBex.SharedLogic.Modules
 
        private void TryUnlockNextTierEvents(CampaignLevelDef levelDef)
         {
-            var max = CampaignTier.Noob;
+            var max = CampaignTier.CampaignTierA;
             foreach (var tier in _sharedLogicCore.Defs.LevelTiers)
             {
                 if (tier.Hidden) continue;
@@ -548,8 +548,8 @@ namespace DraviBex.SharedLogic.Modules
                     var def = _sharedLogicCore.Defs.LevelDefs[i];
                     if (def.Tier != nextTier) continue;
 
-                    if (def.CampaignSection != CampaignSection.Common &&
-                        def.CampaignSection != CampaignSection.CompleteTier) continue;
+                    if (def.CampaignSection != CampaignSection.CampaignSectionEvents &&
+                        def.CampaignSection != CampaignSection.CampaignSectionLadder) continue;
 
                     _nextTierEventIds.Add(def.Id);
                 }
@@ -565,7 +565,7 @@ namespace DraviBex.SharedLogic.Modules
                 }
                 else
                 {
-                    AddLevel(state, EventState.Progress);
+                    AddLevel(state, EventState.Opened);
                 }
 
                 IsNewEventUnlocked = true;
@@ -589,7 +589,7 @@ namespace DraviBex.SharedLogic.Modules
         {
             var lastPassedCampaignLevel =
                 _sharedLogicCore.State.Levels.FindLast(x => x.EventState == EventState.Passed) ??
-                _sharedLogicCore.State.Levels.First(x => x.EventState == EventState.Progress);
+                _sharedLogicCore.State.Levels.First(x => x.EventState == EventState.Opened);
 
             return lastPassedCampaignLevel.CurrenLevel >= quest.Amount - 1;
         }
@@ -736,7 +736,7 @@ namespace DraviBex.SharedLogic.Modules
         {
             var nextLevelDef = _sharedLogicCore.Defs.LevelDefs.FirstOrDefault(x => x.BlockerId == currentLevelDef.Id);
             if (nextLevelDef == null) return;
-            if (nextLevelDef.CampaignSection == CampaignSection.Common)
+            if (nextLevelDef.CampaignSection == CampaignSection.CampaignSectionEvents)
             {
                 var list = GetLevelStates(x => x.EventState != EventState.Locked &&
                                                _sharedLogicCore.Defs.LevelDefsById[x.Id].Tier == nextLevelDef.Tier,
@@ -753,7 +753,7 @@ namespace DraviBex.SharedLogic.Modules
                 stateToModify.EventState = EventState.Locked;
 
                 var nextState = GetLevelState(nextLevelDef.Id);
-                nextState.EventState = EventState.Progress;
+                nextState.EventState = EventState.Opened;
                 nextState.OldId = stateToModify.Id;
                 IsNewEventUnlocked = true;
 
@@ -787,7 +787,7 @@ namespace DraviBex.SharedLogic.Modules
             for (int i = 0; i < _sharedLogicCore.State.Levels.Count; ++i)
             {
                 if (_sharedLogicCore.Defs.LevelDefsById[_sharedLogicCore.State.Levels[i].Id].CampaignSection ==
-                    CampaignSection.CompleteTier)
+                    CampaignSection.CampaignSectionLadder)
                 {
                     if (_sharedLogicCore.State.Levels[i].EventState == EventState.Passed)
                     {

@@ -31,7 +31,7 @@ namespace DraviBex.SharedLogic.Modules
 					cards.Add(card);
 				}
 				_sharedLogicCore.Context.CardDropModule.SaveProgress(cards);
-				CompensationCompleted?.Invoke(cards, RewardScreenState.MainCompensation);
+				CompensationCompleted?.Invoke(cards, RewardScreenState.ToEquipmentAndContinue);
 
 				
 				cards.Clear();
@@ -47,7 +47,7 @@ namespace DraviBex.SharedLogic.Modules
 					cards.Add(card);
 				}
 				_sharedLogicCore.Context.CardDropModule.SaveProgress(cards);
-				CompensationCompleted?.Invoke(cards, RewardScreenState.AdditionalCompensation);
+				CompensationCompleted?.Invoke(cards, RewardScreenState.ToContinue);
 
 				_sharedLogicCore.State.WipeInfo.WipeCompleted = true;
 			}

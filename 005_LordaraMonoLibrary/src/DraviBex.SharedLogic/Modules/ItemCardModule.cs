@@ -1,4 +1,3 @@
-using DraviBex.NoUnityUtils.Extensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -42,7 +41,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		public CardsEffectsContainer CardEffects => CalculateCardsEffects();
 
-		public float Mastered => (float)Math.Round(EquippedCardDefs.FindAll(x => x.Rarity == CardRarity.Epic).Count * _sharedLogicCore.ConstantSettings.MasteryCoef * 100f, 0, MidpointRounding.AwayFromZero);
+		public float Mastered => (float)Math.Round(EquippedCardDefs.FindAll(x => x.Rarity == CardRarity.Legendary).Count * _sharedLogicCore.ConstantSettings.MasteryCoef * 100f, 0, MidpointRounding.AwayFromZero);
 
 		public List<ItemCardDef> EquippedCardDefs
 		{

@@ -53,18 +53,18 @@ namespace DraviBex.SharedLogic.Modules
         {
             switch (action)
             {
-                case BattleActionType.Defence:
-                    return IsActionLearned(TutorialActionFlags.Defence);
-                case BattleActionType.Punch:
-                    return IsActionLearned(TutorialActionFlags.Punch);
-                case BattleActionType.Strike:
-                    return IsActionLearned(TutorialActionFlags.Strike);
-                case BattleActionType.Control:
-                    return IsActionLearned(TutorialActionFlags.Control);
-                case BattleActionType.CounterPunch:
-                    return IsActionLearned(TutorialActionFlags.CounterPunch);
-                case BattleActionType.CounterStrike:
-                    return IsActionLearned(TutorialActionFlags.CounterStrike);
+                case BattleActionType.Volt:
+                    return IsActionLearned(TutorialActionFlags.VoltTutoral);
+                case BattleActionType.Feint:
+                    return IsActionLearned(TutorialActionFlags.FeintTutoral);
+                case BattleActionType.Doublet:
+                    return IsActionLearned(TutorialActionFlags.DoubletTutoral);
+                case BattleActionType.Beat:
+                    return IsActionLearned(TutorialActionFlags.BeatTutoral);
+                case BattleActionType.CounterTemp:
+                    return IsActionLearned(TutorialActionFlags.CounterTempTutoral);
+                case BattleActionType.Remise:
+                    return IsActionLearned(TutorialActionFlags.RemiseTutoral);
                 default:
                     return true;
             }

@@ -1,6 +1,5 @@
 #region
 
-using S = Fencing;
 
 #endregion
 

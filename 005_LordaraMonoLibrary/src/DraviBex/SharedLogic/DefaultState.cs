@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
-using S = Fencing;
 
 namespace DraviBex.SharedLogic
 {
@@ -11,13 +10,13 @@ namespace DraviBex.SharedLogic
         public const int DefaultMkAmount = 3;
         public const int DefaultAdvertisementAmount = 1;
 
-        public static S.SportsmanState CreateDefaultState(Definitions defs, int userId)
+        public static S.SportsmanState CreateDefaultState(Definitions defs, int userId = 0)
         {
             defs.PopulateOptimizedCollections();
 
             var state = new S.SportsmanState();
 
-            state.Character = S.PlayerChar.Foil;
+            state.Character = S.PlayerChar.Man;
 
             state.UserId = userId;
             state.RandomSeed = 0;
@@ -37,7 +36,7 @@ namespace DraviBex.SharedLogic
             state.Version = 16; // DO NOT TOUCH THIS!
             state.InitialVersion = 16;
 
-            state.ConcentrationTutorialPassedState = S.ConcentrationTutorialPassedState.StartFirstFight;
+            state.ConcentrationTutorialPassedState = S.ConcentrationTutorialPassedState.NotPassed_;
             state.MetaTutorialCydaRioersFlags = 1; // First B1 action
             state.MetaTutorialOldPlayersFlags = int.MaxValue;
 
@@ -59,7 +58,7 @@ namespace DraviBex.SharedLogic
             foreach (var questDef in defs.Quests)
             {
                 if (state.QuestState.Exists(x => x.Id == questDef.Id || 
-                    ((defs.QuestsById[x.Id].QuestClass == S.QuestClass.Tournament) && 
+                    ((defs.QuestsById[x.Id].QuestClass == S.QuestClass.PvpQuest) && 
                     (defs.QuestsById[x.Id].QuestType == questDef.QuestType))))
                     continue;
                 if (!questDef.AddToDefaultState) continue;
@@ -86,7 +85,7 @@ namespace DraviBex.SharedLogic
                 });               
             }
 
-            state.QuestLogicData = new S.QuestLogicData { LastGameResult = S.EloRatingGameResult.Loose };
+            state.QuestLogicData = new S.QuestLogicData { LastGameResult = S.EloRatingGameResult.GameResultLoose };
             state.CurrentStyleId = defs.Styles.First().Id;
 
             var equippedCards = state.EquippedCards;
@@ -107,7 +106,7 @@ namespace DraviBex.SharedLogic
             {
                 state.ShopCardsState.Slots.Add(new S.ShopCardSlot
                 {
-                    State = S.ShopCardSlotState.Empty,
+                    State = S.ShopCardSlotState.ReadyForGeneration,
                 });
             }
 
@@ -133,22 +132,22 @@ namespace DraviBex.SharedLogic
                 if (style.Id == "classic")
                     state.StateStyles.Add(new S.ItemStyle
                     {
-                        Id = style.Id, StateStyle = S.ItemStyleState.Equipped,
+                        Id = style.Id, StateStyle = S.ItemStyleState.Own,
                         SchoolType = style.SchoolGroupId
                     });
                 else
                     state.StateStyles.Add(new S.ItemStyle
-                        {Id = style.Id, StateStyle = S.ItemStyleState.Opened, SchoolType = style.SchoolGroupId});
+                        {Id = style.Id, StateStyle = S.ItemStyleState.Lock, SchoolType = style.SchoolGroupId});
             }
 
-            state.StateStyles.FindAll(x => x.SchoolType == S.StyleSchoolType.Return)
-                .First(x => x.StateStyle == S.ItemStyleState.Opened).StateStyle = S.ItemStyleState.Passed;
+            state.StateStyles.FindAll(x => x.SchoolType == S.StyleSchoolType.Dance)
+                .First(x => x.StateStyle == S.ItemStyleState.Lock).StateStyle = S.ItemStyleState.Unlock;
 
-            state.StateStyles.FindAll(x => x.SchoolType == S.StyleSchoolType.Romanian)
-                .First(x => x.StateStyle == S.ItemStyleState.Opened).StateStyle = S.ItemStyleState.Passed;
+            state.StateStyles.FindAll(x => x.SchoolType == S.StyleSchoolType.Power)
+                .First(x => x.StateStyle == S.ItemStyleState.Lock).StateStyle = S.ItemStyleState.Unlock;
 
-            state.StateStyles.FindAll(x => x.SchoolType == S.StyleSchoolType.Classic)
-                .First(x => x.StateStyle == S.ItemStyleState.Opened).StateStyle = S.ItemStyleState.Passed;
+            state.StateStyles.FindAll(x => x.SchoolType == S.StyleSchoolType.Balance)
+                .First(x => x.StateStyle == S.ItemStyleState.Lock).StateStyle = S.ItemStyleState.Unlock;
         }
 
         public static void CreateDefaultLevels(Definitions defs, S.SportsmanState state)
@@ -158,7 +157,7 @@ namespace DraviBex.SharedLogic
             foreach (var levelDef in initialLevels)
             {
                 state.Levels.Add(new S.CampaignLevelState
-                    {Id = levelDef.Id, EventState = (levelDef.Id == "test1") ? S.EventState.Win : S.EventState.Default, CurrenLevel = levelDef.Level});
+                    {Id = levelDef.Id, EventState = (levelDef.Id == "test1") ? S.EventState.Opened : S.EventState.Locked, CurrenLevel = levelDef.Level});
             } 
         }
 
@@ -166,7 +165,7 @@ namespace DraviBex.SharedLogic
         {
             state.MkEnergy = new S.EnergyState { Amount = 0, LastSpentTimestamp = 0 };
             state.MkTowerStates = new S.MkTowerStates();
-            var bronzeMode = S.MkTowerMode.Semifinal;
+            var bronzeMode = S.MkTowerMode.Normal;
             foreach (var mode in EnumUtils.GetValues<S.MkTowerMode>())
             {
                 var towerState = new S.MkTowerState {MkTowerMode = mode};

@@ -49,9 +49,9 @@ namespace DraviBex.SharedLogic.Modules
 	    {
 	        _sharedLogicCore = sharedLogicCore;
 
-            _commonDrops = _sharedLogicCore.Defs.ItemCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Rarity == S.CardRarity.CardRarityCommon).ToList();
-            _rareDrops = _sharedLogicCore.Defs.ItemCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Rarity == S.CardRarity.CardRarityRare).ToList();
-            _legendaryDrops = _sharedLogicCore.Defs.ItemCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Rarity == S.CardRarity.CardRarityLegendary).ToList();
+            _commonDrops = _sharedLogicCore.Defs.ItemCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Rarity == S.CardRarity.Common).ToList();
+            _rareDrops = _sharedLogicCore.Defs.ItemCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Rarity == S.CardRarity.Rare).ToList();
+            _legendaryDrops = _sharedLogicCore.Defs.ItemCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Rarity == S.CardRarity.Legendary).ToList();
 
 	        IsInfoMessageShowed = false;
 	    }
@@ -60,7 +60,7 @@ namespace DraviBex.SharedLogic.Modules
         {
             if (!IsBonusCardBoosterActivated(commandTimestamp) && !IsInfoMessageShowed)
             {
-                EventBonusCardChanged?.Invoke(S.BonusCardShowPlace.BonusCardPlaceNotificationPanel);
+                EventBonusCardChanged?.Invoke(S.BonusCardShowPlace.InBattle);
             }
         }
 
@@ -68,7 +68,7 @@ namespace DraviBex.SharedLogic.Modules
         {
             if(!IsBonusCardBoosterActivated(timestamp))
             {
-                EventBonusCardChanged?.Invoke(S.BonusCardShowPlace.BonusCardPlaceReplaceMainScreenIndicator);
+                EventBonusCardChanged?.Invoke(S.BonusCardShowPlace.AfterBuy);
             }
 
             _sharedLogicCore.Log("Bonus Card was activated. End time is " + TargetBonusCardTimestamp.ToLongDateString() + " " + TargetBonusCardTimestamp.ToLongTimeString());
@@ -96,19 +96,19 @@ namespace DraviBex.SharedLogic.Modules
             segmentTarget -= tagDef.CommonDropChance;
             if (segmentTarget < 0)
             {
-                return S.CardRarity.CardRarityCommon;
+                return S.CardRarity.Common;
             }
 
             segmentTarget -= tagDef.RareDropChance;
             if (segmentTarget < 0)
             {
-                return S.CardRarity.CardRarityRare;
+                return S.CardRarity.Rare;
             }
 
             segmentTarget -= tagDef.LegendaryDropChance;
             if (segmentTarget < 0)
             {
-                return S.CardRarity.CardRarityLegendary;
+                return S.CardRarity.Legendary;
             }
 
             throw new Exception(string.Format("random out of range chance{0} c{1} r{2} l{3}", segmentTarget, tagDef.CommonDropChance, tagDef.RareDropChance, tagDef.LegendaryDropChance));
@@ -189,10 +189,10 @@ namespace DraviBex.SharedLogic.Modules
 
             var package = _sharedLogicCore.Defs.CardPackage.Find(def => def.Id == idPackage);
 
-            var armorCards = _sharedLogicCore.Context.ItemCardModule.OwnedCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Type == S.ItemCardType.ItemCardTypeArmour).ToList();
+            var armorCards = _sharedLogicCore.Context.ItemCardModule.OwnedCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Type == S.ItemCardType.Body).ToList();
             if (armorCards.Count == 0)
             {
-                _lastRecievedCards.Add(GenerateCardByTypeAndRarity(S.ItemCardType.ItemCardTypeArmour, S.CardRarity.CardRarityCommon, 1));
+                _lastRecievedCards.Add(GenerateCardByTypeAndRarity(S.ItemCardType.Body, S.CardRarity.Common, 1));
             }
             else
             {
@@ -200,10 +200,10 @@ namespace DraviBex.SharedLogic.Modules
                 _lastRecievedCards.Add(new Card(_sharedLogicCore, armorCards[0].Id,1));
             } 
             
-            var helmets = _sharedLogicCore.Context.ItemCardModule.OwnedCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Type == S.ItemCardType.ItemCardTypeHelmet).ToList();
+            var helmets = _sharedLogicCore.Context.ItemCardModule.OwnedCards.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].Type == S.ItemCardType.Head).ToList();
             if (helmets.Count == 0)
             {
-                _lastRecievedCards.Add(GenerateCardByTypeAndRarity(S.ItemCardType.ItemCardTypeHelmet, S.CardRarity.CardRarityCommon, 1));
+                _lastRecievedCards.Add(GenerateCardByTypeAndRarity(S.ItemCardType.Head, S.CardRarity.Common, 1));
             }
             else
             {
@@ -211,7 +211,7 @@ namespace DraviBex.SharedLogic.Modules
                 _lastRecievedCards.Add(new Card(_sharedLogicCore, helmets[0].Id, 1));
             }
             _lastRecievedCards.Add(GetCompulsoryItem("LightningJacketBlue", 1));
-            _lastRecievedCards.Add(GenerateCardByRarity(S.CardRarity.CardRarityCommon, 1));
+            _lastRecievedCards.Add(GenerateCardByRarity(S.CardRarity.Common, 1));
             
             EventGivePackage?.Invoke(_lastRecievedCards, package.Id, new List<string>());
             SaveProgress(_lastRecievedCards);
@@ -221,9 +221,9 @@ namespace DraviBex.SharedLogic.Modules
         {
             _lastRecievedCards.Clear();
 
-            _lastRecievedCards.Add(new Card(new S.MoneyCard() { moneyType = S.MoneyType.HardMoney, value = _sharedLogicCore.ConstantSettings.TicketHardToValue }));
-            _lastRecievedCards.Add(new Card(new S.MoneyCard() { moneyType = S.MoneyType.SoftMoney, value = _sharedLogicCore.ConstantSettings.TicketSoftToValue }));
-            _lastRecievedCards.Add(GenerateCardByRarity(S.CardRarity.CardRarityRare, 1));
+            _lastRecievedCards.Add(new Card(new S.MoneyCard() { moneyType = S.MoneyType.MoneyTypeReal, value = _sharedLogicCore.ConstantSettings.TicketHardToValue }));
+            _lastRecievedCards.Add(new Card(new S.MoneyCard() { moneyType = S.MoneyType.MoneyTypeIngame, value = _sharedLogicCore.ConstantSettings.TicketSoftToValue }));
+            _lastRecievedCards.Add(GenerateCardByRarity(S.CardRarity.Rare, 1));
 
             OnGiveReward?.Invoke(_lastRecievedCards, null);
             SaveProgress(_lastRecievedCards);
@@ -242,14 +242,14 @@ namespace DraviBex.SharedLogic.Modules
 
         private Card GetSoftMoneyCardFromTag(CardTagDef cardTagDef)
         {
-            return GetMoneyCard(cardTagDef, S.MoneyType.SoftMoney);
+            return GetMoneyCard(cardTagDef, S.MoneyType.MoneyTypeIngame);
         }
 
         private Card GetHardMoneyCardFromTag(CardTagDef cardTagDef)
         {
             var chance = _sharedLogicCore.Context.Random.RandomFloat(0, 100 + Eps);
             return chance < cardTagDef.HardDropChance
-                ? GetMoneyCard(cardTagDef, S.MoneyType.HardMoney)
+                ? GetMoneyCard(cardTagDef, S.MoneyType.MoneyTypeReal)
                 : null;
         }
 
@@ -298,11 +298,11 @@ namespace DraviBex.SharedLogic.Modules
         {
             switch (cardRarity)
             {
-                case S.CardRarity.CardRarityCommon:
+                case S.CardRarity.Common:
                     return cardTagDef.CommonDropFactor;
-                case S.CardRarity.CardRarityRare:
+                case S.CardRarity.Rare:
                     return cardTagDef.RareDropFactor;
-                case S.CardRarity.CardRarityLegendary:
+                case S.CardRarity.Legendary:
                     return cardTagDef.LegendaryDropFactor;
                 default:
                     throw new ArgumentOutOfRangeException("cardRarity", cardRarity, null);
@@ -360,13 +360,13 @@ namespace DraviBex.SharedLogic.Modules
 
             switch (rarity)
             {
-                case S.CardRarity.CardRarityCommon:
+                case S.CardRarity.Common:
                     availableDrops = _commonDrops;
                     break;
-                case S.CardRarity.CardRarityRare:
+                case S.CardRarity.Rare:
                     availableDrops = _rareDrops;
                     break;
-                case S.CardRarity.CardRarityLegendary:
+                case S.CardRarity.Legendary:
                     availableDrops = _legendaryDrops;
                     break;
                 default:
@@ -392,13 +392,13 @@ namespace DraviBex.SharedLogic.Modules
 
             switch (rarity)
             {
-                case S.CardRarity.CardRarityCommon:
+                case S.CardRarity.Common:
                     availableDrops = _commonDrops;
                     break;
-                case S.CardRarity.CardRarityRare:
+                case S.CardRarity.Rare:
                     availableDrops = _rareDrops;
                     break;
-                case S.CardRarity.CardRarityLegendary:
+                case S.CardRarity.Legendary:
                     availableDrops = _legendaryDrops;
                     break;
                 default:

@@ -30,7 +30,7 @@ namespace DraviBex.SharedLogic.Factories
                 itemCards.Add(new ItemCard(_sharedLogicCore, state.Id, state.Quantity));
             }
             
-            if (schoolType == StyleSchoolType.None || isSponsoredEvent || isPvp) 
+            if (schoolType == StyleSchoolType.NoneStyle || isSponsoredEvent || isPvp) 
             {
                 if (additionEffects != null)
                 {

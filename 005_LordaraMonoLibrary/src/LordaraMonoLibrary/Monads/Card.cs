@@ -28,13 +28,13 @@ namespace DraviBex.SharedLogic.Entity
         {
             switch (money.moneyType)
             {
-                case S.MoneyType.Hard:
+                case S.MoneyType.MoneyTypeReal:
                     Hard = money;
                     break;
-                case S.MoneyType.Soft:
+                case S.MoneyType.MoneyTypeIngame:
                     Soft = money;
                     break;
-                case S.MoneyType.Empty:
+                case S.MoneyType.MoneyTower:
                     break;
                 default:
                     throw new ArgumentOutOfRangeException();

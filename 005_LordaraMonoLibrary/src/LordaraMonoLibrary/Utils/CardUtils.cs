@@ -39,7 +39,7 @@ namespace DraviBex.SharedLogic.Utils
             return _sharedLogicCore.Context.CardEffectsModule.CardsEffectsFactory.GetContainer(states, schoolType);
         }
 
-        public static float GetPowerDif(S.ItemCardState state1, S.ItemCardState state2, SharedLogicCore _sharedLogicCore)
+        public static float GetPowerDif(this S.ItemCardState state1, S.ItemCardState state2, SharedLogicCore _sharedLogicCore)
         {
             var s1 = GetEffects(state1, _sharedLogicCore);
             var s2 = GetEffects(state2, _sharedLogicCore);

@@ -15,7 +15,7 @@ namespace DraviBex.SharedLogic.Utils
         {
             switch (_eventType)
             {
-                case CampaignEventType.SponsoredEvent:
+                case CampaignEventType.CampaignEventTypeTutorialIntro:
                     return false;
             }
 
@@ -26,7 +26,7 @@ namespace DraviBex.SharedLogic.Utils
         {
             switch (_eventType)
             {
-                case CampaignEventType.CdFightExecute:
+                case CampaignEventType.CampaignEventTypeTutorialFirstBattle:
                     return false;
             }
 
@@ -37,22 +37,22 @@ namespace DraviBex.SharedLogic.Utils
         {
             switch (_eventType)
             {
-                case CampaignEventType.SponsoredEvent:
-                case CampaignEventType.TutorialEvent1:
-                case CampaignEventType.TutorialEvent3:
-                case CampaignEventType.TutorialEvent4:
-                case CampaignEventType.TutorialEvent5:
-                case CampaignEventType.TutorialEvent6:
-                case CampaignEventType.BotGladiatorTutorial:
-                case CampaignEventType.CdFightExecute:
-                case CampaignEventType.PretendEvent:
-                case CampaignEventType.TutorialFightEvent1:
-                case CampaignEventType.TutorialFightEvent2:
-                case CampaignEventType.TutorialFightEvent3:
+                case CampaignEventType.CampaignEventTypeTutorialIntro:
+                case CampaignEventType.CampaignEventTypeTutorialJab:
+                case CampaignEventType.CampaignEventTypeTutorialLunge:
+                case CampaignEventType.CampaignEventTypeTutorialParry:
+                case CampaignEventType.CampaignEventTypeTutorialFocus:
+                case CampaignEventType.CampaignEventTypeTutorialBasics:
+                case CampaignEventType.CampaignEventTypeTutorialDoublet:
+                case CampaignEventType.CampaignEventTypeTutorialFirstBattle:
+                case CampaignEventType.CampaignEventTypeTutorialFeint:
+                case CampaignEventType.CampaignEventTypeTutorialVolt:
+                case CampaignEventType.CampaignEventTypeTutorialBeat:
+                case CampaignEventType.CampaignEventTypeTutorialRiposte:
                     return true;
             }
 
-            return _eventType == CampaignEventType.Next;
+            return _eventType == CampaignEventType.CampaignEventTypeTutorialCounterTemp;
         }
     }
 }

@@ -1,7 +1,6 @@
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Entities;
-using DraviBex.SharedLogic.Interfaces;
 using DraviBex.SharedLogic.Modules;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicBase;
@@ -14,7 +13,7 @@ namespace DraviBex.SharedLogic.Utils
         public static TowerResult CalculateTotalPoints(this TowerResult result, EloRatingGameResult roundResult, SharedLogicCore sharedLogicCore)
         {
             result.WinPoints = CalculateVictories(roundResult, sharedLogicCore);
-            result.NextLevel = roundResult == EloRatingGameResult.Win ? LordaraMathf.Clamp(sharedLogicCore.Context.MkTowerModule.CurrentTowerState.TotalWins + 2, 1, 12) : 1;
+            result.NextLevel = roundResult == EloRatingGameResult.GameResultWin ? LordaraMathf.Clamp(sharedLogicCore.Context.MkTowerModule.CurrentTowerState.TotalWins + 2, 1, 12) : 1;
             result.Result = roundResult;
             result.TotalPoints = result.WinPoints;
             return result;
@@ -35,7 +34,7 @@ namespace DraviBex.SharedLogic.Utils
         private static int CalculateVictories(EloRatingGameResult gameResult, SharedLogicCore sharedLogicCore)
         {
             var result = 0;
-            if (gameResult == EloRatingGameResult.Win)
+            if (gameResult == EloRatingGameResult.GameResultWin)
             {
                 result += sharedLogicCore.Defs.TowerLevels.FindAll(x => x.MkTowerMode == sharedLogicCore.Context.MkTowerModule.MkModeActive)[sharedLogicCore.Context.MkTowerModule.TotalWins].Points;
             }
@@ -44,17 +43,17 @@ namespace DraviBex.SharedLogic.Utils
 
         private static int CalculateChampionPoints(EloRatingGameResult gameResult, SharedLogicCore sharedLogicCore)
         {
-            if (sharedLogicCore.Context.MkTowerModule.IsBeforeNewTowerLevel && gameResult == EloRatingGameResult.Win)
+            if (sharedLogicCore.Context.MkTowerModule.IsBeforeNewTowerLevel && gameResult == EloRatingGameResult.GameResultWin)
             {
                 switch (sharedLogicCore.Context.MkTowerModule.TowerTier)
                 {
-                    case CampaignTier.MkTower8:
+                    case CampaignTier.MKTierA:
                         return sharedLogicCore.ConstantSettings.BronzeTowerPoints;
 
-                    case CampaignTier.MkTower9:
+                    case CampaignTier.MKTierB:
                         return sharedLogicCore.ConstantSettings.SilverTowerPoints;
 
-                    case CampaignTier.MkTower10:
+                    case CampaignTier.MKTierC:
                         return sharedLogicCore.ConstantSettings.GoldTowerPoints;
                 }
             }

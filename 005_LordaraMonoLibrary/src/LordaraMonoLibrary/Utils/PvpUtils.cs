@@ -10,8 +10,8 @@ namespace DraviBex.SharedLogic.Utils
         public static PowerEquals GetPowerEquals(float player, float opponent)
         {
             if (player == opponent)
-                return PowerEquals.PowerEquals_;
-            return player > opponent ? PowerEquals.PowerWin : PowerEquals.PowerLose;
+                return PowerEquals.Identical;
+            return player > opponent ? PowerEquals.Strong : PowerEquals.Weak;
         }
     }
 }

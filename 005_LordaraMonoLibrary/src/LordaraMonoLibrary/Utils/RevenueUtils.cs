@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DraviBex.SharedLogic.Defs;
-using DraviBex.SharedLogic.Interfaces;
 using S;
 
 namespace DraviBex.SharedLogic.Utils

@@ -24,7 +24,7 @@ namespace DraviBex.SharedLogic.Utils
 			var citiesCompleted = 0;
             foreach (var level in _state.Levels)
             {
-                if (level.EventState == EventState.Completed)
+                if (level.EventState == EventState.Passed)
                 {
                     DraviBex.SharedLogic.Defs.CampaignLevelDef levelDef;
                     if (!_sharedLogicCore.Defs.LevelDefsById.TryGetValue(level.Id, out levelDef))
@@ -37,7 +37,7 @@ namespace DraviBex.SharedLogic.Utils
                     {
                         _sharedLogicCore.Context.LockerModule.Unlock(revenue.LockerId);
                     }
-                    if (_sharedLogicCore.Defs.LevelDefsById[level.Id].EventType == CampaignEventType.Fight)
+                    if (_sharedLogicCore.Defs.LevelDefsById[level.Id].EventType == CampaignEventType.CampaignEventTypeMultiStage)
                     {
                         citiesCompleted++;
                     }
@@ -111,7 +111,7 @@ namespace DraviBex.SharedLogic.Utils
             {
                 _state.WipeInfo.MainCompensation.Add(new CardState
                 {
-                    hardMoneyCard = new MoneyCard { moneyType = MoneyType.Hard, value = hardBonus }
+                    hardMoneyCard = new MoneyCard { moneyType = MoneyType.MoneyTypeReal, value = hardBonus }
                 });
             }
 
@@ -119,7 +119,7 @@ namespace DraviBex.SharedLogic.Utils
             {
                 _state.WipeInfo.MainCompensation.Add(new CardState
                 {
-                    softMoneyCard = new MoneyCard { moneyType = MoneyType.Soft, value = softBonus }
+                    softMoneyCard = new MoneyCard { moneyType = MoneyType.MoneyTypeIngame, value = softBonus }
                 });
             }
         }
@@ -154,7 +154,7 @@ namespace DraviBex.SharedLogic.Utils
 
         private void AddCard(CardRarity rarity, int quantity)
         {
-            if (rarity == CardRarity.Empty)
+            if (rarity == CardRarity.None)
             {
                 return;
             }

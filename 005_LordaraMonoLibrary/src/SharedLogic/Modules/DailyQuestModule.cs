@@ -37,7 +37,7 @@ namespace DraviBex.SharedLogic.Modules
 
             CampaignLevelDef def = _sharedLogicCore.Defs.LevelDefsById[cmd.CurrentLevel];
 
-            if (def.CampaignSection == S.CampaignSection.SIX_ON_SIX)
+            if (def.CampaignSection == S.CampaignSection.CampaignSectionPVP)
             {
                 if (TimeSpanTillDailyQuestRefresh(commandTimestamp) <= TimeSpan.Zero)
                 {

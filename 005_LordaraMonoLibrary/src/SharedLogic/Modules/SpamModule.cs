@@ -14,7 +14,7 @@ namespace DraviBex.SharedLogic.Modules
             _sharedLogicCore = sharedLogicCore;
         }
 
-        public string CurrentBannerCardId => _sharedLogicCore.State.EquippedCards.Find(x => CardUtils.ItemCardTypeById(_sharedLogicCore, x.Id) == S.ItemCardType.BANNER).Id;
+        public string CurrentBannerCardId => _sharedLogicCore.State.EquippedCards.Find(x => CardUtils.ItemCardTypeById(_sharedLogicCore, x.Id) == S.ItemCardType.Banner).Id;
 
         internal void SetCountryBanner(string countryId)
         {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using S = DraviBex.SerializableClasses;
 using System.Collections.Generic;
 using DraviBex.SharedLogic.Defs;
 
@@ -51,7 +50,7 @@ namespace DraviBex.SharedLogic.Modules
                 if (levelState.Id == lockerDef.MissionId)
                 {
                     var levelDef = _sharedLogicCore.Defs.LevelDefs.First(x => x.Id == levelState.Id);
-                    returnValue = levelDef.Stage == 0 && levelState.EventState == S.EventState.Won;
+                    returnValue = levelDef.Stage == 0 && levelState.EventState == S.EventState.Passed;
                     break;
                 }
             }
@@ -121,14 +120,14 @@ namespace DraviBex.SharedLogic.Modules
             return blocker.IsActivated;
         }
 
-        public Tuple<DraviBex.SerializableClasses.BlockerState, BlockerDef> GetBlockerInfo(string campaignId)
+        public Tuple<S.BlockerState, BlockerDef> GetBlockerInfo(string campaignId)
         {
             var blockerDef = GetBlockerDef(campaignId);
 
             var blocker = !BlockersStates.Exists(x => x.BlockerId == blockerDef.Id)
-                              ? new DraviBex.SerializableClasses.BlockerState {BlockerId = "", IsActivated = false}
+                              ? new S.BlockerState {BlockerId = "", IsActivated = false}
                               : BlockersStates.Find(x => x.BlockerId == blockerDef.Id);
-            return new Tuple<DraviBex.SerializableClasses.BlockerState, BlockerDef>(blocker, blockerDef);
+            return new Tuple<S.BlockerState, BlockerDef>(blocker, blockerDef);
         }
 
         internal void IncrementBlockerValue(string campaignId, int value)

@@ -2,7 +2,6 @@ namespace DraviBex.SharedLogic.Modules
 {
 	using System.Collections.Generic;
 	using System.Linq;
-	using S = DraviBex.Serialization;
 	using DraviBex.SharedLogic.Defs;
 	using DraviBex.FencingSerialization;
 
@@ -65,7 +64,7 @@ namespace DraviBex.SharedLogic.Modules
 			get
 			{
 				List<S.QuestState> questStates = QuestStates;
-				return questStates.Where(state => _sharedLogicCore.Defs.Quests.First(def=>def.Id == state.Id).QuestClass == S.QuestClass.Income).ToList();
+				return questStates.Where(state => _sharedLogicCore.Defs.Quests.First(def=>def.Id == state.Id).QuestClass == S.QuestClass.PvpQuest).ToList();
 			}
 		}
 

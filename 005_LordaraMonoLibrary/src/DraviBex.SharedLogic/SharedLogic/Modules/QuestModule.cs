@@ -5,7 +5,6 @@ namespace DraviBex.SharedLogic.Modules
 	using System.Collections.Generic;
 	using DraviBex.SharedLogic.Defs;
 	using DraviBex.SharedLogic.Utils;
-	using S = DraviBex.Serialization;
 
 	/// <summary>
 	/// QuestModule contains functions that raise states of quests from <see cref="SharedLogicCore.State"/>. While quest state raises
@@ -64,17 +63,17 @@ namespace DraviBex.SharedLogic.Modules
 
 		private void DuelWin(DateTime timestamp)
 		{
-			IncrementCompletedCounter(S.QuestType.WinDuel, timestamp);
+			IncrementCompletedCounter(S.QuestType.QuestPvpWin, timestamp);
 		}
 
 		private void OnWinWithNewStyle()
 		{
-			IncrementCompletedCounter(S.QuestType.PlaySeason1Style, AchievementDefaultTimestamp);
+			IncrementCompletedCounter(S.QuestType.QuestUseManyStyles, AchievementDefaultTimestamp);
 		}
 
 		private void OnActionLearned(S.TutorialActionFlags tutorialActionFlags)
 		{
-			IncrementCompletedCounter(questDef => questDef.QuestType == S.QuestType.PlayS1_1Season && _tutorialModule.IsAllActionLearned, AchievementDefaultTimestamp);
+			IncrementCompletedCounter(questDef => questDef.QuestType == S.QuestType.QuestOpenAllActions && _tutorialModule.IsAllActionLearned, AchievementDefaultTimestamp);
 		}
 
 		private void OnBuyStyle(string propertyId)
@@ -108,22 +107,22 @@ namespace DraviBex.SharedLogic.Modules
 
 		private void OnMissionCompleted(string s)
 		{
-			IncrementCompletedCounter(S.QuestType.DoMissions, AchievementDefaultTimestamp);
+			IncrementCompletedCounter(S.QuestType.QuestFinishClubMission, AchievementDefaultTimestamp);
 		}
 
 		private void NewLeagueReached(string leagueNumber, DateTime dateTime)
 		{
-			IncrementCompletedCounter(S.QuestType.IncreaseLeague, dateTime);
+			IncrementCompletedCounter(S.QuestType.ReachLevel, dateTime);
 		}
 
 		internal void OnSuperFastAttack(DateTime time)
 		{
-			IncrementCompletedCounter(S.QuestType.SuperfastAttacking, time);
+			IncrementCompletedCounter(S.QuestType.SuperFastAttack, time);
 		}
 		
 		internal void CheckSuperFastAttack(int counterSuperFastAttack, DateTime time)
 		{
-			AddCompletedCounter(S.QuestType.SuperfastAttacking, counterSuperFastAttack, time);
+			AddCompletedCounter(S.QuestType.SuperFastAttack, counterSuperFastAttack, time);
 		}
 
 		private void EventCompleted(DateTime time)
@@ -131,7 +130,7 @@ namespace DraviBex.SharedLogic.Modules
 			var questStates = _sharedLogicCore.State.QuestState;
 			ForeachQuest((questDef, i) =>
 			{
-				if (questDef.QuestType == S.QuestType.CompleteEvent)
+				if (questDef.QuestType == S.QuestType.QuestFinishEvent)
 					IncrementCompletedCounter(questStates[i], questDef, time);
 			});
 		}
@@ -141,7 +140,7 @@ namespace DraviBex.SharedLogic.Modules
 			var questStates = _sharedLogicCore.State.QuestState;
 			ForeachQuest((questDef, i) =>
 			{
-				if (questDef.QuestType == S.QuestType.OpenLocation)
+				if (questDef.QuestType == S.QuestType.ReachCity)
 					IncrementCompletedCounter(questStates[i], questDef, time);
 			});
 		}
@@ -165,16 +164,16 @@ namespace DraviBex.SharedLogic.Modules
 			for (var i=0; i<quests.Count; i++)
 			{
 				var quest = _sharedLogicCore.Defs.QuestsById[quests[i].Id];
-				if (quest.QuestClass == S.QuestClass.Income && !IsPVPLevel(levelId))
+				if (quest.QuestClass == S.QuestClass.PvpQuest && !IsPVPLevel(levelId))
 				{
 					continue;
 				}
 
-				if (quest.QuestType == S.QuestType.UseBattleFamily && quest.BattleActionFamily == actionFamily)
+				if (quest.QuestType == S.QuestType.BattleActionUse && quest.BattleActionFamily == actionFamily)
 				{
 					IncrementCompletedCounter(quests[i], quest, time);
 				}
-				else if (quest.QuestType == S.QuestType.UseFirstAttackVictory && isFirst)
+				else if (quest.QuestType == S.QuestType.QuestFirstAttack && isFirst)
 				{
 					IncrementCompletedCounter(quests[i], quest, time);
 				}
@@ -184,7 +183,7 @@ namespace DraviBex.SharedLogic.Modules
 		private bool IsPVPLevel(string levelId)
 		{
 			var levelDef = _sharedLogicCore.Defs.LevelDefs.First(x => x.Id == levelId);
-			return levelDef.CampaignSection == S.CampaignSection.PvpMatch;
+			return levelDef.CampaignSection == S.CampaignSection.CampaignSectionPVP;
 		}
 
 		internal void ProcessResults(S.CommandPvpProcessResults cmd, DateTime time)
@@ -296,12 +295,12 @@ namespace DraviBex.SharedLogic.Modules
 					+ " questDef.Amount: " + questDef.Amount);
 			}
 			
-			if (questDef.QuestClass == S.QuestClass.Income)
+			if (questDef.QuestClass == S.QuestClass.PvpQuest)
 			{
 				ReplaceQuestOnNewRandom(questId, time);
-				IncrementCompletedCounter(S.QuestType.DoQuests, time);
+				IncrementCompletedCounter(S.QuestType.QuestFinishPvpQuests, time);
 			}
-			else if (questDef.QuestClass == S.QuestClass.Style)
+			else if (questDef.QuestClass == S.QuestClass.StyleGroupQuest)
 			{
 				var styleDef = _sharedLogicCore.Defs.Styles.FirstOrDefault(x => x.QuestId == questDef.Id);
 				if (styleDef != null)
@@ -359,7 +358,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		internal void ReplaceQuestOnNewRandom(string questId, DateTime time)
 		{
-			var defs = _sharedLogicCore.Defs.Quests.Where(x => _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id && x.QuestClass == S.QuestClass.Income)).ToArray();
+			var defs = _sharedLogicCore.Defs.Quests.Where(x => _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id && x.QuestClass == S.QuestClass.PvpQuest)).ToArray();
 
 			var questState = _sharedLogicCore.State.QuestState.FirstOrDefault(x => x.Id == questId);
 			var index = _sharedLogicCore.State.QuestState.IndexOf(questState);
@@ -402,10 +401,10 @@ namespace DraviBex.SharedLogic.Modules
 
 		internal void RerollContracts(DateTime timestamp)
 		{
-			_sharedLogicCore.State.QuestState.RemoveAll(state => _sharedLogicCore.Defs.QuestsById.ContainsKey(state.Id) && _sharedLogicCore.Defs.QuestsById[state.Id].QuestClass == S.QuestClass.Income);
+			_sharedLogicCore.State.QuestState.RemoveAll(state => _sharedLogicCore.Defs.QuestsById.ContainsKey(state.Id) && _sharedLogicCore.Defs.QuestsById[state.Id].QuestClass == S.QuestClass.PvpQuest);
 			for (int i = 0; i < ContractCount; ++i)
 			{
-				var defs = _sharedLogicCore.Defs.Quests.FindAll(x => x.QuestClass == S.QuestClass.Income && _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id));
+				var defs = _sharedLogicCore.Defs.Quests.FindAll(x => x.QuestClass == S.QuestClass.PvpQuest && _sharedLogicCore.State.QuestState.All(q => q.Id != x.Id));
 				var number = _sharedLogicCore.Context.Random.RandomInt(defs.Count);
 				var def = defs[number];
 
@@ -491,12 +490,12 @@ namespace DraviBex.SharedLogic.Modules
 				{
 					throw new Exception("Thrown on the "+quests[i].Id);
 				}
-				if (quest.QuestClass == S.QuestClass.Income && !IsPVPLevel(levelId))
+				if (quest.QuestClass == S.QuestClass.PvpQuest && !IsPVPLevel(levelId))
 				{
 					continue;
 				}
 
-				if (quest.QuestType == S.QuestType.PerformDefenseActions || quest.QuestType == S.QuestType.UseBlockInPvPVictory)
+				if (quest.QuestType == S.QuestType.QuestBlockAttack || quest.QuestType == S.QuestType.UseParry)
 				{
 					quests[i].Completed += countOfBlocks;
 					CheckCompletion(time, quests[i], quest);
@@ -506,12 +505,12 @@ namespace DraviBex.SharedLogic.Modules
 
 		internal void OnInviteFriendToClub(DateTime dateTime)
 		{
-			IncrementCompletedCounter(S.QuestType.InviteFriendToClan, dateTime);
+			IncrementCompletedCounter(S.QuestType.QuestInviteInClub, dateTime);
 		}
 
 		internal void CheckClubFriendsCount(int friendCount, DateTime dateTime)
 		{
-			IncrementCompletedCounter((def, state) => def.QuestType == S.QuestType.ReachLevelClan
+			IncrementCompletedCounter((def, state) => def.QuestType == S.QuestType.QuestManyFriends
 					&& friendCount <= def.Amount
 					&& friendCount > state.Completed,
 				dateTime);
@@ -519,32 +518,32 @@ namespace DraviBex.SharedLogic.Modules
 
 		internal void CheckQuestUseFocus(int countOfUseFocus, DateTime commandTimeStamp)
 		{
-			AddCompletedCounter(S.QuestType.UseFocus, countOfUseFocus, commandTimeStamp);
+			AddCompletedCounter(S.QuestType.QuestUseFocus, countOfUseFocus, commandTimeStamp);
 		}
 
 		internal void OnCompleteQuestUseFocus(DateTime commandTimestamp)
 		{
-			IncrementCompletedCounter(S.QuestType.UseFocus, commandTimestamp);
+			IncrementCompletedCounter(S.QuestType.QuestUseFocus, commandTimestamp);
 		}
 
 		internal void RegisterQuestNonStopAttack(DateTime commandTimestamp)
 		{
-			IncrementCompletedCounter(S.QuestType.NonstopAttacks, commandTimestamp);
+			IncrementCompletedCounter(S.QuestType.QuestNonStopAttack, commandTimestamp);
 		}
 
 		internal void CheckQuestCollectEquip(DateTime commandTimestamp, List<string> cardsId)
 		{
-			AddCompletedCounter(S.QuestType.CollectEquip, cardsId.Count, commandTimestamp);
+			AddCompletedCounter(S.QuestType.QuestCollectEquip, cardsId.Count, commandTimestamp);
 		}
 
 		internal void CheckQuestUpgradeEquip(DateTime timestamp)
 		{
-			IncrementCompletedCounter(S.QuestType.UpgradeEquip, timestamp);
+			IncrementCompletedCounter(S.QuestType.QuestUpgradeEquip, timestamp);
 		}
 
 		internal void CheckQuestMaxUpgradeEquip(DateTime timestamp)
 		{
-			IncrementCompletedCounter(S.QuestType.FullyUpgradeEquip, timestamp);
+			IncrementCompletedCounter(S.QuestType.QuestMaxUpgradeEquip, timestamp);
 		}
 
 		public void CheckQuestActivateEquipBonus(DateTime commandTimestamp, int countCompletedEquips, string questId)

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
-using S.Const;
 
 namespace DraviBex.SharedLogic.Modules
 {

@@ -63,10 +63,10 @@ namespace DraviBex.SharedLogic.Modules
             {
                 if (allItems[i].Id != styleId)
                     continue;
-                allItems[i].StateStyle = ItemStyleState.Unlocked;
+                allItems[i].StateStyle = ItemStyleState.Own;
                 
                 if (i < allItems.Count - 1)
-                    allItems[i + 1].StateStyle = ItemStyleState.Active;
+                    allItems[i + 1].StateStyle = ItemStyleState.Unlock;
                 OnStyleOpened();
                 return;
             }

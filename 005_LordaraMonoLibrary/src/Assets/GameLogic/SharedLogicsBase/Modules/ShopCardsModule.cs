@@ -6,8 +6,6 @@ using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Entities;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Utils;
-using DraviBex.Utils;
-using S = DraviBex.SharedLogic;
 
 namespace DraviBex.SharedLogic.Modules
 {
@@ -70,9 +68,9 @@ namespace DraviBex.SharedLogic.Modules
 		{
 			_sharedLogicCore = sharedLogicCore;
 
-			_commonDrops = _sharedLogicCore.Defs.ShopCardDrops.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.CardId].Rarity == S.CardRarity.COMMON).ToList();
-			_rareDrops = _sharedLogicCore.Defs.ShopCardDrops.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.CardId].Rarity == S.CardRarity.RARE).ToList();
-			_legendaryDrops = _sharedLogicCore.Defs.ShopCardDrops.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.CardId].Rarity == S.CardRarity.LEGENDARY).ToList();
+			_commonDrops = _sharedLogicCore.Defs.ShopCardDrops.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.CardId].Rarity == S.CardRarity.Common).ToList();
+			_rareDrops = _sharedLogicCore.Defs.ShopCardDrops.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.CardId].Rarity == S.CardRarity.Rare).ToList();
+			_legendaryDrops = _sharedLogicCore.Defs.ShopCardDrops.Where(x => _sharedLogicCore.Defs.ItemCardsById[x.CardId].Rarity == S.CardRarity.Legendary).ToList();
 			RefreshPrice = _sharedLogicCore.ConstantSettings.ShopCardsRefreshCost;
 		}
 
@@ -88,7 +86,7 @@ namespace DraviBex.SharedLogic.Modules
 					if (SlotDefs[i].IsFreeSlot && isRefreshUsingHard)
 						continue;
 
-					ShopCardState.Slots[i].State = S.ShopCardSlotState.LOCKED;
+					ShopCardState.Slots[i].State = S.ShopCardSlotState.ReadyForGeneration;
 					availableCardsFormFreeSlot = i;
 				}
 			}
@@ -169,15 +167,15 @@ namespace DraviBex.SharedLogic.Modules
 				if (!IsSlotAvailable(i, currentTier))
 					continue;
 
-				if (ShopCardState.Slots[i].State == S.ShopCardSlotState.ACTIVE)
+				if (ShopCardState.Slots[i].State == S.ShopCardSlotState.Generated)
 				{
 					var itemCradDef = _sharedLogicCore.Defs.ItemCardsById[ShopCardState.Slots[i].CardId];
 					switch (itemCradDef.Rarity)
 					{
-						case S.CardRarity.LEGENDARY:
+						case S.CardRarity.Legendary:
 							currentLegendariesCount++;
 							break;
-						case S.CardRarity.RARE:
+						case S.CardRarity.Rare:
 							if (!SlotDefs[i].IsFreeSlot)
 								currentRaresCount++;
 							break;
@@ -191,8 +189,8 @@ namespace DraviBex.SharedLogic.Modules
 						continue;
 
 					var rarity = _sharedLogicCore.Context.Random.RandomInt(0, 101) <= RareFreeSlotChance ?
-						S.CardRarity.RARE :
-						S.CardRarity.COMMON;
+						S.CardRarity.Rare :
+						S.CardRarity.Common;
 
 					var newCard = GenerateItemCardState(rarity, excludedCards, true);
 					SetCardSlot(new CardSlotItem
@@ -216,9 +214,9 @@ namespace DraviBex.SharedLogic.Modules
 			var commonInSlotsToGenerate = slotsToGenerate.Count - legendariesInSlotsToGenerate - raresInSlotsToGenerate;
 
 			var preSetedSlotIndex = 0;
-			preSetedSlotIndex = GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, legendariesInSlotsToGenerate, S.CardRarity.LEGENDARY, excludedCards);
-			preSetedSlotIndex = GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, raresInSlotsToGenerate, S.CardRarity.RARE, excludedCards);
-			GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, commonInSlotsToGenerate, S.CardRarity.COMMON, excludedCards);
+			preSetedSlotIndex = GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, legendariesInSlotsToGenerate, S.CardRarity.Legendary, excludedCards);
+			preSetedSlotIndex = GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, raresInSlotsToGenerate, S.CardRarity.Rare, excludedCards);
+			GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, commonInSlotsToGenerate, S.CardRarity.Common, excludedCards);
 			_sharedLogicCore.Context.Random.Shuffle(slotsToGenerate);
 
 			foreach (var cardSlotItem in slotsToGenerate)
@@ -246,13 +244,13 @@ namespace DraviBex.SharedLogic.Modules
 			List<ShopCardDropDef> sourceCards;
 			switch (rarity)
 			{
-				case S.CardRarity.COMMON:
+				case S.CardRarity.Common:
 					sourceCards = _commonDrops;
 					break;
-				case S.CardRarity.RARE:
+				case S.CardRarity.Rare:
 					sourceCards = _rareDrops;
 					break;
-				case S.CardRarity.LEGENDARY:
+				case S.CardRarity.Legendary:
 					sourceCards = _legendaryDrops;
 					break;
 				default: throw new Exception(string.Format(" {0}", rarity));
@@ -278,10 +276,10 @@ namespace DraviBex.SharedLogic.Modules
 				_sharedLogicCore.State.NewCards.Add(cardSlotItem.ItemCardState.Id);
 
 			var slot = ShopCardState.Slots[cardSlotItem.SlotIndex];
-			slot.PurchaseState = S.ShopCardSlotPurchaseState.AVAILABLE;
+			slot.PurchaseState = S.ShopCardSlotPurchaseState.Available;
 			slot.CardId = cardSlotItem.ItemCardState.Id;
 			slot.Quantity = cardSlotItem.ItemCardState.Quantity;
-			slot.State = S.ShopCardSlotState.ACTIVE;
+			slot.State = S.ShopCardSlotState.Generated;
 		}
 
 		public void RefreshCardsForMoney(long timestamp)
@@ -311,13 +309,13 @@ namespace DraviBex.SharedLogic.Modules
 			if (!IsSlotAvailable(slotId))
 				throw new Exception(string.Format("Slot is not available {0}", slotId));
 
-			if (slot.PurchaseState != S.ShopCardSlotPurchaseState.AVAILABLE)
+			if (slot.PurchaseState != S.ShopCardSlotPurchaseState.Available)
 				throw new Exception(string.Format("Card is not available {0} {1}", slotId, slot.PurchaseState));
 
 			_sharedLogicCore.Context.MoneyModule.SpendIngame(price);
 			_sharedLogicCore.Context.ItemCardModule.GetNewCard(slot.CardId, slot.Quantity);
 
-			slot.PurchaseState = S.ShopCardSlotPurchaseState.PURCHASED;
+			slot.PurchaseState = S.ShopCardSlotPurchaseState.Purchased;
 
 			List<Card> cards = new List<Card>();
 			cards.Add(new Card(_sharedLogicCore,slot.CardId,slot.Quantity));

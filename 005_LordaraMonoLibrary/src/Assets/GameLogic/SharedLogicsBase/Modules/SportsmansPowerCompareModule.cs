@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Utils;
-using S = DraviBex.SharedLogic;
 
 namespace DraviBex.SharedLogic.Modules
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using DraviBex.FencingSerialization;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
-using DraviBex.SharedLogic.Utils.QuestUtils;
 using DraviBex.SharedLogicBase;
 using S;
 

@@ -2,11 +2,7 @@ using DraviBex.FencingSerialization;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicBase;
-using DraviBex.SharedLogicBase.DateTimeUtils;
-using DraviBex.SharedLogicBase.Localization;
-using DraviBex.SharedLogicBase.ResourceReading;
 using S;
-using S.Const;
 using System;
 
 namespace DraviBex.SharedLogic.Modules

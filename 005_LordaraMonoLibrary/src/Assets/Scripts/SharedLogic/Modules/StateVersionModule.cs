@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using S = DraviBex.SerializableState;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
 
@@ -198,11 +197,11 @@ namespace DraviBex.SharedLogic.Modules
       {
         foreach (var levelState in _state.Levels)
         {
-          if (levelState.EventState != S.EventState.Completed)
+          if (levelState.EventState != S.EventState.Passed)
             continue;
 
           var levelDef = _sharedLogicCore.Defs.LevelDefs.First(x => x.Id == levelState.Id);
-          if (levelDef.EventType != S.CampaignEventType.Boss)
+          if (levelDef.EventType != S.CampaignEventType.CampaignEventTypeMultiStage)
             continue;
             
           foreach (var revenue in _sharedLogicCore.Defs.Revenues)
@@ -264,7 +263,7 @@ namespace DraviBex.SharedLogic.Modules
 
       private void SetIntroPassed()
       {
-        _sharedLogicCore.State.TutorialSteps |= (int)TutorialSteps.IntroPassed;
+        _sharedLogicCore.State.TutorialSteps |= (int)S.TutorialFlags.IntroSequenceShow;
       }
 
       private void GiveAchievements()
@@ -341,7 +340,7 @@ namespace DraviBex.SharedLogic.Modules
         {
           _state.Levels.Add(new S.CampaignLevelState
           {
-            Id = campaignLevel.Id, EventState = campaignLevel.Id == "test1" ? S.EventState.Playable : S.EventState.Hidden, CurrenLevel = campaignLevel.Level
+            Id = campaignLevel.Id, EventState = campaignLevel.Id == "test1" ? S.EventState.Opened : S.EventState.Locked, CurrenLevel = campaignLevel.Level
           });
         }
 
@@ -379,7 +378,7 @@ namespace DraviBex.SharedLogic.Modules
           if (!questDef.AddToDefaultState)
             continue;
 
-          if (questDef.QuestClass != S.QuestClass.Quest)
+          if (questDef.QuestClass != S.QuestClass.PvpQuest)
             continue;
 
           if (_state.QuestState.All(x => x.Id != questDef.Id))
@@ -476,7 +475,7 @@ namespace DraviBex.SharedLogic.Modules
 
         _state.ActiveNotifications.Clear();
         var cmbmn = new S.CommandMessageBoxNotification
-          {Caption = "new_campaign_caption", Description = "new_campaign_description", AAction = "common_yes", MessageEventSenderType = S.MessageEventSenderType.CampaignLevelsPassed};
+          {Caption = "new_campaign_caption", Description = "new_campaign_description", AAction = "common_yes", MessageEventSenderType = S.MessageEventSenderType.Manager};
         _state.ActiveNotifications.Add(new S.NotificationContainer {CommandMessageBoxNotification = cmbmn});
 
         _state.UnlockedLockers.Remove(_sharedLogicCore.Defs.MenuButtons.First(x => x.Id == "Club").LockerId);
@@ -576,27 +575,27 @@ namespace DraviBex.SharedLogic.Modules
         int numEvents = 0;
         foreach (var it in _state.Levels)
         {
-          if (it.EventState == S.EventState.Completed)
+          if (it.EventState == S.EventState.Passed)
           {
-            if (_sharedLogicCore.Defs.LevelDefsById[it.Id].EventType == S.CampaignEventType.Boss)
+            if (_sharedLogicCore.Defs.LevelDefsById[it.Id].EventType == S.CampaignEventType.CampaignEventTypeMultiStage)
             {
               ++numEvents;
             }
           }
         }		
 		
-        if ((_state.TutorialSteps & (int)TutorialSteps.OldPlayerTutorialFastForwarded) == (int)TutorialSteps.OldPlayerTutorialFastForwarded && numEvents > 0)
+        if ((_state.TutorialSteps & (int)S.TutorialFlags.OldPlayerTutorialFastForwarded) == (int)S.TutorialFlags.OldPlayerTutorialFastForwarded && numEvents > 0)
         {
-          _state.ConcentrationTutorialPassedState = S.ConcentrationTutorialPassedState.FastForwaredByAlreadyPlayedPlayer;
+          _state.ConcentrationTutorialPassedState = S.ConcentrationTutorialPassedState.Passed_;
           _state.MetaTutorialCydaRioersFlags = int.MaxValue;
-          _state.MetaTutorialOldPlayersFlags = (int)S.MetaTutorialOldPlayersFlags.Lockpad_given;
+          _state.MetaTutorialOldPlayersFlags = (int)S.MetaTutorialOldPlayersFlags.FirstGameEnter__;
           _state.UnlockedLockers.Add("styleslocker");
           _state.UnlockedLockers.Add("customizationlocker");
           _state.UnlockedLockers.Add("shop_buttons_lock");
         }
         else
         {
-          _state.ConcentrationTutorialPassedState = S.ConcentrationTutorialPassedState.Finished;
+          _state.ConcentrationTutorialPassedState = S.ConcentrationTutorialPassedState.Passed_;
           _state.MetaTutorialCydaRioersFlags = 1;
           _state.MetaTutorialOldPlayersFlags = int.MaxValue;
         }
@@ -690,7 +689,7 @@ namespace DraviBex.SharedLogic.Modules
 
       public void Convert(DateTime currentTime)
       {
-        if ((_state.MetaTutorialCydaRioersFlags & (int)S.MetaTutorialCydaRioersFlags.Shop_buttons_lock_5) == (int)S.MetaTutorialCydaRioersFlags.Shop_buttons_lock_5)
+        if ((_state.MetaTutorialCydaRioersFlags & (int)S.MetaTutorialCydaRioersFlags.ShopFirstEnter_) == (int)S.MetaTutorialCydaRioersFlags.ShopFirstEnter_)
         {
           _state.UnlockedLockers.Add("shop_buttons_lock");
         }
@@ -778,7 +777,7 @@ namespace DraviBex.SharedLogic.Modules
         if (!isLadderPassed && !isCustomizationLocked)
         {
           Lock("customizationlocker", string.Empty);
-          _sharedLogicCore.Context.TutorialModule.SetMetaTutorialStepUnPassed(S.MetaTutorialCydaRioersFlags.LockpadAndGloveWarningOn_2);
+          _sharedLogicCore.Context.TutorialModule.SetMetaTutorialStepUnPassed(S.MetaTutorialCydaRioersFlags.CustomizationFirstEnter_);
         }
 
         //lock club until after 1d
@@ -847,11 +846,11 @@ namespace DraviBex.SharedLogic.Modules
 
       void InitBlocker()
       {
-        var openLevel = _state.Levels.Find(state => state.EventState == S.EventState.Playable);
+        var openLevel = _state.Levels.Find(state => state.EventState == S.EventState.Opened);
         var blocker = _sharedLogicCore.Defs.Blockers.Find(def => def.CampaignId == openLevel.Id);
         if (_state.DuelState.LeagueRating < blocker?.ValueToUnlock)
         {
-          openLevel.EventState = S.EventState.Hidden;
+          openLevel.EventState = S.EventState.Locked;
           _state.BlockersStates.Add(
             new S.BlockerState()
             {
