@@ -219,7 +219,7 @@ namespace Fencing
 
         private void UpdateMkTowerProgress()
         {
-            var completedEventCount = PestelMathf.Clamp(_sharedLogicCore.Context.MkTowerModule.TotalWins + 1, 1, 12);
+            var completedEventCount = LordaraMathf.Clamp(_sharedLogicCore.Context.MkTowerModule.TotalWins + 1, 1, 12);
             var totalEventCount = 12;
             _viewModel.CurrentTowerProgress = (float) completedEventCount / (float) totalEventCount;
             _viewModel.CurrentTowerProgressString = string.Format("{0}/{1}", completedEventCount, totalEventCount);

@@ -204,7 +204,7 @@ namespace Fencing
             ViewModel.IsMkTowerStarted = _sharedLogicCore.Context.MkTowerModule.IsStarted;
             
             ViewModel.IsElevatorEnabled = false;
-            ViewModel.TotalWins = PestelMathf.Clamp(_sharedLogicCore.Context.MkTowerModule.TotalWins + 1, 1, 12);
+            ViewModel.TotalWins = LordaraMathf.Clamp(_sharedLogicCore.Context.MkTowerModule.TotalWins + 1, 1, 12);
             FillElevatorContext(_sharedLogicCore.Context.MkTowerModule.TowerEvents);
             
             
