@@ -167,6 +167,21 @@ public class SharedLogicTests
     }
 
     [Fact]
+    public void CampaignWinsRaiseThePveSkillAndTheAiBehaviourFollows()
+    {
+        var core = NewCore();
+        var skill = core.Context.PlayerSkillModule;
+        var ai = core.Defs.AISettingsDefsById["ai_regular"];
+        Assert.Equal((1, "behavior_easy"), (skill.CurrentPveSkillLevel, skill.GetPveAiBehaviorBySkill(ai).Id));
+
+        for (var i = 0; i < 4; i++)
+            Next(core, new Command { CommandPvpProcessResults = new CommandPvpProcessResults { CurrentLevel = "test1", Result = EloRatingGameResult.GameResultWin } });
+
+        Assert.Equal((2, 49f), (skill.CurrentPveSkillLevel, State(core).DifficultySkillPoints));
+        Assert.Equal(("behavior_normal", "behavior_hard"), (skill.GetPveAiBehaviorBySkill(ai).Id, skill.GetPveAiBehavior(ai, 5).Id));
+    }
+
+    [Fact]
     public void RegistrationSetsNameAndCountries()
     {
         var core = NewCore();
