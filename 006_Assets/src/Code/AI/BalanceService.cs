@@ -3,7 +3,7 @@ using UnityDI;
 using UnityEngine;
 using Random = UnityEngine.Random;
 using DraviBex.SharedLogic;
-using SM.Core;
+using BRITEVEX.Core;
 
 namespace Fencing
 {

@@ -1,6 +1,6 @@
 using System;
-using SM.Core;
-using SM.Core.Unity;
+using BRITEVEX.Core;
+using BRITEVEX.Core.Unity;
 using UnityEngine;
 
 

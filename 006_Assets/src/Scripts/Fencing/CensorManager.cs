@@ -3,6 +3,7 @@ using System.Text;
 using System.Text.RegularExpressions;
 using DraviBex.SharedLogic.Utils;
 using UnityDI;
+using BRITEVEX.Core;
 using static DraviBex.SharedLogic.Utils.CensorSerializer;
 
 namespace Fencing

@@ -1,6 +1,6 @@
 using System;
 using DraviBex.ClientConfig;
-using SM.Core;
+using BRITEVEX.Core;
 using UnityEngine;
 using UnityEngine.Advertisements;
 

@@ -7,7 +7,7 @@ using DraviBex.ClientConfig;
 using DraviBex.Log;
 using DraviBex.TaskQueueLib;
 using DraviBex.UI;
-using SM.Core;
+using BRITEVEX.Core;
 using Pestel.UI;
 using UnityEngine;
 using UnityDI;

@@ -4,7 +4,7 @@ using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.UI;
 using DraviBex.UI.Common;
-using SM.Core;
+using BRITEVEX.Core;
 using UnityDI;
 
 namespace Fencing

@@ -6,7 +6,7 @@ using UnityEngine;
 using DraviBex.Utils;
 using Utils;
 using S;
-using SM.Core;
+using BRITEVEX.Core;
 
 namespace Fencing
 {

@@ -1,5 +1,4 @@
 using DraviBex.UI;
-using DraviBex.Utils.Unity_and_Extensions.Scripts;
 using UnityDI;
 using UnityEngine;
 

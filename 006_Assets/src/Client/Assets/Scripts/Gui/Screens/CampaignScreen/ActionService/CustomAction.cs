@@ -1,5 +1,5 @@
 using System;
-using SM.Core;
+using BRITEVEX.Core;
 
 namespace Fencing.ActionService
 {
