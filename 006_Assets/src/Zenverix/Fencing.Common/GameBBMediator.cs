@@ -20,7 +20,6 @@ using UIControls;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.Profiling;
 using UnityEngine.SceneManagement;
 using Resources = UnityEngine.Resources;
 using DraviBex.Localization;

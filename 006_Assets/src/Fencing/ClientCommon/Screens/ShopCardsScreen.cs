@@ -12,7 +12,6 @@ using DraviBex.ServerClientUtils;
 using JetBrains.Annotations;
 using UnityDI;
 using UnityEngine.UI;
-using UnityEngine.Serialization;
 using Resources = UnityEngine.Resources;
 using Timer = DraviBex.Utils.Timer;
 

@@ -20,7 +20,6 @@ using S;
 using UiData;
 using UnityDI;
 using UnityEngine;
-using UnityEngine.Assertions;
 using Random = System.Random;
 
 namespace Fencing

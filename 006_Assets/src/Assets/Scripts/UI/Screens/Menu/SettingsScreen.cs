@@ -9,7 +9,6 @@ using DraviBex.QualitySwitcher;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
-using S = CommonMessages.Server;
 using UiData;
 using UI;
 using UnityDI;

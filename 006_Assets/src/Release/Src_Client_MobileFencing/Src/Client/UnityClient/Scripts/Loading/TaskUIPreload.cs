@@ -6,7 +6,6 @@ using DraviBex.TaskQueueLib;
 using DraviBex.Utils;
 using UnityDI;
 using UnityEngine;
-using UnityEngine.Assertions;
 using UnityEngine.Purchasing;
 using UnityEngine.SceneManagement;
 
