@@ -11,6 +11,29 @@ namespace DarkTonic.MasterAudio
     {
         public static readonly List<string> Calls = new List<string>();
 
+        static float s_masterVolumeLevel = 1f;
+        static float s_playlistMasterVolume = 1f;
+
+        public static float MasterVolumeLevel
+        {
+            get { return s_masterVolumeLevel; }
+            set
+            {
+                s_masterVolumeLevel = value;
+                Calls.Add("MasterVolumeLevel " + value);
+            }
+        }
+
+        public static float PlaylistMasterVolume
+        {
+            get { return s_playlistMasterVolume; }
+            set
+            {
+                s_playlistMasterVolume = value;
+                Calls.Add("PlaylistMasterVolume " + value);
+            }
+        }
+
         public static void PlaySound(string sType)
         {
             Calls.Add("PlaySound " + sType);
