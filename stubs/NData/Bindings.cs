@@ -1,7 +1,7 @@
 // Stand-in for NData's binding components (namespace UiData): a binding finds its data context up the
 // object tree, binds to the property its path names, and shows the value on each OnChange. A binding
-// binds at Start when a context above it holds data, and again whenever that context is given new data
-// or a VariableContext on its path is replaced.
+// binds whenever a context above it is given data (and at Start, if one already holds data), and again
+// when a VariableContext on its path is replaced.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -14,8 +14,6 @@ namespace UiData
     {
         readonly List<VariableContext> _watched = new List<VariableContext>();
 
-        internal bool IsStarted { get; private set; }
-
         public virtual IList<string> ReferencedPaths { get { return new List<string>(); } }
 
         public virtual void Awake()
@@ -24,7 +22,6 @@ namespace UiData
 
         protected virtual void Start()
         {
-            IsStarted = true;
             if (DataContexts().Any(c => c.Data != null)) UpdateBinding();
         }
 

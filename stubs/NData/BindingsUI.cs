@@ -16,15 +16,10 @@ namespace UiData
         protected Slider _UiSliderReceiver;
         Property _property;
 
-        public override void Awake()
-        {
-            base.Awake();
-            _UiSliderReceiver = GetComponent<Slider>();
-        }
-
         protected override void Bind()
         {
             base.Bind();
+            if (_UiSliderReceiver == null) _UiSliderReceiver = GetComponent<Slider>();
             _property = GetContext(Path)?.FindProperty(Path, this);
             if (_property != null) _property.OnChange += OnChange;
         }
@@ -79,11 +74,20 @@ namespace UiData
 
     public class UIButtonBinding : UIBinding
     {
-        public override void Awake()
+        Button _button;
+
+        protected override void Bind()
         {
-            base.Awake();
-            var button = GetComponent<Button>();
-            if (button != null) button.onClick.AddListener(OnClick);
+            base.Bind();
+            _button = GetComponent<Button>();
+            if (_button != null) _button.onClick.AddListener(OnClick);
+        }
+
+        protected override void Unbind()
+        {
+            base.Unbind();
+            if (_button != null) _button.onClick.RemoveListener(OnClick);
+            _button = null;
         }
 
         public void OnClick()

@@ -77,11 +77,11 @@ namespace UiData
             return false;
         }
 
-        // Rebinds the started bindings under this context, after its data changed.
+        // Rebinds the bindings under this context, after its data changed.
         internal void UpdateBindings()
         {
             foreach (var binding in GetComponentsInChildren<UIBaseBinding>(true))
-                if (binding.IsStarted) binding.UpdateBinding();
+                binding.UpdateBinding();
         }
 
         static object Step(object current, string name, UIBaseBinding binding)

@@ -12,6 +12,15 @@ namespace Assets.External.ZUI.Core
 {
     public abstract class ViewModelBehaviour : MonoBehaviour
     {
+        internal bool m_injected;
+
+        // Injected as it is made (its own fields already set), so Awake and every later call may use
+        // its dependencies.
+        protected ViewModelBehaviour()
+        {
+            ViewModelService.Inject(this);
+        }
+
         protected virtual void Awake()
         {
             ViewModelService.Inject(this);
@@ -58,14 +67,20 @@ namespace Assets.External.ZUI.Core
         public void Run()
         {
             s_running = true;
-            foreach (var viewModel in s_waiting) Injector.BuildUp(viewModel);
+            foreach (var viewModel in s_waiting.ToList()) Inject(viewModel);
             s_waiting.Clear();
         }
 
         internal static void Inject(ViewModelBehaviour viewModel)
         {
-            if (s_running) Injector.BuildUp(viewModel);
-            else s_waiting.Add(viewModel);
+            if (viewModel.m_injected) return;
+            if (!s_running)
+            {
+                if (!s_waiting.Contains(viewModel)) s_waiting.Add(viewModel);
+                return;
+            }
+            viewModel.m_injected = true;
+            Injector.BuildUp(viewModel);
         }
     }
 
