@@ -48,6 +48,14 @@ namespace UnityEngine.EventSystems
         public GameObject pointerPress { get; set; }
     }
 
+    public struct RaycastResult
+    {
+        public GameObject gameObject { get; set; }
+        public float distance;
+        public int depth;
+        public Vector2 screenPosition;
+    }
+
     public interface IEventSystemHandler { }
     public interface IPointerClickHandler : IEventSystemHandler { void OnPointerClick(PointerEventData eventData); }
     public interface IPointerDownHandler : IEventSystemHandler { void OnPointerDown(PointerEventData eventData); }

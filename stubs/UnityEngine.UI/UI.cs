@@ -210,6 +210,8 @@ namespace UnityEngine.UI
 
     public class GraphicRaycaster : UIBehaviour
     {
+        // Nothing is laid out on a screen here, so a point hits no graphic.
+        public void Raycast(PointerEventData eventData, System.Collections.Generic.List<RaycastResult> resultAppendList) { }
     }
 
     public class CanvasScaler : UIBehaviour

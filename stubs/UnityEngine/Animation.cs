@@ -19,6 +19,9 @@ namespace UnityEngine
         public float speed { get; set; } = 1f;
         public bool applyRootMotion { get; set; }
 
+        // No animation moves the root here, so it stays where the object is.
+        public Vector3 rootPosition { get { return transform.position; } set { transform.position = value; } }
+
         /// <summary>The state last asked for by Play or CrossFade.</summary>
         public string CurrentState { get; private set; }
 

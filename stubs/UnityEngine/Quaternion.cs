@@ -11,6 +11,19 @@ namespace UnityEngine
 
         public static Quaternion identity { get { return new Quaternion(0f, 0f, 0f, 1f); } }
 
+        public float this[int index]
+        {
+            get { return index == 0 ? x : index == 1 ? y : index == 2 ? z : index == 3 ? w : throw new IndexOutOfRangeException("Invalid Quaternion index!"); }
+            set
+            {
+                if (index == 0) x = value;
+                else if (index == 1) y = value;
+                else if (index == 2) z = value;
+                else if (index == 3) w = value;
+                else throw new IndexOutOfRangeException("Invalid Quaternion index!");
+            }
+        }
+
         // Unity's order: rotate about Z, then X, then Y.
         public static Quaternion Euler(float x, float y, float z)
         {
@@ -142,16 +155,76 @@ namespace UnityEngine
 
     public struct Matrix4x4
     {
-        public Vector3 Position;
-        public Quaternion Rotation;
-        public Vector3 Scale;
+        // Row-major: m[row * 4 + column].
+        float[] m_values;
 
-        public static Matrix4x4 identity { get { return TRS(Vector3.zero, Quaternion.identity, Vector3.one); } }
+        float[] M { get { return m_values ?? (m_values = new float[16]); } }
 
-        public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s) { return new Matrix4x4 { Position = pos, Rotation = q, Scale = s }; }
+        public float this[int row, int column] { get { return M[row * 4 + column]; } set { M[row * 4 + column] = value; } }
 
-        public Vector3 MultiplyPoint(Vector3 point) { return Position + Rotation * Vector3.Scale(Scale, point); }
-        public Vector3 MultiplyPoint3x4(Vector3 point) { return MultiplyPoint(point); }
-        public Vector3 MultiplyVector(Vector3 vector) { return Rotation * Vector3.Scale(Scale, vector); }
+        public static Matrix4x4 identity
+        {
+            get
+            {
+                var r = new Matrix4x4();
+                for (int i = 0; i < 4; i++) r[i, i] = 1f;
+                return r;
+            }
+        }
+
+        public static Matrix4x4 TRS(Vector3 pos, Quaternion q, Vector3 s)
+        {
+            var r = new Matrix4x4();
+            var x = q * new Vector3(s.x, 0f, 0f);
+            var y = q * new Vector3(0f, s.y, 0f);
+            var z = q * new Vector3(0f, 0f, s.z);
+            r[0, 0] = x.x; r[1, 0] = x.y; r[2, 0] = x.z;
+            r[0, 1] = y.x; r[1, 1] = y.y; r[2, 1] = y.z;
+            r[0, 2] = z.x; r[1, 2] = z.y; r[2, 2] = z.z;
+            r[0, 3] = pos.x; r[1, 3] = pos.y; r[2, 3] = pos.z;
+            r[3, 3] = 1f;
+            return r;
+        }
+
+        /// <summary>The inverse, by Gauss-Jordan elimination (all zero when there is none).</summary>
+        public Matrix4x4 inverse
+        {
+            get
+            {
+                var a = (float[])M.Clone();
+                var inv = identity.M;
+                for (int col = 0; col < 4; col++)
+                {
+                    int pivot = col;
+                    for (int r = col + 1; r < 4; r++)
+                        if (Math.Abs(a[r * 4 + col]) > Math.Abs(a[pivot * 4 + col])) pivot = r;
+                    if (Math.Abs(a[pivot * 4 + col]) < 1e-12f) return new Matrix4x4 { m_values = new float[16] };
+                    for (int k = 0; k < 4; k++)
+                    {
+                        float t = a[col * 4 + k]; a[col * 4 + k] = a[pivot * 4 + k]; a[pivot * 4 + k] = t;
+                        t = inv[col * 4 + k]; inv[col * 4 + k] = inv[pivot * 4 + k]; inv[pivot * 4 + k] = t;
+                    }
+                    float d = a[col * 4 + col];
+                    for (int k = 0; k < 4; k++) { a[col * 4 + k] /= d; inv[col * 4 + k] /= d; }
+                    for (int r = 0; r < 4; r++)
+                    {
+                        if (r == col) continue;
+                        float f = a[r * 4 + col];
+                        for (int k = 0; k < 4; k++) { a[r * 4 + k] -= f * a[col * 4 + k]; inv[r * 4 + k] -= f * inv[col * 4 + k]; }
+                    }
+                }
+                return new Matrix4x4 { m_values = inv };
+            }
+        }
+
+        public Vector3 MultiplyPoint(Vector3 p)
+        {
+            var v = new Vector3(
+                this[0, 0] * p.x + this[0, 1] * p.y + this[0, 2] * p.z + this[0, 3],
+                this[1, 0] * p.x + this[1, 1] * p.y + this[1, 2] * p.z + this[1, 3],
+                this[2, 0] * p.x + this[2, 1] * p.y + this[2, 2] * p.z + this[2, 3]);
+            float w = this[3, 0] * p.x + this[3, 1] * p.y + this[3, 2] * p.z + this[3, 3];
+            return w == 0f || w == 1f ? v : v / w;
+        }
     }
 }

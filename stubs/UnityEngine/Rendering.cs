@@ -192,6 +192,7 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public bool isPaused { get; private set; }
         public int particleCount { get; private set; }
+        public float duration { get; set; } = 5f;
 
         public void Play() { Play(true); }
         public void Play(bool withChildren) { isPlaying = true; isPaused = false; }
