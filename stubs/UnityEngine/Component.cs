@@ -23,8 +23,6 @@ namespace UnityEngine
 
         public string tag { get { return m_gameObject.tag; } set { m_gameObject.tag = value; } }
 
-        internal void ResetLifecycle() { m_awoken = m_started = m_enabledCalled = false; }
-
         public bool CompareTag(string tag) { return m_gameObject.CompareTag(tag); }
         public T GetComponent<T>() { return m_gameObject.GetComponent<T>(); }
         public Component GetComponent(Type type) { return m_gameObject.GetComponent(type); }

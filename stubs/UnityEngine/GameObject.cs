@@ -212,14 +212,16 @@ namespace UnityEngine
             PlayerLoop.RemoveFromScene(this);
         }
 
-        // Copies a tree of objects as Instantiate does: fields that point into the copied tree are pointed at the copy.
+        // Copies a tree of objects as Instantiate does: each component is built anew and takes the original's
+        // serialized fields (public or [SerializeField]; all fields of engine types); references into the copied
+        // tree point at the copy.
         internal static GameObject CloneTree(GameObject original, Transform parent, bool worldPositionStays, Dictionary<Object, Object> map)
         {
             map = map ?? new Dictionary<Object, Object>();
             var copy = CopyObjects(original, map);
             copy.name = original.name + "(Clone)";
-            foreach (var pair in map)
-                if (pair.Value is Component c && !(c is Transform)) RemapFields(c, map);
+            foreach (var pair in map.ToList())
+                if (pair.Key is Component c && !(c is Transform)) CopyFields(c, (Component)pair.Value, map);
             if (parent != null) copy.m_transform.SetParent(parent, worldPositionStays);
             PlayerLoop.PlaceInScene(copy);
             return copy;
@@ -239,9 +241,8 @@ namespace UnityEngine
             foreach (var c in original.m_components)
             {
                 if (c is Transform || c.m_destroyed) continue;
-                var cc = (Component)c.ShallowCopy();
+                var cc = (Component)Activator.CreateInstance(c.GetType(), true);
                 cc.m_gameObject = copy;
-                cc.ResetLifecycle();
                 copy.m_components.Add(cc);
                 map[c] = cc;
             }
@@ -254,12 +255,33 @@ namespace UnityEngine
             return copy;
         }
 
-        static void RemapFields(Component c, Dictionary<Object, Object> map)
+        static void CopyFields(Component from, Component to, Dictionary<Object, Object> map)
         {
-            for (var type = c.GetType(); type != null && type != typeof(Component); type = type.BaseType)
+            for (var type = from.GetType(); type != typeof(Component); type = type.BaseType)
+            {
+                bool engine = type.Assembly == typeof(GameObject).Assembly;
                 foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (typeof(Object).IsAssignableFrom(f.FieldType) && f.GetValue(c) is Object value && map.TryGetValue(value, out var mapped))
-                        f.SetValue(c, mapped);
+                    if (engine || (!f.IsNotSerialized && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), true))))
+                        f.SetValue(to, CopyValue(f.GetValue(from), map));
+            }
+        }
+
+        static object CopyValue(object value, Dictionary<Object, Object> map)
+        {
+            if (value is Object o) return map.TryGetValue(o, out var mapped) ? mapped : o;
+            if (value is Array array)
+            {
+                var copy = (Array)array.Clone();
+                for (int i = 0; i < copy.Length; i++) copy.SetValue(CopyValue(copy.GetValue(i), map), i);
+                return copy;
+            }
+            if (value is System.Collections.IList list && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
+            {
+                var copy = (System.Collections.IList)Activator.CreateInstance(value.GetType());
+                foreach (var item in list) copy.Add(CopyValue(item, map));
+                return copy;
+            }
+            return value;
         }
     }
 
