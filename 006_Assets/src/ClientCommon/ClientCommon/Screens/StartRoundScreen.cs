@@ -1,6 +1,5 @@
 using System;
 using System.Collections;
-using Fencing.Scripts.Enums;
 using DraviBex.NotificationSystem;
 using DraviBex.UI;
 using UnityEngine;

@@ -1,7 +1,6 @@
 using System;
 using DraviBex.SharedLogic;
 using S;
-using UI.BlockerStuff;
 using UnityDI;
 using UnityEngine;
 

@@ -2,7 +2,6 @@ using UnityEngine;
 using UnityEngine.UI;
 using UnityDI;
 using DraviBex.Localization;
-using UI.Localization;
 
 namespace Fencing.Popups
 {

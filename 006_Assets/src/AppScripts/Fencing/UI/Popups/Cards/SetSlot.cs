@@ -5,7 +5,6 @@ using Fencing.UI.Cards;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
 using S;
-using UI.Inventory;
 
 namespace Fencing
 {
