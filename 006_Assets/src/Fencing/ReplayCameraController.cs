@@ -53,7 +53,7 @@ namespace Fencing
       _cameraStack.Push(_cam);
       SetHudEnabled(false);
       StopSoundsOnReplay();
-      _gui.Show<ReplayScreen>(GuiScreenType.OverlayingSelfManaged);
+      _gui.Show<ReplayScreen>(GuiScreenType.Exclusive);
     }
 
     private void SetHudEnabled(bool en)

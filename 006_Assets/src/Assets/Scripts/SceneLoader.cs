@@ -37,7 +37,7 @@ namespace Fencing
 
         private void LoadVsScreen()
         {
-            _loadingScreen = _gui.Show<RepertuarScreenTemp>(GuiScreenType.MidLayer, false, true, false);
+            _loadingScreen = _gui.Show<RepertuarScreenTemp>(GuiScreenType.Exclusive, false, true, false);
         }
 
         private IEnumerator LoadScene(string sceneName, bool isAutoClose, bool useVsScreen)

@@ -73,7 +73,7 @@ namespace Fencing
             base.StartRound();
             RoundTimer.StopTimer();
 
-            _screen = _gui.Show<TrainingProcessScreen>(GuiScreenType.Popup);
+            _screen = _gui.Show<TrainingProcessScreen>(GuiScreenType.Exclusive);
             _screen.Init(this);
             _screen.OnGameFailed += OnGameFailed;
             _screen.OnGameStarted += OnGameStarted;

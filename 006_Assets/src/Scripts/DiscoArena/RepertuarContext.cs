@@ -6,7 +6,7 @@ namespace Fencing
     public class RepertuarContext : Context, IModelReference
     {
         public Property<string> PlayerNameProperty { get; } = new Property<string>();
-        public StringProperty PlayerPowerProperty { get; } = new StringProperty();
+        public Property<string> PlayerPowerProperty { get; } = new Property<string>();
         public Property<string> PlayerEnergyProperty { get; } = new Property<string>();
         public Property<string> PlayerDefenceProperty { get; } = new Property<string>();
         public Property<string> PlayerAttackProperty { get; } = new Property<string>();
@@ -15,8 +15,8 @@ namespace Fencing
         public Property<string> PlayerSchoolNameProperty { get; } = new Property<string>();
 
         public Property<string> OpponentNameProperty { get; } = new Property<string>();
-        public StringProperty OpponentPowerProperty { get; } = new StringProperty();
-        public StringProperty OpponentEnergyProperty { get; } = new StringProperty();
+        public Property<string> OpponentPowerProperty { get; } = new Property<string>();
+        public Property<string> OpponentEnergyProperty { get; } = new Property<string>();
         public Property<string> OpponentDefenceProperty { get; } = new Property<string>();
         public Property<string> OpponentAttackProperty { get; } = new Property<string>();
         public Property<string> OpponentSchoolIconProperty { get; } = new Property<string>();

@@ -324,13 +324,13 @@ namespace Fencing
         [BindableMethod]
         public virtual void GoBack()
         {
-            _Gui.Show<MainMenuScreen>(GuiScreenType.BattleTransit);
+            _Gui.Show<MainMenuScreen>(GuiScreenType.Screen);
         }
 
         [BindableMethod]
         public void OpenBattleActionsTree()
         {
-            _Gui.Show<BattleActionsTreeScreen>(GuiScreenType.BattleTransit);
+            _Gui.Show<BattleActionsTreeScreen>(GuiScreenType.Screen);
         }
 
         [BindableMethod]

@@ -87,7 +87,7 @@ namespace Fencing
 
         public void Execute(Action onExecuted)
         {
-            var rewardScreen = _gui.Show<BoosterRewardScreen>(GuiScreenType.MessageBox, false);
+            var rewardScreen = _gui.Show<BoosterRewardScreen>(GuiScreenType.Popup, false);
             rewardScreen.Initialize(_cards, onExecuted, _state, _sharedLogicCore.Defs.CardPackageById[_packageType].Image, _bonusTags);
         }
     }

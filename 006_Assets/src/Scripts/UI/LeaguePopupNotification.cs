@@ -38,7 +38,7 @@ namespace Fencing
 
         public void Execute(Action onExecuted)
         {
-            var screen = _gui.Show<LeaguePopupViewModel>(GuiScreenType.MessageBox, false);
+            var screen = _gui.Show<LeaguePopupViewModel>(GuiScreenType.Popup, false);
             _onExecuted = onExecuted;
             
             screen.Init(_leagueDef, OnComplete);

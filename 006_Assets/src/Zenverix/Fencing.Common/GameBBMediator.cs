@@ -266,7 +266,7 @@ namespace Fencing
             }
 
             _gui.Close<AppLoadingScreen>();
-            _gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Main);
+            _gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Screen);
         }
         
         private void BasePlayerInitialize()
@@ -571,29 +571,29 @@ namespace Fencing
             switch (CurrentGameMode)
             {
                 case GameMode.MkTower:
-                    _gui.Show<LeaderboardScreen>(DraviBex.UI.GuiScreenType.Main);
+                    _gui.Show<LeaderboardScreen>(DraviBex.UI.GuiScreenType.Screen);
                     break;
                 case GameMode.Campaign:
                     if (CurrentLevel.MultiStaged && !CurrentLevel.IsLastStage && result == S.EloRatingGameResult.VICTORY)
-                        _gui.Show<FixtureListScreen>(DraviBex.UI.GuiScreenType.Main);
+                        _gui.Show<FixtureListScreen>(DraviBex.UI.GuiScreenType.Screen);
                     else if(!_gui.Get<CardRewardScreen>().TransitionEquipment)
-                        _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Main);
+                        _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
 
                     break;
                 case GameMode.Duel:
-                    _gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Main);
+                    _gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Screen);
                     break;
                 case GameMode.BasicTutorial:
                     if (_tutorialIntro)
                     {
-                        _gui.Show<TutorialLoadingScreen>(DraviBex.UI.GuiScreenType.Main).SetLoading();
+                        _gui.Show<TutorialLoadingScreen>(DraviBex.UI.GuiScreenType.Screen).SetLoading();
                         _tutorialIntro = false;
                     }
                     else
-                        _gui.Show<RegistrationScreen>(DraviBex.UI.GuiScreenType.Main);
+                        _gui.Show<RegistrationScreen>(DraviBex.UI.GuiScreenType.Screen);
                     break;
                 case GameMode.LearnAction:
-                    var s = _gui.Show<StylesGroupsScreen>(DraviBex.UI.GuiScreenType.Main);
+                    var s = _gui.Show<StylesGroupsScreen>(DraviBex.UI.GuiScreenType.Screen);
                     s.ShowInfo();
                     break;
                 case GameMode.FeatureTutorial:
@@ -628,7 +628,7 @@ namespace Fencing
                 if (result == S.EloRatingGameResult.VICTORY)
                     StartCoroutine(StartStandartBattle());
                 else
-                    _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Main);
+                    _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
             }
         }
         
@@ -649,7 +649,7 @@ namespace Fencing
                 if (result == S.EloRatingGameResult.VICTORY)
                     StartCoroutine(StartStandartBattle());
                 else
-                    _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Main);
+                    _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
             }
         }
 
@@ -657,7 +657,7 @@ namespace Fencing
         {
             if (StandarLevelId == null)
             {
-                _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Main);
+                _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
                 yield break;
             }
 
@@ -1093,9 +1093,9 @@ namespace Fencing
             OnFirstBattleTutorialDone();
             _commandProcessor.ExecuteCommand(new S.CommandTutorInfoPassed { Flag = S.TutorialFlags.TutorialIntro });
 
-            _gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Main);
+            _gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Screen);
             _gui.Hide<MainMenuScreen>();
-            _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Main);
+            _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
         }
 
         void OnApplicationPause(bool pauseStatus)
@@ -1106,7 +1106,7 @@ namespace Fencing
             if (IsInFight && !_gamePause.IsPaused && !IsInPVPFight)
             {
                 _gamePause.TogglePause();
-                _gui.Show<GamePauseScreen>(DraviBex.UI.GuiScreenType.Child);
+                _gui.Show<GamePauseScreen>(DraviBex.UI.GuiScreenType.Popup);
             }
         }
     }

@@ -23,7 +23,7 @@ namespace Fencing
                 }
                 else
                 {
-                    Gui.Show(NextScreenType, GuiScreenType.Overlay, false, true);
+                    Gui.Show(NextScreenType, GuiScreenType.Screen, false, true);
                 }
                 NextScreenType = null;
             }

@@ -151,13 +151,13 @@ namespace Fencing
         {
             switch (evt)
             {
-                case ScreenEvent.ScreenShow:
+                case ScreenEvent.Show:
                     ShowScreenInternal();
                     break;
-                case ScreenEvent.ScreenHide:
+                case ScreenEvent.Hidden:
                     ScreenHideInternal();
                     break;
-                case ScreenEvent.ScreenHideBeforeAnimation:
+                case ScreenEvent.Hide:
                     ScreenHideInternal();
                     break;
             }

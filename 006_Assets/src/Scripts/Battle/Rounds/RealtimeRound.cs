@@ -70,7 +70,7 @@ namespace Fencing
             {
                 if (CommonUtils.HasStartBattleScreen(EventData.Type))
                 {
-                    var screen = Gui.Show<StartRoundScreen>(GuiScreenType.PopUp,  false, true, false);
+                    var screen = Gui.Show<StartRoundScreen>(GuiScreenType.Popup,  false, true, false);
                     screen.Init(this);
                     screen.OnResetSportsmans += OnResetSportsmans;
                     screen.OnClose += OnRoundPrepareScreenClosed;
@@ -80,7 +80,7 @@ namespace Fencing
             {
                 if (CommonUtils.HasStartBattleScreen(EventData.Type))
                 {
-                    var screen = Gui.Show<StartBattleScreen>(GuiScreenType.PopUp, false, true, false);
+                    var screen = Gui.Show<StartBattleScreen>(GuiScreenType.Popup, false, true, false);
                     screen.Init(this);
                     screen.OnClose += OnRoundPrepareScreenClosed;
                 }

@@ -9,7 +9,7 @@ using UnityEngine;
 
 namespace Fencing
 {
-  public class RepertuarCharacter : UITextBinding
+  public class RepertuarCharacter : UiTmpBinding
   {
     [Dependency]
     private Animator _animator = null;

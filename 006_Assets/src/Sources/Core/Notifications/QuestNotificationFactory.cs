@@ -99,7 +99,7 @@ namespace Fencing
 	
 		void ShowAchievementNotification(QuestDef questDef)
 		{
-			var screen = _gui.Show<AchievementsPopUp>(GuiScreenType.MainPopup);
+			var screen = _gui.Show<AchievementsPopUp>(GuiScreenType.Popup);
 			screen.Init(questDef);
 			screen.OnClose += OnAchievementNotificationClosed;
 		}

@@ -97,7 +97,7 @@ namespace Fencing
 
 		public void Execute(Action onExecuted)
 		{
-			var screen = _gui.Show<CardRewardScreen>(GuiScreenType.MainPopup);
+			var screen = _gui.Show<CardRewardScreen>(GuiScreenType.Popup);
 			screen.ShowCards(_cards, onExecuted, _bonusTags, _state);
 		}
 	}

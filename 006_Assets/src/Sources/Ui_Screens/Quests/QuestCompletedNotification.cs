@@ -45,7 +45,7 @@ namespace Fencing
 			base.OnButtonB();
 			if (_questDef.QuestClass == S.QuestClass.UnlockStyle)
 			{
-				_gui.Get<StylesGroupsScreen>().ShowFirstTimeGroup(StyleGroupDef.Id, GuiScreenType.DontKeepInHistory);
+				_gui.Get<StylesGroupsScreen>().ShowFirstTimeGroup(StyleGroupDef.Id, GuiScreenType.Popup);
 			}
 		}
 

@@ -32,7 +32,7 @@ namespace Fencing
 		protected override void OnButtonB()
 		{
 			base.OnButtonA();
-			_gui.Get<StylesGroupsScreen>().ShowFirstTimeStyle(_styleId, GuiScreenType.DontKeepInHistory);
+			_gui.Get<StylesGroupsScreen>().ShowFirstTimeStyle(_styleId, GuiScreenType.Popup);
 		}
 
 		public override object Serialize()

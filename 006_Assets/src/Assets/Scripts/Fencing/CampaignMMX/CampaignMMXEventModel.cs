@@ -331,7 +331,7 @@ namespace Fencing
                 _opponent.ViewModel.Name = _fixtureListDataContainer._viewModel.Elements.GetItem(1).Name;
 
                 _gui.Hide<PlayerStatsScreen>();
-                _gui.Show<FixtureListScreen>(GuiScreenType.WindowScreen);
+                _gui.Show<FixtureListScreen>(GuiScreenType.Screen);
             }
             else
             {

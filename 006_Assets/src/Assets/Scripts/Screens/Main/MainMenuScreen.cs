@@ -208,11 +208,11 @@ namespace Fencing
                     break;
                 case ScreenEvent.Hidden:
                     break;
-                case ScreenEvent.PreHiding:
+                case ScreenEvent.Hide:
                     break;
-                case ScreenEvent.Destroying:
+                case ScreenEvent.DISPOSED:
                     break;
-                case ScreenEvent.Activated:
+                case ScreenEvent.RETURNING_TO_SCREEN:
                     break;
             }
         }
@@ -748,7 +748,7 @@ namespace Fencing
         [BindableMethod]
         public void GoToStyleGroupScreen()
         {
-            _gui.Show<StylesGroupsScreen>(GuiScreenType.Dialog, false, true, true);
+            _gui.Show<StylesGroupsScreen>(GuiScreenType.Screen, false, true, true);
             _gui.ClearRepeatingShortcutsInStack(new []
             {
                 nameof(MainMenuScreen),

@@ -6,6 +6,7 @@ using DraviBex.UI;
 using DraviBex.Localization;
 using DraviBex.SharedLogic.Defs;
 using UI;
+using UiData;
 using UnityDI;
 using UnityEngine;
 using DraviBex.Sound;

@@ -31,7 +31,7 @@ namespace Fencing
 
         public void Execute(Action onExecuted)
         {
-            var bonusCardScreen = _gui.Show<BonusCardScreen>(GuiScreenType.ModalWindow);
+            var bonusCardScreen = _gui.Show<BonusCardScreen>(GuiScreenType.Popup);
             bonusCardScreen.Init(_showPlace, onExecuted);
         }
 

@@ -44,9 +44,9 @@ namespace Fencing
             {
                 case ScreenEvent.INITIALIZE:
                     break;
-                case ScreenEvent.DISABLED:
+                case ScreenEvent.Hidden:
                     break;
-                case ScreenEvent.ENABLED:
+                case ScreenEvent.Shown:
                     break;
                 case ScreenEvent.RETURNING_TO_SCREEN:
                     break;

@@ -65,7 +65,7 @@ namespace Fencing
         {
             if (!_gui.CanGoBack)
             {
-                _gui.Show<MainMenuScreen>(GuiScreenType.MENU_SCREEN, false, true);
+                _gui.Show<MainMenuScreen>(GuiScreenType.Screen, false, true);
             }
             else
             {
@@ -78,12 +78,14 @@ namespace Fencing
             switch (evt)
             {
                 case ScreenEvent.INITIALIZE:
+                case ScreenEvent.Show:
+                case ScreenEvent.Hide:
                     break;
                 case ScreenEvent.DISPOSED:
                     break;
-                case ScreenEvent.DISABLED:
+                case ScreenEvent.Hidden:
                     break;
-                case ScreenEvent.ENABLED:
+                case ScreenEvent.Shown:
                     UpdateDynamicData();
                     var isLastLeagueAchieved = _LeaguesModule.CurrentLeague == _LeaguesModule.LastLeague;
                     var indexOfPrevious = _currentLeagueDef.Number - (isLastLeagueAchieved || _currentLeagueDef.Number == 1 ? 0 : 1);
@@ -99,7 +101,7 @@ namespace Fencing
         public static void Show()
         {
             var gui = ContainerHolder.Container.Resolve<Gui>();
-            gui.Show<LeaguesScreenViewModel>(GuiScreenType.MENU_SCREEN, false, true);
+            gui.Show<LeaguesScreenViewModel>(GuiScreenType.Screen, false, true);
         }
     }
 }

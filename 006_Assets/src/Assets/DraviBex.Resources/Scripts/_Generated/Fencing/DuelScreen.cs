@@ -137,10 +137,10 @@ namespace Fencing
         {
             switch(evt)
             {
-                case ScreenEvent.AfterShow:
+                case ScreenEvent.Shown:
                     StartDuel();
                     break;
-                case ScreenEvent.AfterHide:
+                case ScreenEvent.Hidden:
                     StopDuel();
                     break;
             }
@@ -154,8 +154,8 @@ namespace Fencing
         public void Cancel()
         {
             _gui.Hide<DuelScreen>(false);
-            _gui.Show<PlayerStatsScreen>(GuiScreenType.NoSession, false, true);
-            _gui.Show<MainMenuScreen>(GuiScreenType.NoSession, false, true);
+            _gui.Show<PlayerStatsScreen>(GuiScreenType.Exclusive, false, true);
+            _gui.Show<MainMenuScreen>(GuiScreenType.Screen, false, true);
         }
 
         private void StopDuel()

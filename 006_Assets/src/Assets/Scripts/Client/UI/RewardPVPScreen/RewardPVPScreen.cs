@@ -133,15 +133,18 @@ namespace Fencing
             switch (evt)
             {
                 case ScreenEvent.None:
+                case ScreenEvent.INITIALIZE:
+                case ScreenEvent.Shown:
+                case ScreenEvent.Hidden:
                     break;
                 case ScreenEvent.Show:
                     _notificationManager.ShowNotifications();
                     break;
                 case ScreenEvent.Hide:
                     break;
-                case ScreenEvent.Destruct:
+                case ScreenEvent.DISPOSED:
                     break;
-                case ScreenEvent.Restored:
+                case ScreenEvent.RETURNING_TO_SCREEN:
                     _notificationManager.ShowNotifications();
                     break;
                 default:

@@ -14,7 +14,7 @@ namespace Fencing
             Debug.Log("Starting loading screen!");
             ContainerHolder.Container.BuildUp(this);
 
-            _gui.Show<AppLoadingScreen>(GuiScreenType.AppLoadingScreen);
+            _gui.Show<AppLoadingScreen>(GuiScreenType.Screen);
             
             OnComplete(this);
         }

@@ -181,7 +181,7 @@ namespace Fencing
 		[BindableMethod]
 		public void ShowCredits()
 		{
-			_gui.Show<CreditsScreen>(GuiScreenType.Dialog);
+			_gui.Show<CreditsScreen>(GuiScreenType.Popup);
 		}
 
 		[BindableMethod]

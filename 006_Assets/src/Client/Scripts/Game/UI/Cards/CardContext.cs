@@ -47,7 +47,7 @@ namespace Fencing.UI.Cards
         public Property<string> SchoolBonusProperty { get; } = new Property<string>();
         public Property<bool> HasBonusProperty { get; } = new Property<bool>();
         public Property<string> CardRarityTypeTextProperty { get; } = new Property<string>();
-        public IntProperty LevelProperty { get; } = new IntProperty();
+        public Property<int> LevelProperty { get; } = new Property<int>();
 
         public CardContext() { }
 

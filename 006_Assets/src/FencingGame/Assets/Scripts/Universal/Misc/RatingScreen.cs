@@ -161,15 +161,15 @@ namespace Fencing
     [Dependency]
     private LocalizationData _localizationData;
 
-    public BoolProperty IsFirstStepProperty { get; } = new BoolProperty();
+    public Property<bool> IsFirstStepProperty { get; } = new Property<bool>();
 
-    public BoolProperty IsRateStepProperty { get; } = new BoolProperty();
+    public Property<bool> IsRateStepProperty { get; } = new Property<bool>();
 
-    public BoolProperty IsProblemStepProperty { get; } = new BoolProperty();
+    public Property<bool> IsProblemStepProperty { get; } = new Property<bool>();
 
-    public StringProperty HeaderProperty { get; } = new StringProperty();
+    public Property<string> HeaderProperty { get; } = new Property<string>();
 
-    public StringProperty MessageProperty { get; } = new StringProperty();
+    public Property<string> MessageProperty { get; } = new Property<string>();
 
     public RatingScreenContext(object model)
     {

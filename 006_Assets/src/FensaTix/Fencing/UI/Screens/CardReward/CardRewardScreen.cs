@@ -307,7 +307,7 @@ namespace Fencing
 			
 			TransitionEquipment = true;
 			_gameBbMediator.FinishBattle();
-			_gui.Show<CustomizationScreen>(GuiScreenType.TopScreen, false, true);
+			_gui.Show<CustomizationScreen>(GuiScreenType.Screen, false, true);
 			_fencingStats.LogTransitionInEquipment(Transition.OfReward);
 			HideScreen();
 		}
@@ -336,15 +336,17 @@ namespace Fencing
 		{
 			switch (evt)
 			{
+				case ScreenEvent.INITIALIZE:
+				case ScreenEvent.RETURNING_TO_SCREEN:
 				case ScreenEvent.Show:
 					break;
-				case ScreenEvent.ShowCompleted:
+				case ScreenEvent.Shown:
 					break;
 				case ScreenEvent.Hide:
 					break;
-				case ScreenEvent.HideCompleted:
+				case ScreenEvent.Hidden:
 					break;
-				case ScreenEvent.Destroyed:
+				case ScreenEvent.DISPOSED:
 					break;
 				default:
 					throw new ArgumentOutOfRangeException("evt", evt, null);

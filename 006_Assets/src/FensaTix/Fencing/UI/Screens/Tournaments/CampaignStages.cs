@@ -49,7 +49,7 @@ namespace Fencing
 		{
 			MessageBoxScreen.Show("campaign_fixture_give_up_caption", "campaign_fixture_give_up_description",
 				"common_yes", "common_cancel",
-				delegate { _gui.Show<CampaignMMXScreen>(GuiScreenType.TopScreen, false, true); },
+				delegate { _gui.Show<CampaignMMXScreen>(GuiScreenType.Screen, false, true); },
 				delegate { },
 				null, "CoachQuestionScreen");
 		}

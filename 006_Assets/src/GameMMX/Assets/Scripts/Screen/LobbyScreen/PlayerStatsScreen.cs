@@ -317,7 +317,7 @@ namespace Fencing
             if(_gui.TopScreen is CustomizationScreen)
                 return;
 
-            _gui.Show<CustomizationScreen>(GuiScreenType.SeparativeMid, false, true, true);
+            _gui.Show<CustomizationScreen>(GuiScreenType.Screen, false, true, true);
 	        _gui.ClearRepeatingShortcutsInStack(new []
             {
                 typeof (MainMenuScreen).Name,
@@ -331,7 +331,7 @@ namespace Fencing
         public void GoToStyleGroupScreen()
         {
             _fencingStats.LogGoToScreen(GoToScreenId.ToolbarToStyle);
-            _gui.Show<StylesGroupsScreen>(GuiScreenType.SeparativeMid, false, true, true);
+            _gui.Show<StylesGroupsScreen>(GuiScreenType.Screen, false, true, true);
 	        _gui.ClearRepeatingShortcutsInStack(new []
             {
                 typeof (MainMenuScreen).Name,
@@ -367,7 +367,7 @@ namespace Fencing
                 return;
             
             _fencingStats.LogGoToScreen(GoToScreenId.ToolbarToProfile);
-            tabsScreen = _gui.Show<ProfileTabsScreen>(GuiScreenType.SeparativeMid, false, true, true);
+            tabsScreen = _gui.Show<ProfileTabsScreen>(GuiScreenType.Screen, false, true, true);
             tabsScreen.SelectProfile(isNew);
             _gui.ClearRepeatingShortcutsInStack(new []{typeof (MainMenuScreen).Name});
 
@@ -414,7 +414,7 @@ namespace Fencing
                 case ScreenEvent.Shown:
                     OnScreenShown();
                     break;
-                case ScreenEvent.Closed:
+                case ScreenEvent.DISPOSED:
                 case ScreenEvent.Hidden:
                     PopupClosed();
                     break;

@@ -21,7 +21,7 @@ namespace Fencing
         {
             var screen = _Gui.Get<PlayerStatsScreen>();
             if (screen == null || !screen.gameObject.activeSelf)
-                _Gui.Show<PlayerStatsScreen>(GuiScreenType.Popup);
+                _Gui.Show<PlayerStatsScreen>(GuiScreenType.Exclusive);
         }
     }
 }

@@ -32,10 +32,10 @@ namespace Fencing
         private string _enableSound;
 
         [SerializeField]
-        private UiData.UITextBinding _animatedText;
+        private UiData.UiTmpBinding _animatedText;
 
         [SerializeField]
-        private UiData.UITextBinding _animatedCaptionText;
+        private UiData.UiTmpBinding _animatedCaptionText;
 
         public event Action<MessageBoxScreen> OnHide = t => { };
 
@@ -179,14 +179,14 @@ namespace Fencing
         public static MessageBoxScreen Show(string prefab = "MessageBoxScreen")
         {
             MessageBoxScreen screen = ContainerHolder.Container.Resolve<Gui>().Show<MessageBoxScreen>(prefab,
-                GuiScreenType.Modal);
+                GuiScreenType.Popup);
             screen.transform.SetAsLastSibling();
             return screen;
         }
         public static MessageBoxScreen ShowExit(string prefab = "ExitGameScreen")
         {
             MessageBoxScreen screen = ContainerHolder.Container.Resolve<Gui>().Show<MessageBoxScreen>(prefab,
-                GuiScreenType.Modal);
+                GuiScreenType.Popup);
             screen.transform.SetAsLastSibling();
             return screen;
         }
@@ -194,7 +194,7 @@ namespace Fencing
         public static MessageBoxEventScreen ShowSetCoachHit()
         {
             MessageBoxEventScreen screen = ContainerHolder.Container.Resolve<Gui>().Show<MessageBoxEventScreen>("MessageBoxEventScreen",
-                GuiScreenType.Modal);
+                GuiScreenType.Popup);
             return screen;
         }
 
@@ -205,7 +205,7 @@ namespace Fencing
             fencingStats.LogEventMessage(messageEventDef.Id);
             
             MessageBoxEventScreen screen = ContainerHolder.Container.Resolve<Gui>().Show<MessageBoxEventScreen>("MessageBoxEventScreen",
-                GuiScreenType.Modal);
+                GuiScreenType.Popup);
 
             if (forceDalay > 0f)
             {
@@ -223,7 +223,7 @@ namespace Fencing
 
 
             MessageBoxEventScreen screen = ContainerHolder.Container.Resolve<Gui>().Show<MessageBoxEventScreen>("MessageBoxEventScreen",
-                GuiScreenType.Modal);
+                GuiScreenType.Popup);
 
            
             return screen;
@@ -245,7 +245,7 @@ namespace Fencing
                 prefab = "MessageBoxScreenBig";
 
             MessageBoxScreen screen = ContainerHolder.Container.Resolve<Gui>()
-                .Show<MessageBoxScreen>(prefab, GuiScreenType.Modal);
+                .Show<MessageBoxScreen>(prefab, GuiScreenType.Popup);
             screen.Setup(caption, description, buttonALabel, buttonBLabel, buttonAAction, buttonBAction, tapAnywhereAction);
 
             return screen;
@@ -254,7 +254,7 @@ namespace Fencing
         public static MessageBoxScreen ShowMkTowerEvent(ButtonType buttonType, BackgroundType backgroundType)
         {
             MessageBoxTowerEvent screen = ContainerHolder.Container.Resolve<Gui>()
-                .Show<MessageBoxTowerEvent>("MessageBoxTowerEvent", GuiScreenType.Modal);
+                .Show<MessageBoxTowerEvent>("MessageBoxTowerEvent", GuiScreenType.Popup);
             screen.FillContext(buttonType, backgroundType);
             return screen;
         }
@@ -262,7 +262,7 @@ namespace Fencing
         public static MessageBoxScreen ShowCoachHit(string caption, string description, Action tapAnywhereAction, string prefab = "MessageBoxEventScreen")
         {
             MessageBoxEventScreen screen = ContainerHolder.Container.Resolve<Gui>()
-                .Show<MessageBoxEventScreen>(prefab, GuiScreenType.Modal);
+                .Show<MessageBoxEventScreen>(prefab, GuiScreenType.Popup);
             screen.SetCoachHit(description, caption, tapAnywhereAction);
             screen.GetViewModel.IsFencer = false;
 
@@ -272,7 +272,7 @@ namespace Fencing
         public static MessageBoxScreen ShowManager(string caption, string description, Action tap, string prefab = "MessageBoxEventScreen")
         {
             MessageBoxEventScreen screen = ContainerHolder.Container.Resolve<Gui>()
-                .Show<MessageBoxEventScreen>(prefab, GuiScreenType.Modal);
+                .Show<MessageBoxEventScreen>(prefab, GuiScreenType.Popup);
             screen.SetManager(caption, description, tap);
             return screen;
         }

@@ -64,7 +64,7 @@ namespace Fencing
 				return;
 			}
 
-			var go = _Gui.Show <TrainingProcessScreen> (DraviBex.UI.GuiScreenType.InFight, false, true, false).gameObject;
+			var go = _Gui.Show <TrainingProcessScreen> (DraviBex.UI.GuiScreenType.Exclusive, false, true, false).gameObject;
 			var screen = go.GetComponent<TrainingProcessScreen>();
 			screen.OnClose += OnTrainingComplete;
 		}
@@ -84,7 +84,7 @@ namespace Fencing
 				action = _player.FindAction(_currentTrainingData.ActionType);
 			}
 
-			var go = _Gui.Show<TrainingResultScreen>(DraviBex.UI.GuiScreenType.Meta, false, true, false).gameObject;
+			var go = _Gui.Show<TrainingResultScreen>(DraviBex.UI.GuiScreenType.Screen, false, true, false).gameObject;
 			var screen = go.GetComponent<TrainingResultScreen>();
 			screen.Init(_currentTrainingData, action, 0);
 			screen.OnClose += ReturnFromTraining;

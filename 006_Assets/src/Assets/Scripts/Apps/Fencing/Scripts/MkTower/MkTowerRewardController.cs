@@ -22,7 +22,7 @@ using UnityEngine.EventSystems;
 
 namespace Fencing
 {    
-    public class MkTowerRewardContext : Context, IModelReference
+    public class MkTowerRewardContext : UiData.Context, IModelReference
     {
         public Property<bool> IsWinProperty { get; } = new Property<bool>(false);
         public Property<int> WinPointsProperty { get; } = new Property<int>(true);
@@ -206,17 +206,19 @@ namespace Fencing
         {
             switch (evt)
             {
-                case ScreenEvent.OnShow:
+                case ScreenEvent.Show:
                     _fencingStats.LogTowerReclame(nameof(FencingStats.ReclameState.Show));
                     break;
-                case ScreenEvent.OnShowFinished:
+                case ScreenEvent.Shown:
                     _notificationManager.ShowNotifications();
                     break;
-                case ScreenEvent.OnDestroy:
+                case ScreenEvent.INITIALIZE:
+                case ScreenEvent.Hidden:
+                case ScreenEvent.DISPOSED:
                     break;
-                case ScreenEvent.OnBack:
+                case ScreenEvent.RETURNING_TO_SCREEN:
                     break;
-                case ScreenEvent.OnHide:
+                case ScreenEvent.Hide:
                     _notificationManager.ShowNotifications();
                     break;
                 default:

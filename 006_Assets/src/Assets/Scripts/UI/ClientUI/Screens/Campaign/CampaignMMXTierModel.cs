@@ -1,4 +1,3 @@
-using DraviBex.LocalizationSystem;
 
 namespace Fencing
 {

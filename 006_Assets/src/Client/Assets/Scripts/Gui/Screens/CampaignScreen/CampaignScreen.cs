@@ -75,7 +75,7 @@ namespace Fencing {
 
 		[BindableMethod]
 		public void GoBack() {
-			_Gui.Show<MainMenuScreen>(GuiScreenType.Back);
+			_Gui.Show<MainMenuScreen>(GuiScreenType.Screen);
 		}
 	}
 }

@@ -592,7 +592,7 @@ namespace Fencing
 
 	    public void OnScreenEvent(ScreenEvent evt)
 	    {
-	        if (evt == ScreenEvent.PostShow)
+	        if (evt == ScreenEvent.Shown)
 	        {
 				UpdateAchievementsIndicatioState();
 	        }

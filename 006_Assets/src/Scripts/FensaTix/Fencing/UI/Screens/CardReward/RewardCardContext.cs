@@ -35,7 +35,7 @@ namespace Fencing
 
 		private readonly Property<bool> _privateAnimatedProperty = new Property<bool>();
 		
-		public BoolProperty IsNewProperty { get; } = new BoolProperty();
+		public Property<bool> IsNewProperty { get; } = new Property<bool>();
 
 		public RewardCardContext(RewardCardModel model)
 		{

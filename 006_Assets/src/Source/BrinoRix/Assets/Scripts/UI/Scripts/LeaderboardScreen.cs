@@ -381,7 +381,7 @@ namespace Fencing
                     UpdateToolbar();
                     CheckPushNotification();
                     break;
-                case ScreenEvent.Close:
+                case ScreenEvent.DISPOSED:
                     if (_tockensCoroutine != null)
                         StopCoroutine(_tockensCoroutine);
                     _tockensCoroutine = null;
@@ -391,7 +391,7 @@ namespace Fencing
                     _updateTokens = false;
                     _fencingNotificationManager.ShowingNotificationsCompleted -= ShowingNotificationsCompleted;
                     break;
-                case ScreenEvent.Deactivated:
+                case ScreenEvent.Hidden:
                 {
                     if (_tockensCoroutine != null)
                         StopCoroutine(_tockensCoroutine);
@@ -642,14 +642,14 @@ namespace Fencing
         public void ShowStylesInfo()
         {
             _gui.Hide<LeaderboardScreen>();
-            _gui.Show<StylesGroupsScreen>(GuiScreenType.Static);
+            _gui.Show<StylesGroupsScreen>(GuiScreenType.Screen);
         }
         
         [UsedImplicitly,BindableMethod]
         public void ShowCustomizationInfo()
         {
             _gui.Hide<LeaderboardScreen>();
-            _gui.Show<CustomizationScreen>(GuiScreenType.Static);
+            _gui.Show<CustomizationScreen>(GuiScreenType.Screen);
         }
 
         

@@ -1285,7 +1285,7 @@ namespace Fencing
 
             if (!_gui.CanGoBack)
             {
-                _gui.Show<MainMenuScreen>(GuiScreenType.Appending, false, true, false);
+                _gui.Show<MainMenuScreen>(GuiScreenType.Screen, false, true, false);
             }
             else
             {
@@ -1378,7 +1378,7 @@ namespace Fencing
         [BindableMethod]
         public void ShowWorld()
         {
-            _gui.Show<MapScreen>(GuiScreenType.Appending, false, true, false);
+            _gui.Show<MapScreen>(GuiScreenType.Screen, false, true, false);
         }
 
         [BindableMethod]

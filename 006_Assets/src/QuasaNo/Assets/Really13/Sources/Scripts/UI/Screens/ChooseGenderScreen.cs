@@ -130,7 +130,7 @@ namespace Fencing
                 _commandProcessor.ExecuteCommand(new CommandEquipCardWithoutOwning() { itemCardState = new ItemCardState { Id = def.Id, Quantity = 1 } });
             }
             _commandProcessor.ExecuteCommand(new CommandRegistration { Name = _localization.Get("default_player_name"), Country = "zentano" });
-            _gui.Show<RegistrationScreen>(GuiScreenType.Default, false, true, false);
+            _gui.Show<RegistrationScreen>(GuiScreenType.Screen, false, true, false);
         }
         
         private IEnumerator DoStartFight()

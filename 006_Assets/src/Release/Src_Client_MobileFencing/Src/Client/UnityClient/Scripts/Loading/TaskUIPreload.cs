@@ -37,28 +37,28 @@ namespace Fencing
         {
             _instantScreenTypes = new Dictionary<Type, DraviBex.UI.GuiScreenType>
             {
-                {typeof (MessageBoxEventScreen), DraviBex.UI.GuiScreenType.Window}
+                {typeof (MessageBoxEventScreen), DraviBex.UI.GuiScreenType.Popup}
             };
             
             _screenTypes = new Dictionary<Type, DraviBex.UI.GuiScreenType>
             {
                 {typeof (BankScreen), DraviBex.UI.GuiScreenType.Screen},
                 {typeof(CampaignMMXScreen), DraviBex.UI.GuiScreenType.Screen },
-                {typeof (CardRewardScreen), DraviBex.UI.GuiScreenType.Window},
-                {typeof (BonusCardScreen), DraviBex.UI.GuiScreenType.Window},
-                {typeof (BoosterRewardScreen), DraviBex.UI.GuiScreenType.Window},
-                {typeof (FadeNonUIScreen), DraviBex.UI.GuiScreenType.InLayout},
+                {typeof (CardRewardScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (BonusCardScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (BoosterRewardScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (FadeNonUIScreen), DraviBex.UI.GuiScreenType.Exclusive},
                 {typeof (RegistrationScreen), DraviBex.UI.GuiScreenType.Screen},
                 {typeof (ClubScreen), DraviBex.UI.GuiScreenType.Screen},
                 {typeof (StylesGroupsScreen), DraviBex.UI.GuiScreenType.Screen},
-                {typeof (BattleResultScreen), DraviBex.UI.GuiScreenType.Popup},
+                {typeof (BattleResultScreen), DraviBex.UI.GuiScreenType.Semi},
                 {typeof (StartBattleScreen), DraviBex.UI.GuiScreenType.Popup},
                 {typeof (StartRoundScreen), DraviBex.UI.GuiScreenType.Popup},
-                {typeof (ReplayScreen), DraviBex.UI.GuiScreenType.Popup},
-                {typeof (BattleInputContainerScreen), DraviBex.UI.GuiScreenType.InLayout},
-                {typeof (HUDScreen), DraviBex.UI.GuiScreenType.InLayout},
-                {typeof (ShopCardsScreen), DraviBex.UI.GuiScreenType.Window},
-                {typeof (AchievementsScreen), DraviBex.UI.GuiScreenType.Window},
+                {typeof (ReplayScreen), DraviBex.UI.GuiScreenType.Exclusive},
+                {typeof (BattleInputContainerScreen), DraviBex.UI.GuiScreenType.Exclusive},
+                {typeof (HUDScreen), DraviBex.UI.GuiScreenType.Exclusive},
+                {typeof (ShopCardsScreen), DraviBex.UI.GuiScreenType.Screen},
+                {typeof (AchievementsScreen), DraviBex.UI.GuiScreenType.Screen},
                 {typeof (LeaguesScreenViewModel), DraviBex.UI.GuiScreenType.Screen},
                 {typeof(DuelScreen), DraviBex.UI.GuiScreenType.Screen}
             };

@@ -113,7 +113,7 @@ namespace Fencing
             {
                 if (!Gui.CanGoBack)
                 {
-                    _gui.Show<MainMenuScreen>(GuiScreenType.Window);
+                    _gui.Show<MainMenuScreen>(GuiScreenType.Screen);
                 }
                 else
                 {
@@ -122,7 +122,7 @@ namespace Fencing
             }
             else
             {
-                Gui.Show(NextScreenType, GuiScreenType.Window);
+                Gui.Show(NextScreenType, GuiScreenType.Screen);
             }
             NextScreenType = null;
         }
@@ -138,7 +138,7 @@ namespace Fencing
                     _sportsmenRoom.TogglePlayerPreviewEnabled(false);
                     _player.Customization.UpdateView();
                     break;
-                case ScreenEvent.HideCompleted:
+                case ScreenEvent.Hidden:
                     _sportsmenRoom.TogglePlayerPreviewEnabled(false);
                     _player.Customization.UpdateView();
                     _lastSelectedEquipmentType = (ItemCardType)_viewModel.Slots.SelectedIndex;
