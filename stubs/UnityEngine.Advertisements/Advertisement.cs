@@ -13,14 +13,10 @@ namespace UnityEngine.Advertisements
 
     public static class Advertisement
     {
-        /// <summary>How many ads were shown.</summary>
-        public static int ShownCount { get; private set; }
-
         public static bool IsReady(string placementId) { return true; }
 
         public static void Show(string placementId, ShowOptions showOptions)
         {
-            ShownCount++;
             new AsyncOperation(() => showOptions?.resultCallback?.Invoke(ShowResult.Finished));
         }
     }

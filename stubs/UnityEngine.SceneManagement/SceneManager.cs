@@ -10,9 +10,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
-        public bool isLoaded { get; internal set; }
-        public bool IsValid() { return name != null; }
     }
 
     public enum LoadSceneMode { Single, Additive }
@@ -20,26 +17,21 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         internal static float s_loadTime;
-        static readonly List<Scene> s_scenes = new List<Scene> { new Scene { name = "Start", buildIndex = 0, isLoaded = true } };
+        static readonly List<Scene> s_scenes = new List<Scene> { new Scene { name = "Start" } };
 
         public static event Action<Scene, LoadSceneMode> sceneLoaded;
-        public static event Action<Scene> sceneUnloaded;
 
-        public static int sceneCount { get { return s_scenes.Count; } }
         public static Scene GetActiveScene() { return s_scenes[0]; }
-        public static Scene GetSceneAt(int index) { return s_scenes[index]; }
-        public static Scene GetSceneByName(string name) { return s_scenes.FirstOrDefault(s => s.name == name); }
 
         public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
 
         public static void LoadScene(string sceneName, LoadSceneMode mode)
         {
-            var scene = new Scene { name = sceneName, buildIndex = s_scenes.Count, isLoaded = true };
+            var scene = new Scene { name = sceneName };
             if (mode == LoadSceneMode.Single)
             {
                 foreach (var go in PlayerLoop.SceneObjects())
                     if (go.transform.parent == null && !go.m_dontDestroy) go.DestroyNow();
-                foreach (var old in s_scenes.ToList()) sceneUnloaded?.Invoke(old);
                 s_scenes.Clear();
                 s_loadTime = Time.time;
             }
@@ -58,12 +50,9 @@ namespace UnityEngine.SceneManagement
         {
             int index = s_scenes.FindIndex(s => s.name == sceneName);
             if (index < 0) return false;
-            var scene = s_scenes[index];
             s_scenes.RemoveAt(index);
-            sceneUnloaded?.Invoke(scene);
             return true;
         }
 
-        public static AsyncOperation UnloadSceneAsync(string sceneName) { return new AsyncOperation(() => UnloadScene(sceneName)); }
     }
 }

@@ -15,6 +15,7 @@ namespace UnityEngine
         public T Call<T>(string methodName, params object[] args) { throw NotAndroid(); }
         public T CallStatic<T>(string methodName, params object[] args) { throw NotAndroid(); }
         public void CallStatic(string methodName, params object[] args) { throw NotAndroid(); }
+        public T Get<T>(string fieldName) { throw NotAndroid(); }
         public T GetStatic<T>(string fieldName) { throw NotAndroid(); }
         public IntPtr GetRawObject() { throw NotAndroid(); }
         public IntPtr GetRawClass() { throw NotAndroid(); }
@@ -42,6 +43,5 @@ namespace UnityEngine
     {
         public static IntPtr ConvertToJNIArray(Array array) { throw AndroidJavaObject.NotAndroid(); }
         public static IntPtr GetMethodID(IntPtr javaClass, string methodName) { throw AndroidJavaObject.NotAndroid(); }
-        public static jvalue[] CreateJNIArgArray(object[] args) { throw AndroidJavaObject.NotAndroid(); }
     }
 }

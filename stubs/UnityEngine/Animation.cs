@@ -8,7 +8,6 @@ namespace UnityEngine
 {
     public class RuntimeAnimatorController : Object
     {
-        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
     }
 
     public class Animator : Behaviour
@@ -17,7 +16,6 @@ namespace UnityEngine
 
         public RuntimeAnimatorController runtimeAnimatorController { get; set; }
         public float speed { get; set; } = 1f;
-        public bool applyRootMotion { get; set; }
 
         // No animation moves the root here, so it stays where the object is.
         public Vector3 rootPosition { get { return transform.position; } set { transform.position = value; } }
@@ -26,11 +24,8 @@ namespace UnityEngine
         public string CurrentState { get; private set; }
 
         public void SetTrigger(string name) { m_parameters[name] = true; }
-        public void ResetTrigger(string name) { m_parameters.Remove(name); }
         public void SetBool(string name, bool value) { m_parameters[name] = value; }
-        public bool GetBool(string name) { return m_parameters.TryGetValue(name, out var v) && v is bool b && b; }
         public void SetInteger(string name, int value) { m_parameters[name] = value; }
-        public int GetInteger(string name) { return m_parameters.TryGetValue(name, out var v) && v is int i ? i : 0; }
         public void SetFloat(string name, float value) { m_parameters[name] = value; }
         public float GetFloat(string name) { return m_parameters.TryGetValue(name, out var v) && v is float f ? f : 0f; }
         public void Play(string stateName) { CurrentState = stateName; }
@@ -40,25 +35,18 @@ namespace UnityEngine
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer) { CurrentState = stateName; }
         public void CrossFade(string stateName, float normalizedTransitionDuration, int layer, float normalizedTimeOffset) { CurrentState = stateName; }
         public void Update(float deltaTime) { }
-        public void Rebind() { m_parameters.Clear(); }
     }
 
     public sealed class AnimationClip : Object
     {
         public float length { get; set; }
-        public float frameRate { get; set; } = 60f;
-        public WrapMode wrapMode { get; set; }
         public AnimationEvent[] events { get; set; } = new AnimationEvent[0];
-        public void AddEvent(AnimationEvent evt) { events = events.Concat(new[] { evt }).ToArray(); }
     }
 
     public sealed class AnimationEvent
     {
         public string functionName { get; set; }
         public float time { get; set; }
-        public string stringParameter { get; set; }
-        public float floatParameter { get; set; }
-        public int intParameter { get; set; }
     }
 
     public enum WrapMode { Once = 1, Loop = 2, PingPong = 4, Default = 0, ClampForever = 8 }
@@ -72,8 +60,6 @@ namespace UnityEngine
         public float normalizedTime { get; set; }
         public float length { get { return clip != null ? clip.length : 0f; } }
         public bool enabled { get; set; }
-        public float weight { get; set; }
-        public WrapMode wrapMode { get; set; }
     }
 
     public sealed class Animation : Behaviour, IEnumerable
@@ -83,7 +69,6 @@ namespace UnityEngine
 
         public AnimationClip clip { get; set; }
         public bool playAutomatically { get; set; } = true;
-        public WrapMode wrapMode { get; set; }
         public bool isPlaying { get { return m_playing != null; } }
 
         public AnimationState this[string name] { get { return State(name); } }
@@ -98,15 +83,6 @@ namespace UnityEngine
             }
             return state;
         }
-
-        public void AddClip(AnimationClip clip, string newName)
-        {
-            m_states.RemoveAll(s => s.name == newName);
-            m_states.Add(new AnimationState { name = newName, clip = clip });
-        }
-
-        public AnimationClip GetClip(string name) { return State(name)?.clip; }
-        public int GetClipCount() { return m_states.Count; }
 
         public bool Play() { return clip != null && Play(clip.name); }
 

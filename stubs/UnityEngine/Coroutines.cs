@@ -64,11 +64,9 @@ namespace UnityEngine
 
         public WaitForSecondsRealtime(float time)
         {
-            waitTime = time;
             m_until = Time.realtimeSinceStartup + time;
         }
 
-        public float waitTime { get; set; }
         public override bool keepWaiting { get { return Time.realtimeSinceStartup < m_until; } }
     }
 
@@ -88,7 +86,6 @@ namespace UnityEngine
 
         public bool isDone { get; private set; }
         public float progress { get { return isDone ? 1f : 0.9f; } }
-        public int priority { get; set; }
         public event Action<AsyncOperation> completed;
 
         public bool allowSceneActivation

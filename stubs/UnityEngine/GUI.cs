@@ -40,7 +40,6 @@ namespace UnityEngine
 
         public EventType type { get; set; } = EventType.Layout;
         public KeyCode keyCode { get; set; }
-        public char character { get; set; }
         public void Use() { type = EventType.Used; }
     }
 

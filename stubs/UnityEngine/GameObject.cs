@@ -46,9 +46,6 @@ namespace UnityEngine
             get { return m_inScene && !m_destroyed && m_activeSelf && (m_transform.parent == null || m_transform.parent.gameObject.activeInHierarchy); }
         }
 
-        public bool isStatic { get; set; }
-        public SceneManagement.Scene scene { get { return SceneManagement.SceneManager.GetActiveScene(); } }
-
         public void SetActive(bool value)
         {
             if (m_activeSelf == value) return;
@@ -103,12 +100,6 @@ namespace UnityEngine
         public Component GetComponent(string type)
         {
             return m_components.FirstOrDefault(c => c.GetType().Name == type);
-        }
-
-        public bool TryGetComponent<T>(out T component)
-        {
-            component = GetComponent<T>();
-            return component != null;
         }
 
         public T[] GetComponents<T>() { return m_components.Where(c => !c.m_destroyed).OfType<T>().ToArray(); }
@@ -166,14 +157,6 @@ namespace UnityEngine
                     yield return go;
         }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null); }
-
-        public void SendMessage(string methodName, object value, SendMessageOptions options = SendMessageOptions.RequireReceiver)
-        {
-            foreach (var c in m_components.OfType<MonoBehaviour>().ToList())
-                PlayerLoop.CallMessage(c, methodName, value == null ? null : new[] { value });
-        }
-
         public static GameObject Find(string name)
         {
             if (name.Contains("/"))
@@ -188,8 +171,6 @@ namespace UnityEngine
             }
             return PlayerLoop.SceneObjects().FirstOrDefault(go => go.name == name && go.activeInHierarchy);
         }
-
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
 
         public static GameObject FindGameObjectWithTag(string tag)
         {

@@ -17,7 +17,6 @@ namespace UnityEngine
     {
         public int fingerId { get; set; }
         public Vector2 position { get; set; }
-        public Vector2 deltaPosition { get; set; }
         public TouchPhase phase { get; set; }
     }
 
@@ -33,13 +32,9 @@ namespace UnityEngine
     {
         public static int width { get { return 1920; } }
         public static int height { get { return 1080; } }
-        public static float dpi { get { return 326f; } }
         public static Rect safeArea { get { return new Rect(0f, 0f, width, height); } }
         public static int sleepTimeout { get; set; } = SleepTimeout.SystemSetting;
-        public static ScreenOrientation orientation { get; set; } = ScreenOrientation.LandscapeLeft;
     }
-
-    public enum ScreenOrientation { Unknown, Portrait, PortraitUpsideDown, LandscapeLeft, LandscapeRight, AutoRotation }
 
     public sealed class SleepTimeout
     {
@@ -53,11 +48,7 @@ namespace UnityEngine
         public static ShadowQuality shadows { get; set; } = ShadowQuality.All;
         public static ShadowResolution shadowResolution { get; set; } = ShadowResolution.Medium;
         public static int vSyncCount { get; set; } = 1;
-        public static int antiAliasing { get; set; }
 
-        public static int GetQualityLevel() { return s_level; }
-        public static void SetQualityLevel(int index) { s_level = index; }
-        public static void SetQualityLevel(int index, bool applyExpensiveChanges) { s_level = index; }
         static int s_level = 3;
     }
 
@@ -75,6 +66,5 @@ namespace UnityEngine
 
         public static int NameToLayer(string layerName) { return System.Array.IndexOf(s_layers, layerName); }
 
-        public static string LayerToName(int layer) { return layer >= 0 && layer < s_layers.Length ? s_layers[layer] : ""; }
     }
 }

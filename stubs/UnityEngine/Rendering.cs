@@ -17,23 +17,11 @@ namespace UnityEngine
         }
 
         public float fieldOfView { get; set; } = 60f;
-        public float orthographicSize { get; set; } = 5f;
-        public bool orthographic { get; set; }
-        public float nearClipPlane { get; set; } = 0.3f;
-        public float farClipPlane { get; set; } = 1000f;
-        public float depth { get; set; }
-        public int cullingMask { get; set; } = -1;
-        public Color backgroundColor { get; set; }
-        public CameraClearFlags clearFlags { get; set; }
-        public float aspect { get { return (float)Screen.width / Screen.height; } }
     }
-
-    public enum CameraClearFlags { Skybox = 1, Color = 2, SolidColor = 2, Depth = 3, Nothing = 4 }
 
     public class Projector : Behaviour
     {
         public float fieldOfView { get; set; } = 30f;
-        public float orthographicSize { get; set; } = 10f;
         public Material material { get; set; }
     }
 
@@ -42,18 +30,13 @@ namespace UnityEngine
         public int sortingOrder { get; set; }
         public bool overrideSorting { get; set; }
         public float scaleFactor { get; set; } = 1f;
-        public RenderMode renderMode { get; set; }
-        public Camera worldCamera { get; set; }
     }
-
-    public enum RenderMode { ScreenSpaceOverlay, ScreenSpaceCamera, WorldSpace }
 
     public sealed class CanvasGroup : Behaviour
     {
         public float alpha { get; set; } = 1f;
         public bool interactable { get; set; } = true;
         public bool blocksRaycasts { get; set; } = true;
-        public bool ignoreParentGroups { get; set; }
     }
 
     public class Renderer : Component
@@ -61,11 +44,8 @@ namespace UnityEngine
         Material[] m_materials = { new Material("Default") };
 
         public bool enabled { get; set; } = true;
-        public bool isVisible { get { return enabled && gameObject.activeInHierarchy; } }
         public Material material { get { return m_materials[0]; } set { m_materials[0] = value; } }
-        public Material sharedMaterial { get { return m_materials[0]; } set { m_materials[0] = value; } }
         public Material[] materials { get { return m_materials; } set { m_materials = value; } }
-        public Material[] sharedMaterials { get { return m_materials; } set { m_materials = value; } }
         public int sortingOrder { get; set; }
     }
 
@@ -73,36 +53,25 @@ namespace UnityEngine
 
     public class SkinnedMeshRenderer : Renderer
     {
-        public Mesh sharedMesh { get; set; }
-        public Transform rootBone { get; set; }
-        public Transform[] bones { get; set; } = new Transform[0];
     }
 
     public sealed class MeshFilter : Component
     {
-        public Mesh mesh { get; set; } = new Mesh();
-        public Mesh sharedMesh { get { return mesh; } set { mesh = value; } }
     }
 
     public sealed class Mesh : Object
     {
-        public Vector3[] vertices { get; set; } = new Vector3[0];
-        public int[] triangles { get; set; } = new int[0];
-        public Vector2[] uv { get; set; } = new Vector2[0];
-        public void Clear() { vertices = new Vector3[0]; triangles = new int[0]; uv = new Vector2[0]; }
     }
 
     public class Material : Object
     {
         readonly Dictionary<string, Color> m_colors = new Dictionary<string, Color>();
         readonly Dictionary<string, float> m_floats = new Dictionary<string, float>();
+        readonly Dictionary<string, Texture> m_textures = new Dictionary<string, Texture>();
 
-        public Material(Shader shader) { this.shader = shader; }
-        public Material(Material source) { shader = source.shader; name = source.name; m_colors = new Dictionary<string, Color>(source.m_colors); m_floats = new Dictionary<string, float>(source.m_floats); }
+        public Material(Material source) { name = source.name; CopyPropertiesFromMaterial(source); }
         internal Material(string name) { this.name = name; }
 
-        public Shader shader { get; set; }
-        public Texture mainTexture { get; set; }
         public Color color { get { return GetColor("_Color"); } set { SetColor("_Color", value); } }
 
         public Color GetColor(string name) { return m_colors.TryGetValue(name, out var c) ? c : Color.white; }
@@ -113,14 +82,19 @@ namespace UnityEngine
         public float GetFloat(int nameID) { return GetFloat(Shader.IdToName(nameID)); }
         public void SetFloat(string name, float value) { m_floats[name] = value; }
         public void SetFloat(int nameID, float value) { SetFloat(Shader.IdToName(nameID), value); }
-        public bool HasProperty(string name) { return m_colors.ContainsKey(name) || m_floats.ContainsKey(name); }
+        public void SetTexture(string name, Texture value) { m_textures[name] = value; }
+
+        public void CopyPropertiesFromMaterial(Material mat)
+        {
+            foreach (var p in mat.m_colors) m_colors[p.Key] = p.Value;
+            foreach (var p in mat.m_floats) m_floats[p.Key] = p.Value;
+            foreach (var p in mat.m_textures) m_textures[p.Key] = p.Value;
+        }
     }
 
     public sealed class Shader : Object
     {
         static readonly List<string> s_ids = new List<string>();
-
-        public static Shader Find(string name) { return new Shader { name = name }; }
 
         public static int PropertyToID(string name)
         {
@@ -136,12 +110,7 @@ namespace UnityEngine
     {
         public virtual int width { get; set; }
         public virtual int height { get; set; }
-        public FilterMode filterMode { get; set; }
-        public TextureWrapMode wrapMode { get; set; }
     }
-
-    public enum FilterMode { Point, Bilinear, Trilinear }
-    public enum TextureWrapMode { Repeat, Clamp }
     public enum TextureFormat { Alpha8 = 1, ARGB4444 = 2, RGB24 = 3, RGBA32 = 4, ARGB32 = 5, RGB565 = 7 }
 
     public sealed class Texture2D : Texture
@@ -157,12 +126,8 @@ namespace UnityEngine
 
         public TextureFormat format { get; private set; }
 
-        /// <summary>The encoded image bytes last loaded (held, not decoded).</summary>
-        public byte[] EncodedData { get; private set; }
-
         public bool LoadImage(byte[] data)
         {
-            EncodedData = data;
             return data != null && data.Length > 0;
         }
 
@@ -190,19 +155,15 @@ namespace UnityEngine
     public sealed class ParticleSystem : Component
     {
         public bool isPlaying { get; private set; }
-        public bool isPaused { get; private set; }
         public int particleCount { get; private set; }
         public float duration { get; set; } = 5f;
 
         public void Play() { Play(true); }
-        public void Play(bool withChildren) { isPlaying = true; isPaused = false; }
+        public void Play(bool withChildren) { isPlaying = true; }
         public void Stop() { Stop(true); }
-        public void Stop(bool withChildren) { isPlaying = false; isPaused = false; }
+        public void Stop(bool withChildren) { isPlaying = false; }
         public void Pause() { Pause(true); }
-        public void Pause(bool withChildren) { isPaused = true; }
-        public void Clear() { Clear(true); }
-        public void Clear(bool withChildren) { particleCount = 0; }
-        public void Emit(int count) { particleCount += count; }
+        public void Pause(bool withChildren) { isPlaying = false; }
     }
 
     public sealed class ParticleSystemRenderer : Renderer { }
@@ -210,12 +171,9 @@ namespace UnityEngine
     public class Collider : Component
     {
         public bool enabled { get; set; } = true;
-        public bool isTrigger { get; set; }
     }
 
     public class MeshCollider : Collider
     {
-        public Mesh sharedMesh { get; set; }
-        public bool convex { get; set; }
     }
 }

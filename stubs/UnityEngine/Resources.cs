@@ -74,10 +74,6 @@ namespace UnityEngine
 
         public static AsyncOperation UnloadUnusedAssets() { return new AsyncOperation(null); }
 
-        public static void UnloadAsset(Object assetToUnload)
-        {
-            foreach (var key in s_loaded.Where(p => p.Value == assetToUnload).Select(p => p.Key).ToList()) s_loaded.Remove(key);
-        }
     }
 
     public class TextAsset : Object
