@@ -179,7 +179,7 @@ namespace UnityEngine
         {
             var key = (type, name, argCount);
             if (s_methods.TryGetValue(key, out var found)) return found;
-            for (var t = type; t != null && t.Assembly != typeof(PlayerLoop).Assembly && found == null; t = t.BaseType)
+            for (var t = type; t != null && t != typeof(MonoBehaviour) && t != typeof(ScriptableObject) && found == null; t = t.BaseType)
                 found = t.GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly)
                     .FirstOrDefault(m => m.Name == name && m.GetParameters().Length == argCount && !m.IsAbstract);
             s_methods[key] = found;
