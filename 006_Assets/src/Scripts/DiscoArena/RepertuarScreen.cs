@@ -8,7 +8,7 @@ using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.UI;
-using SM.Core;
+using BRITEVEX.Core;
 using UnityDI;
 using UnityEngine;
 using UiData;

@@ -17,7 +17,7 @@ using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using S;
-using SM.Core.Unity;
+using BRITEVEX.Core.Unity;
 using UnityDI;
 using Random = System.Random;
 

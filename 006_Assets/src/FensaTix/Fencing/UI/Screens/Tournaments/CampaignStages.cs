@@ -1,4 +1,3 @@
-using ClientConfig;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogicClient;
 using DraviBex.ServerClientUtils;
@@ -7,7 +6,6 @@ using UnityDI;
 using UnityEngine;
 using DraviBex.UI;
 using S;
-using SM;
 
 namespace Fencing
 {

@@ -15,7 +15,7 @@ using DraviBex.UI;
 using DraviBex.UI.Invite;
 using DraviBex.UI.StackScreens;
 using S;
-using SM.Core;
+using BRITEVEX.Core;
 using UI;
 using UiData;
 using UnityDI;
