@@ -196,7 +196,8 @@ namespace UnityEngine
         // Copies a tree of objects as Instantiate does: each component is built anew and takes the original's
         // serialized fields (public or [SerializeField]; all fields of engine types); references into the copied
         // tree point at the copy.
-        internal static GameObject CloneTree(GameObject original, Transform parent, bool worldPositionStays, Dictionary<Object, Object> map)
+        internal static GameObject CloneTree(GameObject original, Transform parent, bool worldPositionStays, Dictionary<Object, Object> map,
+            Vector3? position = null, Quaternion? rotation = null)
         {
             map = map ?? new Dictionary<Object, Object>();
             var copy = CopyObjects(original, map);
@@ -204,6 +205,8 @@ namespace UnityEngine
             foreach (var pair in map.ToList())
                 if (pair.Key is Component c && !(c is Transform)) CopyFields(c, (Component)pair.Value, map);
             if (parent != null) copy.m_transform.SetParent(parent, worldPositionStays);
+            if (position.HasValue) copy.m_transform.position = position.Value;
+            if (rotation.HasValue) copy.m_transform.rotation = rotation.Value;
             PlayerLoop.PlaceInScene(copy);
             return copy;
         }

@@ -74,14 +74,13 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object
         {
-            var copy = Instantiate((Object)original, parent, false);
-            var go = copy as GameObject ?? (copy as Component)?.gameObject;
-            if (go != null)
-            {
-                go.transform.position = position;
-                go.transform.rotation = rotation;
-            }
-            return (T)copy;
+            // The copy is placed before its Awake runs, as in Unity.
+            if (!IsAlive(original)) throw new ArgumentException("The Object you want to instantiate is null.");
+            var map = new Dictionary<Object, Object>();
+            var source = original as GameObject ?? (original as Component)?.gameObject;
+            if (source == null) return (T)Instantiate((Object)original, parent, false);
+            GameObject.CloneTree(source, parent, false, map, position, rotation);
+            return (T)map[original];
         }
 
         public static Object Instantiate(Object original) { return Instantiate(original, null, false); }
