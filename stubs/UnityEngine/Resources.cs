@@ -58,9 +58,12 @@ namespace UnityEngine
             return null;
         }
 
+        // Most prefabs the game loads are UI, which Unity lays out with a RectTransform (a Transform still).
         static GameObject BlankPrefab(string name)
         {
-            return new GameObject(name, false) { m_blank = true };
+            var prefab = new GameObject(name, false) { m_blank = true };
+            prefab.AddComponent(typeof(RectTransform));
+            return prefab;
         }
 
         static string FindFile(string path)
