@@ -44,7 +44,7 @@ namespace Billing
 	
     public class IOSBilling : MonoBehaviour, IBilling, IStoreListener
 	{
-        private const S.StoreType Store = S.StoreType.AppleStore;
+        private const S.StoreType Store = S.StoreType.IOSAppStore;
         public const string TicketProductId = "ru.mail.ios.fencing.test_ticket";
 
         [Dependency] private SharedLogicCore _sharedLogicCore;

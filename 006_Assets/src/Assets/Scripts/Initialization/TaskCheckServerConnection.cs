@@ -67,7 +67,7 @@ namespace Fencing
 		
 		private void OnRequestFailed(Response response, Exception exception)
 		{
-			if (response.ResponseCode != ResponseCode.CAUSE_ALREADY_PERFORMED)
+			if (response.ResponseCode != ResponseCode.WRONG_REQUEST_SERIAL_NUMBER)
 			{
 				ShowConnectionFailedMessge(_errorMessageBox, Retry);
 			}

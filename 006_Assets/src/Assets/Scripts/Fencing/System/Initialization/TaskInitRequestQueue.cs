@@ -44,11 +44,11 @@ namespace Assets.Scripts.Fencing.Initialization
 
             switch (response.ResponseCode)
             {
-                case ResponseCode.WrongVersion:
+                case ResponseCode.WRONG_CLIENT_VERSION:
                     ShowOldVersionDialog();
                     break;
 
-                case ResponseCode.HashCheckFailed:
+                case ResponseCode.HASH_CHECK_FAILED:
                     HashCheckMismatch(exception, response.AdditionData);
                     break;
 

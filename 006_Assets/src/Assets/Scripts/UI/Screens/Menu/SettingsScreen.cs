@@ -277,7 +277,7 @@ namespace Fencing
 
 		private void AccountDeleted(S.Response response, S.DataCollection dataCollection)
 		{
-			if (response.ResponseCode == S.ResponseCode.SUCCESS)
+			if (response.ResponseCode == S.ResponseCode.OK)
 			{
 				PlayerPrefs.DeleteAll();
 				Application.Quit();
