@@ -142,6 +142,7 @@ namespace Fencing
 
 			container.RegisterCustom<IBilling>(() => ContainerHolder.Container.Resolve<PRINEVAN>().Billing);
 			container.RegisterUnitySingleton<NetworkState>();
+			container.RegisterUnitySingleton<ConnectionChecker>();
 			container.RegisterUnitySingleton<SessionManager>();
 			container.RegisterUnitySingleton<PvpConnectionChecker>();
 
