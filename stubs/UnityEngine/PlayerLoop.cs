@@ -72,13 +72,13 @@ namespace UnityEngine
         /// <summary>Tells every script that the application pauses or resumes (OnApplicationPause).</summary>
         public static void Pause(bool paused)
         {
-            foreach (var b in LiveBehaviours()) CallMessage(b, "OnApplicationPause", new object[] { paused });
+            foreach (var b in LiveBehaviours()) if (b.gameObject.activeInHierarchy) CallMessage(b, "OnApplicationPause", new object[] { paused });
         }
 
         /// <summary>Quits as Unity does: OnApplicationQuit on every script, then PlayerPrefs are saved.</summary>
         public static void Quit()
         {
-            foreach (var b in LiveBehaviours()) CallMessage(b, "OnApplicationQuit", null);
+            foreach (var b in LiveBehaviours()) if (b.gameObject.activeInHierarchy) CallMessage(b, "OnApplicationQuit", null);
             PlayerPrefs.Save();
             Application.m_quitRequested = true;
         }
