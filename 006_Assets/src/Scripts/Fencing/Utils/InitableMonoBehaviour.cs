@@ -1,4 +1,3 @@
-using DraviBex.Utils;
 using UnityDI;
 using UnityEngine;
 

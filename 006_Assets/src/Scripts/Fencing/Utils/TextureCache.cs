@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using UnityEngine;
 
-namespace DraviBex.Utils
+namespace Fencing
 {
     // Textures made from the image files in Resources (<folder>/<name>), each made once and kept.
     public static class TextureCache

@@ -1,4 +1,4 @@
-namespace DraviBex.Utils
+namespace Fencing
 {
     // How far the game's start has got: TaskCallInit sets InitComplete, TaskUIPreload UIPreloadedFinish.
     public static class GameInitState
