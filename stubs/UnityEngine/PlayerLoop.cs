@@ -48,16 +48,16 @@ namespace UnityEngine
 
             var behaviours = LiveBehaviours();
             foreach (var b in behaviours)
-                if (!b.m_started && b.isActiveAndEnabled)
+                if (!b.m_started && Runs(b))
                 {
                     b.m_started = true;
                     if (CallMessage(b, "Start", null) is IEnumerator routine) StartCoroutine(b, routine, "Start");
                 }
-            foreach (var b in behaviours) if (b.isActiveAndEnabled && b.m_started) CallMessage(b, "FixedUpdate", null);
-            foreach (var b in behaviours) if (b.isActiveAndEnabled && b.m_started) CallMessage(b, "Update", null);
+            foreach (var b in behaviours) if (b.m_started && Runs(b)) CallMessage(b, "FixedUpdate", null);
+            foreach (var b in behaviours) if (b.m_started && Runs(b)) CallMessage(b, "Update", null);
             RunCoroutines(false);
             RunInvokes();
-            foreach (var b in behaviours) if (b.isActiveAndEnabled && b.m_started) CallMessage(b, "LateUpdate", null);
+            foreach (var b in behaviours) if (b.m_started && Runs(b)) CallMessage(b, "LateUpdate", null);
             s_endOfFrame = true;
             RunCoroutines(true);
             s_endOfFrame = false;
@@ -68,6 +68,9 @@ namespace UnityEngine
                     d.Key.DestroyNow();
                 }
         }
+
+        // A script gets its frame messages while it is enabled on an active object and not destroyed.
+        static bool Runs(MonoBehaviour b) { return !b.m_destroyed && b.isActiveAndEnabled; }
 
         /// <summary>Tells every script that the application pauses or resumes (OnApplicationPause).</summary>
         public static void Pause(bool paused)
