@@ -188,7 +188,8 @@ namespace UnityEngine
             if (activeInHierarchy) PlayerLoop.HierarchyActiveChanged(this, false);
             foreach (var child in m_transform.m_children.ToList()) child.gameObject.DestroyNow();
             foreach (var c in m_components.ToList()) PlayerLoop.DestroyComponent(c);
-            m_transform.SetParent(null, false);
+            m_transform.m_parent?.m_children.Remove(m_transform);
+            m_transform.m_parent = null;
             m_destroyed = true;
             PlayerLoop.RemoveFromScene(this);
         }
