@@ -8,7 +8,6 @@ using DraviBex.Log;
 using DraviBex.TaskQueueLib;
 using DraviBex.UI;
 using BRITEVEX.Core;
-using Pestel.UI;
 using UnityEngine;
 using UnityDI;
 

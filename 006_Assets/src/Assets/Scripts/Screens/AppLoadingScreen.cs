@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityDI;
-using Utils;
 using UnityEngine.UI;
 using UiData;
 

@@ -2,7 +2,6 @@ using DarkTonic.MasterAudio;
 using DraviBex.UI;
 using UnityDI;
 using UnityEngine;
-using Utils;
 
 namespace Fencing
 {

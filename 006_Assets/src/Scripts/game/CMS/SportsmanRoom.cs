@@ -4,7 +4,6 @@ using DraviBex.SharedLogic.Defs;
 using UnityDI;
 using UnityEngine;
 using DraviBex.Utils;
-using Utils;
 using S;
 using BRITEVEX.Core;
 
