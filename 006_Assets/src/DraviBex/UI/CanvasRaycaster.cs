@@ -3,7 +3,7 @@ using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.UI;
 
-namespace DraviBex.UI
+namespace Fencing
 {
     /// <summary>Finds what lies under a screen point on a canvas (through the canvas' GraphicRaycaster).</summary>
     public class CanvasRaycaster : MonoBehaviour

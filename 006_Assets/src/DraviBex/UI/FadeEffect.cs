@@ -2,7 +2,7 @@ using System;
 using System.Collections;
 using UnityEngine;
 
-namespace DraviBex.UI
+namespace Fencing
 {
     /// <summary>The full screen fade: FadeIn covers the screen, FadeOut uncovers it, then OnFadeComplete.</summary>
     public class FadeEffect : MonoBehaviour

@@ -4,7 +4,7 @@ using DraviBex.Localization;
 using DraviBex.NotificationSystem;
 using DraviBex.UI;
 using DraviBex.Utils;
-using SL.Defs;
+using DraviBex.SharedLogic.Defs;
 using UI;
 using UnityDI;
 using UnityEngine;

@@ -6,6 +6,7 @@ using DarkTonic.MasterAudio;
 using JetBrains.Annotations;
 using DraviBex.Localization;
 using DraviBex.SharedLogic;
+using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using UiData;

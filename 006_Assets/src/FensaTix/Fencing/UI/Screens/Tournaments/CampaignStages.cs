@@ -1,4 +1,5 @@
 using DraviBex.SharedLogic;
+using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
 using DraviBex.ServerClientUtils;
 using UiData;

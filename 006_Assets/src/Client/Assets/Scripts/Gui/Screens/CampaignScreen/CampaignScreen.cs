@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using DraviBex.SharedLogic;
+using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using UiData;
