@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Assets.Scripts.Fencing.Initialization;
+using Fencing;
 using DraviBex.TaskQueueLib;
 using DraviBex.Utils;
 using UnityDI;
@@ -68,6 +69,53 @@ namespace Tests
 
             player.gameObject.tag = "Untagged"; // a tag is looked up on each resolve
             Assert.Null(container.Resolve<DiSportsman>("Player"));
+        }
+
+        public class InitLog : List<string> { }
+
+        public class DiInitable : InitableMonoBehaviour
+        {
+            [Dependency] private InitLog _log;
+
+            protected override void SafeStart()
+            {
+                _log.Add(name + " start");
+            }
+
+            public override void SafeUpdate()
+            {
+                _log.Add(name + " update");
+            }
+        }
+
+        [Fact]
+        public void TaskCallInitStartsInitablesByPriorityAndLaterOnesAtTheirStart()
+        {
+            var log = new InitLog();
+            ContainerHolder.Container = new Container();
+            ContainerHolder.Container.RegisterInstance(log);
+            var second = new GameObject("second").AddComponent<DiInitable>();
+            var first = new GameObject("first").AddComponent<DiInitable>();
+            first.Priority = -1;
+            var queue = new TaskQueue();
+            queue.AddTask(new TaskCallInit());
+            try
+            {
+                queue.RunQueue();
+                Assert.Equal(new[] {"first start", "second start"}, log);
+                Assert.True(GameInitState.InitComplete);
+
+                log.Clear();
+                new GameObject("late").AddComponent<DiInitable>(); // made after the start: starts itself
+                PlayerLoop.RunFrame();
+                Assert.Equal(new[] {"late start", "second update", "first update", "late update"}, log);
+            }
+            finally
+            {
+                GameInitState.InitComplete = false;
+                UnityEngine.Object.Destroy(first.gameObject);
+                UnityEngine.Object.Destroy(second.gameObject);
+            }
         }
 
         private class ListTask : Task
