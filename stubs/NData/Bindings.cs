@@ -4,7 +4,6 @@
 // when a VariableContext on its path is replaced.
 using System;
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
 using UnityEngine;
 
