@@ -217,7 +217,7 @@ namespace Billing
                            + string.Format("IsSandbox = {0}\n", validatePaymentResponse.IsSandbox)
                            + string.Format("Validation Result = {0}\n", validatePaymentResponse.ValidationResult.ToString())
                            + string.Format("StoreSpecificId = {0}", product.definition.storeSpecificId));
-            if (validatePaymentResponse.ValidationResult == S.ValidationResult.Success)
+            if (validatePaymentResponse.ValidationResult == S.ValidationResult.yes)
                 ApplyPurchase(product.definition.storeSpecificId, validatePaymentResponse.IsSandbox);
             else
             {

@@ -227,7 +227,7 @@ namespace Fencing
 
             var concreteResponse = CommonSerializer.Deserialize<GetDuelOpponentResponce>(dataCollection.Data);
 
-            if(concreteResponse.Result == DuelOpponentResult.Success)
+            if(concreteResponse.Result == DuelOpponentResult.PlayerFinded)
             {
                 StartRealPlayerDuel(concreteResponse);
             }
