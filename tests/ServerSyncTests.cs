@@ -106,6 +106,23 @@ public class ServerSyncTests : IDisposable
         Assert.Equal(0, FencingSerializer.Deserialize<SportsmanState>(Init(null)).CommandSerialNumber);
     }
 
+    [Fact]
+    public void UnreachableServerIsAConnectionProblemAndTakesTheGameOffline()
+    {
+        Init(null);
+        var networkState = ContainerHolder.Container.Resolve<NetworkState>();
+        var wentOffline = false;
+        networkState.OnOffline += () => wentOffline = true;
+        Exception problem = null;
+        _requestQueue.OnConnectionProblem += (response, exception) => problem = exception;
+        _server.Dispose();
+
+        _requestQueue.SendRequest(new Request { SyncTime = new SyncTime() }, (response, collection) => { });
+        RunUntil(() => problem != null);
+
+        Assert.True(wentOffline && networkState.OfflineMode);
+    }
+
     private byte[] Init(byte[] state)
     {
         byte[] data = null;
