@@ -56,6 +56,20 @@ public class ScreenFrameworkTests
     }
 
     [Fact]
+    public void GoingBackFromAChainOfShortcutsReturnsToTheNamedScreen()
+    {
+        var gui = new GameObject("Gui").AddComponent<Gui>();
+        var menu = gui.Show<MenuScreen>();
+        gui.Show<ShopScreen>(GuiScreenType.Screen, false, true, true);
+        gui.Show<MessageBox>(GuiScreenType.Screen, false, true, true);
+        gui.ClearRepeatingShortcutsInStack(new[] {nameof(MenuScreen)});
+        gui.GoBack();
+        Assert.Same(menu, gui.TopScreen);
+        Assert.False(gui.CanGoBack);
+        UnityEngine.Object.Destroy(gui.gameObject);
+    }
+
+    [Fact]
     public void SwitchedLocaleRaisesItsChangeWithTheNewTexts()
     {
         var defs = new Definitions
