@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's animation classes (UnityEngine): Animator, Animation, AnimationClip,
-// AnimationState, AnimationEvent, RuntimeAnimatorController. Parameters and states are held; nothing moves.
+// AnimationState, AnimationEvent, RuntimeAnimatorController, AnimatorOverrideController. Parameters and states
+// are held; nothing moves.
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
@@ -8,6 +9,32 @@ namespace UnityEngine
 {
     public class RuntimeAnimatorController : Object
     {
+        AnimationClip[] m_clips = new AnimationClip[0];
+
+        public virtual AnimationClip[] animationClips { get { return m_clips; } set { m_clips = value; } }
+    }
+
+    // A controller's clips with some replaced: this[name] is the clip played in place of the one of that name.
+    public class AnimatorOverrideController : RuntimeAnimatorController
+    {
+        readonly Dictionary<string, AnimationClip> m_overrides = new Dictionary<string, AnimationClip>();
+
+        public RuntimeAnimatorController runtimeAnimatorController { get; set; }
+
+        public AnimationClip this[string name]
+        {
+            get { return m_overrides.TryGetValue(name, out var clip) ? clip : runtimeAnimatorController?.animationClips.FirstOrDefault(c => c.name == name); }
+            set { m_overrides[name] = value; }
+        }
+
+        public override AnimationClip[] animationClips
+        {
+            get
+            {
+                var clips = runtimeAnimatorController != null ? runtimeAnimatorController.animationClips : new AnimationClip[0];
+                return clips.Select(c => m_overrides.TryGetValue(c.name, out var clip) ? clip : c).ToArray();
+            }
+        }
     }
 
     public class Animator : Behaviour
@@ -46,6 +73,7 @@ namespace UnityEngine
     public sealed class AnimationEvent
     {
         public string functionName { get; set; }
+        public string stringParameter { get; set; } = "";
         public float time { get; set; }
     }
 

@@ -56,6 +56,16 @@ namespace UnityEngine
 
         public bool CompareTag(string tag) { return this.tag == tag; }
 
+        // Calls the method on each script of the object, with the value where the method takes one.
+        public void SendMessage(string methodName, object value, SendMessageOptions options)
+        {
+            bool received = false;
+            foreach (var b in m_components.OfType<MonoBehaviour>().Where(c => !c.m_destroyed).ToList())
+                received |= PlayerLoop.SendMessage(b, methodName, value);
+            if (!received && options == SendMessageOptions.RequireReceiver)
+                Debug.LogError("SendMessage " + methodName + " has no receiver!");
+        }
+
         public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         public Component AddComponent(Type componentType)
@@ -114,9 +124,13 @@ namespace UnityEngine
 
         public T GetComponentInChildren<T>() { return GetComponentInChildren<T>(false); }
 
+        // A blank prefab's copy grows it, as it grows what GetComponent asks (its parts are not there to hold it).
         public T GetComponentInChildren<T>(bool includeInactive)
         {
-            return GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+            var found = GetComponentsInChildren<T>(includeInactive).FirstOrDefault();
+            if (found == null && m_blank && typeof(Component).IsAssignableFrom(typeof(T)) && !typeof(T).IsAbstract)
+                return (T)(object)AddComponent(typeof(T));
+            return found;
         }
 
         public Component GetComponentInChildren(Type type, bool includeInactive = false)

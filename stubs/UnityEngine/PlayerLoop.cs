@@ -178,6 +178,15 @@ namespace UnityEngine
             }
         }
 
+        // The message with the value where the method takes one, else without it; false when the script has neither.
+        internal static bool SendMessage(MonoBehaviour target, string name, object value)
+        {
+            if (FindMethod(target.GetType(), name, 1) != null) CallMessage(target, name, new[] { value });
+            else if (FindMethod(target.GetType(), name, 0) != null) CallMessage(target, name, null);
+            else return false;
+            return true;
+        }
+
         static MethodInfo FindMethod(Type type, string name, int argCount)
         {
             var key = (type, name, argCount);

@@ -57,10 +57,14 @@ namespace UnityEngine
 
     public sealed class MeshFilter : Component
     {
+        Mesh m_mesh;
+
+        public Mesh mesh { get { return m_mesh ?? (m_mesh = new Mesh()); } set { m_mesh = value; } }
     }
 
     public sealed class Mesh : Object
     {
+        public Color[] colors { get; set; } = new Color[0];
     }
 
     public class Material : Object

@@ -6,7 +6,6 @@ using DeadlySerialization;
 using FacebookIntegration;
 using DraviBex.ClientConfig;
 using DraviBex.Localization;
-using DraviBex.MecanimTransitionStorage;
 using DraviBex.ObjectsPool;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;

@@ -1,0 +1,35 @@
+using System.Collections;
+using UnityEngine;
+
+namespace Fencing
+{
+    /// <summary>
+    /// A victory cutscene of the arena (tagged "CutsceneController"): Play shows its objects and puts its camera up for
+    /// the length of the cutscene, then takes it down and hides them again.
+    /// </summary>
+    [RequireComponent(typeof(CameraStackNode))]
+    public class CutsceneController : MonoBehaviour
+    {
+        [SerializeField] private GameObject[] _actors = new GameObject[0];
+
+        public void Play()
+        {
+            StartCoroutine(PlayCutscene());
+        }
+
+        private IEnumerator PlayCutscene()
+        {
+            SetActorsActive(true);
+            GetComponent<CameraStackNode>().Activate();
+            yield return new WaitForSeconds(CameraShotDurations.Cutscene);
+            GetComponent<CameraStackNode>().Deactivate();
+            SetActorsActive(false);
+        }
+
+        private void SetActorsActive(bool active)
+        {
+            foreach (var actor in _actors)
+                actor.SetActive(active);
+        }
+    }
+}
