@@ -27,12 +27,13 @@ public class ServerSyncTests : IDisposable
 
     public ServerSyncTests()
     {
-        _defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
+        _defs = LoadDefinitions();
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         var port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
-        _server = new GameServer.GameServer(port, _defs);
+        // The server loads its own definitions, as the stand-in's program does.
+        _server = new GameServer.GameServer(port, LoadDefinitions());
         _server.Start();
 
         PlayerPrefs.DeleteAll();
@@ -77,7 +78,7 @@ public class ServerSyncTests : IDisposable
     [Fact]
     public void CommandsReachTheServerInABatchWhoseReplayGivesTheClientsHash()
     {
-        var core = StartCore(FencingSerializer.Deserialize<SportsmanState>(Init(null)));
+        var core = StartCore(FencingSerializer.Deserialize<SportsmanState>(Init(SavedState())));
         var processor = ContainerHolder.Container.Resolve<CommandProcessor>();
 
         processor.ExecuteCommand(new CommandIncreaseSessionCount());
@@ -93,7 +94,7 @@ public class ServerSyncTests : IDisposable
     [Fact]
     public void BatchThatDoesNotMatchIsRefusedWithHashCheckFailed()
     {
-        var state = FencingSerializer.Deserialize<SportsmanState>(Init(null));
+        var state = FencingSerializer.Deserialize<SportsmanState>(Init(SavedState()));
         state.Name = "changed on the client only";
         StartCore(state);
         Response failed = null;
@@ -121,6 +122,17 @@ public class ServerSyncTests : IDisposable
         RunUntil(() => problem != null);
 
         Assert.True(wentOffline && networkState.OfflineMode);
+    }
+
+    private static Definitions LoadDefinitions()
+    {
+        return JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
+    }
+
+    // The state a returning player's save file holds, as TaskInitPlayerState sends it with InitRequest.
+    private byte[] SavedState()
+    {
+        return FencingSerializer.Serialize(DefaultState.CreateDefaultState(_defs, 0));
     }
 
     private byte[] Init(byte[] state)

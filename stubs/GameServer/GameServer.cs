@@ -30,6 +30,7 @@ namespace GameServer
         public GameServer(int port, Definitions defs)
         {
             _defs = defs;
+            _defs.PopulateOptimizedCollections();
             _listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
         }
 
