@@ -16,6 +16,7 @@ namespace UnityEngine
         public static string version { get; set; } = "1.0.0";
         public static string identifier { get; set; } = "com.fencing.game";
         public static string productName { get; set; } = "Fencing";
+        public static int targetFrameRate { get; set; } = -1;
 
         public static string persistentDataPath
         {

@@ -50,6 +50,10 @@ namespace UnityEngine
         public static int vSyncCount { get; set; } = 1;
 
         static int s_level = 3;
+
+        public static int GetQualityLevel() { return s_level; }
+
+        public static void SetQualityLevel(int index) { s_level = Mathf.Clamp(index, 0, names.Length - 1); }
     }
 
     public enum ShadowQuality { Disable, HardOnly, All }
