@@ -5,7 +5,7 @@ namespace DraviBex.Utils
     public static class LayerUtils
     {
         // Puts the object and everything under it on the named layer (to show or hide it for a camera).
-        public static void ChangeLayersRecursively(GameObject gameObject, string layerName)
+        public static void ChangeLayersRecursively(this GameObject gameObject, string layerName)
         {
             ChangeLayersRecursively(gameObject.transform, LayerMask.NameToLayer(layerName));
         }

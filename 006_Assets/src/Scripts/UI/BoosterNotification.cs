@@ -65,8 +65,8 @@ namespace Fencing
             foreach (var card in _cards)
             {
                 var itemCardState = card.Item?.ItemCardState;
-                var hardMoneyCard = (card.Hard != null) ? new S.MoneyCard() { value = card.Hard.value, moneyType = S.MoneyType.HardCurrency } : null;
-                var softMoneyCard = (card.Soft != null) ? new S.MoneyCard() { value = card.Soft.value, moneyType = S.MoneyType.Soft } : null;
+                var hardMoneyCard = (card.Hard != null) ? new S.MoneyCard() { value = card.Hard.value, moneyType = S.MoneyType.MoneyTypeReal } : null;
+                var softMoneyCard = (card.Soft != null) ? new S.MoneyCard() { value = card.Soft.value, moneyType = S.MoneyType.MoneyTypeIngame } : null;
 
                 serialized.rewardCards.Add(new S.CardState()
                 {

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using SL.Defs;
 using UI;
 using DraviBex.ClientConfig;
 using DraviBex.SharedLogic.Defs;

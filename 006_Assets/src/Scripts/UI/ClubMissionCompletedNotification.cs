@@ -1,5 +1,4 @@
 using System;
-using SL.Defs;
 using UI;
 using DraviBex.ClientConfig;
 using DraviBex.Localization;

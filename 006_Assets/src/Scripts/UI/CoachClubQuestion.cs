@@ -1,4 +1,3 @@
-using SL.Defs;
 using DraviBex.UI;
 
 namespace Fencing

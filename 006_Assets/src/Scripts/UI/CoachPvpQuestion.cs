@@ -1,4 +1,3 @@
-using SL.Defs;
 using DraviBex.Localization;
 using DraviBex.UI;
 using UnityDI;

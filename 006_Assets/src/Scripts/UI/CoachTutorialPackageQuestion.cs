@@ -1,4 +1,3 @@
-using SL.Defs;
 
 namespace Fencing
 {

@@ -47,7 +47,7 @@ namespace Fencing
 
         protected virtual MessageBoxScreen CreateMessageBoxScreen()
         {
-            return MessageBoxScreen.Show("RewardSplashScreen");
+            return MessageBoxRevenueScreen.ShowRevenueMessageBoxScreen("RewardSplashScreen");
         }
 
         protected virtual void SetupMessageBoxScreen(MessageBoxScreen msgBox, Action onExecuted)

@@ -57,7 +57,7 @@ namespace Fencing
 
         public override object Serialize()
         {
-            return new S.NotificationContainer{ CommandMessageBoxEventNotification = new S.CommandMessageBoxEventNotification {MessageId = _messageId}};
+            return new S.NotificationContainer{ MessageEventMainMenuNotification = new S.MessageEventMainMenuNotification {MessageId = _messageId}};
         }
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using CommonMessages;
+using S;
 using UI;
 using UnityEngine;
 
@@ -63,16 +63,16 @@ namespace Fencing
                 {
                     switch (_messageType)
                     {
-                        case CommonMessages.NotificationMessageType.ShowCommandProcessRafterFight:
+                        case NotificationMessageType.AfterBattle:
                             GameBBMediator.ProcessPostBattleMessages(_gameResultToMessage);
                             break;
-                        case CommonMessages.NotificationMessageType.ShowCommandProcessStartFight:
+                        case NotificationMessageType.PreBattle:
                             model.ProcessStartFight();
                             break;
-                        case CommonMessages.NotificationMessageType.ShowCommandProcessElixirSkip:
+                        case NotificationMessageType.PreRound:
                             GameBBMediator.OnFirstRoundMessageSkipped();
                             break;
-                        case CommonMessages.NotificationMessageType.ShowCommandProcessNone:
+                        case NotificationMessageType.Default:
                             break;
                         default:
                             throw new Exception($"Not implemented {_messageType}");

@@ -126,9 +126,9 @@ namespace Fencing
             {
                 switch (MkTowerMode)
                 {
-                    case CommonMessages.MkTowerMode.Normal:
+                    case S.MkTowerMode.Normal:
                         return "mktower_finished_normal_mode_desc";
-                    case CommonMessages.MkTowerMode.Expert:
+                    case S.MkTowerMode.Expert:
                         return "mktower_finished_expert_mode_desc";
                     default:
                         throw new Exception($"Type {MkTowerMode} not defined!");

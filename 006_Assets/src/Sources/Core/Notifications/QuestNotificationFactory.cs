@@ -36,7 +36,7 @@ namespace Fencing
 			if (Application.platform == RuntimePlatform.Android && Social.localUser.authenticated)
 			{
 				var questDef = _sharedLogicCore.Defs.QuestsById[s];
-				if (questDef.QuestClass == S.QuestClass.UnlockAchievement)
+				if (questDef.QuestClass == S.QuestClass.Achievement)
 				{
 					var percent = (float) i / (float) questDef.Amount * 100;
 					_achievementsHolder.ReportProgress(questDef.GooglePlayId, percent);
@@ -52,7 +52,7 @@ namespace Fencing
 
 		public void OnQuestCompleted(QuestDef questDef)
 		{
-			if (questDef.QuestType == S.QuestType.ReachEventPosition)
+			if (questDef.QuestType == S.QuestType.ReachEvent)
 			{
 				if (_sharedLogicCore.Context.CampaignModule.IsEventReachedQuestCompleted(questDef))
 				{
@@ -61,11 +61,11 @@ namespace Fencing
 				return;
 			}
 			
-			if (questDef.QuestClass != S.QuestClass.UnlockAchievement)
+			if (questDef.QuestClass != S.QuestClass.Achievement)
 			{
 				_notificationManager.AddNotification(new QuestCompletedNotification(questDef.Id));
 			}
-			if (questDef.QuestClass == S.QuestClass.UnlockAchievement)
+			if (questDef.QuestClass == S.QuestClass.Achievement)
 			{
 				if (Application.platform == RuntimePlatform.Android && Social.localUser.authenticated)
 				{

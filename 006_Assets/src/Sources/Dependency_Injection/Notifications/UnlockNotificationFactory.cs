@@ -1,7 +1,6 @@
 using DraviBex.NotificationSystem;
 using System;
 using System.Linq;
-using Lobby.II.Root;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
 using UnityDI;

@@ -4,8 +4,6 @@ using DraviBex.UI;
 using System.Collections.Generic;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Entity;
-using TalnoTix.Events;
-using DraviBex.SharedLogic.Context.InventoryModule;
 using UnityDI;
 
 namespace Fencing
@@ -69,12 +67,12 @@ namespace Fencing
 				var softCard = (card.Soft != null) ? new S.MoneyCard()
 				{
 					value = card.Soft.value,
-					moneyType = S.MoneyType.Soft
+					moneyType = S.MoneyType.MoneyTypeIngame
 				} : null;
 				var hardCard = (card.Hard != null) ? new S.MoneyCard()
 				{
 					value = card.Hard.value,
-					moneyType = S.MoneyType.Hard
+					moneyType = S.MoneyType.MoneyTypeReal
 				} : null;
 
 				serialized.rewardCards.Add(new S.CardState()

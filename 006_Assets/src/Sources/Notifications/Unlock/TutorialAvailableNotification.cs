@@ -1,4 +1,3 @@
-using Lobby.II.Root;
 using DraviBex.Localization;
 using DraviBex.SharedLogic.Defs;
 using System;
@@ -47,8 +46,8 @@ namespace Fencing
 					return;
 			}
 
-			_titleMessage = string.Format(titleLocalization, actionName);
-			_bodyMessage = string.Format(descriptionLocalization, slotName, actionName);
+			_messageCaption = string.Format(titleLocalization, actionName);
+			_messageDescription = string.Format(descriptionLocalization, slotName, actionName);
 			_buttonA = LocalizationData.Get("unlock_no");
 			_buttonB = LocalizationData.Get("unlock_yes");
 		}

@@ -1,4 +1,3 @@
-using Lobby.II.Root;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.UI;
 using DraviBex.Utils;
@@ -41,8 +40,8 @@ namespace Fencing
 
 		protected override void SetData()
 		{
-			_titleMessage = LocalizationData.Get("unlock_caption");
-			_bodyMessage = string.Format(LocalizationData.Get("unlock_new_move"), LocalizationData.Get(_name));
+			_messageCaption = LocalizationData.Get("unlock_caption");
+			_messageDescription = string.Format(LocalizationData.Get("unlock_new_move"), LocalizationData.Get(_name));
 			_buttonA = LocalizationData.Get("unlock_no");
 			_buttonB = LocalizationData.Get("unlock_yes");
 		}

@@ -23,25 +23,25 @@ namespace Fencing
 
 		private void OnTowerWon(S.MkTowerMode mode)
 		{
-			_notificationManager.AddNotification(new MkTowerNotificationFirstTimeFinished(S.TowerMessage.Won, mode));
+			_notificationManager.AddNotification(new MkTowerNotificationFirstTimeFinished(S.TowerMessage.TowerFinished, mode));
 		}
 
 		private void OnTowerLost(S.MkTowerMode mode)
 		{
 			if (!_sharedLogicCore.Context.MkTowerModule.TowerFailNotificationShowed)
 			{
-				_notificationManager.AddNotification(new MkTowerNotificationFailed(S.TowerMessage.Fail));
+				_notificationManager.AddNotification(new MkTowerNotificationFailed(S.TowerMessage.TowerFailed));
 			}
 		}
 
 		private void OnTowerClose()
 		{
-			_notificationManager.AddNotification(new MkTowerNotificationClose(S.TowerMessage.Close));
+			_notificationManager.AddNotification(new MkTowerNotificationClose(S.TowerMessage.TowerClose));
 		}
 
 		private void OnFirstTimeEntered()
 		{
-			_notificationManager.AddNotification(new MkTowerNotificationFirstTimeEntered(S.TowerMessage.SwitchedIn));
+			_notificationManager.AddNotification(new MkTowerNotificationFirstTimeEntered(S.TowerMessage.TowerFirstTimeEntered));
 		}
 
 		public void Dispose()

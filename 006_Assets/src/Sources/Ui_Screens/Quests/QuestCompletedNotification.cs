@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using Lobby.II.Root;
 using DraviBex.NotificationSystem;
-using DraviBex.SharedLogic.Context.InventoryModule;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.UI;
 using UnityDI;
@@ -22,8 +20,8 @@ namespace Fencing
 
 		protected override void SetData()
 		{
-			_titleMessage = _questDef.QuestClass == S.QuestClass.UnlockStyle ? "style_unlocked_shortcut" : _questDef.Name;
-			_bodyMessage = string.Format(LocalizationData.Get("quest_notification_description"), LocalizationData.Get(_questDef.Name), LocalizationData.Get(_questDef.Description));
+			_messageCaption = _questDef.QuestClass == S.QuestClass.StyleGroupQuest ? "style_unlocked_shortcut" : _questDef.Name;
+			_messageDescription = string.Format(LocalizationData.Get("quest_notification_description"), LocalizationData.Get(_questDef.Name), LocalizationData.Get(_questDef.Description));
 			_buttonA = "unlock_no";
 			_buttonB = "unlock_yes";
 		}
@@ -43,7 +41,7 @@ namespace Fencing
 		protected override void OnButtonB()
 		{
 			base.OnButtonB();
-			if (_questDef.QuestClass == S.QuestClass.UnlockStyle)
+			if (_questDef.QuestClass == S.QuestClass.StyleGroupQuest)
 			{
 				_gui.Get<StylesGroupsScreen>().ShowFirstTimeGroup(StyleGroupDef.Id, GuiScreenType.Popup);
 			}

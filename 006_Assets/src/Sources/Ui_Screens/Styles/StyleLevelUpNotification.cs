@@ -1,8 +1,6 @@
 using System;
 using System.Linq;
-using Lobby.II.Root;
 using DraviBex.NotificationSystem;
-using DraviBex.SharedLogic.Context.InventoryModule;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.UI;
 using DraviBex.Utils;
@@ -24,8 +22,8 @@ namespace Fencing
 
 		protected override void SetData()
 		{
-			_titleMessage = LocalizationData.Get("level_up_style_caption");
-			_bodyMessage = string.Format(LocalizationData.Get(_desc.Id + "_leveled_up"));
+			_messageCaption = LocalizationData.Get("level_up_style_caption");
+			_messageDescription = string.Format(LocalizationData.Get(_desc.Id + "_leveled_up"));
 			_buttonA = LocalizationData.Get("unlock_no");
 			_buttonB = LocalizationData.Get("unlock_yes");
 		}

@@ -1,5 +1,4 @@
 using System.Linq;
-using Lobby.II.Root;
 using DraviBex.NotificationSystem;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.UI;
@@ -23,8 +22,8 @@ namespace Fencing
 		protected override void SetData()
 		{
 			var style = DefinitionsComponent.Defs.Styles.First(x => x.Id == _styleId);
-			_titleMessage = LocalizationData.Get("unlock_style_caption");
-			_bodyMessage = string.Format(LocalizationData.Get(style.Description + "_unlocked"));
+			_messageCaption = LocalizationData.Get("unlock_style_caption");
+			_messageDescription = string.Format(LocalizationData.Get(style.Description + "_unlocked"));
 			_buttonA = LocalizationData.Get("unlock_no");
 			_buttonB = LocalizationData.Get("unlock_yes");
 		}

@@ -1,4 +1,3 @@
-using Fencing.Ticket;
 using DraviBex.NotificationSystem;
 using System;
 using UnityDI;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using Lobby.II.Root;
 using DraviBex.NotificationSystem;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.UI;
@@ -20,8 +19,8 @@ namespace Fencing
 		{
 			var menu = DefinitionsComponent.Defs.MenuButtons.First(x => x.Id == _menuId);
 
-			_titleMessage = menu.Id + "_shortcut";
-			_bodyMessage = menu.Description;
+			_messageCaption = menu.Id + "_shortcut";
+			_messageDescription = menu.Description;
 			_buttonA = "unlock_no";
 			_buttonB = "unlock_yes";
 		}
@@ -34,7 +33,7 @@ namespace Fencing
 			var adviserMessage = new RevenueDef()
 			{
 				Icon = menuDef.Icon,
-				Description = _bodyMessage,
+				Description = _messageDescription,
 				LockerId = menuDef.LockerId
 			};
 			revenueScreen.SetRevenue(adviserMessage);

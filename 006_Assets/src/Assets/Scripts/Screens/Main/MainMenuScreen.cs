@@ -377,7 +377,7 @@ namespace Fencing
                     MessageEventId = "tutorial_old_players_2_1"
                 });
                 
-                _fencingNotificationManager.AddNotification(new CoachTutorialPackageQuestion(CoachQestionType.TUTORIAL_NEW));
+                _fencingNotificationManager.AddNotification(new CoachTutorialPackageQuestion(CoachQestionType.TutorialPackage));
             }
             CommonTutorialActions();
         }
@@ -394,7 +394,7 @@ namespace Fencing
             if (isNeedToStartOldPlayerTutorial)
             {
                 var evt = _sharedLogicCore.Defs.MessageEventsById["tutorial_old_players_1"];
-                _fencingNotificationManager.AddNotification(new MessageBoxNotification(evt.CaptionId, evt.DescriptionId, null, null, MessageEventSenderType.Coach));
+                _fencingNotificationManager.AddNotification(new MessageBoxNotification(evt.CaptionId, evt.DescriptionId, null, null, MessageEventSenderType.Trainer));
                 
                 _actionQueueService.ClearActions();
                 _actionQueueService.AddAction(new NotificationAction());

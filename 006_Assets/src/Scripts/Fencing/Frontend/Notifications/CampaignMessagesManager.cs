@@ -52,9 +52,9 @@ namespace Fencing
         public bool ShowOnStartFigthEventMesssages(CampaignMMXEventContext state)
         {
             List<MessageEventDef> availableMessageEvents;
-            if (_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(state.Id,MessageEventTriggerType.OnBattleStart,out availableMessageEvents))
+            if (_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(state.Id,MessageEventTriggerType.StartedCampaignEvent,out availableMessageEvents))
             {
-                AddEventMessages(availableMessageEvents, NotificationMessageType.OnBattleStart, EloRatingGameResult.Invalid, state.Id,false);
+                AddEventMessages(availableMessageEvents, NotificationMessageType.PreBattle, EloRatingGameResult.GameResultNone, state.Id,false);
                 return true;
             }
 
@@ -64,9 +64,9 @@ namespace Fencing
         public bool ShowAfterBattelMessages(string levelId, EloRatingGameResult result)
         {
             List<MessageEventDef> availableMessageEvents;
-            var messageEventTrigger = result == EloRatingGameResult.Win
-                                          ? MessageEventTriggerType.AfterBattleWin
-                                          : MessageEventTriggerType.AfterBattleLose;
+            var messageEventTrigger = result == EloRatingGameResult.GameResultWin
+                                          ? MessageEventTriggerType.WonCampaignEvent
+                                          : MessageEventTriggerType.LostCampaignEvent;
 
 
             if (_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(levelId, messageEventTrigger, out availableMessageEvents))
@@ -81,9 +81,9 @@ namespace Fencing
         public void AddEventMessageOpenEventToNotificationQueue(string levelId)
         {
             List<MessageEventDef> availableMessageEvents;
-            if (_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(levelId,MessageEventTriggerType.OnEventOpen, out availableMessageEvents))
+            if (_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(levelId,MessageEventTriggerType.UnlockedEvent, out availableMessageEvents))
             {
-                AddEventMessages(availableMessageEvents, NotificationMessageType.OnEventOpen, EloRatingGameResult.Invalid,
+                AddEventMessages(availableMessageEvents, NotificationMessageType.Default, EloRatingGameResult.GameResultNone,
                     null, false);
             }
         }
@@ -93,9 +93,9 @@ namespace Fencing
         public bool ShowPreRoundMessages(string leveiId)
         {
             List<MessageEventDef> availableMessageEvents;
-            if (_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(leveiId ,MessageEventTriggerType.BeforeOchko, out availableMessageEvents))
+            if (_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(leveiId ,MessageEventTriggerType.FirstRoundInEvent, out availableMessageEvents))
             {
-                AddEventMessages(availableMessageEvents, NotificationMessageType.Ochko, EloRatingGameResult.Invalid,null);
+                AddEventMessages(availableMessageEvents, NotificationMessageType.PreRound, EloRatingGameResult.GameResultNone,null);
                 return true;
             }
 
@@ -105,9 +105,9 @@ namespace Fencing
         public bool ShowMessageOnStartBattel(string levelId)
         {
             List<MessageEventDef> availableMessageEvents;
-            if(_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(levelId,MessageEventTriggerType.OnBattleStart,out availableMessageEvents))
+            if(_sharedLogicCore.Context.CampaignModule.HasUnreceivedMessageEvents(levelId,MessageEventTriggerType.StartedCampaignEvent,out availableMessageEvents))
             {
-                AddEventMessages(availableMessageEvents, NotificationMessageType.OnBattleStart, EloRatingGameResult.Invalid, levelId);
+                AddEventMessages(availableMessageEvents, NotificationMessageType.PreBattle, EloRatingGameResult.GameResultNone, levelId);
                 return true;
             }
            

@@ -53,7 +53,7 @@ namespace Fencing
         private void CreateNotification(List<Card> cards)
         {
             var notification = new RewardCardsNotification();
-            notification.AddRewardCardsNotification(cards, RewardScreenState.CommonCards,null);
+            notification.AddRewardCardsNotification(cards, RewardScreenState.ToEquipmentAndContinue,null);
             _notificationManager.AddNotification(notification);
         }
 
@@ -67,7 +67,7 @@ namespace Fencing
         private void CreateNotification(List<Card> cards, List<string> bonusTags)
         {
             var notification = new RewardCardsNotification();
-            notification.AddRewardCardsNotification(cards, RewardScreenState.CommonCards, bonusTags);
+            notification.AddRewardCardsNotification(cards, RewardScreenState.ToEquipmentAndContinue, bonusTags);
             _notificationManager.AddNotification(notification);
         }
 
@@ -75,7 +75,7 @@ namespace Fencing
         private void CreateBoosterRewardNotification(List<Card> cards, string packageType, List<string> bonusTags)
         {
             var notification = new BoosterNotification();
-            notification.AddRewardCardsNotification(cards, RewardScreenState.CommonCards, packageType,
+            notification.AddRewardCardsNotification(cards, RewardScreenState.ToEquipmentAndContinue, packageType,
                                                        bonusTags);
             _notificationManager.AddNotification(notification);
         }

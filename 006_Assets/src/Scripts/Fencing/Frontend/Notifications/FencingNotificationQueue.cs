@@ -192,16 +192,16 @@ namespace Fencing
                 var serializedNotification = notificationContainer.CommandMkTowerNotification;
                 switch (serializedNotification.TowerMessage)
                 {
-                    case TowerMessage.MkTowerRoundFinished:
+                    case TowerMessage.TowerFinished:
                         notify = new MkTowerNotificationFirstTimeFinished(serializedNotification.TowerMessage, serializedNotification.MkTowerMode);
                         break;
-                    case TowerMessage.MkTowerDeath:
+                    case TowerMessage.TowerFailed:
                         notify = new MkTowerNotificationFailed(serializedNotification.TowerMessage);
                         break;
-                    case TowerMessage.MkTowerExit:
+                    case TowerMessage.TowerClose:
                         notify = new MkTowerNotificationClose(serializedNotification.TowerMessage);
                         break;
-                    case TowerMessage.MkTowerStart:
+                    case TowerMessage.TowerFirstTimeEntered:
                         notify = new MkTowerNotificationFirstTimeEntered(serializedNotification.TowerMessage);
                         break;
                     default:
@@ -213,14 +213,14 @@ namespace Fencing
                 var serializedNotification = notificationContainer.CommandCoachQuestionNotification;
                 switch (serializedNotification.questionType)
                 {
-                    case CoachQestionType.FencingClub:
-                        notify = new CoachClubQuestion(CoachQestionType.FencingClub);
+                    case CoachQestionType.ClubEnter:
+                        notify = new CoachClubQuestion(CoachQestionType.ClubEnter);
                         break;
-                    case CoachQestionType.Pvp:
-                        notify = new CoachPvpQuestion(CoachQestionType.Pvp);
+                    case CoachQestionType.PvpEnter:
+                        notify = new CoachPvpQuestion(CoachQestionType.PvpEnter);
                         break;
-                    case CoachQestionType.MkTower:
-                        notify = new CoachTowerQuestion(CoachQestionType.MkTower);
+                    case CoachQestionType.TowerEnter:
+                        notify = new CoachTowerQuestion(CoachQestionType.TowerEnter);
                         break;
                     case CoachQestionType.TutorialPackage:
                         notify = new CoachTutorialPackageQuestion(CoachQestionType.TutorialPackage);

@@ -12,8 +12,6 @@ using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Modules;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
-using DraviBex.UI.Invite;
-using DraviBex.UI.StackScreens;
 using S;
 using BRITEVEX.Core;
 using UI;

@@ -1,5 +1,4 @@
 using DG.Tweening;
-using Modules;
 using DraviBex.Localization;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
@@ -8,7 +7,6 @@ using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using UI.Sources;
 using UiData;
-using UiData.BindingExtensions;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.UI;

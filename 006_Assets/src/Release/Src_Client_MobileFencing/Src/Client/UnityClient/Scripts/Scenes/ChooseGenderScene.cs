@@ -1,4 +1,3 @@
-using InterpolationSystem;
 using UnityEngine;
 
 namespace Fencing
