@@ -1,5 +1,5 @@
-// Stand-in for the Flurry analytics SDK for Unity (namespace FlurrySDK): records each event in Events
-// and sends nothing.
+// Stand-in for the Flurry analytics SDK for Unity (namespace FlurrySDK): records each event (with its
+// parameters, if any) in Events and the user id, and sends nothing.
 using System.Collections.Generic;
 
 namespace FlurrySDK
@@ -7,10 +7,25 @@ namespace FlurrySDK
     public static class Flurry
     {
         public static readonly List<string> Events = new List<string>();
+        public static readonly List<KeyValuePair<string, IDictionary<string, string>>> EventsWithParameters =
+            new List<KeyValuePair<string, IDictionary<string, string>>>();
+
+        public static string UserId { get; private set; }
 
         public static void LogEvent(string eventId)
         {
             Events.Add(eventId);
+        }
+
+        public static void LogEvent(string eventId, IDictionary<string, string> parameters)
+        {
+            Events.Add(eventId);
+            EventsWithParameters.Add(new KeyValuePair<string, IDictionary<string, string>>(eventId, parameters));
+        }
+
+        public static void SetUserId(string userId)
+        {
+            UserId = userId;
         }
     }
 }

@@ -14,6 +14,11 @@ namespace DraviBex.SharedLogic.Modules
 
         public Action OnRealChanged = () => { };
 
+        // For the analytics: a bank packet bought (its money type and price), money spent, the new balance.
+        public Action<MoneyType, int> OnBuyMoneyPackage = (moneyType, price) => { };
+        public Action<MoneyType, int> OnLogSpentMoney = (moneyType, value) => { };
+        public Action<int, int, float> OnLogChangeMoneyBalance = (ingame, real, totalPurchasesToReal) => { };
+
         public MoneyModule(SharedLogicCore sharedLogicCore)
         {
             _sharedLogicCore = sharedLogicCore;
@@ -34,12 +39,14 @@ namespace DraviBex.SharedLogic.Modules
         {
             State.Ingame += value;
             State.PlayerStatistics.TotalMoney += value;
+            LogChangeMoneyBalance();
         }
 
         internal void AddReal(int value)
         {
             State.Real += value;
             OnRealChanged();
+            LogChangeMoneyBalance();
         }
 
         internal void SpendIngame(int value)
@@ -50,6 +57,8 @@ namespace DraviBex.SharedLogic.Modules
             var fromEarned = Math.Min(State.Ingame, value);
             State.Ingame -= fromEarned;
             State.IngameInapp -= value - fromEarned;
+            OnLogSpentMoney(MoneyType.MoneyTypeIngame, value);
+            LogChangeMoneyBalance();
         }
 
         internal void SpendReal(int value)
@@ -61,6 +70,8 @@ namespace DraviBex.SharedLogic.Modules
             State.Real -= fromEarned;
             State.RealInapp -= value - fromEarned;
             OnRealChanged();
+            OnLogSpentMoney(MoneyType.MoneyTypeReal, value);
+            LogChangeMoneyBalance();
         }
 
         /// <summary>
@@ -85,6 +96,13 @@ namespace DraviBex.SharedLogic.Modules
 
             if (!IsPackageWasBought(packetId))
                 State.MoneyState.MoneyPackageStates.Add(new MoneyPackageState { PackageId = packetId });
+            OnBuyMoneyPackage(def.MoneyType, (int)def.Price);
+            LogChangeMoneyBalance();
+        }
+
+        private void LogChangeMoneyBalance()
+        {
+            OnLogChangeMoneyBalance(Ingame, Real, _sharedLogicCore.Context.AnalyticsModule.TotalAmountPurchasesToReal);
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Fencing
             }
         }
 
-        public static object SessionStartOrEnd(System.DateTime timeNow)
+        public static object SessionStartOrEnd(this System.DateTime timeNow)
         {
             bool hasKey = PlayerPrefs.HasKey("StartSession");
             System.DateTime start = new System.DateTime();

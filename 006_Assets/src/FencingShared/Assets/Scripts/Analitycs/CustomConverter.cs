@@ -60,7 +60,7 @@ using S;
                 {
                     ColumnName = logOption.ColumnName,
                     LogDate = ((TimeSpan)logOption.Obj).Ticks,
-                    Type = DateType.TimeSpan
+                    Type = DateType.Timespan
                 });
             }
             else if (logOption.Obj is float)

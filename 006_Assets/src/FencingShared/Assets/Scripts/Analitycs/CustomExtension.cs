@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DraviBex.SharedLogic;
 using DraviBex.ServerShared;
 using UnityEngine;
@@ -100,6 +101,11 @@ namespace Fencing
                 else if (obj is LogOption)
                 {
                     request.Params = _customConverter.LogParams((LogOption)obj);
+                }
+                else if (obj is Dictionary<string, string>)
+                {
+                    // The parameters of a LogModel (the events the backends share, FencingStatExtension).
+                    request.Params = _customConverter.LogParams(((Dictionary<string, string>)obj).Select(x => new LogOption(x.Key, x.Value)).ToList());
                 }
                 else
                 {

@@ -58,9 +58,9 @@ namespace Fencing
             string type;
             switch (slot)
             {
-                case S.BattleActionSlot.attack: type = "AmountOfAttackAction"; break;
-                case S.BattleActionSlot.defence: type = "AmountOfDefendAction"; break;
-                case S.BattleActionSlot.special: type = "AmountOfSpecialAction"; break;
+                case S.BattleActionSlot.SlotAttack: type = "AmountOfAttackAction"; break;
+                case S.BattleActionSlot.SlotParry: type = "AmountOfDefendAction"; break;
+                case S.BattleActionSlot.SlotFeint: type = "AmountOfSpecialAction"; break;
                 default: throw new Exception("try to log bad type of action");
             }
 
@@ -72,9 +72,9 @@ namespace Fencing
             Log("AmountOfFight");
             Log("AmountFightWithStyle_" + container.StyleDef.Id);
             var list = new List<LogModel>();
-            list.Add(GetLogFightAction(S.BattleActionSlot.attack, container.AmountOfAttackAction));
-            list.Add(GetLogFightAction(S.BattleActionSlot.defence, container.AmountOfDefendAction));
-            list.Add(GetLogFightAction(S.BattleActionSlot.special, container.AmountOfSpecialAction));
+            list.Add(GetLogFightAction(S.BattleActionSlot.SlotAttack, container.AmountOfAttackAction));
+            list.Add(GetLogFightAction(S.BattleActionSlot.SlotParry, container.AmountOfDefendAction));
+            list.Add(GetLogFightAction(S.BattleActionSlot.SlotFeint, container.AmountOfSpecialAction));
             LogExtension(list);
             string schoolName = _fencingStatExtension.GetSchoolName(container.StyleDef.SchoolGroupId);
             if (!string.IsNullOrEmpty(schoolName))
@@ -95,7 +95,7 @@ namespace Fencing
             
             switch (container.GameResult)
             {
-                case S.EloRatingGameResult.win:
+                case S.EloRatingGameResult.GameResultWin:
                     if (container.IsPvpSection)
                     {
                         Log("AmountOfTournamentFightWon");
@@ -109,7 +109,7 @@ namespace Fencing
                     
                     Log("AmountOfFightWon");
                     break;
-                case S.EloRatingGameResult.loss:
+                case S.EloRatingGameResult.GameResultLoose:
                     if (!container.IsPassedEvent)
                     {
                         Log("AmountOfUncompletedFightLoose", new LogOption("number", container.NumberLevel));
@@ -152,10 +152,10 @@ namespace Fencing
 
             switch (levelState.EventState)
             {
-                case S.EventState.current:
+                case S.EventState.Opened:
                     Log("StartUncompletedFight", new LogOption("level", levelState.CurrentLevel));
                     break;
-                case S.EventState.completed:
+                case S.EventState.Passed:
                     Log("StartCompletedFight", new LogOption("level", levelState.CurrentLevel));
                     Log("AmountOfStartCompletedFight");
                     break;
@@ -186,7 +186,7 @@ namespace Fencing
         public override void LogSpentMoney(S.MoneyType moneyType, int price)
         {
             //soft
-            if (moneyType == S.MoneyType.soft)
+            if (moneyType == S.MoneyType.MoneyTypeIngame)
             {
                 Log("AmountOfSpentIngame", new LogOption("Price", price));
             }
@@ -279,7 +279,7 @@ namespace Fencing
 
         public override void LogTutorialBasicShowMessage(S.CampaignEventType eventType, string idText, bool isType, int currentRepeats)
         {
-            if (eventType == S.CampaignEventType.basicTutorialFightStep && idText == "tutorial_fight_basics_attack_obj")
+            if (eventType == S.CampaignEventType.CampaignEventTypeTutorialBasics && idText == "tutorial_fight_basics_attack_obj")
             {
                 if (isType && currentRepeats == 0)
                 {
@@ -428,11 +428,11 @@ namespace Fencing
         {
             var splitsInfo = new List<LogOption>
             {
-                new LogOption("Head", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.head).Id),
-                new LogOption("Body", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.body).Id),
-                new LogOption("Legs", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.legs).Id),
-                new LogOption("Weapon", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.weapon).Id),
-                new LogOption("Banner", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.banner).Id),
+                new LogOption("Head", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Head).Id),
+                new LogOption("Body", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Body).Id),
+                new LogOption("Legs", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Legs).Id),
+                new LogOption("Weapon", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Weapon).Id),
+                new LogOption("Banner", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Banner).Id),
                 new LogOption("CurrentPower", powerValue)
             };
             

@@ -127,7 +127,7 @@ namespace Fencing
 
 		public override void LogSpentMoney(S.MoneyType moneyType, int price)
 		{
-			if (moneyType == S.MoneyType.Soft)
+			if (moneyType == S.MoneyType.MoneyTypeIngame)
 			{
 				Log("AmountOfSpentIngame", new Dictionary<string, string>{{"price", price.ToString()}});
 			}
@@ -218,7 +218,7 @@ namespace Fencing
 		
 		public override void LogTutorialBasicShowMessage(S.CampaignEventType eventType, string idText, bool isType, int currentRepeats)
 		{
-			if (eventType == S.CampaignEventType.WaitAttack && idText == "tutorial_fight_basics_attack_obj" && isType && currentRepeats == 0)
+			if (eventType == S.CampaignEventType.CampaignEventTypeTutorialBasics && idText == "tutorial_fight_basics_attack_obj" && isType && currentRepeats == 0)
 			{
 				Log("MessageInCornerOfScreen");
 			}

@@ -21,17 +21,17 @@ namespace Fencing
         #region prop
         public bool IsPassedEvent
         {
-            get { return EventState == S.EventState.ES_Success; }
+            get { return EventState == S.EventState.Passed; }
         }
 
         public bool IsWin
         {
-            get { return GameResult == S.EloRatingGameResult.ELO_Victory; }
+            get { return GameResult == S.EloRatingGameResult.GameResultWin; }
         }
 
         public bool IsPvpSection
         {
-            get { return CampaignSection == S.CampaignSection.CPN_MatchmakingPvp; }
+            get { return CampaignSection == S.CampaignSection.CampaignSectionPVP; }
         }
 
         public float GetDistanceTraveled
