@@ -18,6 +18,10 @@ namespace UiData
 
         public int LastIndex { get { return ItemsCount - 1; } }
 
+        public bool HasItems { get { return ItemsCount > 0; } }
+
+        public bool HasSelection { get { return _selectedIndex >= 0; } }
+
         public abstract Context GetBaseItem(int index);
 
         public int SelectedIndex
@@ -105,6 +109,15 @@ namespace UiData
         {
             _items.RemoveAt(index);
             ItemRemovedAt(index);
+        }
+
+        // Reorders the items; the selection keeps to its item.
+        public void Sort(IComparer<T> comparer)
+        {
+            var selected = SelectedItem;
+            _items.Sort(comparer);
+            SelectItem(IndexOf(selected));
+            NotifyItemsChanged();
         }
 
         public void Clear()

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Assets.External.ZUI.Core;
 using Assets.Scripts.Fencing.UI.Screens.DuelRating;
 using JetBrains.Annotations;
+using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicClient;
@@ -59,7 +60,7 @@ namespace Fencing
         public override void UpdateStaticData()
         {
             League.Value.SetModel(_currentLeagueDef);
-            var rewardDef = _listOfTags.Find(x => x.Type == CardTagType.Money);
+            var rewardDef = _listOfTags.Find(x => x.Type == CardTagType.Soft);
             CurrentRewardValue.Value = (rewardDef.MinMoneyDrop + rewardDef.MaxMoneyDrop) / 2;
         }
 

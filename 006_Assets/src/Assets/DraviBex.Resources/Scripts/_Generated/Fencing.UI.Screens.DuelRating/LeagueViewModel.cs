@@ -1,7 +1,6 @@
 using Assets.External.ZUI.Core;
 using Assets.External.ZUI.Core.Property;
 using Assets.Scripts.Fencing.UI.Components;
-using Assets.Scripts.SharedLogic.ViewModels;
 using DraviBex.Localization;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
@@ -70,9 +69,9 @@ namespace Assets.Scripts.Fencing.UI.Screens.DuelRating
             Name.Value = LeagueDef.Name;
             LeagueNumber.Value = LeagueDef.Number;
             CardTagDef achiveMoneyTagDef = CardSetUtils.GetAllSlot(_sharedLogicCore.Defs.CardDropById[LeagueDef.OnAchiveDropId], _sharedLogicCore)
-                                                       .Find(def => def.Type == CardTagType.Money);
+                                                       .Find(def => def.Type == CardTagType.Soft);
             CardTagDef dailyPackMoneyTagDef = CardSetUtils.GetAllSlot(_sharedLogicCore.Defs.CardDropById[LeagueDef.OnDailyPackId], _sharedLogicCore)
-                                                          .Find(def => def.Type == CardTagType.Money);
+                                                          .Find(def => def.Type == CardTagType.Soft);
             CardTagDef dailyPackCardCountTagDef = _sharedLogicCore.Defs.CardTagById[LeagueDef.PreviewCardCountTagId];
 
             OnAchiveMoneyTag.Value.SetModel(achiveMoneyTagDef);
