@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using DG.Tweening;
-using UI.Tweener;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.Events;

@@ -163,7 +163,7 @@ namespace Fencing.UI.Cards
             ViewModel.IsMoneyCard = true;
             ViewModel.MoneyValue = moneyCard.value;
             ViewModel.ShowCopies = false;
-            ViewModel.IsHard = moneyCard.moneyType == S.MoneyType.Hard;
+            ViewModel.IsHard = moneyCard.moneyType == S.MoneyType.MoneyTypeReal;
             ViewModel.CardRarityTypeText = null;
         }
 
