@@ -79,9 +79,24 @@ namespace UnityEngine
             var c = (Component)Activator.CreateInstance(componentType, true);
             c.m_gameObject = this;
             c.name = name;
+            FillSerializedCollections(c);
             m_components.Add(c);
             if (activeInHierarchy) PlayerLoop.Activate(c);
             return c;
+        }
+
+        // Unity's serializer never leaves a serialized list or array null: a new script's start empty.
+        static void FillSerializedCollections(Component c)
+        {
+            for (var type = c.GetType(); type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)
+                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true)) || f.GetValue(c) != null) continue;
+                    if (f.FieldType.IsArray)
+                        f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
+                    else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
+                        f.SetValue(c, Activator.CreateInstance(f.FieldType));
+                }
         }
 
         RectTransform ReplaceTransform(RectTransform rt)

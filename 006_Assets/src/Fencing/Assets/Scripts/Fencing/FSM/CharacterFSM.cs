@@ -193,7 +193,7 @@ namespace Fencing
             if (clip == _clip)
                 return;
             _clip = clip;
-            var animator = GetComponentInChildren<Animator>();
+            var animator = GetComponent<SportsmanConstructor>().Animator;
             if (animator != null)
             {
                 animator.CrossFade(clip, 0.1f);

@@ -14,10 +14,10 @@ namespace Fencing
             return distance >= action.Def.MinAttackDistance && distance <= action.Def.MaxAttackDistance;
         }
 
-        /// <summary>The opponent's hit box the blade meets (none while the opponent's body is not built).</summary>
+        /// <summary>The opponent's hit box the blade meets: its chest (none while its body is not built).</summary>
         public Collider Target(Sportsman opponent)
         {
-            return opponent.GetComponentInChildren<Collider>();
+            return opponent.BodyConstructor.ChestHitBox;
         }
     }
 }

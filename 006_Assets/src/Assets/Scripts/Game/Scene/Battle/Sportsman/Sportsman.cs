@@ -40,6 +40,8 @@ namespace Fencing
 
         public PlayerAttack SportsmanAttack { get; private set; }
 
+        public SportsmanConstructor BodyConstructor { get; private set; }
+
         /// <summary>The round's dispatcher (it sets itself when the round makes it).</summary>
         public BattleActionDispatcherBase ActionDispatcher { get; set; }
 
@@ -93,6 +95,8 @@ namespace Fencing
             ContainerHolder.Container.BuildUp(this);
             _actionDefs = _sharedLogic.Defs;
             SportsmanAttack = GetComponent<PlayerAttack>();
+            BodyConstructor = GetComponent<SportsmanConstructor>();
+            BodyConstructor.Construct();
             Opponent = ContainerHolder.Container.Resolve<Sportsman>(IsMainPlayer ? "Opponent" : "Player");
             GetComponent<CompositeInput>().ActionSelected += OnActionSelected;
             SetupRepertuar();

@@ -270,7 +270,7 @@ namespace Fencing
 
         private void SportsmanOnOnChangeCharacter()
         {
-            if (Gender == S.PlayerChar.PC_noone) return;
+            if (Gender == S.PlayerChar.Undefined) return;
             InstantiateCharacter(CharPrefabName);
         }
 
