@@ -16,6 +16,12 @@ namespace Fencing
         [Dependency]
         private CommandProcessor _commandProcessor;
 
+        /// <summary>The player's look, dressed in the equipped cards.</summary>
+        public SportsmanCustomization Customization
+        {
+            get { return GetComponent<SportsmanCustomization>(); }
+        }
+
         /// <summary>The state's opened moves, those whose lockers are open.</summary>
         public override void UpdateOpenedActions()
         {
