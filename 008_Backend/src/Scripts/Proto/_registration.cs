@@ -14,6 +14,9 @@ namespace S
         Achievement = 2,
         
         [global::ProtoBuf.ProtoEnum(Name=@"SystemMessage", Value=3)]
-        SystemMessage = 3
+        SystemMessage = 3,
+
+        [global::ProtoBuf.ProtoEnum(Name=@"Clan", Value=4)]
+        Clan = 4
     }
 }

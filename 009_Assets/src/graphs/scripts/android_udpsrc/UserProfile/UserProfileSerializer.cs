@@ -389,6 +389,9 @@ public sealed partial class UserProfileSerializer : TypeModel
             case S.QuestClass.SystemMessage:
                  ProtoWriter.WriteInt32(3, dest);
                  break;
+            case S.QuestClass.Clan:
+                 ProtoWriter.WriteInt32(4, dest);
+                 break;
             default:
                 ProtoWriter.ThrowEnumException(dest, value);
                 break;
@@ -407,6 +410,8 @@ public sealed partial class UserProfileSerializer : TypeModel
                  return S.QuestClass.Achievement;
             case 3:
                  return S.QuestClass.SystemMessage;
+            case 4:
+                 return S.QuestClass.Clan;
             default:
                 source.ThrowEnumException(typeof(S.QuestClass), number);
                 break;

@@ -1,16 +1,11 @@
 using System;
 using System.Collections;
-using A1.Rating;
 using DarkTonic.MasterAudio;
-using FencingData;
 using JetBrains.Annotations;
-using Personages;
 using DraviBex.Localization;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.UI;
 using UI;
-using UI.Squad;
-using UI.Team;
 using UiData;
 using UnityDI;
 using UnityEngine;
@@ -113,6 +108,11 @@ namespace Fencing
             _onPressA = buttonAAction;
             _onPressB = buttonBAction;
             _onTapAnywhere = tapAnywhereAction;
+        }
+
+        public void Setup(string caption, string description, string buttonALabel, string buttonBLabel, Action buttonAAction, Action buttonBAction = null)
+        {
+            Setup(caption, description, buttonALabel, buttonBLabel, buttonAAction, buttonBAction, null);
         }
 
         public void SetComplexCaption(string caption, params object[] parameters)
@@ -286,6 +286,18 @@ namespace Fencing
                 buttonBAction, tapAnywhereAction, prefab);
             screen.IsAutoHide = false;
             return screen;
+        }
+
+        public static MessageBoxScreen Show(string caption, string description,
+            string buttonALabel, string buttonBLabel, Action buttonAAction, Action buttonBAction = null)
+        {
+            return Show(caption, description, buttonALabel, buttonBLabel, buttonAAction, buttonBAction, null);
+        }
+
+        public static MessageBoxScreen ShowError(string caption, string description,
+            string buttonALabel = null, string buttonBLabel = null, Action buttonAAction = null)
+        {
+            return ShowError(caption, description, buttonALabel, buttonBLabel, buttonAAction, null, null);
         }
 
         public static MessageBoxScreen ShowPurchaseConform(bool success, Action buttonAActionSuccess, Action buttonBActionSuccess,

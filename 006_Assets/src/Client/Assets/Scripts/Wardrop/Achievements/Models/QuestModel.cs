@@ -45,13 +45,13 @@ namespace Fencing
 
         public void SetAmount()
         {
-            if (_def.QuestType == S.QuestType.MATCH_ON_WEAPON && !_state.CompleteRegistred)
+            if (_def.QuestType == S.QuestType.QuestActivateBonusEquip && !_state.CompleteRegistred)
             {
                 var cards = _sharedLogicCore.Context.ItemCardModule.EquippedCardDefs;
                 var schools = new System.Collections.Generic.List<int>();
                 foreach (var cardDef in cards)
                 {
-                    if (cardDef.SchoolType == S.StyleSchoolType.NoSchool || cardDef.SchoolType != _sharedLogicCore.Context.StyleModule.CurrentStyleDef.SchoolGroupId)
+                    if (cardDef.SchoolType == S.StyleSchoolType.NoneStyle || cardDef.SchoolType != _sharedLogicCore.Context.StyleModule.CurrentStyleDef.SchoolGroupId)
                     {
                         continue;
                     }
@@ -101,11 +101,11 @@ namespace Fencing
 
 		public void UpdateDescription()
 		{
-			if (_def.QuestType == S.QuestType.LEVEL)
+			if (_def.QuestType == S.QuestType.ReachLevel)
 			{
 				ViewModel.Description = string.Format(_localizationData.Get(_def.Description), _def.RequiredLevel);
 			}
-			else if (_def.QuestType == S.QuestType.MATCH_COUNT || _def.QuestClass == S.QuestClass.CLAN)
+			else if (_def.QuestType == S.QuestType.WinCounter || _def.QuestClass == S.QuestClass.Clan)
 			{
 				ViewModel.Description = string.Format(_localizationData.Get(_def.Description), _def.Amount + _def.AmountOffset);
 			}

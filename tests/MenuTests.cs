@@ -1,0 +1,126 @@
+using System;
+using System.IO;
+using System.Linq;
+using DraviBex.ClientConfig;
+using DraviBex.Localization;
+using DraviBex.ServerClientUtils;
+using DraviBex.SharedLogic;
+using DraviBex.SharedLogic.Defs;
+using DraviBex.SharedLogicClient;
+using DraviBex.UI;
+using DraviBex.Utils;
+using Fencing;
+using Newtonsoft.Json;
+using S;
+using UiData;
+using UnityDI;
+using UnityEngine;
+using Xunit;
+
+// Jobs: dialogs and coach messages, settings (name, language). The menu's screens opened as their callers open
+// them, with the container set up as TaskInitDependencyInjection sets it and a player state kept on the device.
+[Collection("Engine")]
+public class MenuTests : IDisposable
+{
+    private readonly Container _container;
+    private readonly SharedLogicCore _core;
+    private readonly Gui _gui;
+
+    public MenuTests()
+    {
+        var defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
+        defs.PopulateOptimizedCollections();
+        PlayerPrefs.DeleteAll();
+        var config = new Config("configAndroidRelease") { UseLocalState = true };
+        _container = ContainerHolder.Container = new Container();
+        _container.RegisterInstance(defs);
+        _container.RegisterCustom(() => config);
+        _container.RegisterUnitySingleton<Gui>();
+        _container.RegisterUnitySingleton<NetworkState>();
+        _container.RegisterUnitySingleton<SharedTime>();
+        _container.RegisterUnitySingleton<UpdateProvider>();
+        _container.RegisterUnitySingleton<CommandProcessor>();
+        var requestQueue = new RequestQueue();
+        _container.RegisterCustom(() => requestQueue);
+        var localizationData = new LocalizationData();
+        _container.RegisterCustom(() => localizationData);
+        _container.RegisterSingleton<CensorManager>();
+        _container.BuildUp(requestQueue);
+        _container.BuildUp(localizationData);
+        _core = new SharedLogicCore(DefaultState.CreateDefaultState(defs), defs);
+        _container.RegisterInstance(_core);
+        _container.Resolve<CensorManager>().Init();
+        _gui = _container.Resolve<Gui>();
+    }
+
+    public void Dispose()
+    {
+        foreach (var gameObject in UnityEngine.Object.FindObjectsOfType<Component>().Select(c => c.gameObject).Distinct().ToList())
+            UnityEngine.Object.DestroyImmediate(gameObject);
+    }
+
+    // A tap on a button bound to the path, as NData's button binding makes it on the screen's context.
+    private static void Tap(Component screen, string path)
+    {
+        var button = new GameObject("button").AddComponent<UIButtonBinding>();
+        button.transform.SetParent(screen.transform, false);
+        button.Path = path;
+        button.OnClick();
+        UnityEngine.Object.DestroyImmediate(button.gameObject);
+    }
+
+    private static Property<T> Bound<T>(Component screen, string path)
+    {
+        return screen.GetComponent<UIRootContext>().FindProperty<T>(path, null);
+    }
+
+    [Fact]
+    public void CoachHintShowsTheCoachsLocalizedMessageAndATapClosesIt()
+    {
+        var tapped = false;
+        var shown = MessageBoxScreen.ShowCoachHit("locked_menu_caption", "screen_lock_hint", () => tapped = true, "MessageBoxEventScreen");
+        PlayerLoop.RunFrame();
+
+        var box = Assert.IsType<MessageBoxEventScreen>(_gui.TopScreen);
+        Assert.Same(shown, box);
+        Assert.True(_gui.AnyVisibleDialog);
+        Assert.Equal("Locked", Bound<string>(box, "Caption").GetValue());
+        Assert.Equal(MessageEventSenderType.Trainer, Bound<MessageEventSenderType>(box, "Sender").GetValue());
+        Assert.False(Bound<bool>(box, "IsFencer").GetValue());
+        // The event dialog's prefab holds the event screen, however it is asked for.
+        Assert.Same(box, MessageBoxScreen.Show("MessageBoxEventScreen"));
+
+        box.OnPointerDown(null);
+        Assert.True(tapped);
+        Assert.False(box.gameObject.activeSelf);
+        Assert.False(_gui.AnyVisibleDialog);
+    }
+
+    [Fact]
+    public void NameChangeRefusesAnEmptyNameAndKeepsAnotherCleanedInTheState()
+    {
+        var screen = _gui.Show<NameChangeScreen>(GuiScreenType.Popup);
+        PlayerLoop.RunFrame();
+        var nameBefore = _core.Context.PlayerIdentity.PlayerName;
+
+        Bound<string>(screen, "Name").SetValue("   ");
+        Tap(screen, "Apply");
+        var refusal = Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen);
+        Assert.Equal("Choose a name", Bound<string>(refusal, "Caption").GetValue());
+        Assert.Equal(nameBefore, _core.Context.PlayerIdentity.PlayerName);
+        refusal.OnPressA();
+
+        // A word the censor refuses (the definitions' letters_badWords).
+        Bound<string>(screen, "Name").SetValue("Moron");
+        Tap(screen, "Apply");
+        refusal = Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen);
+        Assert.Equal("This name is not allowed.", Bound<string>(refusal, "Description").GetValue());
+        Assert.Equal(nameBefore, _core.Context.PlayerIdentity.PlayerName);
+        refusal.OnPressA();
+
+        Bound<string>(screen, "Name").SetValue("  Anna   Petrova ");
+        Tap(screen, "Apply");
+        Assert.Equal("Anna Petrova", _core.Context.PlayerIdentity.PlayerName);
+        Assert.Null(_gui.Get<NameChangeScreen>());
+    }
+}
