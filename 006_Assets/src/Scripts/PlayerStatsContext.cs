@@ -10,7 +10,7 @@ namespace Fencing
 
         public UiData.VariableContext<RatingContext> RatingEzVariableContext { get; } = new UiData.VariableContext<RatingContext>(null);
 
-        public UiData.VariableContext<SportsmanContext> PlayerEzVariableContext { get; } = new UiData.VariableContext<SportsmanContext>(null);
+        public UiData.VariableContext<SportsmanViewModel> PlayerEzVariableContext { get; } = new UiData.VariableContext<SportsmanViewModel>(null);
 
         public UiData.Property<string> CountryIdProperty { get; } = new UiData.Property<string>();
 
@@ -82,7 +82,7 @@ namespace Fencing
             set { RatingEzVariableContext.Value = value; }
         }
 
-        public SportsmanContext Player
+        public SportsmanViewModel Player
         {
             get { return PlayerEzVariableContext.Value; }
             set { PlayerEzVariableContext.Value = value; }

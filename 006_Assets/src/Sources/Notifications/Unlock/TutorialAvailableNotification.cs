@@ -32,13 +32,13 @@ namespace Fencing
 			string slotName = null;
 			switch (_actionDef.Slot)
 			{
-				case S.BattleActionSlot.Attack:
+				case S.BattleActionSlot.SlotAttack:
 					slotName = LocalizationData.Get("tutorial_event_attack_move");
 					break;
-				case S.BattleActionSlot.Special:
+				case S.BattleActionSlot.SlotFeint:
 					slotName = LocalizationData.Get("tutorial_event_special_move");
 					break;
-				case S.BattleActionSlot.Defence:
+				case S.BattleActionSlot.SlotParry:
 					slotName = LocalizationData.Get("tutorial_event_defence_move");
 					break;
 				default:

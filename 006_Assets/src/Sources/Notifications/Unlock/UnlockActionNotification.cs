@@ -18,13 +18,13 @@ namespace Fencing
 			ContainerHolder.Container.BuildUp(this);
 			switch (action.Slot)
 			{
-				case S.BattleActionSlot.Attack:
+				case S.BattleActionSlot.SlotAttack:
 					_slot = "attack";
 					break;
-				case S.BattleActionSlot.Special:
+				case S.BattleActionSlot.SlotFeint:
 					_slot = "special";
 					break;
-				case S.BattleActionSlot.Defence:
+				case S.BattleActionSlot.SlotParry:
 					_slot = "defensive";
 					break;
 			}

@@ -1,3 +1,4 @@
+using Fencing.Ticket;
 using DraviBex.NotificationSystem;
 using System;
 using UnityDI;

@@ -102,7 +102,7 @@ namespace Fencing
             {
                 Gui.Show<RegistrationScreen>();
             }
-            else if (_sharedLogicCore.Context.Queries.Gender == PlayerChar.UNSELECTED)
+            else if (_sharedLogicCore.Context.Queries.Gender == PlayerChar.Undefined)
             {
                 GenderSelectionDialog();
             }
@@ -171,7 +171,7 @@ namespace Fencing
         {
             var resultArgs = new CommandPvpProcessResults
             {
-                Result = EloRatingGameResult.Victory,
+                Result = EloRatingGameResult.GameResultWin,
                 CurrentLevel = "ladder1_group",
                 PlayerHits = 1,
                 OpponentPoints = 1,
@@ -243,8 +243,8 @@ namespace Fencing
                     return;
                 }
 
-                var isCastle = levelDef.CampaignSection == CampaignSection.Castle;
-                var isCity = levelDef.CampaignSection == CampaignSection.City;
+                var isCastle = levelDef.CampaignSection == CampaignSection.CampaignSectionLadder;
+                var isCity = levelDef.CampaignSection == CampaignSection.CampaignSectionEvents;
                 if (isCastle || isCity)
                 {
                     totalEventCount++;
@@ -325,7 +325,7 @@ namespace Fencing
                 {
                     continue;
                 }
-                if (!_sharedLogicCore.Context.PlayerIdentity.IsItemSpotted(style.Id) && stateStyles.First(x => x.Id == style.Id).StateStyle == ItemStyleState.OPEN)
+                if (!_sharedLogicCore.Context.PlayerIdentity.IsItemSpotted(style.Id) && stateStyles.First(x => x.Id == style.Id).StateStyle == ItemStyleState.Unlock)
                 {
                     isNewStylesAvialable = true;
                     break;
@@ -460,7 +460,7 @@ namespace Fencing
         [BindableMethod]
         public void GenderSelectionDialog()
         {
-            MessageBoxScreen.Show("choose_gender_caption", string.Empty, "reg_male", "reg_female", () => { SetGender(PlayerChar.MALE); }, () => { SetGender(PlayerChar.FEMALE); }, null, "CharacterMessageBox");
+            MessageBoxScreen.Show("choose_gender_caption", string.Empty, "reg_male", "reg_female", () => { SetGender(PlayerChar.Man); }, () => { SetGender(PlayerChar.Woman); }, null, "CharacterMessageBox");
         }
 
         [BindableMethod]
@@ -578,7 +578,7 @@ namespace Fencing
         public void AchievementTest()
         {
             var achievementsHolder = ContainerHolder.Container.Resolve<AchievementsHolder>();
-            var achievements = _defs.Quests.Where(x => x.QuestClass == QuestClass.ACHIEVEMENT_FOR_CLIENT).ToList();
+            var achievements = _defs.Quests.Where(x => x.QuestClass == QuestClass.Achievement).ToList();
             var achievement = achievements[_achievementIndex++ % achievements.Count];
             achievementsHolder.ReportProgress(achievement.GooglePlayId, 100);
         }

@@ -292,13 +292,13 @@ namespace Fencing
     [BindableMethod]
     public void SetMaleGender()
     {
-      this.SetGenderInternal(S.PlayerChar.Male);
+      this.SetGenderInternal(S.PlayerChar.Man);
     }
 
     [BindableMethod]
     public void SetFemaleGender()
     {
-      this.SetGenderInternal(S.PlayerChar.Female);
+      this.SetGenderInternal(S.PlayerChar.Woman);
     }
 
     private void OnFadeComplete()

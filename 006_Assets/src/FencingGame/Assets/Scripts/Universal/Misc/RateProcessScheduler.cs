@@ -58,7 +58,7 @@ namespace Fencing
 
       var state = this._sharedLogicCore.Context.CampaignModule.GetLevelState(_firstLevelRateAppearId);
 
-      if (state.EventState != S.EventState.JustEventCompleted)
+      if (state.EventState != S.EventState.Passed)
       {
         return;
       }

@@ -181,7 +181,7 @@ namespace Fencing
 			foreach (var style in _sharedLogicCore.Defs.Styles)
             {
                 if (!_sharedLogicCore.Context.PlayerIdentity.IsItemSpotted(style.Id)
-                     && stateStyles.First(x => x.Id == style.Id).StateStyle == ItemStyleState.ISS_NEW)
+                     && stateStyles.First(x => x.Id == style.Id).StateStyle == ItemStyleState.Unlock)
                 {
                     show = true;
                     break;
