@@ -80,6 +80,7 @@ namespace UnityEngine
             c.m_gameObject = this;
             c.name = name;
             FillSerializedCollections(c);
+            if (m_blank) GrowUiParts(c);
             m_components.Add(c);
             if (activeInHierarchy) PlayerLoop.Activate(c);
             return c;
@@ -96,6 +97,23 @@ namespace UnityEngine
                         f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
                     else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
                         f.SetValue(c, Activator.CreateInstance(f.FieldType));
+                }
+        }
+
+        // A script on a blank prefab finds the UI controls and texts its prefab held (its serialized fields of
+        // UnityEngine.UI or TMPro types), each on a blank child named after its field.
+        void GrowUiParts(Component c)
+        {
+            for (var type = c.GetType(); type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)
+                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+                {
+                    var ns = f.FieldType.Namespace;
+                    if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
+                        || f.GetValue(c) != null || f.FieldType.IsAbstract || !typeof(Component).IsAssignableFrom(f.FieldType)
+                        || (ns != "UnityEngine.UI" && ns != "TMPro")) continue;
+                    var part = new GameObject(f.Name, m_inScene) { m_blank = true };
+                    part.transform.SetParent(transform, false);
+                    f.SetValue(c, part.AddComponent(f.FieldType));
                 }
         }
 
