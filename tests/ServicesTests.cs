@@ -12,6 +12,7 @@ using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
 using DraviBex.Utils;
+using Billing;
 using Fencing;
 using FlurrySDK;
 using Mycom.Tracker.Unity;
@@ -19,6 +20,7 @@ using Newtonsoft.Json;
 using S;
 using UnityDI;
 using UnityEngine;
+using UnityEngine.Purchasing;
 using Xunit;
 
 // Jobs: analytics events, bank (unpaid), sign-in, local push. The client's services with the container set up
@@ -62,6 +64,11 @@ public class ServicesTests : IDisposable
         _container.RegisterUnitySingleton<FencingStats>();
         _container.RegisterUnitySingleton<CustomFencingStats>();
         _container.RegisterUnitySingleton<IFencingStats, CompositeFencingStats>();
+        _container.RegisterUnitySingleton<PRINEVAN>();
+        _container.RegisterUnitySingleton<PushNotificationsTracker>();
+        _container.RegisterUnitySingleton<PushNotificationIdsContainer>();
+        _container.RegisterUnitySingleton<PlayGameNotificationScheduler>();
+        _container.RegisterCustom<IBilling>(() => ContainerHolder.Container.Resolve<PRINEVAN>().Billing);
         _container.BuildUp(requestQueue);
         _container.BuildUp(localizationData);
     }
@@ -74,7 +81,7 @@ public class ServicesTests : IDisposable
     }
 
     // The player's state from the server and the shared logic on it, as TaskInitPlayerState starts them;
-    // the analytics get the core and the player's id.
+    // the analytics get the core (and later, from TaskPlayerId, the player's id).
     private IFencingStats StartPlayer()
     {
         var requestQueue = _container.Resolve<RequestQueue>();
@@ -89,7 +96,6 @@ public class ServicesTests : IDisposable
         PlayerLoop.RunFrames(2);
         stats.InitializeSharedLogicCore(_core);
         stats.SubscribeToEvents();
-        stats.InitializeUserId(requestQueue.PlayerId);
         return stats;
     }
 
@@ -104,7 +110,8 @@ public class ServicesTests : IDisposable
         Assert.Contains("AmountOfFight", Flurry.Events);
         Assert.Contains(MyTracker.Events, e => e.Key == "AmountOfFight");
         Assert.Contains("AmountOfFight", CachedLogs());
-        // The server took the events (it answers with those it got): they leave the cache.
+        // Once the player's id is known, the events go to the server; it answers with those it got: they leave the cache.
+        stats.InitializeUserId(_container.Resolve<RequestQueue>().PlayerId);
         RunUntil(() => CachedLogs().Length == 0);
 
         _server.Dispose();
@@ -124,6 +131,63 @@ public class ServicesTests : IDisposable
     private void SendRequest(Request request)
     {
         _container.Resolve<RequestQueue>().SendRequest(request, (response, collection) => { });
+    }
+
+    [Fact]
+    public void PurchaseIsAnsweredUnpaidAndGrantsMoneyOnlyWhenTheTestApprovesIt()
+    {
+        StartPlayer();
+        var billing = _container.Resolve<IBilling>();
+        RunUntil(() => billing.GetProducts().Count > 0);
+        var money = _defs.BankCards.Find(x => x.Id == "ru.mail.ios.fencing.test_real_3");
+        int failed = 0, completed = 0;
+        billing.OnPurchaseFail += () => failed++;
+        billing.OnPurchaseComplete += (id, isSandbox) => completed++;
+        var real = _core.Context.MoneyModule.Real;
+
+        billing.Buy(money.Id);
+        RunUntil(() => failed == 1);
+        Assert.Equal(real, _core.Context.MoneyModule.Real);
+
+        // The store lets it through, but the game server answers the payment unpaid.
+        UnityPurchasing.ApproveNextPurchase();
+        billing.Buy(money.Id);
+        RunUntil(() => failed == 2);
+        Assert.Equal(0, completed);
+        Assert.Equal(real, _core.Context.MoneyModule.Real);
+
+        // The test's own server validates the payment: the money comes as the code grants it.
+        using (new PaymentValidatingProxy(_container.Resolve<Config>(), _port))
+        {
+            UnityPurchasing.ApproveNextPurchase();
+            billing.Buy(money.Id);
+            RunUntil(() => completed == 1);
+        }
+        Assert.Equal(real + money.Amount, _core.Context.MoneyModule.Real);
+        Assert.True(_core.Context.MoneyModule.IsPackageWasBought(money.Id));
+        Assert.Equal(money.DollarPrice, _core.Context.AnalyticsModule.TotalAmountPurchasesToReal, 3);
+    }
+
+    [Fact]
+    public void PushScheduleIsKeptWhileTheGameIsAwayAndNamesTheNotificationThatBroughtThePlayerBack()
+    {
+        StartPlayer();
+        var tracker = _container.Resolve<PushNotificationsTracker>();
+        PlayerLoop.RunFrames(2);
+
+        PlayerLoop.Pause(true);
+        var playGame = tracker.IdsContainer.Get("PlayGameNotification");
+        var scheduled = new AndroidNotification().GetScheduledNotifications().Single(); // as the device keeps it
+        Assert.Equal(playGame, scheduled.Id);
+        Assert.Equal("Your opponent is waiting on the piste!", scheduled.Text);
+        Assert.InRange((scheduled.Time - DateTime.Now).TotalSeconds, 86300, 86400);
+        Assert.Contains(_core.Context.AnalyticsModule.PushNotificationList, x => x.Id == playGame);
+
+        // Back before it came due: it stays scheduled, and no notification brought the player back.
+        PlayerLoop.Pause(false);
+        Assert.Equal(0, new AndroidNotification().GetCallbackId());
+        PlayerLoop.Pause(true);
+        Assert.Equal(playGame, new AndroidNotification().GetScheduledNotifications().Single().Id);
     }
 
     private BattleStatisticsContainer FightResult()
@@ -150,6 +214,67 @@ public class ServicesTests : IDisposable
             step?.Invoke();
             PlayerLoop.RunFrame();
             Thread.Sleep(1);
+        }
+    }
+
+    // Stands between the client and the game server stand-in: answers a payment's validation as paid, and passes
+    // every other request on to the server.
+    private sealed class PaymentValidatingProxy : IDisposable
+    {
+        private readonly HttpListener _listener = new HttpListener();
+        private readonly Config _config;
+        private readonly string _serverUrl;
+
+        public PaymentValidatingProxy(Config config, int serverPort)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            var port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            _config = config;
+            _serverUrl = config.ServerUrl;
+            _config.ServerUrl = "http://127.0.0.1:" + port + "/";
+            _listener.Prefixes.Add(_config.ServerUrl);
+            _listener.Start();
+            System.Threading.Tasks.Task.Run(Serve);
+        }
+
+        private async System.Threading.Tasks.Task Serve()
+        {
+            var http = new System.Net.Http.HttpClient();
+            while (_listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = await _listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                var body = new MemoryStream();
+                context.Request.InputStream.CopyTo(body);
+                var incoming = DraviBex.ServerShared.CommonSerializer.Deserialize<DataCollection>(body.ToArray());
+                var request = DraviBex.ServerShared.CommonSerializer.Deserialize<Request>(incoming.Request);
+                byte[] answer;
+                if (request.ValidatePayment != null)
+                    answer = DraviBex.ServerShared.CommonSerializer.Serialize(new DataCollection
+                    {
+                        Response = DraviBex.ServerShared.CommonSerializer.Serialize(new Response
+                        {
+                            ResponseCode = ResponseCode.OK, PlayerId = request.UserId, Timestamp = DateTime.UtcNow.Ticks, RequestSerialNumber = request.SerialNumber,
+                        }),
+                        Data = DraviBex.ServerShared.CommonSerializer.Serialize(new ValidatePaymentResponse
+                        {
+                            ProductGuid = request.ValidatePayment.ProductGuid, ValidationResult = ValidationResult.yes,
+                        }),
+                    });
+                else
+                    answer = await (await http.PostAsync(_serverUrl, new System.Net.Http.ByteArrayContent(body.ToArray()))).Content.ReadAsByteArrayAsync();
+                context.Response.OutputStream.Write(answer, 0, answer.Length);
+                context.Response.Close();
+            }
+        }
+
+        public void Dispose()
+        {
+            _config.ServerUrl = _serverUrl;
+            _listener.Close();
         }
     }
 }

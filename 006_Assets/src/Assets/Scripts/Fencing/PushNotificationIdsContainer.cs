@@ -7,7 +7,16 @@ namespace Fencing
 {
   public class PushNotificationIdsContainer : MonoBehaviour
   {
-    [SerializeField] private List<PushNotificationId> _pushNotificationIdsContainer;
+    // The ids the scene gave in the inspector, one a notification the game schedules (a club mission's id is
+    // ClubMissionNotifications plus the length of its name).
+    [SerializeField] private List<PushNotificationId> _pushNotificationIdsContainer = new List<PushNotificationId>
+    {
+      new PushNotificationId {Name = "PlayGameNotification", ID = 1},
+      new PushNotificationId {Name = "FreeSlot", ID = 2},
+      new PushNotificationId {Name = "TockensRefilled", ID = 3},
+      new PushNotificationId {Name = "OfferEndsNotification", ID = 4},
+      new PushNotificationId {Name = "ClubMissionNotifications", ID = 100},
+    };
     private Dictionary<string, int> _pushNotifications;
 
     [UsedImplicitly]
