@@ -21,6 +21,7 @@ using S;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.Purchasing;
+using UnityEngine.SocialPlatforms;
 using Xunit;
 
 // Jobs: analytics events, bank (unpaid), sign-in, local push. The client's services with the container set up
@@ -65,6 +66,9 @@ public class ServicesTests : IDisposable
         _container.RegisterUnitySingleton<CustomFencingStats>();
         _container.RegisterUnitySingleton<IFencingStats, CompositeFencingStats>();
         _container.RegisterUnitySingleton<PRINEVAN>();
+        _container.RegisterUnitySingleton<FacebookIntegration.FacebookLogin>();
+        _container.RegisterUnitySingleton<PlayGamesIntegration.PlayGamesController>();
+        _container.RegisterUnitySingleton<AchievementsHolder>();
         _container.RegisterUnitySingleton<PushNotificationsTracker>();
         _container.RegisterUnitySingleton<PushNotificationIdsContainer>();
         _container.RegisterUnitySingleton<PlayGameNotificationScheduler>();
@@ -188,6 +192,46 @@ public class ServicesTests : IDisposable
         Assert.Equal(0, new AndroidNotification().GetCallbackId());
         PlayerLoop.Pause(true);
         Assert.Equal(playGame, new AndroidNotification().GetScheduledNotifications().Single().Id);
+    }
+
+    [Fact]
+    public void SignInReachesTheLocalTestUserAndKeepsTheFacebookIdInTheState()
+    {
+        StartPlayer();
+        var playGames = _container.Resolve<PlayGamesIntegration.PlayGamesController>();
+        bool? signedIn = null;
+        playGames.Login(success => signedIn = success, true);
+        Assert.True(signedIn);
+        Assert.True(playGames.IsAuthenticated);
+        Assert.Equal("Play Games Test User", Social.localUser.userName);
+        Assert.Contains(Flurry.EventsWithParameters, e => e.Key == "LoginGameService" && e.Value["param"] == "Success");
+
+        // Achievements go to the service; progress below what it holds is not reported again.
+        var achievements = _container.Resolve<AchievementsHolder>();
+        achievements.LoadAchievements();
+        achievements.ReportProgress("achievement_first_win", 100);
+        achievements.ReportProgress("achievement_first_win", 50);
+        IAchievement reported = null;
+        Social.LoadAchievements(all => reported = all.Single());
+        Assert.Equal("achievement_first_win", reported.id);
+        Assert.Equal(100, reported.percentCompleted);
+        playGames.Logout();
+        Assert.False(playGames.IsAuthenticated);
+
+        var task = new FacebookIntegration.TaskInitFacebook();
+        var initialized = false;
+        task.OnComplete += t => initialized = true;
+        task.Run();
+        Assert.True(initialized);
+        var facebook = _container.Resolve<FacebookIntegration.FacebookLogin>();
+        int logins = 0, results = 0;
+        facebook.OnLogin += () => logins++;
+        facebook.FBLogin(() => results++, () => { });
+        Assert.True(FacebookIntegration.FacebookWrapper.IsLoggedIn);
+        Assert.Equal(new[] {1, 1}, new[] {logins, results});
+        Assert.Equal(Facebook.Unity.AccessToken.CurrentAccessToken.UserId, FencingSerializer.Deserialize<SportsmanState>(_core.SerializedState).FacebookId);
+        facebook.FBLogout();
+        Assert.False(FacebookIntegration.FacebookWrapper.IsLoggedIn);
     }
 
     private BattleStatisticsContainer FightResult()

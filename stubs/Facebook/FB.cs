@@ -1,6 +1,8 @@
-// Stand-in for the Facebook SDK for Unity (namespace Facebook.Unity): the Graph API call the game makes.
-// There is no network: a local test user is signed in, and every query is answered at once with
-// that user's profile (id, name) and an empty "data" list.
+// Stand-in for the Facebook SDK for Unity (namespace Facebook.Unity): init, login and logout, the feed share
+// and the Graph API call the game makes. There is no network: logging in signs in a local test user at once,
+// a share is only recorded (LastShare), and every query is answered at once with that user's profile (id,
+// name) and an empty "data" list.
+using System;
 using System.Collections.Generic;
 
 namespace Facebook.Unity
@@ -25,15 +27,92 @@ namespace Facebook.Unity
     {
     }
 
+    public interface ILoginResult : IResult
+    {
+        bool Cancelled { get; }
+        AccessToken AccessToken { get; }
+    }
+
+    public interface IShareResult : IResult
+    {
+    }
+
+    public delegate void InitDelegate();
+
+    public class AccessToken
+    {
+        public static AccessToken CurrentAccessToken { get; internal set; }
+
+        public string UserId { get; internal set; }
+        public IEnumerable<string> Permissions { get; internal set; }
+    }
+
+    /// <summary>A recorded feed share.</summary>
+    public class FeedShareData
+    {
+        public Uri Link;
+        public string LinkName, LinkCaption, LinkDescription;
+        public Uri Picture;
+    }
+
     public static class FB
     {
         const string TestUserId = "100000000000001";
         const string TestUserName = "Test User";
 
+        public static bool IsInitialized { get; private set; }
+
+        public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
+
+        public static FeedShareData LastShare { get; private set; }
+
+        public static void Init(InitDelegate onInitComplete)
+        {
+            IsInitialized = true;
+            onInitComplete?.Invoke();
+        }
+
+        public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
+        {
+            AccessToken.CurrentAccessToken = new AccessToken { UserId = TestUserId, Permissions = permissions };
+            callback?.Invoke(new LoginResult());
+        }
+
+        public static void LogOut()
+        {
+            AccessToken.CurrentAccessToken = null;
+        }
+
+        public static void FeedShare(string toId = "", Uri link = null, string linkName = "", string linkCaption = "",
+            string linkDescription = "", Uri picture = null, string mediaSource = "", FacebookDelegate<IShareResult> callback = null)
+        {
+            LastShare = new FeedShareData
+            {
+                Link = link, LinkName = linkName, LinkCaption = linkCaption, LinkDescription = linkDescription, Picture = picture
+            };
+            callback?.Invoke(new ShareResult());
+        }
+
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback,
             IDictionary<string, string> formData = null)
         {
             callback?.Invoke(new GraphResult());
+        }
+
+        sealed class LoginResult : ILoginResult
+        {
+            public string Error { get { return null; } }
+            public string RawResult { get { return "{\"user_id\":\"" + TestUserId + "\"}"; } }
+            public IDictionary<string, object> ResultDictionary { get { return new Dictionary<string, object> { { "user_id", TestUserId } }; } }
+            public bool Cancelled { get { return false; } }
+            public AccessToken AccessToken { get { return AccessToken.CurrentAccessToken; } }
+        }
+
+        sealed class ShareResult : IShareResult
+        {
+            public string Error { get { return null; } }
+            public string RawResult { get { return "{\"posted\":true}"; } }
+            public IDictionary<string, object> ResultDictionary { get { return new Dictionary<string, object> { { "posted", true } }; } }
         }
 
         sealed class GraphResult : IGraphResult

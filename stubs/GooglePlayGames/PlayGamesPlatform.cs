@@ -1,5 +1,6 @@
 // Stand-in for the Google Play Games plugin for Unity (namespace GooglePlayGames): the Play Games social
-// platform. There is no Google service: its user signs in as a local test user at once.
+// platform. There is no Google service: its user signs in as a local test user at once, and the achievements'
+// progress reported while signed in is kept.
 using System;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -40,6 +41,24 @@ namespace GooglePlayGames
         public void ShowAchievementsUI()
         {
             _achievementsUIShown++;
+        }
+
+        readonly AchievementStore _achievements = new AchievementStore();
+
+        public void ReportProgress(string achievementID, double progress, Action<bool> callback)
+        {
+            _achievements.ReportProgress(_user, achievementID, progress, callback);
+        }
+
+        public void LoadAchievements(Action<IAchievement[]> callback)
+        {
+            _achievements.LoadAchievements(callback);
+        }
+
+        // Silent or not, the local test user signs in at once.
+        public void Authenticate(Action<bool> callback, bool silent)
+        {
+            _user.Authenticate(callback);
         }
 
         sealed class PlayGamesLocalUser : ILocalUser

@@ -1,6 +1,8 @@
 // Stand-in for UnityEngine.Social (Unity engine): the active social platform, by default a local one whose
-// user signs in as a local test user at once.
+// user signs in as a local test user at once, and which keeps the achievements' progress reported to it.
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using UnityEngine.SocialPlatforms;
 
 namespace UnityEngine
@@ -12,6 +14,13 @@ namespace UnityEngine
         public static ILocalUser localUser { get { return Active.localUser; } }
 
         public static void ShowAchievementsUI() { Active.ShowAchievementsUI(); }
+
+        public static void ReportProgress(string achievementID, double progress, Action<bool> callback)
+        {
+            Active.ReportProgress(achievementID, progress, callback);
+        }
+
+        public static void LoadAchievements(Action<IAchievement[]> callback) { Active.LoadAchievements(callback); }
     }
 }
 
@@ -21,6 +30,39 @@ namespace UnityEngine.SocialPlatforms
     {
         ILocalUser localUser { get; }
         void ShowAchievementsUI();
+        void ReportProgress(string achievementID, double progress, Action<bool> callback);
+        void LoadAchievements(Action<IAchievement[]> callback);
+    }
+
+    public interface IAchievement
+    {
+        string id { get; }
+        double percentCompleted { get; }
+        bool completed { get; }
+    }
+
+    /// <summary>The achievements a platform keeps for its signed-in user: progress is reported only while signed in.</summary>
+    public class AchievementStore
+    {
+        readonly Dictionary<string, Achievement> m_achievements = new Dictionary<string, Achievement>();
+
+        public void ReportProgress(ILocalUser user, string achievementID, double progress, Action<bool> callback)
+        {
+            if (user.authenticated) m_achievements[achievementID] = new Achievement { id = achievementID, percentCompleted = progress };
+            callback?.Invoke(user.authenticated);
+        }
+
+        public void LoadAchievements(Action<IAchievement[]> callback)
+        {
+            callback?.Invoke(m_achievements.Values.Cast<IAchievement>().ToArray());
+        }
+
+        class Achievement : IAchievement
+        {
+            public string id { get; set; }
+            public double percentCompleted { get; set; }
+            public bool completed { get { return percentCompleted >= 100; } }
+        }
     }
 
     public interface IUserProfile
@@ -47,6 +89,15 @@ namespace UnityEngine.SocialPlatforms
         public int AchievementsUIShown { get; private set; }
 
         public void ShowAchievementsUI() { AchievementsUIShown++; }
+
+        readonly AchievementStore m_achievements = new AchievementStore();
+
+        public void ReportProgress(string achievementID, double progress, Action<bool> callback)
+        {
+            m_achievements.ReportProgress(m_user, achievementID, progress, callback);
+        }
+
+        public void LoadAchievements(Action<IAchievement[]> callback) { m_achievements.LoadAchievements(callback); }
     }
 
     public class LocalUser : ILocalUser
