@@ -36,11 +36,11 @@ namespace Fencing.Shop
         {
             switch (def.MoneyType)
             {
-                case MoneyType.Ingame:
+                case MoneyType.MoneyTypeIngame:
                     return _sharedLogicCore.Context.MoneyModule.Real >= def.Price;
-                case MoneyType.Real:
+                case MoneyType.MoneyTypeReal:
                     return false;
-                case MoneyType.VotingCoins:
+                case MoneyType.MoneyTower:
                     return false;
                 default:
                     throw new ArgumentOutOfRangeException();

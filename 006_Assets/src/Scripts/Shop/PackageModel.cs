@@ -1,5 +1,4 @@
 using System;
-using Fencing.Consts;
 using DraviBex.Localization;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
@@ -30,12 +29,12 @@ namespace Fencing.Shop
             ViewModel = new PackageContext(this)
             {
                 Image = _def.Image,
-                IsHard = _def.MoneyType == MoneyType.Real,
+                IsHard = _def.MoneyType == MoneyType.MoneyTypeReal,
                 Name = _def.Name,
                 Price = _def.Price,
             };
             
-            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.buy_first_package) && _def.Id == "random_tutorial")
+            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_) && _def.Id == "random_tutorial")
             {
                 ViewModel.IsPackageHighlighted = true;
             }
@@ -58,11 +57,11 @@ namespace Fencing.Shop
         {
             switch (def.MoneyType)
             {
-                case MoneyType.Ingame:
+                case MoneyType.MoneyTypeIngame:
                     return _sharedLogicCore.Context.MoneyModule.Ingame >= def.Price;
-                case MoneyType.Real:
+                case MoneyType.MoneyTypeReal:
                     return _sharedLogicCore.Context.MoneyModule.Real >= def.Price;
-                case MoneyType.VotingCoins:
+                case MoneyType.MoneyTower:
                     return false;
                 default:
                     throw new ArgumentOutOfRangeException();
@@ -72,7 +71,7 @@ namespace Fencing.Shop
         [BindableMethod]
         public void OnStartBuy()
         {
-            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.buy_first_package) && _def.Id == "random_tutorial")
+            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_) && _def.Id == "random_tutorial")
             {
                 ViewModel.IsPackageHighlighted = false;
                 MessageBoxScreen.ShowPurchaseConform(IsCanBuy(_def), Buy, () => ViewModel.IsPackageHighlighted = true, BankScreen.ShowAtMoney, null, () => ViewModel.IsPackageHighlighted = true, true);
@@ -85,9 +84,9 @@ namespace Fencing.Shop
 
         public void Buy()
         {
-            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.buy_first_package) && _def.Id == "random_tutorial")
+            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_) && _def.Id == "random_tutorial")
             {
-                _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed{flag = MetaTutorialCydaRioersFlags.buy_first_package});
+                _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed{flag = MetaTutorialCydaRioersFlags.PackageFreeGetted_});
                 ViewModel.IsPackageHighlighted = false;
                 _gui.Get<PackageShopScreen>().InitCardsPackages();
                 _gui.Get<BankScreen>().TryToStartMetaTutorial();
@@ -98,10 +97,10 @@ namespace Fencing.Shop
             CurrencyPay pay = CurrencyPay.Real;
             switch (_def.MoneyType)
             {
-                case MoneyType.Ingame:
+                case MoneyType.MoneyTypeIngame:
                     pay = CurrencyPay.Soft;
                     break;
-                case MoneyType.Real:
+                case MoneyType.MoneyTypeReal:
                     pay = CurrencyPay.Hard;
                     break;
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Fencing.Consts;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.UI;
@@ -124,7 +123,7 @@ namespace Fencing
             _viewModel.Price = _packageDef.Price;
             _viewModel.Description = _packageDef.Description;
             _viewModel.Image = _packageDef.Image;
-            _viewModel.IsHard = _packageDef.MoneyType == MoneyType.Real;
+            _viewModel.IsHard = _packageDef.MoneyType == MoneyType.MoneyTypeReal;
         }
 
         [BindableMethod]

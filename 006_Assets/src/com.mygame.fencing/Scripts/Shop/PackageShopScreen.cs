@@ -52,8 +52,8 @@ namespace Fencing.Shop
 
         public void InitCardsPackages() {
 	       // Show first time buy package hint
-	       if(_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.select_school) 
-	          && !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.buy_first_package)
+	       if(_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.StylesFirstEnter_) 
+	          && !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_)
 	          && !_sharedLogicCore.Context.CampaignModule.IsMessageEventReceived("tutorial_old_players_3")) 
 	       {
 		       _commandProcessor.ExecuteCommand(new CommandMessageEventReceived {MessageEventId = "tutorial_old_players_3"});
@@ -64,7 +64,7 @@ namespace Fencing.Shop
             List<CardPackageDef> visablePackages = _sharedLogicCore.Defs.CardPackage.Where(x => x.IsVisible).ToList();
             foreach (CardPackageDef package in visablePackages)
             {
-	            if(_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.select_school) && !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.buy_first_package)) 
+	            if(_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.StylesFirstEnter_) && !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_)) 
 	            {
                     if(package.Id != "random")
                     {

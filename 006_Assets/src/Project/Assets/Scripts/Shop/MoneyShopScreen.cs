@@ -9,7 +9,6 @@ using UI;
 using UiData;
 using UnityDI;
 using UnityEngine;
-using DraviBex.Sound;
 using DraviBex.SharedLogicClient;
 
 namespace Fencing.Shop
@@ -39,12 +38,12 @@ namespace Fencing.Shop
 
         private List<BankCardsDef> SoftOffer()
         {
-            return new List<BankCardsDef>(_sharedLogicCore.Defs.BankCards.FindAll(def => !def.HiddenPackage && def.MoneyType == S.MoneyType.Soft));
+            return new List<BankCardsDef>(_sharedLogicCore.Defs.BankCards.FindAll(def => !def.HiddenPackage && def.MoneyType == S.MoneyType.MoneyTypeIngame));
         }
 
         private List<MarketOfferEntity> GetMarketOffer()
         {
-            List<BankCardsDef> listBankCardsDef = _sharedLogicCore.Defs.BankCards.FindAll(def => !def.HiddenPackage && def.MoneyType == S.MoneyType.Hard);
+            List<BankCardsDef> listBankCardsDef = _sharedLogicCore.Defs.BankCards.FindAll(def => !def.HiddenPackage && def.MoneyType == S.MoneyType.MoneyTypeReal);
             List<MarketProduct> products = _billing.GetProducts();
 
             return listBankCardsDef.Select(def =>
