@@ -103,6 +103,8 @@ namespace Fencing
 
         private void InitDebugMenu()
         {
+            if (ContainerHolder.Container.Resolve<Config>().IsDebugUI)
+                gameObject.AddComponent<ZentanoDebugMenu>();
         }
 
         private void InitRateScheduler()
