@@ -1,11 +1,10 @@
 using System.Globalization;
-using Assets.Scripts.Fencing.Tutorial.Behaviors;
 using JetBrains.Annotations;
 using DraviBex.Localization;
+using DraviBex.SharedLogic;
 using DraviBex.SharedLogicClient;
 using S;
 using UI.Sources;
-using UI.Tweener;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.UI;

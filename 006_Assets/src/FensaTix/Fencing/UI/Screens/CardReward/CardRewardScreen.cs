@@ -168,22 +168,22 @@ namespace Fencing
 			}
 		}
 
-		public void ShowCards(List<Card> cards, Action onComplete, List<string> bonusTags, RewardScreenState state = RewardScreenState.BattleRewardScreenState)
+		public void ShowCards(List<Card> cards, Action onComplete, List<string> bonusTags, RewardScreenState state = RewardScreenState.ToEquipmentAndContinue)
 		{
 			_bonusCardBooster = _sharedLogicCore.Context.CardDropModule.IsBonusCardBoosterActivated(_sharedTime.GetNowDateTime());
 			
 			_bonusTags = bonusTags;
 			switch (state)
 			{
-				case RewardScreenState.BattleRewardScreenState:
+				case RewardScreenState.ToEquipmentAndContinue:
 					IsEquipmentVisible = true;
 					IsContinueVisible = true;
 					break;
-				case RewardScreenState.PengineScreenState:
+				case RewardScreenState.ToContinue:
 					IsEquipmentVisible = false;
 					IsContinueVisible = true;
 					break;
-				case RewardScreenState.TranformScreenState:
+				case RewardScreenState.ToEquipment:
 					IsEquipmentVisible = true;
 					IsContinueVisible = false;
 					break;
