@@ -168,6 +168,8 @@ namespace UnityEngine
         public void Stop(bool withChildren) { isPlaying = false; }
         public void Pause() { Pause(true); }
         public void Pause(bool withChildren) { isPlaying = false; }
+        public void Clear() { Clear(true); }
+        public void Clear(bool withChildren) { particleCount = 0; }
     }
 
     public sealed class ParticleSystemRenderer : Renderer { }

@@ -2,7 +2,6 @@ using System;
 using Fencing.ActionQueue;
 using DraviBex.Utils;
 using UnityEngine;
-using DraviBex.UIExtensions;
 
 namespace Fencing
 {
