@@ -206,6 +206,13 @@ namespace Fencing
         {         
             Fsm = new GameBBMediatorFSM();
             Fsm.OnEnterState += OnEnterState;
+            _gameBbMediator.ToBattle += () => ProcessEvent(GameBBMediatorFSM.FsmEvent.ToBattle);
+            _gameBbMediator.BattlePrepared += () => ProcessEvent(GameBBMediatorFSM.FsmEvent.BattlePrepared);
+            _gameBbMediator.RoundPrepared += () => ProcessEvent(GameBBMediatorFSM.FsmEvent.RoundPrepared);
+            _gameBbMediator.EndOfRound += () => ProcessEvent(GameBBMediatorFSM.FsmEvent.EndOfRound);
+            _gameBbMediator.ExitBattle += () => ProcessEvent(GameBBMediatorFSM.FsmEvent.ExitBattle);
+            _gameBbMediator.RestartBattle += () => ProcessEvent(GameBBMediatorFSM.FsmEvent.RestartBattle);
+            _gameBbMediator.OnBattleCleanedUp += () => ProcessEvent(GameBBMediatorFSM.FsmEvent.OnBattleCleanedUp);
 
             _stateActions[GameBBMediatorFSM.FsmState.Initialize] = new IStateAction[]
             {

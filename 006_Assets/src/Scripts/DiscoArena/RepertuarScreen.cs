@@ -1,7 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using CommonMessages;
 using DarkTonic.MasterAudio;
 using JetBrains.Annotations;
 using DraviBex.SharedLogic.Defs;
@@ -20,9 +19,9 @@ namespace Fencing
     {
         public static readonly S.BattleActionSlot[] VisibleSlots =
         {
-            S.BattleActionSlot.Boost,
-            S.BattleActionSlot.Blow,
-            S.BattleActionSlot.Parry
+            S.BattleActionSlot.SlotFeint,
+            S.BattleActionSlot.SlotAttack,
+            S.BattleActionSlot.SlotParry
         };
 
         [Dependency]
@@ -101,7 +100,7 @@ namespace Fencing
                     new S.ItemCardState() {Id = preset.BannerCardId, Quantity = 1},
                     new S.ItemCardState() {Id = preset.WeaponCardId, Quantity = 1},
                 };
-                var isBoss = bpm.BattleMode == S.CampaignEventType.Boss;
+                var isBoss = bpm.BattleMode == S.CampaignEventType.CampaignEventTypeMultiStage;
                 AdditionEffects additionEffects = null;
                 if (isBoss)
                 {
@@ -112,7 +111,7 @@ namespace Fencing
             }
             else
             {
-                var isBoss = bpm.BattleMode == S.CampaignEventType.Boss;
+                var isBoss = bpm.BattleMode == S.CampaignEventType.CampaignEventTypeMultiStage;
                 AdditionEffects additionEffects = null;
                 if (isBoss)
                 {
@@ -150,7 +149,7 @@ namespace Fencing
                     ? _opponent.CardEffectsContainer
                     : _sharedLogicCore.Context
                         .CardEffectsModule.CardsEffectsFactory
-                        .GetContainer(opponentCards, S.StyleSchoolType.Aeb, additionEffects1);
+                        .GetContainer(opponentCards, S.StyleSchoolType.NoneStyle, additionEffects1);
 
                 if (bpm.CurrentGameMode == GameMode.MkTower)
                 {
@@ -262,7 +261,7 @@ namespace Fencing
 
         protected virtual bool FilterPlayerActions(BattleAction action)
         {
-            return action.ViewModel.Locker.Locked == false && action.ViewModel.Property.Owned;
+            return action.ViewModel.Locker.IsLocked == false && action.ViewModel.Property.Owned;
         }
 
         protected virtual int IndexOfSelectedAction(List<BattleAction> actions)

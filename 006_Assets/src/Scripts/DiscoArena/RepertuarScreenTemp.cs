@@ -1,6 +1,5 @@
 using DarkTonic.MasterAudio;
 using JetBrains.Annotations;
-using DraviBex.SharedBase;
 using DraviBex.SharedLogic;
 using UiData;
 using UnityDI;

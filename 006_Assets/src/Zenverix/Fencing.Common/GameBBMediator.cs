@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Linq;
 using DarkTonic.MasterAudio;
-using DeadlyFast.FiniteStateMachine;
 using Fencing.UI.Screens.BattleResultScreen;
-using Fencing.UI.Screens.RewardPVP;
 using DraviBex.ClientConfig;
 using DraviBex.Log.Sources;
 using DraviBex.NotificationSystem;
@@ -15,8 +13,6 @@ using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicClient;
 using UI.Sources;
-using UI.Sources.Notifications;
-using UIControls;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -168,7 +164,7 @@ namespace Fencing
                 return IsInFight
                     && CurrentLevel != null
                     && CurrentLevel.Def != null
-                    && CurrentLevel.Def.CampaignSection == S.CampaignSection.PvP;
+                    && CurrentLevel.Def.CampaignSection == S.CampaignSection.CampaignSectionPVP;
             }
         }
 
@@ -185,7 +181,7 @@ namespace Fencing
             get
             {
                 return _fsm.enabled && (_fsm.Fsm.state == GameBBMediatorFSM.FsmState.Menu
-                    || _fsm.Fsm.state == GameBBMediatorFSM.FsmState.Start
+                    || _fsm.Fsm.state == GameBBMediatorFSM.FsmState.Initialize
                     || _fsm.Fsm.state == GameBBMediatorFSM.FsmState.InitMainMenu
                     || _fsm.Fsm.state == GameBBMediatorFSM.FsmState.CleanUpBattle);
 
@@ -194,7 +190,7 @@ namespace Fencing
 
         public bool IsPve
         {
-            get { return CurrentLevel.Def.CampaignSection == S.CampaignSection.Arena || CurrentLevel.Def.CampaignSection == S.CampaignSection.Boss; }
+            get { return CurrentLevel.Def.CampaignSection == S.CampaignSection.CampaignSectionEvents || CurrentLevel.Def.CampaignSection == S.CampaignSection.CampaignSectionLadder; }
         }
 
         public bool IsRoundEnded
@@ -252,7 +248,7 @@ namespace Fencing
         {
             Resources.UnloadUnusedAssets();
 
-            if (!_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.TutorialIntro))
+            if (!_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.IntroSequenceShow))
             {
                 _gui.Get<TutorialLoadingScreen>().SetLoading();
                 _gui.Hide<PlayerStatsScreen>();
@@ -349,7 +345,7 @@ namespace Fencing
             {
                 if (RoundLogic.ReplayAvailable 
                     && RoundLogic.RemainTime >= 0 
-                    && pointsDiff == S.EloRatingGameResult.VICTORY)
+                    && pointsDiff == S.EloRatingGameResult.GameResultWin)
                 {
                     _replayManager.DelayedReplay(1f);
                     _replayManager.OnReplayEnd += OnReplayEnd;
@@ -404,7 +400,7 @@ namespace Fencing
                 OnBattleResult();
 
                 CleanUpAndExitFromBattle();
-                if (BattleMode == S.CampaignEventType.FOCUS)
+                if (BattleMode == S.CampaignEventType.CampaignEventTypeTutorialFocus)
                     _fencingStats.LogFinishFeatureTutorial();
 
                 return;
@@ -412,7 +408,7 @@ namespace Fencing
 
             var cutsceneController = ContainerHolder.Container.Resolve<CutsceneController>();
             
-            if (RoundLogic.GetResultCode() != S.EloRatingGameResult.VICTORY || cutsceneController == null)
+            if (RoundLogic.GetResultCode() != S.EloRatingGameResult.GameResultWin || cutsceneController == null)
             {   
                 _outroCamera = ContainerHolder.Container.Resolve<FightingCameraSelector>().OutroCamera;
                 _outroCamera.Play();
@@ -421,10 +417,10 @@ namespace Fencing
                 
                 switch (CurrentLevel.Def.CampaignSection)
                 {
-                    case S.CampaignSection.PvP:
+                    case S.CampaignSection.CampaignSectionPVP:
                         screen = _gui.Show<RewardPVPScreen>(DraviBex.UI.GuiScreenType.Semi);
                         break;
-                    case S.CampaignSection.MkTower:
+                    case S.CampaignSection.CampaignSectionMkTower:
                         screen = _gui.Show<MkTowerRewardScreen>(DraviBex.UI.GuiScreenType.Semi);
                         break;
                     default:
@@ -439,27 +435,27 @@ namespace Fencing
             _gui.ClearSemiBattleScreenIfExists();
             OnBattleResult();
 
-            if (RoundLogic.GetResultCode() == S.EloRatingGameResult.VICTORY && cutsceneController != null)
+            if (RoundLogic.GetResultCode() == S.EloRatingGameResult.GameResultWin && cutsceneController != null)
             {
                 if (CurrentLevel.Def.Id == "test1")
                     _commandProcessor.ExecuteCommand(new S.CommandSetCydaRioerMetaTutorialStepPassed
                     {
-                        flag = S.MetaTutorialCydaRioersFlags.StartNormalBattle1
+                        flag = S.MetaTutorialCydaRioersFlags.PVEFirstWin_
                     });
                 if (CurrentLevel.Def.Id == "test2")
                     _commandProcessor.ExecuteCommand(new S.CommandSetCydaRioerMetaTutorialStepPassed
                     {
-                        flag = S.MetaTutorialCydaRioersFlags.StartNormalBattle2
+                        flag = S.MetaTutorialCydaRioersFlags.PVESecondWin_
                     });
                 if (CurrentLevel.Def.Id == "test3")
                     _commandProcessor.ExecuteCommand(new S.CommandSetCydaRioerMetaTutorialStepPassed
                     {
-                        flag = S.MetaTutorialCydaRioersFlags.StartNormalBattle3
+                        flag = S.MetaTutorialCydaRioersFlags.PVEThirdWin_
                     });
                 if (CurrentLevel.Def.Id == "test4")
                     _commandProcessor.ExecuteCommand(new S.CommandSetCydaRioerMetaTutorialStepPassed
                     {
-                        flag = S.MetaTutorialCydaRioersFlags.StartNormalBattle4
+                        flag = S.MetaTutorialCydaRioersFlags.PVEFourthWin_
                     });
 
                 cutsceneController.Play();
@@ -574,7 +570,7 @@ namespace Fencing
                     _gui.Show<LeaderboardScreen>(DraviBex.UI.GuiScreenType.Screen);
                     break;
                 case GameMode.Campaign:
-                    if (CurrentLevel.MultiStaged && !CurrentLevel.IsLastStage && result == S.EloRatingGameResult.VICTORY)
+                    if (CurrentLevel.MultiStaged && !CurrentLevel.IsLastStage && result == S.EloRatingGameResult.GameResultWin)
                         _gui.Show<FixtureListScreen>(DraviBex.UI.GuiScreenType.Screen);
                     else if(!_gui.Get<CardRewardScreen>().TransitionEquipment)
                         _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
@@ -625,7 +621,7 @@ namespace Fencing
 
             if (CurrentGameMode == GameMode.FeatureTutorial)
             {
-                if (result == S.EloRatingGameResult.VICTORY)
+                if (result == S.EloRatingGameResult.GameResultWin)
                     StartCoroutine(StartStandartBattle());
                 else
                     _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
@@ -646,7 +642,7 @@ namespace Fencing
         {
             if (CurrentGameMode == GameMode.FeatureTutorial)
             {
-                if (result == S.EloRatingGameResult.VICTORY)
+                if (result == S.EloRatingGameResult.GameResultWin)
                     StartCoroutine(StartStandartBattle());
                 else
                     _gui.Show<CampaignMMXScreen>(DraviBex.UI.GuiScreenType.Screen);
@@ -763,8 +759,8 @@ namespace Fencing
             CurrentLevelId = "tutorial_fight_intro";
             _tutorialIntro = true;
             CurrentGameMode = GameMode.BasicTutorial;
-            SetBattleMode(S.CampaignEventType.TUTORIAL_INTRO);
-            _opponent.SetGender(S.PlayerChar.MALE);
+            SetBattleMode(S.CampaignEventType.CampaignEventTypeTutorialIntro);
+            _opponent.SetGender(S.PlayerChar.Man);
             _opponent.ViewModel.Name = AINames.Localize(CurrentLevel.Def.SportsmanName, _sharedLogicCore.Context.PlayerIdentity.HomeCountry);
             _opponent.SetBehaviourById(CurrentLevel.Def.AiBehaviourPreset);
             _opponent.GetComponent<SportsmanCustomizationAI>().UpdateView(true);
@@ -778,8 +774,8 @@ namespace Fencing
         {
             CurrentLevelId = "tutorial_fight_combined";
             CurrentGameMode = GameMode.BasicTutorial;
-            SetBattleMode(S.CampaignEventType.TUTORIAL_FIGHT_BASICS);
-            _opponent.SetGender(S.PlayerChar.MALE);
+            SetBattleMode(S.CampaignEventType.CampaignEventTypeTutorialBasics);
+            _opponent.SetGender(S.PlayerChar.Man);
             _opponent.ViewModel.Name = AINames.Localize(CurrentLevel.Def.SportsmanName, _sharedLogicCore.Context.PlayerIdentity.HomeCountry);
             _opponent.SetBehaviourById(CurrentLevel.Def.AiBehaviourPreset);
             _opponent.GetComponent<SportsmanCustomizationAI>().UpdateView(true);
@@ -805,7 +801,7 @@ namespace Fencing
             CurrentLevelId = scene;
             CurrentGameMode = GameMode.FeatureTutorial;
             SetBattleMode(_sharedLogicCore.Defs.LevelDefs.First(x => x.Id == scene).EventType);
-            _opponent.SetGender(S.PlayerChar.MALE);
+            _opponent.SetGender(S.PlayerChar.Man);
             _opponent.ViewModel.Name = AINames.Localize(CurrentLevel.Def.SportsmanName, _sharedLogicCore.Context.PlayerIdentity.HomeCountry);
             _opponent.SetBehaviourById(CurrentLevel.Def.AiBehaviourPreset);
             _opponent.GetComponent<SportsmanCustomizationAI>().UpdateView(true);
@@ -832,7 +828,7 @@ namespace Fencing
             CurrentLevelId = scene;
             CurrentGameMode = GameMode.LearnAction;
             SetBattleMode(_sharedLogicCore.Defs.LevelDefs.First(x => x.Id == scene).EventType);
-            _opponent.SetGender(S.PlayerChar.MALE);
+            _opponent.SetGender(S.PlayerChar.Man);
             _opponent.ViewModel.Name = AINames.Localize(CurrentLevel.Def.SportsmanName, _sharedLogicCore.Context.PlayerIdentity.HomeCountry);
             _opponent.SetBehaviourById(CurrentLevel.Def.AiBehaviourPreset);
             _opponent.GetComponent<SportsmanCustomizationAI>().UpdateView(true);
@@ -844,8 +840,8 @@ namespace Fencing
 
         public void StartFakePvP()
         {
-            SetBattleMode(S.CampaignEventType.TRAINING);
-            _opponent.SetGender(S.PlayerChar.MALE);
+            SetBattleMode(S.CampaignEventType.CampaignEventTypeTryCustomization);
+            _opponent.SetGender(S.PlayerChar.Man);
             _opponent.ViewModel.Name = CurrentLevel.Def.SportsmanName;
             _opponent.SetBehaviourById(CurrentLevel.Def.AiBehaviourPreset);
             _opponent.GetComponent<SportsmanCustomizationAI>().UpdateView(true);
@@ -875,7 +871,7 @@ namespace Fencing
         {
             if (Input.GetKey(KeyCode.LeftShift))
             {
-                BattleMode = S.CampaignEventType.TEST0;
+                BattleMode = S.CampaignEventType.CampaignEventTypeDebug;
             }
 
             MasterAudio.FadeSoundGroupToVolume("MainMenuAmbient", 0f, 0.3f, () =>
@@ -925,7 +921,7 @@ namespace Fencing
         {
             if (Input.GetKey(KeyCode.LeftShift))
             {
-                BattleMode = S.CampaignEventType.TEST0;
+                BattleMode = S.CampaignEventType.CampaignEventTypeDebug;
             }
 
             MasterAudio.FadeSoundGroupToVolume("MainMenuAmbient", 0f, 0.3f, () =>
@@ -971,70 +967,71 @@ namespace Fencing
         {
             switch (BattleMode)
             {
-                case S.CampaignEventType.TRAINING:
-                case S.CampaignEventType.TEST_VOLUME:
+                case S.CampaignEventType.CampaignEventTypeTryCustomization:
+                case S.CampaignEventType.CampaignEventTypeMultiStage:
                     _roundLogic = new StandardRound(BattleMode);
                     break;
-                case S.CampaignEventType.SABRE_MODE:
+                case S.CampaignEventType.CampaignEventTypeSabre:
                     _roundLogic = new SabreRound(BattleMode);
                     break;
-                case S.CampaignEventType.ZERO_TOUCH:
+                case S.CampaignEventType.CampaignEventTypeOneTouch:
                     _roundLogic = new OneTouchRound(BattleMode);
                     break;
-                case S.CampaignEventType.NON_STOP_MODE:
+                case S.CampaignEventType.CampaignEventTypeNonStop:
                     _roundLogic = new NonStopRound(BattleMode);
                     break;
-                case S.CampaignEventType.INFINITE_HITS_MODE:
+                case S.CampaignEventType.CampaignEventTypeInfiniteHits:
                     _roundLogic = new InfiniteHitsRound(BattleMode);
                     break;
-                case S.CampaignEventType.TEST_SLIDETAP:
+                case S.CampaignEventType.CampaignEventTypeSlideTap:
                     _roundLogic = new SlideTapRound(BattleMode);
                     break;
-                case S.CampaignEventType.TEST0:
+                case S.CampaignEventType.CampaignEventTypeDebug:
                     _roundLogic = new DebugNoOpponentRound(BattleMode);
                     break;
-                case S.CampaignEventType.TUTORIAL_DOUBLET:
+                case S.CampaignEventType.CampaignEventTypeTutorialDoublet:
                     _roundLogic = new TutorialRoundDoublet(BattleMode);
                     break;
-                case S.CampaignEventType.TUTORIAL_FEINT:
+                case S.CampaignEventType.CampaignEventTypeTutorialFeint:
                     _roundLogic = new TutorialRoundFeint(BattleMode);
                     break;
-                case S.CampaignEventType.TUTORIAL_VOLT:
+                case S.CampaignEventType.CampaignEventTypeTutorialVolt:
                     _roundLogic = new TutorialRoundVolt(BattleMode);
                     break;
-                case S.CampaignEventType.CHANGE_DIRECTION:
+                case S.CampaignEventType.CampaignEventTypeTutorialCounterTemp:
                     _roundLogic = new TutorialRoundCounterTemp(BattleMode);
                     break;
-                case S.CampaignEventType.TUTORIAL_STEP_REPRISE:
+                case S.CampaignEventType.CampaignEventTypeTutorialRiposte:
                     _roundLogic = new TutorialRoundRiposte(BattleMode);
                     break;
-                case S.CampaignEventType.TUTORIAL_STEP_PROBE:
+                case S.CampaignEventType.CampaignEventTypeTutorialBeat:
                     _roundLogic = new TutorialRoundBeat(BattleMode);
                     break;
-                case S.CampaignEventType.TUTORIAL_FIGHT_BASICS:
+                case S.CampaignEventType.CampaignEventTypeTutorialBasics:
                     _roundLogic = new TutorialRoundFightBasics(BattleMode);
                     break;
-                case S.CampaignEventType.TUTORIAL_INTRO:
+                case S.CampaignEventType.CampaignEventTypeTutorialIntro:
+                    _roundLogic = new TutorialRoundIntro(BattleMode);
                     break;
-                case S.CampaignEventType.FIRST_BATTLE:
+                case S.CampaignEventType.CampaignEventTypeTutorialFirstBattle:
                     _roundLogic = new FirstBattleRound(BattleMode);
                     break;
-                case S.CampaignEventType.USUAL_DAY_BATTLE:
+                case S.CampaignEventType.CampaignEventTypeRegular:
                     _roundLogic = new StandardRound(BattleMode);
                     break;
-                case S.CampaignEventType.ACTION_JAB:
+                case S.CampaignEventType.CampaignEventTypeTutorialJab:
                     _roundLogic = new TutorialRoundJab(BattleMode);
                     break;
-                case S.CampaignEventType.ACTION_VUOD:
+                case S.CampaignEventType.CampaignEventTypeTutorialLunge:
                     _roundLogic = new TutorialRoundLunge(BattleMode);
                     break;
-                case S.CampaignEventType.ACTION_GUARD:
+                case S.CampaignEventType.CampaignEventTypeTutorialParry:
                     _roundLogic = new TutorialRoundParry(BattleMode);
                     break;
-                case S.CampaignEventType.FOCUS:
+                case S.CampaignEventType.CampaignEventTypeTutorialFocus:
                     _roundLogic = new TutorialRoundFocus(BattleMode);
                     break;
-                case S.CampaignEventType.DUEL:
+                case S.CampaignEventType.CampaignEventTypeDuel:
                     _roundLogic = new DuelRound(BattleMode);
                     break;
                 default:
@@ -1091,7 +1088,7 @@ namespace Fencing
         public void SetFirstBattleTutorialDone()
         {
             OnFirstBattleTutorialDone();
-            _commandProcessor.ExecuteCommand(new S.CommandTutorInfoPassed { Flag = S.TutorialFlags.TutorialIntro });
+            _commandProcessor.ExecuteCommand(new S.CommandTutorInfoPassed { Flag = S.TutorialFlags.IntroSequenceShow });
 
             _gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Screen);
             _gui.Hide<MainMenuScreen>();

@@ -18,6 +18,7 @@ using DraviBex.QualitySwitcher;
 using DraviBex.Replay;
 using DraviBex.UI;
 using DraviBex.Utils;
+using DraviBex.NotificationSystem;
 
 namespace Fencing
 {

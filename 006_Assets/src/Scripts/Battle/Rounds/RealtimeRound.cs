@@ -2,7 +2,6 @@ using System;
 using DarkTonic.MasterAudio;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.UI;
-using DraviBex.UI.Common;
 using UnityDI;
 using UnityEngine;
 

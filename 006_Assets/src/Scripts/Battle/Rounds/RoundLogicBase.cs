@@ -3,7 +3,6 @@ using System.Linq;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.UI;
-using DraviBex.UI.Common;
 using BRITEVEX.Core;
 using UnityDI;
 
@@ -125,7 +124,7 @@ namespace Fencing
         {
             Player.TotalBattleHits++;
             Player.Hits++;
-            Log.AddData(battleAction, battleAction, S.EloRatingGameResult.Win, RoundIdx);
+            Log.AddData(battleAction, battleAction, S.EloRatingGameResult.GameResultWin, RoundIdx);
             HitsOnChange();
         }
 
@@ -133,7 +132,7 @@ namespace Fencing
         {
             Opponent.TotalBattleHits++;
             Opponent.Hits++;
-            Log.AddData(battleAction, battleAction, S.EloRatingGameResult.Loose, RoundIdx);
+            Log.AddData(battleAction, battleAction, S.EloRatingGameResult.GameResultLoose, RoundIdx);
             HitsOnChange();
         }
 
@@ -209,12 +208,12 @@ namespace Fencing
         {
            
             if (Player.Points > Opponent.Points)
-                return S.EloRatingGameResult.Win;
+                return S.EloRatingGameResult.GameResultWin;
             
             if (Player.Points < Opponent.Points)
-                return S.EloRatingGameResult.Loose;
+                return S.EloRatingGameResult.GameResultLoose;
 
-            return S.EloRatingGameResult.Tie;
+            return S.EloRatingGameResult.GameResultDraw;
         }
 
         public S.EloRatingGameResult LastRoundResult
@@ -255,11 +254,11 @@ namespace Fencing
         {
             switch (result)
             {
-                case S.EloRatingGameResult.Win:
+                case S.EloRatingGameResult.GameResultWin:
                     AddPlayerHit(null);
                     Player.Points = MaxPoints;
                     break;
-                case S.EloRatingGameResult.Loose:
+                case S.EloRatingGameResult.GameResultLoose:
                     AddOpponentHit(null);
                     Opponent.Points = MaxPoints;
                     break;

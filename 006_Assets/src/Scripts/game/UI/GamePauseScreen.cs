@@ -99,7 +99,7 @@ namespace Fencing
             {
                 _commandProcessor.ExecuteCommand(new CommandPvpProcessResults()
                 {
-                    Result = EloRatingGameResult.Lose,
+                    Result = EloRatingGameResult.GameResultLoose,
                     CurrentLevel = _gameMediator.CurrentLevelId,
                     PlayerHits = _player.TotalBattleHits,
                     PlayerPoints=_player.DuelRounds,
@@ -128,7 +128,7 @@ namespace Fencing
         public void DebugWin()
         {
             Resume();
-            _gameMediator.RoundLogic.DbgFinishBattle( EloRatingGameResult.Win );
+            _gameMediator.RoundLogic.DbgFinishBattle( EloRatingGameResult.GameResultWin );
         }
 
         public void Init(string caption, string description)

@@ -2,7 +2,6 @@ using DarkTonic.MasterAudio;
 using UnityDI;
 using DraviBex.Replay;
 using DraviBex.UI;
-using S1 = DraviBex.SharedLogic.Serialization;
 using UnityEngine;
 
 namespace Fencing
@@ -70,7 +69,7 @@ namespace Fencing
         private void OnApplicationPause(bool pauseStatus)
         {
             if (pauseStatus && _mediator.CurrentGameMode == GameMode.LearnAction &&
-                _mediator.BattleMode != S1.CampaignEventType.Tut2Training)
+                _mediator.BattleMode != S.CampaignEventType.CampaignEventTypeTutorialBasics)
             {
                 FadeOutCompleted();
             }
