@@ -1,11 +1,20 @@
 using System.Collections;
+using DraviBex.UI;
 using UiData;
+using UnityDI;
 using UnityEngine;
 
 namespace Fencing
 {
-    public class HUDContext : Context
+    public class HUDContext : Context, IModelReference
     {
+        public HUDContext(object model)
+        {
+            Model = model;
+        }
+
+        public object Model { get; private set; }
+
         private readonly Property<string> _privatePlayerNameProperty = new Property<string>();
         public Property<string> PlayerNameProperty => _privatePlayerNameProperty;
         public string PlayerName { get => PlayerNameProperty.GetValue(); set => PlayerNameProperty.SetValue(value); }
@@ -50,11 +59,14 @@ namespace Fencing
     /// <summary>
     /// The fight's head-up display: the fencers' names and points as the round counts them, the round's time left,
     /// the warnings the rounds give (the time is up, the sabre change-over) and the short battle messages (a miss,
-    /// a broken block). A tutorial round shows its own HUD (SetTutorialMode).
+    /// a broken block). A tutorial round shows its own HUD (SetTutorialMode). Its pause button pauses the fight.
     /// </summary>
     public class HUDScreen : MonoBehaviour
     {
         private const float BattleMessageTime = 1.5f;
+
+        [Dependency] private GamePause _gamePause;
+        [Dependency] private Gui _gui;
 
         private HUDContext _viewModel;
         private RoundLogicBase _round;
@@ -67,7 +79,8 @@ namespace Fencing
 
         private void Awake()
         {
-            _viewModel = new HUDContext();
+            ContainerHolder.Container.BuildUp(this);
+            _viewModel = new HUDContext(this);
             GetComponent<UIRootContext>().SetContext(_viewModel);
         }
 
@@ -103,6 +116,16 @@ namespace Fencing
         public void SetTutorialMode(bool isTutorial)
         {
             _viewModel.IsTutorial = isTutorial;
+        }
+
+        [BindableMethod]
+        public void Pause()
+        {
+            if (_gamePause.IsPaused)
+                return;
+
+            _gamePause.TogglePause();
+            _gui.Show<GamePauseScreen>(GuiScreenType.Popup);
         }
 
         private IEnumerator HideBattleMessage()
