@@ -103,7 +103,7 @@ namespace Fencing
 
         private void OnGameFailed()
         {
-            AddOpponentHit();
+            AddOpponentHit(null);
             UpdatePoints();
         }
 
@@ -125,7 +125,7 @@ namespace Fencing
             _screen.FinishGame();
             Player.Hits = MaxHits;
             Opponent.Hits = 0;
-            AddPlayerHit();
+            AddPlayerHit(null);
             UpdatePoints();
         }
 

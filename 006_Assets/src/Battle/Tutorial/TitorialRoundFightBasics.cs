@@ -24,11 +24,11 @@ namespace Fencing
             introNotification.FreezeTime = true;
             introNotification.MessageEventId = "tutorial_basics_attack";
 
-            var forwardTouch = new TutorialRoundStepTryAttackAction(this, 2, new[] {BattleActionSlot.ForwardTouch},
-                false, BattleActionType.DirectAttack);
+            var forwardTouch = new TutorialRoundStepTryAttackAction(this, 2, new[] {BattleActionSlot.SlotAttack},
+                false, BattleActionType.Jab);
             forwardTouch.SetAiState(true, true);
             forwardTouch.FocusForwardButtonWithoutLandmark = true;
-            forwardTouch.SetActionButtonToFocus(BattleActionSlot.ForwardTouch);
+            forwardTouch.SetActionButtonToFocus(BattleActionSlot.SlotAttack);
             forwardTouch.SetAiPreset("tutorial_fight_basics_1");
             forwardTouch.SetupObjective("tutorial_fight_basics_attack_obj");
             forwardTouch.SetRoundEnding();
@@ -42,8 +42,8 @@ namespace Fencing
             blockDescriptionStep.FreezeTime = true;
             blockDescriptionStep.MessageEventId = "tutorial_basics_block";
             
-            var blockStep = new TutorialRoundStepTryBlock(this, 2, new[] {BattleActionSlot.Block}, true,
-                BattleActionType.BlockingOnly);
+            var blockStep = new TutorialRoundStepTryBlock(this, 2, new[] {BattleActionSlot.SlotParry}, true,
+                BattleActionType.Parry);
             blockStep.SetAiState(true, true);
             blockStep.SetDelayBeforeFreeze(0.6f);
             blockStep.SetAiPreset("tutorial_fight_basics_2");
@@ -59,7 +59,7 @@ namespace Fencing
             specialMoveNotification.MessageEventId = "tutorial_fight_basics_special";
 
             var specialMove = new TutorialRoundStepTryActionFromDist(this, 2,
-                    new[] {BattleActionSlot.FallingBlow}, false, BattleActionType.SlideWithExtendedDistance);
+                    new[] {BattleActionSlot.SlotAttack}, false, BattleActionType.Lunge);
             specialMove.SetAiState(true, true);
             specialMove.SetAiPreset("tutorial_fight_basics_3");
             specialMove.SetLandmark(true);
@@ -67,7 +67,7 @@ namespace Fencing
             specialMove.SetupObjective("tutorial_fight_basics_special_obj");
             specialMove.SetRoundEnding();
             specialMove.SetExitFromBattleEnabled(false);
-            specialMove.SetActionButtonToFocus(BattleActionSlot.FallingBlow, false);
+            specialMove.SetActionButtonToFocus(BattleActionSlot.SlotAttack, false);
             specialMove.SetExitFromBattleEnabled(false);
             specialMove.SetTweenIgnoreTimeScaleOnPause(false);
 
@@ -79,7 +79,7 @@ namespace Fencing
             finalNotification.MessageEventId = "tutorial_first_battle";
 
             var normalRound = new TutorialRoundStepScoreHits(this, 5,
-                new[] {BattleActionSlot.FallingBlow, BattleActionSlot.ForwardTouch, BattleActionSlot.Block}, false);
+                new[] {BattleActionSlot.SlotAttack, BattleActionSlot.SlotAttack, BattleActionSlot.SlotParry}, false);
             normalRound.SetAiState(true, true);
             normalRound.SetAiPreset("tutorial_first_battle_1");
             normalRound.SetExitFromBattleEnabled(false);

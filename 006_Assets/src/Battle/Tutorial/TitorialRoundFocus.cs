@@ -49,7 +49,7 @@ namespace Fencing
             secondNotification.GUIAtop = true;
 
             var focusStep = new TutorialRoundTryFocus(this, 2,
-                 new[] {BattleActionSlot.ForwardTouch, BattleActionSlot.FallingBlow, BattleActionSlot.Block  
+                 new[] {BattleActionSlot.SlotAttack, BattleActionSlot.SlotAttack, BattleActionSlot.SlotParry  
                 }, false);
             focusStep.SetAiState(false, true);
             focusStep.SetDelayToForceNotificationWindow(NotificationMinDuration);
@@ -104,7 +104,7 @@ namespace Fencing
             base.BattleFinished();
 
             CommandProcessor.ExecuteCommand
-                (new CommandTutorInfoPassed {Flag = TutorialFlags.TutorialFight_ConcentrationPassed});
+                (new CommandTutorInfoPassed {Flag = TutorialFlags.FocusTutor});
             SetInFocusTutorial(false);
         }
     }

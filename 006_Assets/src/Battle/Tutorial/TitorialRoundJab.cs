@@ -6,10 +6,10 @@ namespace Fencing
     {
         public TutorialRoundJab(CampaignEventType battleMode) : base(battleMode)
         {
-            var forwardTouch = new TutorialRoundStepTryAttackAction (this, 2, new[] {BattleActionSlot.ForwardTouch}, false,
-                BattleActionType.DirectAttack);
+            var forwardTouch = new TutorialRoundStepTryAttackAction (this, 2, new[] {BattleActionSlot.SlotAttack}, false,
+                BattleActionType.Jab);
             forwardTouch.SetAiState(true, true);
-            forwardTouch.SetActionButtonToFocus(BattleActionSlot.ForwardTouch);
+            forwardTouch.SetActionButtonToFocus(BattleActionSlot.SlotAttack);
             forwardTouch.SetAiPreset("tutorial_fight_basics_1");
             forwardTouch.SetupObjective("tutorial_deal_hits_obj");
             forwardTouch.SetupNotification("tutorial_hint_caption", "tutorial_fight_basics_attack");

@@ -5,7 +5,6 @@ using S;
 using DraviBex.SharedLogicClient;
 using DraviBex.Localization;
 using DraviBex.UI;
-using Fencing.GUI.Battle;
 using UnityDI;
 using UnityEngine;
 
@@ -97,6 +96,7 @@ namespace Fencing
             }
 
             Gui.Close(_sharedMessageBox.gameObject);
+            Gui.Close<BattleInputTutorialScreen>();
         }
 
         public override bool IsJudgeVOEnabled()
@@ -108,6 +108,7 @@ namespace Fencing
         {
             base.PrepareForBattle();
             OverridePlayerBattleActions();
+            ProcessInputScreen(Gui.Show<BattleInputTutorialScreen>(GuiScreenType.Exclusive));
         }
 
         public override void PrepareForNewRound()
@@ -246,6 +247,16 @@ namespace Fencing
         {
             var selectedStyle = GetSelectedStyle();
             Player.OverrideStyle(selectedStyle == String.Empty ? GetPlayerStyle() : selectedStyle);
+        }
+
+        /// <summary>The style the player fights the tutorial with: the one chosen on the styles screen, else the tutorial's.</summary>
+        public string FightingStyle
+        {
+            get
+            {
+                var selectedStyle = GetSelectedStyle();
+                return selectedStyle == String.Empty ? GetPlayerStyle() : selectedStyle;
+            }
         }
 
         protected string GetSelectedStyle()

@@ -6,8 +6,8 @@ namespace Fencing
     {
         public TutorialRoundBeat(CampaignEventType battleMode) : base(battleMode)
         {
-            var kickCounterStep = new TutorialRoundStepTryCounterAttack(this, 2, new[] {BattleActionSlot.Beat}, true,
-                BattleActionType.CouterAttackKick);
+            var kickCounterStep = new TutorialRoundStepTryCounterAttack(this, 2, new[] {BattleActionSlot.SlotFeint}, true,
+                BattleActionType.Beat);
             kickCounterStep.SetAiState(true, true);
             kickCounterStep.SetDelayBeforeFreeze(0.3f);
             kickCounterStep.SetupObjective("tutorial_counter_hits_obj");
@@ -18,7 +18,7 @@ namespace Fencing
 
         protected override TutorialActionFlags GetTutorialActionFlag()
         {
-            return TutorialActionFlags.Beat;
+            return TutorialActionFlags.BeatTutoral;
         }
 
         public override string GetPlayerStyle()

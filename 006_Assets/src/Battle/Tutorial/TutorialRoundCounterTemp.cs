@@ -7,8 +7,8 @@ namespace Fencing
         public TutorialRoundCounterTemp(CampaignEventType battleMode) : base(battleMode)
         {
             var counterStep = new TutorialRoundStepTryCounterAttack(this, 2,
-                    new[] { GetSelectedStyle() == "attack" ? BattleActionSlot.SimpleCounter : BattleActionSlot.Counter },
-                    true, BattleActionType.CouterAttackReverse);
+                    new[] { GetSelectedStyle() == "attack" ? BattleActionSlot.SlotParry : BattleActionSlot.SlotParry },
+                    true, BattleActionType.CounterTemp);
             counterStep.SetAiState(true, true);
             counterStep.SetDelayBeforeFreeze(0.45f);
             counterStep.SetupObjective("tutorial_counter_hits_obj");
@@ -19,7 +19,7 @@ namespace Fencing
 
         protected override TutorialActionFlags GetTutorialActionFlag()
         {
-            return TutorialActionFlags.SimpleCounter;
+            return TutorialActionFlags.CounterTempTutoral;
         }
 
         public override string GetPlayerStyle()

@@ -6,12 +6,12 @@ namespace Fencing
     {
         public TutorialRoundDoublet(CampaignEventType battleMode) : base(battleMode)
         {
-            var forwardTouch = new TutorialRoundStepTryAttackAction (this, 2, new[] {BattleActionSlot.ForwardTouch}, false,
+            var forwardTouch = new TutorialRoundStepTryAttackAction (this, 2, new[] {BattleActionSlot.SlotAttack}, false,
                 BattleActionType.Doublet);
             forwardTouch.SetAiState(true, true);
             forwardTouch.SetLandmark(true);
             forwardTouch.SetupMovementPoint(1f, Opponent.transform);
-            forwardTouch.SetActionButtonToFocus(BattleActionSlot.ForwardTouch, false);
+            forwardTouch.SetActionButtonToFocus(BattleActionSlot.SlotAttack, false);
             forwardTouch.SetupObjective("tutorial_deal_hits_obj");
             forwardTouch.SetupNotification("tutorial_hint_caption", "tutorial_doublet_hint_step_2");
             forwardTouch.SetTweenIgnoreTimeScaleOnPause(false);
@@ -21,7 +21,7 @@ namespace Fencing
 
         protected override TutorialActionFlags GetTutorialActionFlag()
         {
-            return TutorialActionFlags.Doublet;
+            return TutorialActionFlags.DoubletTutoral;
         }
 
         public override string GetPlayerStyle()

@@ -6,10 +6,10 @@ namespace Fencing
     {
         public TutorialRoundFeint(CampaignEventType battleMode) : base(battleMode)
         {
-            var feintStep = new TutorialRoundStepTryAttackAction (this, 2, new[] {BattleActionSlot.Feint}, false,
+            var feintStep = new TutorialRoundStepTryAttackAction (this, 2, new[] {BattleActionSlot.SlotFeint}, false,
                 BattleActionType.Feint);
             feintStep.SetAiState(true, true);
-            feintStep.SetActionButtonToFocus(BattleActionSlot.Feint);
+            feintStep.SetActionButtonToFocus(BattleActionSlot.SlotFeint);
             feintStep.SetupObjective("tutorial_deal_hits_obj");
             feintStep.SetupNotification("tutorial_hint_caption", "tutorial_feint_hint_step_2");
             feintStep.SetRoundEnding();
@@ -18,7 +18,7 @@ namespace Fencing
 
         protected override TutorialActionFlags GetTutorialActionFlag()
         {
-            return TutorialActionFlags.Feint;
+            return TutorialActionFlags.FeintTutoral;
         }
 
         public override string GetPlayerStyle()

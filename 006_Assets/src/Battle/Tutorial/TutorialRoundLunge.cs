@@ -6,9 +6,9 @@ namespace Fencing
     {
         public TutorialRoundLunge(CampaignEventType battleMode) : base(battleMode)
         {
-            var lungeButton = GetSelectedStyle() == "opp" ? BattleActionSlot.LungingSlide : BattleActionSlot.ForwardSlide;
+            var lungeButton = GetSelectedStyle() == "opp" ? BattleActionSlot.SlotAttack : BattleActionSlot.SlotAttack;
             var forwardSlide = new TutorialRoundStepTryActionFromDist(this, 2, new[] {lungeButton}, false,
-                    BattleActionType.SlideWithExtendedDistance);
+                    BattleActionType.Lunge);
             forwardSlide.SetAiState(true, true);
             forwardSlide.SetAiPreset("tutorial_fight_basics_3");
             forwardSlide.SetLandmark(true);

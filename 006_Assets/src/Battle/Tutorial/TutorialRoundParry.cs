@@ -6,8 +6,8 @@ namespace Fencing
     {
         public TutorialRoundParry(CampaignEventType battleMode) : base(battleMode)
         {
-            var block = new TutorialRoundStepTryBlock(this, 2, new[] {BattleActionSlot.Block}, true,
-                BattleActionType.BlockingOnly);
+            var block = new TutorialRoundStepTryBlock(this, 2, new[] {BattleActionSlot.SlotParry}, true,
+                BattleActionType.Parry);
             block.SetAiState(true, true);
             block.SetDelayBeforeFreeze(0.6f);
             block.SetAiPreset("tutorial_fight_basics_2");

@@ -54,6 +54,7 @@ namespace Fencing
 			container.RegisterUnitySingleton<SafeAreaManager>();
 			container.RegisterUnitySingleton<AISettingsPresetHolder>();
 			container.RegisterUnitySingleton<BattleActionsSequencePreset>();
+			container.RegisterUnitySingleton<TrainingBBMediator>();
 			container.RegisterUnitySingleton<FadeEffect>();
 			container.RegisterUnitySingleton<MovesAnimationDataContainer>();
 			container.RegisterUnitySingleton<AdsManager>();

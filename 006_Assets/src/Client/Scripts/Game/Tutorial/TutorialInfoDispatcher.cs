@@ -28,12 +28,12 @@ namespace Fencing
 		{
 			_flags = new Dictionary<Type, S.TutorialFlags>
 			{
-				{ typeof(MainMenuScreen), S.TutorialFlags.MainMenuButton },
-				{ typeof(LeaguesScreenViewModel), S.TutorialFlags.LeaguesButton },
-				{ typeof(CustomizationScreen), S.TutorialFlags.CustomizationScreen },
-				{ typeof(StylesGroupsScreen), S.TutorialFlags.Repertoire },
-				{ typeof(ClubScreen), S.TutorialFlags.ClubScreen },
-				{ typeof(AchievementsScreen), S.TutorialFlags.AchievementsScreen },
+				{ typeof(MainMenuScreen), S.TutorialFlags.MainMenuTutor },
+				{ typeof(LeaguesScreenViewModel), S.TutorialFlags.PvPScreenTutor },
+				{ typeof(CustomizationScreen), S.TutorialFlags.CustomizationTutor },
+				{ typeof(StylesGroupsScreen), S.TutorialFlags.StylesGroupsTutor },
+				{ typeof(ClubScreen), S.TutorialFlags.ClubScreenTutor },
+				{ typeof(AchievementsScreen), S.TutorialFlags.AchievementsTutor },
 			};
 
 			_screenHints = new Dictionary<Type, string>
@@ -48,15 +48,6 @@ namespace Fencing
 
 			_battleHints = new Dictionary<S.CampaignEventType, S.TutorialFlags>
 			{
-				{ S.CampaignEventType.TargetsCutCount, S.TutorialFlags.HitHeadComboKill },
-				{ S.CampaignEventType.TargetsCutOutRing, S.TutorialFlags.TargetsOut},
-				{ S.CampaignEventType.TargetsCutDestroyBricks, S.TutorialFlags.TargetsCutTimeLimit},
-				{ S.CampaignEventType.TargetsCutCombo, S.TutorialFlags.ComboTargetsCut},
-				{ S.CampaignEventType.TargetsCutMaxSeconds, S.TutorialFlags.TargetsCutTimeLimitInSeconds},
-				{ S.CampaignEventType.TargetsCutTimeBonus, S.TutorialFlags.TargetsCutTimeBonus},
-				{ S.CampaignEventType.RoundStrike, S.TutorialFlags.EvadeRoundStrike},
-				{ S.CampaignEventType.LeaveAmmo, S.TutorialFlags.AvoidTargets},
-				{ S.CampaignEventType.TargetsCutShuffle, S.TutorialFlags.AvoidHit},
 			};
 		}
 
@@ -137,7 +128,7 @@ namespace Fencing
 		public bool ShowRoundInfo(Action onComplete = null)
 		{
 			string hint = $"tutorial_temp_{ _gameMediator.CurrentLevel.Def.EventType }";
-			ShowInfoWindow(S.TutorialFlags.RoundPartHint, hint, $"tutorial_temp_in_fight_caption", onComplete);
+			ShowInfoWindow(S.TutorialFlags.FightDescription, hint, $"tutorial_temp_in_fight_caption", onComplete);
 			return true;
 		}
 

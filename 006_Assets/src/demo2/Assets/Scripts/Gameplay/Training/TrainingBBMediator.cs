@@ -30,6 +30,11 @@ namespace Fencing
 		public event Action ExitTraining = delegate {  };
 #pragma warning restore 649
 
+		public TrainingData CurrentTrainingData
+		{
+			get { return _currentTrainingData; }
+		}
+
 		public void SetActionToTrain(S.BattleActionType _actionType)
 		{
 			_currentTrainingData = new TrainingData(_actionType);
@@ -37,7 +42,7 @@ namespace Fencing
 
 		public void SetTrainDebug()
 		{
-			SetActionToTrain(S.BattleActionType.Special);
+			SetActionToTrain(S.BattleActionType.Lunge);
 			_currentTrainingData.SetDebugMode();
 		}
 		
@@ -45,6 +50,10 @@ namespace Fencing
 		{
 			base.SafeStart();
 			ContainerHolder.Container.BuildUp(this);
+			_gameBbMediator.ToTraining += OnIntro;
+			StartTraining += OnStartTraining;
+			EndTraining += OnTrainingResult;
+			ExitTraining += () => _Gui.Show<MainMenuScreen>(DraviBex.UI.GuiScreenType.Screen);
 		}
 		
 		public void OnIntro()

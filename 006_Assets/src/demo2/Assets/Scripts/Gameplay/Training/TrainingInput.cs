@@ -16,16 +16,16 @@ namespace Fencing
 			{
 				if (UnityEngine.Random.Range(0f, 1f) > 0.5f) 
 				{
-					ActionSelected(S.BattleActionSlot.OneTouch);
+					ActionSelected(S.BattleActionSlot.SlotAttack);
 				}
 				else
 				{
-					ActionSelected(S.BattleActionSlot.TripleTouch);
+					ActionSelected(S.BattleActionSlot.SlotFeint);
 				}
 				return;
 			}
 	
-			ActionSelected(S.BattleActionSlot.Special);
+			ActionSelected(S.BattleActionSlot.SlotJumpForward);
 		}
 	}
 }

@@ -8,7 +8,7 @@ namespace Fencing
         public static void CydaRioerMetaTutorialStart(DraviBex.SharedLogic.SharedLogicCore sharedLogicCore, DraviBex.SharedLogicClient.CommandProcessor commandProcessor, FencingNotificationManager notificationManager, ActionQueueService actionQueueService, DraviBex.UI.Gui gui, IFencingStats fencingStats)
         {
             var isFirstTutorialEventPassed = sharedLogicCore.Context.CampaignModule.IsEventPassed("test1b");
-            var isMetaTutorialPassed = sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(S.MetaTutorialCydaRioersFlags.FirstFightPassed);
+            var isMetaTutorialPassed = sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(S.MetaTutorialCydaRioersFlags.PVEFirstWin_);
 
             if (isFirstTutorialEventPassed && !isMetaTutorialPassed)
             {
@@ -30,8 +30,8 @@ namespace Fencing
                 }));
             }
 
-            if (sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(S.MetaTutorialCydaRioersFlags.ThrowPremiumSkins) && 
-                !sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(S.MetaTutorialCydaRioersFlags.PremiumTutorialCompleted) &&
+            if (sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(S.MetaTutorialCydaRioersFlags.PackageFreeAvailiable_) && 
+                !sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(S.MetaTutorialCydaRioersFlags.PackageFreeGetted_) &&
                 !sharedLogicCore.Context.CampaignModule.IsMessageEventReceived("tutorial_old_players_2_1"))
             {
                 commandProcessor.ExecuteCommand(new S.CommandMessageEventReceived
@@ -39,7 +39,7 @@ namespace Fencing
                     MessageEventId = "tutorial_old_players_2_1"
                 });
 
-                notificationManager.AddNotification(new CoachTutorialPackageQuestion(S.CoachQestionType.PreEliteOffer));
+                notificationManager.AddNotification(new CoachTutorialPackageQuestion(S.CoachQestionType.TutorialPackage));
             }
         }
 
@@ -55,7 +55,7 @@ namespace Fencing
                     MessageEventId = "tutorial_club"
                 });
 
-                notificationManager.AddNotification(new CoachClubQuestion(S.CoachQestionType.Club));
+                notificationManager.AddNotification(new CoachClubQuestion(S.CoachQestionType.ClubEnter));
             }
 
             var tournamentUnlockMessageReceived = sharedLogicCore.Context.CampaignModule.IsMessageEventReceived("tutorial_tournament");
@@ -68,7 +68,7 @@ namespace Fencing
                     MessageEventId = "tutorial_tournament"
                 });
 
-                notificationManager.AddNotification(new CoachPvpQuestion(S.CoachQestionType.Pve));
+                notificationManager.AddNotification(new CoachPvpQuestion(S.CoachQestionType.PvpEnter));
             }
 
             var isTowerLocked = sharedLogicCore.Context.LockerModule.IsLocked("tower_lock");
@@ -81,8 +81,8 @@ namespace Fencing
                     MessageEventId = "tutorial_tower"
                 });
                 
-                notificationManager.AddNotification(new CoachTowerQuestion(S.CoachQestionType.Tower));
-                notificationManager.AddNotification(new MkTowerNotificationFirstTimeEntered(S.TowerMessage.FirstEntered));
+                notificationManager.AddNotification(new CoachTowerQuestion(S.CoachQestionType.TowerEnter));
+                notificationManager.AddNotification(new MkTowerNotificationFirstTimeEntered(S.TowerMessage.TowerFirstTimeEntered));
             }
         }
     }

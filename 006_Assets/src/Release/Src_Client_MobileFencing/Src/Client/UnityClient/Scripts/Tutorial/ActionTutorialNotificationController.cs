@@ -92,18 +92,18 @@ namespace Fencing
             string actionTypeStr = null;
             switch (actionDef.Slot)
             {
-                case BattleActionSlot.ATTACK:
+                case BattleActionSlot.SlotAttack:
                     actionTypeStr = _localization.Get("tutorial_event_attack_move");
                     break;
-                case BattleActionSlot.SPECIAL:
+                case BattleActionSlot.SlotFeint:
                     actionTypeStr = _localization.Get("tutorial_event_special_move");
                     break;
-                case BattleActionSlot.DEFENCE:
+                case BattleActionSlot.SlotParry:
                     actionTypeStr = _localization.Get("tutorial_event_defence_move");
                     break;
-                case BattleActionSlot.INTERPOLATE:
-                case BattleActionSlot.MOVING:
-                case BattleActionSlot.SIDE_STEP:
+                case BattleActionSlot.SlotHidden:
+                case BattleActionSlot.SlotJumpForward:
+                case BattleActionSlot.SlotJumpBackward:
                     Debug.LogError("Trying to show tutorial notification for action " + actionDef.Type + " which not basic action");
                     return false;
                 default:
@@ -123,40 +123,40 @@ namespace Fencing
             string tutorialLevelId;
             switch (actionToLearn)
             {
-                case BattleActionType.DEPART_FEINT_ATTACK:
-                case BattleActionType.WITHDRAW_FEINT_ATTACK:
+                case BattleActionType.Feint:
+                case BattleActionType.FeintMastered:
                     tutorialLevelId = "tutorial_feint";
                     break;
-                case BattleActionType.ATTACK_DOUBLE:
-                case BattleActionType.CHANGE_ATTACK_DEPART:
+                case BattleActionType.Doublet:
+                case BattleActionType.DoubletMastered:
                     tutorialLevelId = "tutorial_doublet";
                     break;
-                case BattleActionType.BEAT_ATTACK:
-                case BattleActionType.INTERPOLATE_BEAT:
+                case BattleActionType.Beat:
+                case BattleActionType.BeatMastered:
                     tutorialLevelId = "tutorial_beat";
                     break;
-                case BattleActionType.RIPOSTE_ATTACK:
-                case BattleActionType.INTERPOLATE_RIPOSTE:
+                case BattleActionType.Remise:
+                case BattleActionType.RemiseMastered:
                     tutorialLevelId = "tutorial_riposte";
                     break;
-                case BattleActionType.COUNTER_TEMPS_ATTACK:
-                case BattleActionType.INTERPOLATE_COUNTER_TEMP:
+                case BattleActionType.CounterTemp:
+                case BattleActionType.CounterTempMastered:
                     tutorialLevelId = "tutorial_countertemp";
                     break;
-                case BattleActionType.VOLT_ATTACK:
-                case BattleActionType.INTERPOLATE_VOLT:
+                case BattleActionType.Volt:
+                case BattleActionType.VoltMastered:
                     tutorialLevelId = "tutorial_volt";
                     break;
-                case BattleActionType.ATTACK_JAB:
-                case BattleActionType.CHANGE_JAB:
+                case BattleActionType.Jab:
+                case BattleActionType.JabMastered:
                     tutorialLevelId = "tutorial_jab";
                     break;
-                case BattleActionType.LUNGE_ATTACK:
-                case BattleActionType.INTERPOLATE_LUNGE:
+                case BattleActionType.Lunge:
+                case BattleActionType.LungeMastered:
                     tutorialLevelId = "tutorial_lunge";
                     break;
-                case BattleActionType.PARRY_ATTACK:
-                case BattleActionType.INTERPOLATE_PARRY:
+                case BattleActionType.Parry:
+                case BattleActionType.ParryMastered:
                     tutorialLevelId = "tutorial_parry";
                     break;
                 default:

@@ -1,0 +1,108 @@
+using S;
+
+namespace Fencing
+{
+    /// <summary>
+    /// The opponent attacks; a moment into its attack the fight's time stops and the step's button is pointed at,
+    /// until the player answers with the step's move. The try succeeds when the attack ends without a touch; the
+    /// opponent's touch fails it.
+    /// </summary>
+    public class TutorialRoundStepTryBlock : TutorialRoundStepBase
+    {
+        private float _delayBeforeFreeze;
+        private BattleAction _cue;
+        private bool _answered;
+
+        public TutorialRoundStepTryBlock(TutorialRoundBase round, int repeats, BattleActionSlot[] slots,
+            bool resetSportsmans, BattleActionType actionType) : base(round, repeats, slots, resetSportsmans, actionType)
+        {
+        }
+
+        /// <summary>
+        /// Seconds into the opponent's move when time stops; no later than halfway to its blade's hit moment (the
+        /// moves are timed by MoveTimings), so that the answer can still come in time.
+        /// </summary>
+        public void SetDelayBeforeFreeze(float delay)
+        {
+            _delayBeforeFreeze = delay;
+        }
+
+        protected bool Answered
+        {
+            get { return _answered; }
+        }
+
+        protected override void OnActivated()
+        {
+            EndTry();
+        }
+
+        /// <summary>The try is over: the next move of the opponent's is the next cue.</summary>
+        protected void EndTry()
+        {
+            _cue = null;
+            _answered = false;
+        }
+
+        public override void OnOpponentAction(BattleAction action)
+        {
+            if (IsActive && _cue == null && IsCue(action))
+            {
+                _cue = action;
+                _answered = false;
+            }
+        }
+
+        public override void OnPlayerAction(BattleAction action)
+        {
+            if (_cue != null && action.Type == ActionType)
+            {
+                _answered = true;
+                FocusButton(null);
+                Freeze(false);
+            }
+        }
+
+        public override void OnOpponentDealDamage(BattleAction action)
+        {
+            if (!IsActive)
+                return;
+            EndTry();
+            Fail();
+        }
+
+        public override void OnOpponentActionEnd()
+        {
+            if (_cue == null)
+                return;
+            var answered = _answered;
+            _cue = null;
+            if (answered && IsActive)
+                OnCueAnswered();
+        }
+
+        /// <summary>The opponent's move that the player answers: an attack.</summary>
+        protected virtual bool IsCue(BattleAction action)
+        {
+            return MoveTimings.Get(action.Type).Strikes && !MoveTimings.Get(action.Type).Fake;
+        }
+
+        /// <summary>The opponent's move ended without a touch after the player's answer.</summary>
+        protected virtual void OnCueAnswered()
+        {
+            Succeed();
+        }
+
+        protected override void OnUpdate()
+        {
+            if (_cue == null || _answered || IsFrozen || Opponent.SportsmanAttack.CurrentAction != _cue)
+                return;
+            var freezeAt = UnityEngine.Mathf.Min(_delayBeforeFreeze, MoveTimings.Get(_cue.Type).HitTime / 2);
+            if (UnityEngine.Time.time - Opponent.SportsmanAttack.ActionStartTime >= freezeAt)
+            {
+                Freeze(true);
+                FocusButton(SharedLogicCore.Defs.BattleActionsByType[ActionType].Slot);
+            }
+        }
+    }
+}
