@@ -23,7 +23,7 @@ namespace Fencing
 
         public override string GetPlayerStyle()
         {
-            return "str";
+            return "tactic";
         }
     }
 }

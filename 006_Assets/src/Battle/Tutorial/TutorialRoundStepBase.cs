@@ -43,6 +43,7 @@ namespace Fencing
         private AIMode _aiModeBefore;
         private bool _isFrozen;
         private bool _aiModeSaved;
+        private bool _retryPending;
 
         private bool _aiEnabled = true;
         private bool _opponentVisible = true;
@@ -86,6 +87,12 @@ namespace Fencing
         public int RepeatsDone { get; private set; }
 
         protected bool IsActive { get; private set; }
+
+        /// <summary>A try is under way (the step is current, and not between two tries).</summary>
+        protected bool IsTrying
+        {
+            get { return IsActive && !_retryPending; }
+        }
 
         protected float ForceNotificationDelay { get; private set; }
 
@@ -201,8 +208,6 @@ namespace Fencing
             _onDone = onDone;
             _onRepeatsChanged = onRepeatsChanged;
             SetupPlayerActions();
-            if (_aiPreset != null)
-                Opponent.SetBehaviourById(_aiPreset);
         }
 
         /// <summary>The step's first try begins (the round is fought).</summary>
@@ -284,6 +289,7 @@ namespace Fencing
             }
 
             _delayed.Clear();
+            _retryPending = false;
             Freeze(false);
             HideLandmark();
             if (_aiModeSaved)
@@ -330,6 +336,7 @@ namespace Fencing
         protected void Complete()
         {
             _delayed.Clear();
+            _retryPending = false;
             Freeze(false);
             GoOn();
         }
@@ -381,8 +388,10 @@ namespace Fencing
 
         private void Retry()
         {
+            _retryPending = true;
             Delay(RetryDelay, () =>
             {
+                _retryPending = false;
                 ResetSportsmans();
                 ApplyAiState();
                 ApplyFocus();
@@ -451,6 +460,8 @@ namespace Fencing
                 _aiModeSaved = true;
             }
 
+            if (_aiPreset != null)
+                Opponent.SetBehaviourById(_aiPreset);
             if (_aiEnabled)
             {
                 Opponent.BrainMode = AIMode.Normal;
@@ -470,7 +481,10 @@ namespace Fencing
             if (_aiFocus != null)
                 Opponent.IsFocusOn = _aiFocus.Value;
             if (_focusValue != null)
+            {
+                Player.IsFocusOn = true;
                 Player.SportsmanFocus.SetFocusValue(_focusValue.Value);
+            }
         }
 
         private void ShowHints()

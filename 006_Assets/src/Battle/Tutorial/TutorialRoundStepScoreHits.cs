@@ -20,7 +20,7 @@ namespace Fencing
 
         public override void OnPlayerDealDamage(BattleAction action)
         {
-            if (!IsActive)
+            if (!IsTrying)
                 return;
             CountRepeat();
             GoOn();
@@ -28,7 +28,7 @@ namespace Fencing
 
         public override void OnOpponentDealDamage(BattleAction action)
         {
-            if (IsActive)
+            if (IsTrying)
                 GoOn();
         }
     }

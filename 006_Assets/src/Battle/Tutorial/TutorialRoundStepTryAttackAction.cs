@@ -13,13 +13,13 @@ namespace Fencing
 
         public override void OnPlayerDealDamage(BattleAction action)
         {
-            if (IsActive && IsStepAction(action))
+            if (IsTrying && IsStepAction(action))
                 OnTouch(action);
         }
 
         public override void OnOpponentDealDamage(BattleAction action)
         {
-            if (IsActive)
+            if (IsTrying)
                 Fail();
         }
 

@@ -4,8 +4,8 @@ namespace Fencing
 {
     /// <summary>
     /// The opponent attacks; a moment into its attack the fight's time stops and the step's button is pointed at,
-    /// until the player answers with the step's move. The try succeeds when the attack ends without a touch; the
-    /// opponent's touch fails it.
+    /// until the player answers with the step's move (an answer already under way needs no stop). The try succeeds
+    /// when the attack ends without a touch after the answer; the opponent's touch fails it.
     /// </summary>
     public class TutorialRoundStepTryBlock : TutorialRoundStepBase
     {
@@ -27,10 +27,8 @@ namespace Fencing
             _delayBeforeFreeze = delay;
         }
 
-        protected bool Answered
-        {
-            get { return _answered; }
-        }
+        /// <summary>The opponent made its move in this try (the cue).</summary>
+        protected bool CueSeen { get; private set; }
 
         protected override void OnActivated()
         {
@@ -42,30 +40,30 @@ namespace Fencing
         {
             _cue = null;
             _answered = false;
+            CueSeen = false;
         }
 
         public override void OnOpponentAction(BattleAction action)
         {
-            if (IsActive && _cue == null && IsCue(action))
-            {
-                _cue = action;
-                _answered = false;
-            }
+            if (!IsTrying || _cue != null || !IsCue(action))
+                return;
+            _cue = action;
+            CueSeen = true;
+            _answered = IsAnswering;
         }
 
         public override void OnPlayerAction(BattleAction action)
         {
-            if (_cue != null && action.Type == ActionType)
-            {
-                _answered = true;
-                FocusButton(null);
-                Freeze(false);
-            }
+            if (_cue == null || action.Type != ActionType)
+                return;
+            _answered = true;
+            FocusButton(null);
+            Freeze(false);
         }
 
         public override void OnOpponentDealDamage(BattleAction action)
         {
-            if (!IsActive)
+            if (!IsTrying)
                 return;
             EndTry();
             Fail();
@@ -75,28 +73,44 @@ namespace Fencing
         {
             if (_cue == null)
                 return;
-            var answered = _answered;
             _cue = null;
-            if (answered && IsActive)
+            if (_answered && IsTrying)
                 OnCueAnswered();
         }
 
         /// <summary>The opponent's move that the player answers: an attack.</summary>
         protected virtual bool IsCue(BattleAction action)
         {
-            return MoveTimings.Get(action.Type).Strikes && !MoveTimings.Get(action.Type).Fake;
+            var timing = MoveTimings.Get(action.Type);
+            return timing.Strikes && !timing.Fake;
         }
 
         /// <summary>The opponent's move ended without a touch after the player's answer.</summary>
         protected virtual void OnCueAnswered()
         {
+            EndTry();
             Succeed();
+        }
+
+        private bool IsAnswering
+        {
+            get
+            {
+                var current = Player.SportsmanAttack.CurrentAction;
+                return current != null && current.Type == ActionType;
+            }
         }
 
         protected override void OnUpdate()
         {
             if (_cue == null || _answered || IsFrozen || Opponent.SportsmanAttack.CurrentAction != _cue)
                 return;
+            if (IsAnswering)
+            {
+                _answered = true;
+                return;
+            }
+
             var freezeAt = UnityEngine.Mathf.Min(_delayBeforeFreeze, MoveTimings.Get(_cue.Type).HitTime / 2);
             if (UnityEngine.Time.time - Opponent.SportsmanAttack.ActionStartTime >= freezeAt)
             {

@@ -3,8 +3,9 @@ using S;
 namespace Fencing
 {
     /// <summary>
-    /// The opponent moves (attacks or guards); time stops until the player answers with the step's counter, and the
-    /// try succeeds when the counter touches. The opponent's touch fails it, and so does an answer that misses.
+    /// The opponent moves (attacks or guards) and time stops as for a block, until the player answers with the
+    /// step's counter; the try succeeds when the counter touches in answer to the opponent's move. The opponent's
+    /// touch fails it, and so does a counter that ends without a touch.
     /// </summary>
     public class TutorialRoundStepTryCounterAttack : TutorialRoundStepTryBlock
     {
@@ -15,22 +16,20 @@ namespace Fencing
 
         public override void OnPlayerDealDamage(BattleAction action)
         {
-            if (IsActive && Answered && action.Type == ActionType)
-            {
-                EndTry();
-                Succeed();
-            }
+            if (!IsTrying || !CueSeen || action.Type != ActionType)
+                return;
+            EndTry();
+            Succeed();
         }
 
         public override void OnPlayerActionEnd()
         {
-            // The counter ended without its touch (a touch ends the try before the move ends).
-            if (IsActive && Answered && Player.SportsmanAttack.CurrentAction != null &&
-                Player.SportsmanAttack.CurrentAction.Type == ActionType)
-            {
-                EndTry();
-                Fail();
-            }
+            // PlayerAttack tells the end before it drops the move: the counter ended without its touch.
+            var action = Player.SportsmanAttack.CurrentAction;
+            if (!IsTrying || !CueSeen || action == null || action.Type != ActionType)
+                return;
+            EndTry();
+            Fail();
         }
 
         /// <summary>Any move of the opponent's but its jumps is answered.</summary>

@@ -8,6 +8,8 @@ namespace Fencing
     /// </summary>
     public class TutorialRoundStepTryFocusDodge : TutorialRoundStepBase
     {
+        private DefeatHitMinigameDetector _evasion;
+
         public TutorialRoundStepTryFocusDodge(TutorialRoundBase round, int repeats, BattleActionSlot[] slots,
             bool resetSportsmans) : base(round, repeats, slots, resetSportsmans)
         {
@@ -15,29 +17,38 @@ namespace Fencing
 
         protected override void OnActivated()
         {
-            Player.SportsmanAttack.OnSideStep -= OnPlayerSideStep;
-            Player.SportsmanAttack.OnSideStep += OnPlayerSideStep;
-            Player.EvasionDetector.TutorialResult = true;
+            if (_evasion == null)
+            {
+                Player.SportsmanAttack.OnSideStep += OnPlayerSideStep;
+                _evasion = Player.DefeatHitDetector;
+                _evasion.TutorialResult = true;
+            }
+
             ShowFocusArrow(true);
         }
 
         public override void OnOpponentDealDamage(BattleAction action)
         {
-            if (IsActive)
+            if (IsTrying)
                 Fail();
         }
 
         public override void Dispose()
         {
-            Player.SportsmanAttack.OnSideStep -= OnPlayerSideStep;
-            Player.EvasionDetector.TutorialResult = false;
-            ShowFocusArrow(false);
+            if (_evasion != null)
+            {
+                Player.SportsmanAttack.OnSideStep -= OnPlayerSideStep;
+                _evasion.TutorialResult = false;
+                _evasion = null;
+                ShowFocusArrow(false);
+            }
+
             base.Dispose();
         }
 
         private void OnPlayerSideStep(bool secondChance)
         {
-            if (IsActive)
+            if (IsTrying)
                 Succeed();
         }
     }
