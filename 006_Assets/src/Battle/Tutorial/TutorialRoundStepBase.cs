@@ -421,6 +421,8 @@ namespace Fencing
 
         private void OnNotificationTapped()
         {
+            if (_notificationBox == null)
+                return;
             _notificationBox = null;
             Freeze(false);
             OnActivated();

@@ -51,6 +51,8 @@ namespace Fencing
 
         private void OnMessageTapped()
         {
+            if (!IsTrying)
+                return;
             ShowFocusArrow(false);
             Freeze(false);
             Succeed();

@@ -23,6 +23,7 @@ namespace Fencing
 
         protected override void OnActivated()
         {
+            base.OnActivated();
             if (_aiFocusValue != null)
                 Opponent.SportsmanFocus.SetFocusValue(_aiFocusValue.Value);
         }
