@@ -32,7 +32,7 @@ namespace Fencing
                 Description = _localization.Get("reg_male"),
                 Model = "sportsman_01_body",
                 Activated = true,
-                Id = PlayerChar.Male,
+                Id = PlayerChar.Man,
             });
 
             _viewModel.Objects.Add(new ObjectContext()
@@ -41,7 +41,7 @@ namespace Fencing
                 Description = _localization.Get("reg_female"),
                 Model = "sportsmans_girlfriend",
                 Activated = false,
-                Id = PlayerChar.Female
+                Id = PlayerChar.Woman
             });
 
             UpdateSelectedCharacter();
