@@ -54,6 +54,11 @@ namespace UnityEngine
         public void SetBool(string name, bool value) { m_parameters[name] = value; }
         public void SetInteger(string name, int value) { m_parameters[name] = value; }
         public void SetFloat(string name, float value) { m_parameters[name] = value; }
+        // Damped toward the value: dampTime is about how long it takes to get there.
+        public void SetFloat(string name, float value, float dampTime, float deltaTime)
+        {
+            SetFloat(name, dampTime <= 0f ? value : Mathf.Lerp(GetFloat(name), value, deltaTime / dampTime));
+        }
         public float GetFloat(string name) { return m_parameters.TryGetValue(name, out var v) && v is float f ? f : 0f; }
         public void Play(string stateName) { CurrentState = stateName; }
         public void Play(string stateName, int layer) { CurrentState = stateName; }

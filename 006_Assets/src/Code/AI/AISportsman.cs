@@ -2,22 +2,14 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using DG.Tweening;
-using Fencing.AnimationBaker;
-using Fencing.Character;
-using Fencing.DataUpdater;
-using Fencing.NetworkLogic;
-using Models.CampaignDir;
-using Models.CommonEntity.Player;
 using Newtonsoft.Json;
 using DraviBex.SharedLogic;
-using DraviBex.SharedLogic.Actions;
 using DraviBex.SharedLogic.Defs;
+using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Factories;
 using DraviBex.SharedLogic.Utils;
-using DraviBex.SharedLogicClient.WrapperContext;
-using DraviBex.SharedLogicClient.WrapperContext.Actions;
 using DraviBex.Utils;
-using Fencing.VisualUtils;
+using S;
 using UnityDI;
 using UnityEngine;
 using Random = UnityEngine.Random;
@@ -268,7 +260,7 @@ namespace Fencing
             if (OriginalBehaviourPreset == null)
                 return false;
 
-            return _presetHolder.IsActionInRepertuar(CurrentSettingsDef, def.Type) || def.Slot == BattleActionSlot.NONE;
+            return _presetHolder.IsActionInRepertuar(CurrentSettingsDef, def.Type) || def.Slot == BattleActionSlot.SlotHidden;
         }
 
         public override void UpdateOpenedActions()
@@ -455,7 +447,7 @@ namespace Fencing
         
         private void OnOpponentAction(BattleAction action)
         {
-            if (action.Def.Subset == BattleActionSubset.ENERGY_GENERATION)
+            if (action.Def.Subset == BattleActionSubset.EnergyGeneration)
                 return;
             
             OnOpponentAttack();
@@ -618,7 +610,7 @@ namespace Fencing
         
         void OnMyHitAppoved()
         {
-            LastActionHittedMe = BattleActionFamily.NONE;
+            LastActionHittedMe = BattleActionFamily.ActionNull;
         }
 
         public void PauseBrain()
@@ -675,10 +667,10 @@ namespace Fencing
         {
             ItemCards = cards;
             var additionalEffects = CampaignLevelUtils.GetAdditionEffects(_gameBbMediator.CurrentLevel.Def);
-            CardEffectsContainer = _sharedLogicCore.Context.CardEffectsModule.CardsEffectsFactory.GetContainer(cards, StyleSchoolType.DEFAULT, additionalEffects);
+            CardEffectsContainer = _sharedLogicCore.Context.CardEffectsModule.CardsEffectsFactory.GetContainer(cards, StyleSchoolType.NoneStyle, additionalEffects);
             EventCardEquipped?.Invoke();
             
-            if (_gameMediator.BattleMode == CampaignEventType.FencingVelverel)
+            if (_gameMediator.BattleMode == CampaignEventType.CampaignEventTypeDebug)
             {
                 Debug.LogWarning($"Opponent power equals {CardEffectsContainer.Power}");
             }

@@ -75,6 +75,7 @@ public sealed partial class UserProfileSerializer : TypeModel
             case S.BattleActionSubset.Attack: ProtoWriter.WriteInt32(1, writer); break;
             case S.BattleActionSubset.Defence: ProtoWriter.WriteInt32(2, writer); break;
             case S.BattleActionSubset.SafeAttack: ProtoWriter.WriteInt32(3, writer); break;
+            case S.BattleActionSubset.EnergyGeneration: ProtoWriter.WriteInt32(4, writer); break;
             default: ProtoWriter.ThrowEnumException(writer, value); break;
         }
     }
@@ -88,6 +89,7 @@ public sealed partial class UserProfileSerializer : TypeModel
             case 1: result = S.BattleActionSubset.Attack; break;
             case 2: result = S.BattleActionSubset.Defence; break;
             case 3: result = S.BattleActionSubset.SafeAttack; break;
+            case 4: result = S.BattleActionSubset.EnergyGeneration; break;
             default: reader.ThrowEnumException(typeof(S.BattleActionSubset), unknown); break;
         }
         return result;

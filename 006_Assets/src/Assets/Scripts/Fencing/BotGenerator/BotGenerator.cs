@@ -124,7 +124,7 @@ namespace Fencing
 					continue;
 				}
 				
-				name = gender == PlayerChar.Male ? def.NameMan : def.NameWoman;
+				name = gender == PlayerChar.Man ? def.NameMan : def.NameWoman;
 				flag = def.Flag;
 				_botNames.Add(def.NameId);
 			}

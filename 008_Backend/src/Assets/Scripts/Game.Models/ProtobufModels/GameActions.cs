@@ -640,7 +640,10 @@ namespace S {
     Defence = 2,
     
     [global::ProtoBuf.ProtoEnum(Name=@"SafeAttack", Value=3)]
-    SafeAttack = 3
+    SafeAttack = 3,
+    
+    [global::ProtoBuf.ProtoEnum(Name=@"EnergyGeneration", Value=4)]
+    EnergyGeneration = 4
   }
 
   #endregion

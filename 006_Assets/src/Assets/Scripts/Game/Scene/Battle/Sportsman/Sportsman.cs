@@ -13,9 +13,9 @@ namespace Fencing
     /// A fencer, the player's or the AI's: its score in the battle, its opponent, its moves (PlayerAttack) and the
     /// repertoire they come from, its cards' effects, its view model, and the battle's lifecycle as the rounds call it.
     /// The taps of its input (CompositeInput) become moves through the round's BattleActionDispatcher while a round
-    /// is being fought.
+    /// is being fought. Its focus and the mini-games of a battle are in Sportsman.Battle.cs.
     /// </summary>
-    public abstract class Sportsman : InitableMonoBehaviour
+    public abstract partial class Sportsman : InitableMonoBehaviour
     {
         public event Action OnHitsChanged = () => { };
         public event Action OnChangeCharacter = () => { };
@@ -179,6 +179,7 @@ namespace Fencing
 
         protected void OnCardEffectsUpdated()
         {
+            RebuildFocus();
             CardEffectsUpdated();
         }
 
@@ -201,6 +202,7 @@ namespace Fencing
         {
             TotalBattleHits = 0;
             UpdateOpenedActions();
+            StartBattle();
         }
 
         public virtual void PrepareForNewRound()
@@ -224,7 +226,19 @@ namespace Fencing
         {
             _isFighting = false;
             ActionDispatcher = null;
+            StopBattle();
         }
+
+        public override void SafeUpdate()
+        {
+            TickFocus();
+        }
+
+        // The battle's focus and mini-games (Sportsman.Battle.cs): made for a battle, rebuilt when the cards change.
+        partial void StartBattle();
+        partial void RebuildFocus();
+        partial void TickFocus();
+        partial void StopBattle();
 
         public virtual void CleanUpAfterBattle()
         {

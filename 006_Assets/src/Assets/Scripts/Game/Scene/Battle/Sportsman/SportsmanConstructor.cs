@@ -38,12 +38,14 @@ namespace Fencing
             }
         }
 
+        // The body's parts (no character prefab ships, so no body is built headless): while there is no body, the
+        // fencer's own, as its AnimatorAligner is the one the moves walk the piste with.
         public AnimEventProcessor AnimEventProcessor
         {
             get
             {
                 if (_body == null)
-                    return null;
+                    return GetComponent<AnimEventProcessor>();
 
                 return _body.GetComponent<AnimEventProcessor>();
             }
@@ -67,7 +69,7 @@ namespace Fencing
             get
             {
                 if (_body == null)
-                    return null;
+                    return GetComponent<AnimEventDispatcher>();
 
                 return _body.GetComponent<AnimEventDispatcher>();
             }
@@ -90,7 +92,7 @@ namespace Fencing
             {
                 if (_body == null)
                 {
-                    return null;
+                    return GetComponent<AnimatorAligner>();
                 }
 
                 return _body.GetComponent<AnimatorAligner>();

@@ -76,7 +76,7 @@ namespace Fencing
         {
             get
             {
-                return Round.FocusMultiplier > 0 && (_sharedLogic.Context.TutorialModule.IsStepPassed(S.TutorialFlags.TUTORIAL_CRIP_CONCENNTRATION) || _sportsman.IsFocusOn) && !(Round is SabreRound); ;
+                return Round.FocusMultiplier > 0 && (_sharedLogic.Context.TutorialModule.IsStepPassed(S.TutorialFlags.FocusTutor) || _sportsman.IsFocusOn) && !(Round is SabreRound); ;
             }
         }
 
@@ -121,7 +121,7 @@ namespace Fencing
 
             float normalizedCost;
 
-            if (_sportsman.SportsmanAttack.CurrentAction.Type == S.BattleActionType.BAT_SpecialAbility)
+            if (_sportsman.SportsmanAttack.CurrentAction.Type == S.BattleActionType.Feint)
             {
                 normalizedCost = UnityEngine.Mathf.Clamp01(_sportsman.SportsmanAttack.CurrentAction.Def.ConcentrationCost / _sportsman.SportsmanFocus.MaxFocus);
             }

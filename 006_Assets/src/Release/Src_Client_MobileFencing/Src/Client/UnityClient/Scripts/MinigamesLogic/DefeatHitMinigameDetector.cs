@@ -8,7 +8,6 @@ using UnityEngine;
 
 namespace Fencing
 {
-    using Client.Network;
 
     public class DefeatHitMinigameDetector : BaseMinigameDetector
     {
@@ -174,7 +173,7 @@ namespace Fencing
                 return;
             }
                 
-            if (!_playerAttack.IsInBlock || _opponentAttack.CurrentAction.Type == BattleActionType.DEPART_FEINT_ATTACK)
+            if (!_playerAttack.IsInBlock || _opponentAttack.CurrentAction.Type == BattleActionType.Feint)
             {
                 var isSideStep = _playerAttack.IsSideStep();
                 var isSecondChance = false;
