@@ -86,8 +86,10 @@ namespace UnityEngine
             return c;
         }
 
-        // Unity's serializer never leaves a serialized list or array null: a new script's start empty.
-        static void FillSerializedCollections(Component c)
+        // Unity's serializer never leaves a serialized list or array null: a new script's (or asset's) start empty.
+        // A script's reference to a ScriptableObject asset, which does not ship, is a new one of its own, as a
+        // prefab that does not ship is a blank GameObject.
+        internal static void FillSerializedCollections(Object c)
         {
             for (var type = c.GetType(); type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)
                 foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
@@ -97,6 +99,8 @@ namespace UnityEngine
                         f.SetValue(c, Array.CreateInstance(f.FieldType.GetElementType(), 0));
                     else if (f.FieldType.IsGenericType && f.FieldType.GetGenericTypeDefinition() == typeof(List<>))
                         f.SetValue(c, Activator.CreateInstance(f.FieldType));
+                    else if (c is Component && typeof(ScriptableObject).IsAssignableFrom(f.FieldType) && !f.FieldType.IsAbstract)
+                        f.SetValue(c, ScriptableObject.CreateInstance(f.FieldType));
                 }
         }
 

@@ -100,6 +100,7 @@ namespace UnityEngine
         {
             var so = (ScriptableObject)Activator.CreateInstance(type, true);
             so.name = "";
+            GameObject.FillSerializedCollections(so);
             PlayerLoop.CallMessage(so, "Awake", null);
             PlayerLoop.CallMessage(so, "OnEnable", null);
             return so;

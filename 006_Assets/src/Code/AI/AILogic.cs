@@ -203,6 +203,8 @@ namespace Fencing
 
         private void Awake()
         {
+            // The brain waits for the round: AISportsman enables it when the round starts.
+            enabled = false;
             ContainerHolder.Container.BuildUp(this);
             Fsm = new AILogic();
             Fsm.OnEnterState += OnEnterState;
