@@ -198,10 +198,13 @@ public class ServicesTests : IDisposable
     public void SignInReachesTheLocalTestUserAndKeepsTheFacebookIdInTheState()
     {
         StartPlayer();
+        // The start's game service task signs in and loads the achievements.
+        var gameService = new TaskGameServiceInitialize();
+        var completed = false;
+        gameService.OnComplete += t => completed = true;
+        gameService.Run();
+        Assert.True(completed);
         var playGames = _container.Resolve<PlayGamesIntegration.PlayGamesController>();
-        bool? signedIn = null;
-        playGames.Login(success => signedIn = success, true);
-        Assert.True(signedIn);
         Assert.True(playGames.IsAuthenticated);
         Assert.Equal("Play Games Test User", Social.localUser.userName);
         Assert.Contains(Flurry.EventsWithParameters, e => e.Key == "LoginGameService" && e.Value["param"] == "Success");
