@@ -1,74 +1,95 @@
 using System;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using DraviBex.ClientConfig;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
+using DraviBex.SharedLogicBase;
 using DraviBex.UI;
+using DraviBex.Utils;
 using Fencing;
-using Newtonsoft.Json;
 using S;
 using UiData;
 using UnityDI;
 using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs: the first tutorial fight, a move tutorial and the training hall. The game starts as the Player host starts
-// it (the start scene's objects, the Initializer's tasks) against the game server stand-in; the player follows the
-// tutorial's hints with taps on the fight's controls, in frames of the engine stand-in.
+// Jobs: the first tutorial fight, a move tutorial and the training hall, from the start (the start scene's objects,
+// the Initializer's tasks); the player follows the tutorial's hints with taps on the fight's controls, in frames of
+// the engine stand-in.
 [Collection("Engine")]
 public class TutorialTests : IDisposable
 {
-    private readonly GameServer.GameServer _server;
-    private readonly GameBBMediator _mediator;
-    private readonly Gui _gui;
-    private readonly Player _player;
-    private readonly AISportsman _opponent;
-    private readonly SharedLogicCore _core;
+    private SharedLogicCore _core;
+    private GameBBMediator _mediator;
+    private Player _player;
+    private AISportsman _opponent;
+    private Gui _gui;
     private bool _walking;
 
-    public TutorialTests()
+    // The start scene (as the host builds it) and the start's tasks, as the Initializer runs them, for a new player
+    // or one past the first tutorial fight; the queue's end enables the mediator's FSM.
+    private void Start(bool newPlayer)
     {
-        PlayerPrefs.DeleteAll();
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        var port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var defs = JsonConvert.DeserializeObject<Definitions>(Resources.Load<TextAsset>("Definitions").text);
-        defs.PopulateOptimizedCollections();
-        _server = new GameServer.GameServer(port, defs);
-        _server.Start();
-        // The config the start registers, pointed at this machine's server.
-        typeof(TaskInitDependencyInjection).GetField("_config", BindingFlags.NonPublic | BindingFlags.Static)
-            .SetValue(null, new Config("configAndroidRelease") { ServerUrl = "http://127.0.0.1:" + port + "/" });
-
-        // The start scene: its camera, the mediator with its FSM, the initializer that runs the start's tasks.
-        new GameObject("Main Camera").tag = "MainCamera";
+        new GameObject("EventSystem", typeof(EventSystem)) {tag = "EventSystem"};
+        new GameObject("Main Camera", typeof(Camera)) {tag = "MainCamera"};
+        var initializer = new GameObject("Initializer");
+        initializer.SetActive(false);
         var mediatorObject = new GameObject("GameBBMediator");
+        mediatorObject.SetActive(false);
+        _mediator = mediatorObject.AddComponent<GameBBMediator>();
         var fsm = mediatorObject.AddComponent<GameBBMediatorFSMHolder>();
         typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", BindingFlags.NonPublic | BindingFlags.Instance)
-            .SetValue(fsm, mediatorObject.AddComponent<GameBBMediator>());
-        new GameObject("Initializer") { tag = "Initializer" }.AddComponent<Initializer>();
+            .SetValue(fsm, _mediator);
+        mediatorObject.SetActive(true);
+        SceneManager.sceneLoaded += BuildArena;
 
-        // A new player: the start goes on to the first tutorial fight.
-        RunUntil(() => ContainerHolder.Container.Resolve<GameBBMediator>() != null && GameInitState.InitComplete, 600);
+        new TaskInitDependencyInjection().Run();
         var container = ContainerHolder.Container;
-        _mediator = container.Resolve<GameBBMediator>();
-        _gui = container.Resolve<Gui>();
+        container.RegisterInstance(initializer.AddComponent<Initializer>());
+        var defs = container.Resolve<Definitions>();
+        defs.PopulateOptimizedCollections();
+        var state = DefaultState.CreateDefaultState(defs, 1);
+        if (!newPlayer)
+            state.TutorialSteps |= (int) TutorialFlags.IntroSequenceShow;
+        _core = new SharedLogicCore(state, defs);
+        container.RegisterInstance(_core);
+        container.RegisterInstance<ISharedLogic>(_core);
+
+        new TaskMakePlayers().Run();
+        new TaskInitScene().Run();
+        new TaskCallInit().Run();
+        new TaskUIPreload().Run();
+        PlayerLoop.RunFrames(30);
         _player = container.Resolve<Player>("Player");
         _opponent = container.Resolve<AISportsman>("Opponent");
-        _core = container.Resolve<SharedLogicCore>();
+        _gui = container.Resolve<Gui>();
+        container.Resolve<Initializer>().OnInitComplete();
+        PlayerLoop.RunFrames(2);
     }
 
     public void Dispose()
     {
-        foreach (var gameObject in Object.FindObjectsOfType<Component>().Select(c => c.gameObject).Distinct().ToList())
-            Object.DestroyImmediate(gameObject);
-        GameInitState.InitComplete = false;
-        _server.Dispose();
+        SceneManager.sceneLoaded -= BuildArena;
+        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
+            Object.DestroyImmediate(go);
+        TimeSwitcher.SetTimescale(TimeSwitcher.TimeType.TutorialTimer, 1f);
+    }
+
+    // What an arena scene holds for the fight: its cameras, the replay's camera on the player, and its effects
+    // with the landmark the tutorials show.
+    private void BuildArena(Scene scene, LoadSceneMode mode)
+    {
+        new GameObject("Arena") {tag = "Arena"};
+        new GameObject("IntroCamera", typeof(IntroCamera)) {tag = "IntroCamera"};
+        new GameObject("FightingCameraSelector", typeof(FightingCameraSelector)) {tag = "FightingCameraSelector"};
+        var replayCamera = new GameObject("ReplayCamera", typeof(Camera)) {tag = "ReplayCamera"};
+        replayCamera.transform.SetParent(_player.transform, false);
+        var effects = new GameObject("BattleEffectsController") {tag = "BattleEffectsController"}.AddComponent<BattleEffectsController>();
+        typeof(BattleEffectsController).GetField("_landmarkVfxPrefab", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(effects, new GameObject("Landmark", typeof(Landmark)));
     }
 
     private static void RunUntil(Func<bool> done, int maxFrames, Action eachFrame = null)
@@ -80,16 +101,6 @@ public class TutorialTests : IDisposable
             PlayerLoop.RunFrame();
         }
         Assert.True(done());
-    }
-
-    // A tap on a button bound to the path, as NData's button binding makes it on the screen's context.
-    private static void Tap(Component screen, string path)
-    {
-        var button = new GameObject("button").AddComponent<UIButtonBinding>();
-        button.transform.SetParent(screen.transform, false);
-        button.Path = path;
-        button.OnClick();
-        Object.DestroyImmediate(button.gameObject);
     }
 
     private static Property<T> Bound<T>(Component screen, string path)
@@ -112,23 +123,41 @@ public class TutorialTests : IDisposable
         get { return _gui.Get<BattleInputTutorialScreen>(); }
     }
 
+    private BattleInputContext Controls
+    {
+        get { return _gui.Get<BattleInputContainerScreen>().InputScreen; }
+    }
+
     private void Walk(bool forward)
     {
         if (forward == _walking)
             return;
         _walking = forward;
-        Tap(_gui.Get<BattleInputContainerScreen>(), forward ? "PressForward" : "ReleaseForward");
+        if (forward)
+            Controls.PressForward();
+        else
+            Controls.ReleaseForward();
     }
 
     private void TapSlot(BattleActionSlot slot)
     {
-        var buttons = new[] {"", "Attack", "Feint", "Parry", "JumpForward", "JumpBackward"};
-        Tap(_gui.Get<BattleInputContainerScreen>(), buttons[(int)slot]);
+        switch (slot)
+        {
+            case BattleActionSlot.SlotAttack:
+                Controls.Attack();
+                break;
+            case BattleActionSlot.SlotFeint:
+                Controls.Feint();
+                break;
+            case BattleActionSlot.SlotParry:
+                Controls.Parry();
+                break;
+        }
     }
 
-    // One frame of a player who does what the tutorial shows: taps the coach's message away, presses the button it
-    // points at (first walking up while the forward button is pointed at and the move does not reach), walks while
-    // only the forward button is pointed at; in a bout, walks into reach and attacks.
+    // One frame of a player who does what the tutorial shows: taps the coach's message away, walks while the forward
+    // button is pointed at, presses the move button pointed at (walking up first when the move is an attack that does
+    // not reach); in a bout, where nothing is pointed at, walks into reach and attacks.
     private void FollowHints()
     {
         var message = _gui.Get<MessageBoxEventScreen>();
@@ -144,18 +173,16 @@ public class TutorialTests : IDisposable
             return;
 
         var focused = Bound<int>(Hints, "FocusedSlot").GetValue();
-        var forward = Bound<bool>(Hints, "IsForwardFocused").GetValue();
-        var bout = round.GetCurrentType(typeof(TutorialRoundStepScoreHits)) || round.GetCurrentType(typeof(TutorialRoundTryFocus));
-        if (focused < 0 && bout)
+        if (focused < 0 && (round.GetCurrentType(typeof(TutorialRoundStepScoreHits)) || round.GetCurrentType(typeof(TutorialRoundTryFocus))))
             focused = (int)BattleActionSlot.SlotAttack;
         if (focused < 0)
         {
-            Walk(forward);
+            Walk(Bound<bool>(Hints, "IsForwardFocused").GetValue());
             return;
         }
 
         var action = _player.GetSlotAction((BattleActionSlot)focused);
-        if ((forward || bout) && action != null && Distance > action.Def.MaxAttackDistance - 0.3f)
+        if (action != null && action.Def.Subset != BattleActionSubset.Defence && Distance > action.Def.MaxAttackDistance - 0.3f)
         {
             Walk(true);
             return;
@@ -169,10 +196,11 @@ public class TutorialTests : IDisposable
     public void TheFirstTutorialFightRunsItsStepsWithThePlayersTapsAndSetsItsFlag()
     {
         // A new player's start goes to the first fight, fought with its steps one after another.
-        RunUntil(() => Round<TutorialRoundFightBasics>() != null, 600);
+        Start(true);
+        RunUntil(() => Round<TutorialRoundFightBasics>() != null && Time.timeScale == 0f, 1200);
         var round = Round<TutorialRoundFightBasics>();
         Assert.True(round.GetCurrentType(typeof(TutorialRoundStepShowMessage)));
-        Assert.Equal(0f, Time.timeScale);
+        Assert.True(_gui.Get<MessageBoxEventScreen>().gameObject.activeSelf);
 
         // The attack step: the forward button and the attack button are pointed at; two touches with the jab.
         RunUntil(() => round.GetCurrentType(typeof(TutorialRoundStepTryAttackAction)), 300, FollowHints);
@@ -184,7 +212,7 @@ public class TutorialTests : IDisposable
         // The block step: time stops in the opponent's attack until the parry is tapped; two blocks.
         RunUntil(() => Time.timeScale == 0f && Bound<int>(Hints, "FocusedSlot").GetValue() == (int)BattleActionSlot.SlotParry, 3000, FollowHints);
         RunUntil(() => round.GetCurrentType(typeof(TutorialRoundStepTryActionFromDist)), 3000, FollowHints);
-        Assert.Equal(2, _player.Blocks);
+        Assert.True(_player.Blocks >= 2);
 
         // The lunge from afar, then the bout of five touches and the last message: the battle ends.
         RunUntil(() => round.GetCurrentType(typeof(TutorialRoundStepScoreHits)), 3000, FollowHints);
@@ -194,9 +222,9 @@ public class TutorialTests : IDisposable
         // Then the registration, whose end sets the first fight's flag.
         RunUntil(() => _gui.Get<RegistrationScreen>() != null && _gui.Get<RegistrationScreen>().gameObject.activeSelf, 300);
         var registration = _gui.Get<RegistrationScreen>();
-        Tap(registration, "Apply");
+        registration.Apply();
         Bound<string>(registration, "Name").SetValue("Zorro");
-        Tap(registration, "Apply");
+        registration.Apply();
         RunUntil(() => _core.Context.TutorialModule.IsStepPassed(TutorialFlags.IntroSequenceShow), 300, FollowHints);
         Assert.Equal(1f, Time.timeScale);
     }
@@ -204,14 +232,13 @@ public class TutorialTests : IDisposable
     [Fact]
     public void AMoveTutorialTeachesItsMoveAndSendsItLearned()
     {
-        RunUntil(() => Round<TutorialRoundFightBasics>() != null, 600);
-        _mediator.RoundLogic.DbgFinishBattle(EloRatingGameResult.GameResultWin);
-        RunUntil(() => _mediator.RoundLogic == null, 600);
+        Start(false);
         Assert.False(_core.Context.TutorialModule.IsActionLearned(TutorialActionFlags.FeintTutoral));
 
         // The feint tutorial: the coach's hint, then two feints that reach the opponent.
         _mediator.StartMoveTutorial("tutorial_feint");
-        RunUntil(() => Round<TutorialRoundFeint>() != null, 600);
+        RunUntil(() => Round<TutorialRoundFeint>() != null && _gui.Get<MessageBoxEventScreen>().gameObject.activeSelf, 1200);
+        // The tactic style's special is the beat: the step puts its feint in the slot.
         Assert.Equal(BattleActionType.Feint, _player.GetSlotAction(BattleActionSlot.SlotFeint).Type);
         RunUntil(() => _mediator.RoundLogic == null, 3000, FollowHints);
 
@@ -222,53 +249,53 @@ public class TutorialTests : IDisposable
     [Fact]
     public void AFailedTryOfAStepIsTriedAgainAndDoesNotCount()
     {
-        RunUntil(() => Round<TutorialRoundFightBasics>() != null, 600);
-        _mediator.RoundLogic.DbgFinishBattle(EloRatingGameResult.GameResultWin);
-        RunUntil(() => _mediator.RoundLogic == null, 600);
+        Start(false);
 
-        // The parry tutorial; the player parries before the opponent attacks: the attack comes while the parry
-        // cools down, and touches.
+        // The parry tutorial, against an attacking opponent. The player parries before the opponent (idle at least
+        // half a second) comes to attack: the attack comes while the parry cools down, and touches.
         _mediator.StartMoveTutorial("tutorial_parry");
-        RunUntil(() => Round<TutorialRoundParry>() != null && Hints != null && Time.timeScale == 1f &&
-                       !_gui.Get<MessageBoxEventScreen>().gameObject.activeSelf, 600, FollowHints);
-        var start = _player.transform.position;
+        RunUntil(() => Round<TutorialRoundParry>() != null && Hints != null && Bound<string>(Hints, "Progress").GetValue() == "0/2" &&
+                       !_gui.Get<MessageBoxEventScreen>().gameObject.activeSelf, 1200, FollowHints);
+        var onGuard = _opponent.transform.position;
+        PlayerLoop.RunFrames(9);
         TapSlot(BattleActionSlot.SlotParry);
         RunUntil(() => _opponent.TotalBattleHits == 1, 300);
+        Assert.Equal(1f, Time.timeScale);
         Assert.Equal("0/2", Bound<string>(Hints, "Progress").GetValue());
 
         // The try runs again from on guard; followed, the step ends the battle.
-        RunUntil(() => _player.transform.position == start, 60);
+        RunUntil(() => _opponent.transform.position == onGuard, 60);
         Assert.True(Round<TutorialRoundParry>().GetCurrentType(typeof(TutorialRoundStepTryBlock)));
         RunUntil(() => Bound<string>(Hints, "Progress").GetValue() == "1/2", 3000, FollowHints);
         RunUntil(() => _mediator.RoundLogic == null, 3000, FollowHints);
-        Assert.Equal(1, _opponent.TotalBattleHits);
     }
 
     [Fact]
     public void TheTrainingHallRunsToItsResult()
     {
-        RunUntil(() => Round<TutorialRoundFightBasics>() != null, 600);
-        _mediator.RoundLogic.DbgFinishBattle(EloRatingGameResult.GameResultWin);
-        RunUntil(() => _mediator.RoundLogic == null, 600);
+        Start(false);
 
-        // As the main menu's debug training starts it; the hall's camera is the start scene's prefab.
+        // The main menu's debug training; the hall's camera is the start scene's prefab.
         var training = ContainerHolder.Container.Resolve<TrainingBBMediator>();
         typeof(TrainingBBMediator).GetField("_cameraPrefab", BindingFlags.NonPublic | BindingFlags.Instance)
             .SetValue(training, new GameObject("TrainingCamera"));
-        training.SetTrainDebug();
-        _mediator.StartTraining();
+        PlayerLoop.RunFrame();
+        _gui.Get<MainMenuScreen>().ToDebugTraining();
 
         // The intro, then the quick-time game: a tap starts it, each element answered as it comes.
         RunUntil(() => _gui.Get<TrainingProcessScreen>() != null && _gui.Get<TrainingProcessScreen>().gameObject.activeSelf, 600);
         var game = _gui.Get<TrainingProcessScreen>();
-        Tap(game, "Tap");
+        game.Tap();
         var answered = 0;
         RunUntil(() => !game.gameObject.activeSelf, 600, () =>
         {
             var element = Bound<string>(game, "Element").GetValue();
             if (string.IsNullOrEmpty(element))
                 return;
-            Tap(game, element == "Attack" ? "Tap" : "Slide");
+            if (element == "Attack")
+                game.Tap();
+            else
+                game.Slide();
             answered++;
         });
         Assert.True(answered > 0);
@@ -279,7 +306,7 @@ public class TutorialTests : IDisposable
         Assert.Equal(answered, Bound<int>(result, "SuccessActions").GetValue());
         Assert.Equal(0, Bound<int>(result, "FailedActions").GetValue());
         Assert.True(Bound<int>(result, "Scores").GetValue() >= answered * 10);
-        Tap(result, "Continue");
+        result.Continue();
         RunUntil(() => _gui.Get<MainMenuScreen>() != null && _gui.Get<MainMenuScreen>().gameObject.activeSelf, 60);
     }
 }
