@@ -74,8 +74,11 @@ namespace Fencing
             if (_cue == null)
                 return;
             _cue = null;
-            if (_answered && IsTrying)
-                OnCueAnswered();
+            if (_answered && IsTrying && CountsWhenCueEnds)
+            {
+                EndTry();
+                Succeed();
+            }
         }
 
         /// <summary>The opponent's move that the player answers: an attack.</summary>
@@ -85,11 +88,10 @@ namespace Fencing
             return timing.Strikes && !timing.Fake;
         }
 
-        /// <summary>The opponent's move ended without a touch after the player's answer.</summary>
-        protected virtual void OnCueAnswered()
+        /// <summary>The try counts when the opponent's move ends without a touch after the answer (a block).</summary>
+        protected virtual bool CountsWhenCueEnds
         {
-            EndTry();
-            Succeed();
+            get { return true; }
         }
 
         private bool IsAnswering

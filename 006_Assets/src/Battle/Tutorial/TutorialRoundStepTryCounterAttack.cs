@@ -38,8 +38,10 @@ namespace Fencing
             return action.Def.Slot != BattleActionSlot.SlotJumpForward && action.Def.Slot != BattleActionSlot.SlotJumpBackward;
         }
 
-        protected override void OnCueAnswered()
+        /// <summary>A counter counts when it touches, not when the opponent's move ends.</summary>
+        protected override bool CountsWhenCueEnds
         {
+            get { return false; }
         }
     }
 }
