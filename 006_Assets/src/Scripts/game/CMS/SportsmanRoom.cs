@@ -243,7 +243,7 @@ namespace Fencing
                     preset = _definitions.OpponentNames[RandomUtils.GetRandomNumber(0, _definitions.OpponentNames.Count)];
                     oppBanner = preset.CountryId;
                     countryId = oppBanner;
-                    var isPlayerMale = _sharedLogicCore.Context.Queries.Gender == PlayerChar.Male;
+                    var isPlayerMale = _sharedLogicCore.Context.Queries.Gender == PlayerChar.Man;
                     _opponent.ViewModel.Name = isPlayerMale ? preset.ManName : preset.WomanName;
                 }
                 

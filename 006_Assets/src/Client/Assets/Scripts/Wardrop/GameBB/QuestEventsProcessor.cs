@@ -31,7 +31,7 @@ namespace Fencing
 
         private void PlayerAttackOnOnActionRun(BattleAction battleAction)
         {
-            if (battleAction.Def.Slot == S.BattleActionSlot.DEFENSE)
+            if (battleAction.Def.Slot == S.BattleActionSlot.SlotParry)
             {
                 _defendActionUsed = true;
             }

@@ -50,10 +50,10 @@ namespace Fencing
                 return;
             }
 
-            Fsm.Fsm.HappyAnimationActivated = _gameBbMediator.CurrentLevel.Def.EventType == CampaignEventType.TrainingDay ||
-                                              _gameBbMediator.CurrentLevel.Def.EventType == CampaignEventType.TournamentRoundFinal ||
-                                              _gameBbMediator.CurrentLevel.Def.EventType == CampaignEventType.Tournament ||
-                                              _gameBbMediator.CurrentLevel.Def.EventType == CampaignEventType.PvP;
+            Fsm.Fsm.HappyAnimationActivated = _gameBbMediator.CurrentLevel.Def.EventType == S.CampaignEventType.CampaignEventTypeTryCustomization ||
+                                              _gameBbMediator.CurrentLevel.Def.EventType == S.CampaignEventType.CampaignEventTypeCup ||
+                                              _gameBbMediator.CurrentLevel.Def.EventType == S.CampaignEventType.CampaignEventTypeMultiStage ||
+                                              _gameBbMediator.CurrentLevel.Def.EventType == S.CampaignEventType.CampaignEventTypeDuel;
         }
     }
 }

@@ -68,7 +68,7 @@ namespace Fencing
         {
             ContainerHolder.Container.BuildUp(this);
 
-            if (_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.Tournaments))
+            if (_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.FirstCup))
             {
                 _screenTypes[typeof (CustomizationScreen)] = DraviBex.UI.GuiScreenType.Screen;
             }
