@@ -196,7 +196,7 @@ namespace Fencing
                 return -1L;
             }
 
-            return sportsmanState.Levels.Count(x => x.EventState == EventState.ESFinished);
+            return sportsmanState.Levels.Count(x => x.EventState == EventState.Passed);
         }
 
         private void InitSharedLogic()

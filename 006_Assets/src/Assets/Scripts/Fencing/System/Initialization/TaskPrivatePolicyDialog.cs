@@ -51,7 +51,7 @@ namespace Assets.Scripts.Fencing.Initialization
 
         private bool SendPolicyApprovalMessage()
         {
-            var allowed = _sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags.TutorialFlagPolicyAgreement);
+            var allowed = _sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags.LisenceInfo);
             if (allowed && _config.UseLocalState)
             {
                 _requestQueue.SendRequest(
@@ -84,7 +84,7 @@ namespace Assets.Scripts.Fencing.Initialization
         private void AcceptPolicy()
         {
             _gui.Close(_msgBox);
-            _commandProcessor.ExecuteCommand( new CommandTutorInfoPassed {Flag = TutorialFlags.TutorialFlagPolicyAgreement});
+            _commandProcessor.ExecuteCommand( new CommandTutorInfoPassed {Flag = TutorialFlags.LisenceInfo});
             
             _fencingStats.LogAcceptPolicy();
             _fencingStats.LogPrivatePolicy(true);

@@ -13,9 +13,6 @@ using UnityEngine.SceneManagement;
 
 namespace Fencing
 {
-    using Battle;
-    using Cards;
-    using Developer;
     using UI;
     using UI.Screens.BattleResultScreen;
 
@@ -68,7 +65,7 @@ namespace Fencing
         {
             ContainerHolder.Container.BuildUp(this);
 
-            if (_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.Tournaments))
+            if (_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.FirstCup))
             {
                 _screenTypes[typeof (CustomizationScreen)] = DraviBex.UI.GuiScreenType.Screen;
             }
