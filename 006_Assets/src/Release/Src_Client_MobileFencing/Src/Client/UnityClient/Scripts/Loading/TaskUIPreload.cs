@@ -13,9 +13,6 @@ using UnityEngine.SceneManagement;
 
 namespace Fencing
 {
-    using Battle;
-    using Cards;
-    using Developer;
     using UI;
     using UI.Screens.BattleResultScreen;
 
