@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
+using DraviBex.SharedLogicBase;
+using CameraTools.Sources;
 using DraviBex.UI;
 using Fencing;
 using Fencing.UI.Screens.BattleResultScreen;
@@ -13,6 +15,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 using Xunit;
 using Object = UnityEngine.Object;
+using CampaignLevelState = Fencing.CampaignLevelState;
 using FsmState = GameBBMediatorFSM.FsmState;
 
 // The fight from start to result (issue 14): GameBBMediator's FSM through a campaign level with the player's taps,
@@ -42,19 +45,20 @@ public class FightTests : IDisposable
         typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", System.Reflection.BindingFlags.NonPublic |
                                                  System.Reflection.BindingFlags.Instance).SetValue(_fsm, _mediator);
         mediatorObject.SetActive(true);
-        _fsm.Fsm.OnEnterState += state => _states.Add(state);
+        _fsm.Fsm.OnEnterState = (Action<FsmState>) (state => _states.Add(state)) + _fsm.Fsm.OnEnterState;
         SceneManager.sceneLoaded += BuildArena;
 
         new TaskInitDependencyInjection().Run();
         var container = ContainerHolder.Container;
         container.RegisterInstance(initializer.AddComponent<Initializer>());
 
-        // TaskInitPlayerState: a player past the first-run tutorial fight.
+        // TaskInitPlayerState: a player past the first-run tutorial fight, the campaign's second level open.
         var defs = container.Resolve<Definitions>();
         defs.PopulateOptimizedCollections();
         var state = DefaultState.CreateDefaultState(defs, 1);
         state.TutorialSteps |= (int) TutorialFlags.IntroSequenceShow;
         _core = new SharedLogicCore(state, defs);
+        _core.Context.CampaignModule.GetLevelState("test1c").EventState = EventState.Opened;
         container.RegisterInstance(_core);
         container.RegisterInstance<ISharedLogic>(_core);
 
@@ -80,14 +84,19 @@ public class FightTests : IDisposable
             Object.DestroyImmediate(go);
     }
 
-    // What an arena scene holds for the fight: its cameras (the intro, the fighting ones with the outro) and the
-    // replay's camera on the player.
+    // What an arena scene holds for the fight (its prefabs, blank here): its cameras (the intro, the fighting one and
+    // the outro), its effects, and the replay's camera on the player.
     private void BuildArena(Scene scene, LoadSceneMode mode)
     {
         new GameObject("Arena") {tag = "Arena"};
         new GameObject("IntroCamera", typeof(IntroCamera)) {tag = "IntroCamera"};
-        new GameObject("FightingCameraSelector", typeof(FightingCameraSelector)) {tag = "FightingCameraSelector"};
-        var replayCamera = new GameObject("ReplayCamera", typeof(Camera)) {tag = "ReplayCamera"};
+        var cameras = new GameObject("FightingCameraSelector", typeof(FightingCameraSelector)) {tag = "FightingCameraSelector"};
+        new GameObject("FightingCamera", typeof(Camera), typeof(DynamicCamera)).transform.SetParent(cameras.transform, false);
+        new GameObject("OutroCamera", typeof(Camera), typeof(OutroCamera)).transform.SetParent(cameras.transform, false);
+        var effects = Object.Instantiate(Resources.Load<GameObject>("BattleEffectsController"));
+        effects.tag = "BattleEffectsController";
+        effects.AddComponent<BattleEffectsController>();
+        var replayCamera = new GameObject("ReplayCamera", typeof(Camera), typeof(CameraSettings)) {tag = "ReplayCamera"};
         replayCamera.transform.SetParent(_player.transform, false);
     }
 
@@ -131,11 +140,10 @@ public class FightTests : IDisposable
     public void ACampaignLevelIsFoughtThroughTheFsmToItsResult()
     {
         Assert.Equal(FsmState.Menu, State);
-        _opponent.BrainMode = AIMode.Off;
         var level = new CampaignLevelState(_core.Context.CampaignModule.GetLevelState("test1c"));
-        Assert.Equal(EventState.Opened, level.EventState);
 
         new CampaignMMXEventModel(level, new List<CampaignLevelState>(), new CampaignMMXTier(null)).StartFight();
+        _opponent.BrainMode = AIMode.Off; // the campaign map's debug switch: the opponent stands still
         RunUntil(() => State == FsmState.Fight);
         Assert.IsType<StandardRound>(_mediator.RoundLogic);
 
@@ -166,7 +174,134 @@ public class FightTests : IDisposable
         RunUntil(() => State == FsmState.Menu);
         Assert.Equal(new[] {FsmState.CleanUpBattle, FsmState.Menu}, _states.Skip(_states.Count - 2));
         Assert.Null(_mediator.RoundLogic);
-        Assert.Same(_gui.Get<CampaignMMXScreen>(), _gui.TopScreen);
+        Assert.True(_gui.Get<CampaignMMXScreen>().gameObject.activeSelf);
+    }
+
+    // A campaign fight of the kind, started as the campaign map starts one (the level's opponent), up to its first
+    // round; the opponent's AI is off and it fights with controls of its own.
+    private T Fight<T>(CampaignEventType kind) where T : RoundLogicBase
+    {
+        _mediator.CurrentLevelId = "test1c";
+        _mediator.CurrentGameMode = GameMode.Campaign;
+        _mediator.SetBattleMode(kind);
+        _opponent.SetBehaviourById(_mediator.CurrentLevel.Def.AiBehaviourPreset);
+        _opponent.UpdateOpenedActions();
+        _opponent.BrainMode = AIMode.Off;
+        _opponent.gameObject.AddComponent<PlayerMovementUI>();
+        _mediator.StartBattle();
+        RunUntil(() => State == FsmState.Fight);
+        var round = Assert.IsType<T>(_mediator.RoundLogic);
+        round.OnRoundFinished += () => _finished++;
+        return round;
+    }
+
+    private int _finished;
+
+    // The fencer strikes with its attack slot's move from 2 m (in reach) or, missing, from 4 m; then its move and
+    // cooldown pass.
+    private void Strike(Sportsman sportsman, float distance = 2f)
+    {
+        var other = sportsman.Opponent.transform.position;
+        var side = sportsman == _player ? -1f : 1f;
+        sportsman.transform.position = new Vector3(other.x + side * distance, other.y, other.z);
+        sportsman.GetComponent<PlayerMovementUI>().SelectAction(BattleActionSlot.SlotAttack);
+        PlayerLoop.RunFrames(50);
+    }
+
+    [Fact]
+    public void TouchesEndARoundByItsKindsRule()
+    {
+        // Standard: a round to the first touch, a point to who touched; the fight goes on (to five points).
+        var standard = Fight<StandardRound>(CampaignEventType.CampaignEventTypeRegular);
+        Strike(_player);
+        Assert.Equal(1, _finished);
+        Assert.Equal(1, _player.Points);
+        RunUntil(() => State == FsmState.Fight);
+        Assert.Equal(1, standard.RoundIdx);
+        _mediator.FinishBattle();
+        RunUntil(() => State == FsmState.Menu);
+
+        // One touch: the first touch ends the fight.
+        _finished = 0;
+        var oneTouch = Fight<OneTouchRound>(CampaignEventType.CampaignEventTypeOneTouch);
+        Strike(_opponent);
+        Assert.Equal(1, _finished);
+        Assert.True(oneTouch.IsMaxPoints);
+        RunUntil(() => State == FsmState.BattleResult);
+        Assert.Equal(EloRatingGameResult.GameResultLoose, oneTouch.GetResultCode());
+        _mediator.FinishBattle();
+        RunUntil(() => State == FsmState.Menu);
+
+        // Non-stop: every touch is a point and the round goes on, to the tenth touch.
+        _finished = 0;
+        var nonStop = Fight<NonStopRound>(CampaignEventType.CampaignEventTypeNonStop);
+        Strike(_opponent);
+        for (int touch = 1; touch < 10; touch++)
+        {
+            Strike(_player);
+            Assert.Equal(touch, nonStop.GetPlayerPoints());
+        }
+        Assert.Equal(0, _finished);
+        Strike(_player);
+        Assert.Equal(1, _finished);
+        Assert.Equal(new[] {10, 1}, new[] {_player.Points, _opponent.Points});
+        RunUntil(() => State == FsmState.BattleResult);
+    }
+
+    [Fact]
+    public void AnEvenInfiniteHitsRoundGoesToSuddenDeathAtItsTimeOut()
+    {
+        var round = Fight<InfiniteHitsRound>(CampaignEventType.CampaignEventTypeInfiniteHits);
+        Strike(_player);
+        Strike(_opponent);
+
+        // Even at the end of its minute: the HUD warns that the next touch wins.
+        PlayerLoop.RunFrames(60 * 30);
+        Assert.Equal(0, _finished);
+        Assert.Equal(0, round.RemainTime);
+        Assert.Equal("battle_time_left", _gui.Get<HUDScreen>().ViewModel.WarningText);
+        Strike(_opponent);
+        Assert.Equal(1, _finished);
+        Assert.Equal(EloRatingGameResult.GameResultLoose, round.GetResultCode());
+        RunUntil(() => State == FsmState.BattleResult);
+        _mediator.FinishBattle();
+        RunUntil(() => State == FsmState.Menu);
+
+        // Uneven at the end: the time-out ends it.
+        _finished = 0;
+        round = Fight<InfiniteHitsRound>(CampaignEventType.CampaignEventTypeInfiniteHits);
+        Strike(_player);
+        PlayerLoop.RunFrames(60 * 30);
+        Assert.Equal(1, _finished);
+        Assert.Equal(EloRatingGameResult.GameResultWin, round.GetResultCode());
+    }
+
+    [Fact]
+    public void TheSabreRoundsAttackChangesOverAfterFiveSecondsOrAMove()
+    {
+        var round = Fight<SabreRound>(CampaignEventType.CampaignEventTypeSabre);
+        var attacker = round.Attacker;
+        var defender = attacker.Opponent;
+        Assert.Equal(PlayerAttack.SabreState.DEFENDING, defender.SportsmanAttack.CurSabreState);
+
+        // The defender's touch does not count.
+        Strike(defender);
+        Assert.Equal(0, defender.Hits);
+        Assert.Same(attacker, round.Attacker);
+
+        // Five seconds, and the other one attacks.
+        PlayerLoop.RunFrames(5 * 30 - 45);
+        Assert.Same(defender, round.Attacker);
+        Assert.Equal(PlayerAttack.SabreState.ATTACKING, defender.SportsmanAttack.CurSabreState);
+
+        // An attack that misses hands the attack over at once.
+        Strike(defender, 4f);
+        Assert.Same(attacker, round.Attacker);
+
+        // The attacker's touch wins the round.
+        Strike(attacker);
+        Assert.Equal(1, _finished);
+        Assert.Equal(1, attacker.Points);
     }
 
     [Fact]

@@ -42,6 +42,7 @@ namespace Fencing
         IEnumerator HideScreen()
         {
             yield return new WaitForSeconds(_time);
+            ResetSportsmans();
             Gui.ResetFocusScreen();
             Hide();
         }

@@ -7,6 +7,12 @@ namespace Fencing
     {
         public ChangeOverIndicator ChangeOverIndicator { get; private set; }
 
+        // The one the fencer holds before a body is built (none in Unity; the engine stand-in's blank fencer grows it).
+        private void Awake()
+        {
+            ChangeOverIndicator = GetComponentInChildren<ChangeOverIndicator>(true);
+        }
+
         public void Init(GameObject body)
         {
             ChangeOverIndicator = body.GetComponentInChildren<ChangeOverIndicator>(true);

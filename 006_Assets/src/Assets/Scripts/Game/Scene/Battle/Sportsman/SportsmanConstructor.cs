@@ -174,6 +174,9 @@ namespace Fencing
         public void Construct()
         {
             _sportsman = GetComponent<Sportsman>();
+            // The fencer's own renderer until a body is built (none in Unity; the engine stand-in's blank fencer, which
+            // gets no body, grows one for the battle effects to colour).
+            BodyRenderer = GetComponentInChildren<SkinnedMeshRenderer>(true);
             InstantiateCharacter(CharPrefabName);
             _sportsman.OnChangeCharacter += SportsmanOnOnChangeCharacter;
         }
