@@ -29,6 +29,7 @@ namespace UnityEngine
     {
         public int sortingOrder { get; set; }
         public bool overrideSorting { get; set; }
+        public string sortingLayerName { get; set; } = "Default";
         public float scaleFactor { get; set; } = 1f;
     }
 

@@ -21,5 +21,11 @@ namespace BRITEVEX.Core
 				throw new Exception("Assert failed: " + message);
 			}
 		}
+
+		// A place the caller should not reach: it stops there.
+		public static void Throw(string message)
+		{
+			throw new Exception("Assert: " + message);
+		}
 	}
 }

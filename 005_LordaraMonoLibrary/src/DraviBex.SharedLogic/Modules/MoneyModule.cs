@@ -30,6 +30,8 @@ namespace DraviBex.SharedLogic.Modules
 
         public int Real => State.Real + State.RealInapp;
 
+        public int Tower => State.TowerMoney;
+
         public bool IsPackageWasBought(string packageId)
         {
             return State.MoneyState.MoneyPackageStates.Exists(x => x.PackageId == packageId);

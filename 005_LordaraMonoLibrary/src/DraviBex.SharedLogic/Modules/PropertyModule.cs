@@ -15,6 +15,11 @@ namespace DraviBex.SharedLogic.Modules
         /// </summary>
         public Action<string> OnBuyStyle = propertyId => { };
 
+        /// <summary>
+        /// Called with the property id when the player comes to own a property (bought, or given).
+        /// </summary>
+        public event Action<string> OnGotProperty;
+
         public PropertyModule(SharedLogicCore sharedLogicCore)
         {
             _sharedLogicCore = sharedLogicCore;
@@ -27,8 +32,10 @@ namespace DraviBex.SharedLogic.Modules
 
         internal void SetPropertyAsOwned(string propertyId)
         {
-            if (!IsPropertyOwned(propertyId))
-                _sharedLogicCore.State.OwnedProperty.Add(propertyId);
+            if (IsPropertyOwned(propertyId))
+                return;
+            _sharedLogicCore.State.OwnedProperty.Add(propertyId);
+            OnGotProperty?.Invoke(propertyId);
         }
 
         internal void BuyProperty(string propertyId)

@@ -210,7 +210,9 @@ namespace DraviBex.SharedLogic.Defs
         Soft = 1,
         Hard = 2,
         Item = 3,
-        CompulsoryItem = 4
+        CompulsoryItem = 4,
+        // A tag the drops' previews leave out (CampaignMMXEventModel).
+        Any = 5
     }
 
     [Serializable]

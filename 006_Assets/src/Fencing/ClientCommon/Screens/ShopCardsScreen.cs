@@ -6,6 +6,7 @@ using S;
 using UnityEngine;
 using DraviBex.Localization;
 using DraviBex.UI;
+using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicClient;
 using DraviBex.ServerClientUtils;
@@ -234,7 +235,7 @@ namespace Fencing
             var money = _sharedLogicCore.Context.MoneyModule.Ingame;
             var hasMoney = money >= slotModel.ShopCardSlotContext.Price;
 
-            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.ShopCardsPaurchase))
+            if (!_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FreeCardGetted_))
             {
                 slotModel.ShopCardSlotContext.IsPriceHighlighted = false;
 
@@ -279,11 +280,11 @@ namespace Fencing
             slotModel.ShopCardSlotContext.IsPurchased = true;
             slotModel.ShopCardSlotContext.ShowPurchaseButton = false;
             //cards shop meta tutor
-            if (_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.Battle) &&
-                !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.ShopCardsPaurchase))
+            if (_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PVEFirstWin_) &&
+                !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FreeCardGetted_))
             {
                 slotModel.ShopCardSlotContext.IsPriceHighlighted = false;
-                _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed(){ flag = MetaTutorialCydaRioersFlags.ShopCardsPaurchase });
+                _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed(){ flag = MetaTutorialCydaRioersFlags.FreeCardGetted_ });
             }
             UpdateCanPurchase();
             _fencingNotificationManager.ShowNotifications();
@@ -365,10 +366,10 @@ namespace Fencing
 
         private void CompleteShopMetaTutorial()
         {
-            if (_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.Battle) &&
-                !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.ShopCardsPaurchase))
+            if (_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PVEFirstWin_) &&
+                !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FreeCardGetted_))
             {
-                _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed() { flag = MetaTutorialCydaRioersFlags.ShopCardsPaurchase });
+                _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed() { flag = MetaTutorialCydaRioersFlags.FreeCardGetted_ });
             }
         }
     }

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
-using DeadlySerialization;
 using FacebookIntegration;
 using DraviBex.ClientConfig;
 using DraviBex.Localization;
@@ -16,6 +15,7 @@ using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using S;
+using BRITEVEX.Core;
 using BRITEVEX.Core.Unity;
 using UnityDI;
 using Random = System.Random;
@@ -105,7 +105,7 @@ namespace Fencing
             var styleSchoolType = _sharedLogicCore.Defs.StylesByGroupId[_sharedLogicCore.Context.StyleModule.CurrentStyleId].SchoolGroupId;
             var cardsPlayer = _sharedLogicCore.Context.ItemCardModule.EquippedCards;
             var additionEffects = CampaignLevelUtils.GetAdditionEffects(state.Def);
-            return _sharedLogicCore.Context.SportsmansPowerCompareModule.CompareSportsman(cardsPlayer, styleSchoolType, null, cardsAI, StyleSchoolType.Fencing, additionEffects);
+            return _sharedLogicCore.Context.SportsmansPowerCompareModule.CompareSportsman(cardsPlayer, styleSchoolType, null, cardsAI, StyleSchoolType.NoneStyle, additionEffects);
         }
 
         public CampaignMMXTier Tier { get; private set; }
@@ -141,7 +141,7 @@ namespace Fencing
             _viewModel.StyleIcon = styleDef.SchoolGroupId.ToString();
             _viewModel.DropCardsSlots.Clear();
             _viewModel.DropCardsSlots.AddRange(LoadDropedCardViews(state));
-            _viewModel.IsLadder = state.Def.CampaignSection == CampaignSection.Ladder;
+            _viewModel.IsLadder = state.Def.CampaignSection == CampaignSection.CampaignSectionLadder;
             _viewModel.PrizeItemDesc = revenueDef.Description;
             _viewModel.PrizeItemIcon = revenueDef.Icon;
             _viewModel.Description = state.Def.Description;
@@ -151,14 +151,14 @@ namespace Fencing
             _viewModel.EnergyCost = state.Def.EnergyCost;
             _viewModel.Skill = skillValue;
             _viewModel.SkillLocalized = "opponent_relevant_difficult_" + skillValue;
-            _viewModel.PVP = state.Def.CampaignSection == CampaignSection.Pvp;
+            _viewModel.PVP = state.Def.CampaignSection == CampaignSection.CampaignSectionPVP;
 
             _viewModel.IsNew = !string.IsNullOrEmpty(state.Data.OldId);
             _viewModel.IsFirstTimeOpen = IsFirstTimeOpen();
             _viewModel.Loading = false;
             _viewModel.DisplayName = state.Def.DisplayName;
 
-            _viewModel.HasTicket = state.Def.HasTicket && !(state.EventState == EventState.PreviouslyPwned);
+            _viewModel.HasTicket = state.Def.HasTicket && !(state.EventState == EventState.Passed);
             _viewModel.IsBlocked = _sharedLogicCore.Context.LockerModule.IsBlocked(_viewModel.Id);
 
             if (_viewModel.IsBlocked)
@@ -187,7 +187,7 @@ namespace Fencing
             ItemCardPresetDef itemCardPresetDef = _sharedLogicCore.Defs.ItemCardPresets.First(x => x.Id == state.Def.OppCustomization);
             var cardsAI = _sharedLogicCore.Context.ItemCardModule.GetCardsByPresetDef(itemCardPresetDef);
             CardsEffectsContainer cardsContainer =
-                _sharedLogicCore.Context.CardEffectsModule.CardsEffectsFactory.GetContainer(cardsAI, StyleSchoolType.Fencing,
+                _sharedLogicCore.Context.CardEffectsModule.CardsEffectsFactory.GetContainer(cardsAI, StyleSchoolType.NoneStyle,
                     CampaignLevelUtils.GetAdditionEffects(state.Def));
 
             _viewModel.Strength = (int)cardsContainer.Power;
@@ -198,16 +198,16 @@ namespace Fencing
         
         public void UpdateAvailabiltyStatus()
         {
-            _viewModel.Locked = _state.EventState == EventState.Unavailable;
-            _viewModel.Passed = _state.EventState == EventState.PreviouslyPwned;
-            _viewModel.Opened = _state.EventState == EventState.Current;
+            _viewModel.Locked = _state.EventState == EventState.Locked;
+            _viewModel.Passed = _state.EventState == EventState.Passed;
+            _viewModel.Opened = _state.EventState == EventState.Opened;
             _viewModel.Rotation = 0;
         }
 
         private List<DropedCardSlotContext> LoadDropedCardViews(CampaignLevelState state)
         {
             var result = new List<DropedCardSlotContext>();
-            var cardDropId = state.EventState == EventState.PreviouslyPwned
+            var cardDropId = state.EventState == EventState.Passed
                 ? state.Def.OtherWinCardDrop
                 : state.Def.FirstWinCardDrop;
 
@@ -233,7 +233,7 @@ namespace Fencing
         private bool IsFirstTimeOpen()
         {
             bool isFirstTimeOpen = false;
-            if (_state.Def.EventType == CampaignEventType.MetaTournament)
+            if (_state.Def.EventType == CampaignEventType.CampaignEventTypeCup)
             {
                 string saveKey = "last_opened_cup";
                 isFirstTimeOpen = !(UnityEngine.PlayerPrefs.HasKey(saveKey) && UnityEngine.PlayerPrefs.GetString(saveKey) == _state.Def.Id);
@@ -262,11 +262,11 @@ namespace Fencing
         {
             _campaignMmxScreen.IsLoading = true;
             
-            if (!_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.SlotsGiveCards))
+            if (!_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.CampaignMMXFirstEnter_))
             {
                 _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed()
                 {
-                    flag = MetaTutorialCydaRioersFlags.SlotsGiveCards
+                    flag = MetaTutorialCydaRioersFlags.CampaignMMXFirstEnter_
                 });
             }
             
@@ -279,8 +279,8 @@ namespace Fencing
                 return;
             }
             
-            if (!_sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags.FocusTutorialPassed) &&
-                CurrentTier == CampaignTier.ILF && _state.Id == _sharedLogicCore.ConstantSettings.FocusTutorialLevelId)
+            if (!_sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags.FocusTutor) &&
+                CurrentTier == CampaignTier.CampaignTierA && _state.Id == _sharedLogicCore.ConstantSettings.FocusTutorialLevelId)
             {
                 _gameBbMediator.StandarLevelId = _state.Id;
                 _gameBbMediator.StartFeatureTutorial("tutorial_focus");
@@ -324,7 +324,7 @@ namespace Fencing
             if (_state.MultiStaged)
             {
                 _commandProcessor.ExecuteCommand(new CommandResetCampaignStep { Step = _state.Def.LadderStep, Tier = _state.Def.Tier });
-                _commandProcessor.ExecuteCommand(new CommandSetEventTypePlayed{EventType = CampaignEventType.MetaRating});
+                _commandProcessor.ExecuteCommand(new CommandSetEventTypePlayed{EventType = CampaignEventType.CampaignEventTypeMultiStage});
                 
                 _fixtureListDataContainer.SetNewRandomOpponents();
                 _opponent.ViewModel.Name = _fixtureListDataContainer._viewModel.Elements.GetItem(1).Name;
@@ -423,13 +423,13 @@ namespace Fencing
                 _gameBbMediator.CurrentLevelId = _state.Id;
                 _commandProcessor.ExecuteCommand(new CommandPvpProcessResults()
                 {
-                    Result = EloRatingGameResult.Left, CurrentLevel = _state.Id, PlayerHits = 0, OpponentPoints = 0, OpponentHits = 0
+                    Result = EloRatingGameResult.GameResultWin, CurrentLevel = _state.Id, PlayerHits = 0, OpponentPoints = 0, OpponentHits = 0
                 });
                 if (_state.Id == _sharedLogicCore.ConstantSettings.FocusTutorialLevelId)
                 {
                     _commandProcessor.ExecuteCommand(new CommandTutorInfoPassed
                     {
-                        Flag = TutorialFlags.FocusTutorialPassed
+                        Flag = TutorialFlags.FocusTutor
                     });
                 }
                 switch (_gameBbMediator.CurrentLevelId)
@@ -437,25 +437,25 @@ namespace Fencing
                     case "test1":
                         _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed
                         {
-                            flag =  MetaTutorialCydaRioersFlags.WinTrainingFight
+                            flag =  MetaTutorialCydaRioersFlags.PVEFirstWin_
                         });
                         break;
                     case "test2":
                         _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed
                         {
-                            flag =  MetaTutorialCydaRioersFlags.WinBackPotFight
+                            flag =  MetaTutorialCydaRioersFlags.PVESecondWin_
                         });
                         break;
                     case "test3":
                         _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed
                         {
-                            flag =  MetaTutorialCydaRioersFlags.WinFairPlayFight
+                            flag =  MetaTutorialCydaRioersFlags.PVEThirdWin_
                         });
                         break;
                     case "test4":
                         _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed
                         {
-                            flag =  MetaTutorialCydaRioersFlags.WinReversalFight
+                            flag =  MetaTutorialCydaRioersFlags.PVEFourthWin_
                         });
                         break;
                 }
@@ -469,7 +469,7 @@ namespace Fencing
                 _gameBbMediator.CurrentLevelId = _state.Id;
                 _commandProcessor.ExecuteCommand(new CommandPvpProcessResults()
                 {
-                    Result = EloRatingGameResult.Right, CurrentLevel = _state.Id, PlayerHits = 0, OpponentPoints = 0, OpponentHits = 0, Blocks = 0,
+                    Result = EloRatingGameResult.GameResultLoose, CurrentLevel = _state.Id, PlayerHits = 0, OpponentPoints = 0, OpponentHits = 0, Blocks = 0,
                 });
                 return true;
             }
@@ -482,7 +482,7 @@ namespace Fencing
         {
             _commandProcessor.ExecuteCommand(new CommandPvpProcessResults()
             {
-                Result = EloRatingGameResult.Left, CurrentLevel = _state.Id, PlayerHits = 0, OpponentPoints = 0, OpponentHits = 0, Blocks = 0,
+                Result = EloRatingGameResult.GameResultWin, CurrentLevel = _state.Id, PlayerHits = 0, OpponentPoints = 0, OpponentHits = 0, Blocks = 0,
             }); 
             _notificationManager.OnDebugWin(_state);
             _gui.Get<CampaignMMXScreen>().WarmUpdate(GameMode.Campaign);

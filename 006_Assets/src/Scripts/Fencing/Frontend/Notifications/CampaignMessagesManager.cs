@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
@@ -100,6 +101,15 @@ namespace Fencing
             }
 
             return false;
+        }
+
+        /// <summary>
+        /// Warns that the opponent is far stronger: the player may upgrade the equipment in the bank, or fight anyway.
+        /// </summary>
+        public void ShowEquipmentUpgradeWarning(Action fight, string descriptionId)
+        {
+            MessageBoxScreen.Show("equipment_upgrade_warning_caption", descriptionId, "equipment_upgrade_button",
+                "fight_anyway_button", () => BankScreen.Show(BankScreenSubType.PackageShopScreen), fight);
         }
 
         public bool ShowMessageOnStartBattel(string levelId)

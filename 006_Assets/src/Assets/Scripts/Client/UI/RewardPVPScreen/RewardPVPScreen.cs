@@ -7,8 +7,8 @@ using DraviBex.Localization;
 using DraviBex.NotificationSystem;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
-using DraviBex.SharedLogicClient.Serialization;
 using DraviBex.SharedLogic;
+using S;
 using DraviBex.SharedLogic.Entity;
 using DraviBex.SharedLogic.Utils;
 using UiData;
@@ -91,7 +91,7 @@ namespace Fencing
 
             _roundLogic = _gameBbMediator.RoundLogic;
 
-            ViewModel.IsWin = _roundLogic.GetResultCode() == EloRatingGameResult.Player1Wins;
+            ViewModel.IsWin = _roundLogic.GetResultCode() == EloRatingGameResult.GameResultWin;
             ViewModel.PlayerPoints = _player.DuelRounds;
             ViewModel.OpponentPoints = _opponent.DuelRounds;
         }
@@ -121,7 +121,7 @@ namespace Fencing
                 DefendActionUsed = _questEventProcessor.DefendActionUsed,
                 Blocks = _player.Blocks,
                 PowerEquals = _seesionData.IsFacebookOpponent
-                    ? PowerEquals.Another
+                    ? PowerEquals.Facebook
                     : PvpUtils.GetPowerEquals(_player.CardEffectsContainer.Power, _opponent.CardEffectsContainer.Power),
                 PlayerPower = (int) _player.CardEffectsContainer.Power,
                 OpponentPower = (int) _opponent.CardEffectsContainer.Power

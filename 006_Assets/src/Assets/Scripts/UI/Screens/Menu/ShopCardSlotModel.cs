@@ -73,14 +73,14 @@ namespace Fencing
 
                 UpdateCanPurchase();
 
-                ShopCardSlotContext.IsPurchased = shopCardSlot.PurchaseState == S.ShopCardSlotPurchaseState.PURCHASED;
+                ShopCardSlotContext.IsPurchased = shopCardSlot.PurchaseState == S.ShopCardSlotPurchaseState.Purchased;
                 ShopCardSlotContext.ShowPurchaseButton = !ShopCardSlotContext.IsPurchased;
 
                 _isFreeCard = ShopCardSlotContext.Price <= 0;
 
                 if (ShopCardSlotContext.Price == 0 &&
                     !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(
-                        S.MetaTutorialCydaRioersFlags.INDEX_30))
+                        S.MetaTutorialCydaRioersFlags.FreeCardGetted_))
                 {
                     ShopCardSlotContext.IsPriceHighlighted = true;
                 }

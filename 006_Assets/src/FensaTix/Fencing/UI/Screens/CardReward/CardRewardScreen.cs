@@ -357,9 +357,9 @@ namespace Fencing
 		{
 			switch (_sharedLogicCore.Context.TutorialModule.ConcentrationTutorialState)
 			{
-				case ConcentrationTutorialPassedState.Done:
+				case ConcentrationTutorialPassedState.Passed_:
 					break;
-				case ConcentrationTutorialPassedState.NotDone:
+				case ConcentrationTutorialPassedState.NotPassed_:
 					CydaRioerMetaTutorialStart();
 					break;
 			}

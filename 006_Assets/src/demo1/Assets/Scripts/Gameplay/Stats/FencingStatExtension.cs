@@ -102,6 +102,17 @@ namespace Fencing
 			return sharedLogicCore.Defs.LevelTiers.FindIndex(x => x.Tier == tier) + 1;
 		}
 
+		/// <summary>
+		/// A tower fight's level: its floor (1 for the first) in its mode's tower, the expert tower's floors counted
+		/// after the normal tower's (a tower is TowerFights fights, as its screens count them).
+		/// </summary>
+		public static int GetTowerLevel(S.MkTowerMode mode, int totalWins, int contestsInTowerLevel)
+		{
+			const int TowerFights = 12;
+			var floor = totalWins / contestsInTowerLevel + 1;
+			return mode == S.MkTowerMode.Expert ? floor + TowerFights / contestsInTowerLevel : floor;
+		}
+
 		public static string GetIdScreen(GoToScreenId screenId)
 		{
 			return screenId.ToString();

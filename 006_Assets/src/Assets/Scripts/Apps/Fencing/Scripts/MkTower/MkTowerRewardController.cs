@@ -15,7 +15,6 @@ using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using UI.Sources;
 using UiData;
-using UiData.BindingExtensions;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.EventSystems;
@@ -268,7 +267,7 @@ namespace Fencing
             _viewModel.TotalPoints = result.TotalPoints;
             _viewModel.IsLastlevel = (_sharedLogicCore.Context.MkTowerModule.TotalWins + 1) == 12;
             _result = result.Result;
-            if (result.Result == EloRatingGameResult.Win)
+            if (result.Result == EloRatingGameResult.GameResultWin)
             {
                 _viewModel.IsWin = true;
                 _gameSessionData.TowerFightVictory = true;
@@ -276,7 +275,7 @@ namespace Fencing
                 _viewModel.NextLevel = result.NextLevel;
 
                 MkTowerModule mkTowerModule = _sharedLogicCore.Context.MkTowerModule;
-                int level = mkTowerModule.MkModeActive.GetTowerLevel(mkTowerModule.TotalWins, mkTowerModule.ContestsInTowerLevel);
+                int level = FencingStatExtension.GetTowerLevel(mkTowerModule.MkModeActive, mkTowerModule.TotalWins, mkTowerModule.ContestsInTowerLevel);
                 _fencingStats.LogTowerFightWin(level);
             }
             else
@@ -297,11 +296,11 @@ namespace Fencing
                     _viewModel.AgainButtonText = towerAgainRoundPriceDef.Price.ToString();
                 }
 
-                if (result.Result == EloRatingGameResult.Defeat)
+                if (result.Result == EloRatingGameResult.GameResultLoose)
                 {
                     _viewModel.BattleResult = _localizationData.Get("result_defeat");
                 }
-                else if (result.Result == EloRatingGameResult.Draw)
+                else if (result.Result == EloRatingGameResult.GameResultDraw)
                 {
                     _viewModel.BattleResult = _localizationData.Get("result_draw");
                 }
@@ -316,7 +315,7 @@ namespace Fencing
         private void RestartRound()
         {
             MkTowerModule mkTowerModule = _sharedLogicCore.Context.MkTowerModule;
-            int level = mkTowerModule.MkModeActive.GetTowerLevel(mkTowerModule.TotalWins, mkTowerModule.ContestsInTowerLevel);
+            int level = FencingStatExtension.GetTowerLevel(mkTowerModule.MkModeActive, mkTowerModule.TotalWins, mkTowerModule.ContestsInTowerLevel);
             _fencingStats.LogTowerFightStart(level);           
             if (_gameBbMediator.RestartLevel())
             {
@@ -326,7 +325,7 @@ namespace Fencing
 
         private List<MarketOfferEntity> GetMarketOffer()
         {
-            var bankCardsDefs = _sharedLogicCore.Defs.BankCards.FindAll(def => def.HiddenPackage == false && def.MoneyType == MoneyType.Real);
+            var bankCardsDefs = _sharedLogicCore.Defs.BankCards.FindAll(def => def.HiddenPackage == false && def.MoneyType == MoneyType.MoneyTypeReal);
             List<MarketProduct> products = _billing.GetProducts();
             return bankCardsDefs.Select(def => new MarketOfferEntity(products.First(product => product.sku == def.Id), def)).ToList();
         }
@@ -376,7 +375,7 @@ namespace Fencing
         {
             SendPvpProcessResultCommand();
             _gui.Hide<MkTowerRewardScreen>();
-            if (_result != EloRatingGameResult.Win)
+            if (_result != EloRatingGameResult.GameResultWin)
             {
                 _gameBbMediator.CleanUpAndExitFromBattle();
             }

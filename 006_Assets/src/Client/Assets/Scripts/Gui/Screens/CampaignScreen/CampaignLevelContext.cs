@@ -127,7 +127,7 @@ namespace Fencing
         {
             if (_gameBbMediator.CurrentLevelId == Id)
             {
-                _gameBbMediator.SetBattleMode(S.CampaignEventType.Duel);
+                _gameBbMediator.SetBattleMode(S.CampaignEventType.CampaignEventTypeDuel);
                 _gameBbMediator.CurrentGameMode = GameMode.Campaign;
                 _gameBbMediator.StartBattle();
             }

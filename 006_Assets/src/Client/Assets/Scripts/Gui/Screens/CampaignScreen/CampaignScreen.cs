@@ -45,7 +45,7 @@ namespace Fencing {
 
 			_viewModel.CompletedLevels = list.Count(x => x.EventState == S.EventState.Passed);
 
-			var levelState = list.FindLast(x => x.EventState != S.EventState.Impossible);
+			var levelState = list.FindLast(x => x.EventState != S.EventState.Locked);
 			var i = 0;
 
 			for (var index = 0; index < list.Count; index++) {
@@ -62,7 +62,7 @@ namespace Fencing {
 		[BindableMethod]
 		public void StartBattle() {
 			_gameBbMediator.CurrentGameMode = GameMode.Campaign;
-			_gameBbMediator.SetBattleMode(S.CampaignEventType.Duel);
+			_gameBbMediator.SetBattleMode(S.CampaignEventType.CampaignEventTypeDuel);
 			_gameBbMediator.StartBattle();
 		}
 
@@ -70,7 +70,7 @@ namespace Fencing {
 		public void SabreBattle() {
 			_gameBbMediator.CurrentLevelId=_sharedLogic.Defs.LevelDefs[3].Id;
 			_gameBbMediator.CurrentGameMode = GameMode.Campaign;
-			_gameBbMediator.SetBattleMode(S.CampaignEventType.Sabre);
+			_gameBbMediator.SetBattleMode(S.CampaignEventType.CampaignEventTypeSabre);
 			_gameBbMediator.StartBattle();
 		}
 

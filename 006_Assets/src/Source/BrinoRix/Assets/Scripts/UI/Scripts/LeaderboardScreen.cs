@@ -1,5 +1,4 @@
 using DG.Tweening;
-using FencingCore;
 using JetBrains.Annotations;
 using DraviBex.Localization;
 using DraviBex.ServerClientUtils;
@@ -128,9 +127,9 @@ namespace Fencing
             _cityGrid.SetVisible(true, true);
             _commandProcessor.ExecuteCommand(new CommandEnteredLeaderboardScreen());
 
-            if(!_sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags._LevelTowerLocked))
+            if(!_sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags.LeaderboardsTutor))
             {
-                _commandProcessor.ExecuteCommand(new CommandTutorInfoPassed { Flag = TutorialFlags._LevelTowerLocked });
+                _commandProcessor.ExecuteCommand(new CommandTutorInfoPassed { Flag = TutorialFlags.LeaderboardsTutor });
             }
 
             UpdateLeaderboardContext();
@@ -198,7 +197,7 @@ namespace Fencing
         {
             ViewModel.LockFight = true;
             ViewModel.MkTowerState.MkModeActive = GetActiveModeLocalize(_sharedLogicCore.Context.MkTowerModule.MkModeActive);
-            ViewModel.IsFirstTime = !_sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags._LevelTowerLocked);
+            ViewModel.IsFirstTime = !_sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags.LeaderboardsTutor);
             
             ViewModel.IsStylesVisited = _sharedLogicCore.Context.PlayerIdentity.IsMenuVisited("StyleGroups");
             ViewModel.IsMkTowerStarted = _sharedLogicCore.Context.MkTowerModule.IsStarted;
@@ -507,7 +506,7 @@ namespace Fencing
             {
             case MkTowerMode.Normal:
                 return _localizationData.Get("normal");
-            case MkTowerMode.Hard:
+            case MkTowerMode.Expert:
                     string textHard = _localizationData.Get("expert");
                     return $"<b><color=#FFC600>{textHard}</color></b>";
             default:

@@ -10,10 +10,8 @@ using DG.Tweening;
 using Fencing.ActionService;
 using Fencing.Ticket;
 using JetBrains.Annotations;
-using Evdalia.Tutorial;
 using DraviBex.Localization;
 using DraviBex.NotificationSystem;
-using DraviBex.Platform;
 using DraviBex.Serialization;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
@@ -23,11 +21,8 @@ using DraviBex.SharedLogic.Utils;
 using DraviBex.SharedLogicClient;
 using DraviBex.UI;
 using DraviBex.Utils;
-using DraviBex.VersionProcessor.Signal.Commands;
-using DraviBex.VersionProcessor.Signal.Listen;
 using S;
 using UI.Sources;
-using UI.Tutorial;
 using UiData;
 using UnityDI;
 using UnityEngine;
@@ -374,8 +369,8 @@ namespace Fencing
         {
             foreach (var tier in _viewModel.Tiers.Items)
             {
-                var boss = _levelStates.First(x => x.Def.Tier == tier.Def.Tier && x.Def.CampaignSection == CampaignSection.Boss);
-                tier.IsOpenedBoss = boss.EventState == EventState.Open;
+                var boss = _levelStates.First(x => x.Def.Tier == tier.Def.Tier && x.Def.CampaignSection == CampaignSection.CampaignSectionLadder);
+                tier.IsOpenedBoss = boss.EventState == EventState.Opened;
                 tier.Passed = tier.PassedEvents == tier.AllEventsNumber && !tier.IsOpenedBoss;
                 tier.LadderOpened = !tier.Passed && tier.ActiveLadderStep.Opened;
                 tier.ShowUnlockLadder = _selectedMMXTier.LadderOpened && !_selectedMMXTier.Passed;
@@ -577,9 +572,9 @@ namespace Fencing
                 tierEventModel.OnItemSelected += OnItemSelected;
                 tierEventModel.OnEventLoading += OnEventLoading;
 
-                bool isSimple = levelState.Def.CampaignSection == CampaignSection.Simple;
-                bool isTutorial = levelState.Def.CampaignSection == CampaignSection.Tutorial;
-                bool isBoss = levelState.Def.CampaignSection == CampaignSection.Boss;
+                bool isSimple = levelState.Def.CampaignSection == CampaignSection.CampaignSectionEvents;
+                bool isTutorial = levelState.Def.CampaignSection == CampaignSection.CampaignSectionTutorial;
+                bool isBoss = levelState.Def.CampaignSection == CampaignSection.CampaignSectionLadder;
 
                 if (isSimple || isTutorial)
                 {
@@ -782,11 +777,11 @@ namespace Fencing
         {
             switch (_sharedLogicCore.Context.TutorialModule.ConcentrationTutorialState)
             {
-                case ConcentrationTutorialPassedState.Started:
+                case ConcentrationTutorialPassedState.NotPassed_:
                     CampaignTutorialUtils.CydaRioerMetaTutorialStart(_sharedLogicCore, _commandProcessor,
                         _fencingNotificationManager, _actionQueueService, _gui, _fencingStats);
                     break;
-                case ConcentrationTutorialPassedState.NotStarted:
+                case ConcentrationTutorialPassedState.Passed_:
                     break;
             }
 
@@ -978,7 +973,7 @@ namespace Fencing
             _actionQueueService.ClearActions();
             HasFirstTimeToShowForAnalytics();
 
-            if (_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.ConcentrationStep))
+            if (_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.ConcentrationPassed_))
             {
                 var eventInfo = _selectedMMXTier.EventsOnScreen
                     .GetItem(DefaultSelectItemIndex).Id;
@@ -1099,7 +1094,7 @@ namespace Fencing
 
             if (
                 _levelStates.All(
-                    state => (state.Def.Tier != nextTier.Def.Tier) || (state.EventState == EventState.Qualified
+                    state => (state.Def.Tier != nextTier.Def.Tier) || (state.EventState == EventState.Locked
                                                                        && !_sharedLogicCore.Context.LockerModule
                                                                            .IsBlocked(state.Id))))
             {

@@ -18,7 +18,6 @@ using S;
 using UI;
 using UI.Sources;
 using UiData;
-using UiData.Attributes;
 using UnityDI;
 using UnityEngine;
 using UnityEngine.UI;
@@ -357,14 +356,14 @@ namespace Fencing
             foreach (var cardDef in listEquippedCardDefs)
             {
                 var schooltType = cardDef.SchoolType;
-                if (schooltType == StyleSchoolType.None || schooltType != styleSchoolGroupId ||
+                if (schooltType == StyleSchoolType.NoneStyle || schooltType != styleSchoolGroupId ||
                     countCheckedSchools.Exists(x => x == schooltType))
                 {
                     continue;
                 }
                 countCheckedSchools.Add(schooltType);
                 var countEquipment = listEquippedCardDefs.FindAll(x => x.SchoolType == schooltType).Count;
-                var questsList = _sharedLogic.Defs.Quests.FindAll(x => x.QuestType == QuestType.CollectCardTypeAchievement);
+                var questsList = _sharedLogic.Defs.Quests.FindAll(x => x.QuestType == QuestType.QuestActivateBonusEquip);
 
                 foreach (var quest in questsList)        
                 {
@@ -499,11 +498,11 @@ namespace Fencing
 
         private void MetaTutorialEquipCard()
         {   
-            if (_tutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.Passed)
+            if (_tutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.Passed_)
             {
-                if (!_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.CharacterScreenFirstEquip))
+                if (!_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FirstItemCardEquipped_))
                 {
-                    _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed() { flag = MetaTutorialCydaRioersFlags.CharacterScreenFirstEquip});
+                    _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed() { flag = MetaTutorialCydaRioersFlags.FirstItemCardEquipped_});
                     _viewModel.isPutOnButtonHighlighted = false;
                     _viewModel.IsPowerHighlighted = true;
                     MessageBoxScreen.ShowMessageEvent(_fencingStats, _sharedLogic.Defs.MessageEventsById["tutorial_customization_first_equip"], () =>
@@ -515,15 +514,15 @@ namespace Fencing
             }
             else
             {
-                if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CharacterScreenUpgradeAvailable) &&
-                    !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CharacterScreenFirstEquip))
+                if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.MainMenuFirstEnter__) &&
+                    !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CustomizationFirstEnter__))
                 {
-                    _commandProcessor.ExecuteCommand(new CommandSetOldPlayerMetaTutorialStepPassed() { flag = MetaTutorialOldPlayersFlags.CharacterScreenFirstEquip});
+                    _commandProcessor.ExecuteCommand(new CommandSetOldPlayerMetaTutorialStepPassed() { flag = MetaTutorialOldPlayersFlags.CustomizationFirstEnter__});
                     MessageBoxScreen.ShowMessageEvent(_fencingStats, _sharedLogic.Defs.MessageEventsById["tutorial_old_players_4"], () =>
                     {
                         _viewModel.isPutOnButtonHighlighted = false;
                         _viewModel.IsPowerHighlighted = true;
-                        _commandProcessor.ExecuteCommand(new CommandSetOldPlayerMetaTutorialStepPassed() { flag = MetaTutorialOldPlayersFlags.CharacterScreenFirstEquip});
+                        _commandProcessor.ExecuteCommand(new CommandSetOldPlayerMetaTutorialStepPassed() { flag = MetaTutorialOldPlayersFlags.CustomizationFirstEnter__});
                         return;
                     });
                 }
@@ -533,9 +532,9 @@ namespace Fencing
         private void MetaTutorialOnScreenShown()
         {
             //MetaTutorial
-            if (_tutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.Passed)
+            if (_tutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.Passed_)
             {
-                if (!_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.CharacterScreenFirstEquip))
+                if (!_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FirstItemCardEquipped_))
                 {
                     TrySelectCardSlot(ItemCardType.Body);
                     MessageBoxScreen.ShowMessageEvent(_fencingStats, _sharedLogic.Defs.MessageEventsById["tutorial_customization_first_enter"],
@@ -546,7 +545,7 @@ namespace Fencing
                         });
                     _fencingStats.LogFirstEquipedByTutorial();
                 }
-                if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.MainMenuUpgradesButtonClick)) 
+                if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.CustomizationFirstEnter_)) 
                 {
                     _viewModel.IsUpgradeButtonShown = true;
                 }
@@ -555,7 +554,7 @@ namespace Fencing
             {
                 //Старый игрок проходит MetaTutorial
                 _viewModel.IsUpgradeButtonShown = true;
-                if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CharacterScreenUpgradeAvailable) && !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CharacterScreenFirstEquip))
+                if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.MainMenuFirstEnter__) && !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CustomizationFirstEnter__))
                 {
                     MessageBoxScreen.ShowMessageEvent(_fencingStats, SharedLogicCore.Defs.MessageEventsById["tutorial_old_players_2"],
                         () =>
@@ -567,8 +566,8 @@ namespace Fencing
             }
             if (_sharedLogic.Context.LockerModule.IsLocked("customization_indicator_lock"))
             {
-                if (_sharedLogic.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.CharacterScreenFirstEquip) ||
-                    _sharedLogic.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CharacterScreenFirstEquip))
+                if (_sharedLogic.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FirstItemCardEquipped_) ||
+                    _sharedLogic.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.CustomizationFirstEnter__))
                 {
                     _viewModel.IsPowerHighlighted = true;
                 }
