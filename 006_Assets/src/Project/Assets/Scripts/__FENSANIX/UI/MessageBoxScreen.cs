@@ -301,7 +301,7 @@ namespace Fencing
         }
 
         public static MessageBoxScreen ShowPurchaseConform(bool success, Action buttonAActionSuccess, Action buttonBActionSuccess,
-                                                            Action buttonAActionFail, Action buttonBActionFail,
+                                                            Action buttonAActionFail = null, Action buttonBActionFail = null,
                                                             Action tapAnyWhereAction = null, bool showToShop = true,
                                                             string prefab = "MessageBoxScreen")
         {
