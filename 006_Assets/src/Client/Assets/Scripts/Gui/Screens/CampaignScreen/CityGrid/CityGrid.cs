@@ -32,6 +32,9 @@ namespace Fencing
 
         public Transform CurrentCity { get; private set; }
 
+        /// <summary>The tutorial's sky is over the world (the registration's), until a city is in focus.</summary>
+        public bool IsTutorialSky { get; private set; }
+
         /// <summary>Debug: the map never flies to a new city.</summary>
         public bool DebugNoMap { get; set; }
 
@@ -69,12 +72,18 @@ namespace Fencing
             city.gameObject.SetActive(showCity || !hideOthers);
             foreach (var other in _cities.Values.Where(c => c != city))
                 other.gameObject.SetActive(!hideOthers);
+            IsTutorialSky = false;
             if (city == CurrentCity)
                 return;
             CurrentCity = city;
             CamAnim.LookAt(city);
             if (OnChangeCity != null)
                 OnChangeCity(city);
+        }
+
+        public void SetTutorialSky()
+        {
+            IsTutorialSky = true;
         }
 
         /// <summary>Turns the city in focus a quarter turn clockwise.</summary>
