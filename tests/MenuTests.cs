@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using DraviBex.ClientConfig;
 using DraviBex.Localization;
+using DraviBex.QualitySwitcher;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
@@ -12,13 +13,15 @@ using DraviBex.Utils;
 using Fencing;
 using Newtonsoft.Json;
 using S;
+using TMPro;
 using UiData;
 using UnityDI;
 using UnityEngine;
 using Xunit;
 
-// Jobs: dialogs and coach messages, settings (name, language). The menu's screens opened as their callers open
-// them, with the container set up as TaskInitDependencyInjection sets it and a player state kept on the device.
+// Jobs: dialogs and coach messages, settings (name, language, quality and frame rate). The menu's screens opened
+// as their callers open them, with the container set up as TaskInitDependencyInjection sets it and a player state
+// kept on the device.
 [Collection("Engine")]
 public class MenuTests : IDisposable
 {
@@ -45,6 +48,10 @@ public class MenuTests : IDisposable
         var localizationData = new LocalizationData();
         _container.RegisterCustom(() => localizationData);
         _container.RegisterSingleton<CensorManager>();
+        _container.RegisterUnitySingleton<UIVolumeControl>();
+        _container.RegisterUnitySingleton<QualitySettingsManager>();
+        _container.RegisterUnitySingleton<FacebookIntegration.FacebookLogin>();
+        _container.RegisterUnitySingleton<PRINEVAN>();
         _container.BuildUp(requestQueue);
         _container.BuildUp(localizationData);
         _core = new SharedLogicCore(DefaultState.CreateDefaultState(defs), defs);
@@ -122,5 +129,61 @@ public class MenuTests : IDisposable
         Tap(screen, "Apply");
         Assert.Equal("Anna Petrova", _core.Context.PlayerIdentity.PlayerName);
         Assert.Null(_gui.Get<NameChangeScreen>());
+    }
+
+    [Fact]
+    public void LanguagePickedInTheSettingsRelocalizesTheSettings()
+    {
+        var settings = _gui.Show<SettingsScreen>();
+        var qualityLabel = new GameObject("quality").AddComponent<TextMeshProUGUI>();
+        qualityLabel.transform.SetParent(settings.transform, false);
+        var binding = qualityLabel.gameObject.AddComponent<UiTmpBinding>();
+        binding.Path = "QualityLevel";
+        binding.Localize = true;
+        PlayerLoop.RunFrame();
+        Assert.Equal("English", Bound<string>(settings, "CurrentLanguage.Name").GetValue());
+        var english = qualityLabel.text;
+
+        Tap(settings, "PickLanguage");
+        PlayerLoop.RunFrame();
+        var picker = Assert.IsType<LanguagePickerScreen>(_gui.TopScreen);
+        var list = new GameObject("languages").AddComponent<UIItemsSourceBinding>();
+        list.transform.SetParent(picker.transform, false);
+        list.Path = "Languages";
+        list.UpdateBinding();
+        var russian = list.GetComponentsInChildren<UIRootContext>().First(item => item.FindProperty<string>("Locale", null).GetValue() == "ru_RU");
+        list.OnSelectionChange(russian.gameObject);
+        Tap(picker, "Apply");
+
+        Assert.Equal("ru_RU", _container.Resolve<LocalizationData>().CurrentLocale);
+        Assert.Equal("ru_RU", PlayerPrefs.GetString("CurrentLocale"));
+        Assert.Same(settings, _gui.TopScreen);
+        Assert.Equal("Русский", Bound<string>(settings, "CurrentLanguage.Name").GetValue());
+        Assert.NotEqual(english, qualityLabel.text);
+        Assert.Equal(_container.Resolve<LocalizationData>().Get("quality_level_3"), qualityLabel.text);
+    }
+
+    [Fact]
+    public void QualityAndFrameRatePickedInTheSettingsAreKeptForTheNextStart()
+    {
+        var settings = _gui.Show<SettingsScreen>();
+        PlayerLoop.RunFrame();
+        var quality = QualitySettings.GetQualityLevel();
+
+        Tap(settings, "DecreaseQuality");
+        Assert.Equal(quality - 1, QualitySettings.GetQualityLevel());
+        Assert.Equal(quality - 1, Bound<int>(settings, "Quality").GetValue());
+        for (var i = 0; i < 200; i++)
+            Tap(settings, "IncreaseTargetFramerate");
+        Assert.Equal(120, Bound<int>(settings, "TargetFramerate").GetValue());
+        Assert.Equal(120, Application.targetFrameRate);
+
+        // The next start: the quality manager applies what the player picked.
+        QualitySettings.SetQualityLevel(quality);
+        Application.targetFrameRate = -1;
+        new GameObject("next start").AddComponent<QualitySettingsManager>();
+        Assert.Equal(quality - 1, QualitySettings.GetQualityLevel());
+        Assert.Equal(120, Application.targetFrameRate);
+        QualitySettings.SetQualityLevel(quality);
     }
 }
