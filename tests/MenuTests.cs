@@ -104,6 +104,18 @@ public class MenuTests : IDisposable
     }
 
     [Fact]
+    public void AnErrorStaysUntilItsCallerClosesIt()
+    {
+        var pressed = false;
+        var error = MessageBoxScreen.ShowError("required_online_caption", "required_online_description", "common_yes", null, () => pressed = true);
+        error.OnPointerDown(null);
+        Assert.True(error.gameObject.activeSelf);
+        error.OnPressA();
+        Assert.True(pressed);
+        Assert.True(error.gameObject.activeSelf); // its caller closes it
+    }
+
+    [Fact]
     public void NameChangeRefusesAnEmptyNameAndKeepsAnotherCleanedInTheState()
     {
         var screen = _gui.Show<NameChangeScreen>(GuiScreenType.Popup);
