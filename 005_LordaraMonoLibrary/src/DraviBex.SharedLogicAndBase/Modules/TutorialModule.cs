@@ -9,6 +9,9 @@ namespace DraviBex.SharedLogic.Modules
         public System.Action<TutorialActionFlags> OnActionLearned = action => { };
         
         private const int AllActionsMask = 0x3F; // 00111111
+
+        // The profile's first visit, when the coach explains it (the top bar's profile button).
+        public const TutorialFlags InfoProfileShowed = TutorialFlags.ProfileTutor;
         private readonly SharedLogicCore _sharedLogicCore;
 
         public TutorialModule(SharedLogicCore sharedLogicCore)

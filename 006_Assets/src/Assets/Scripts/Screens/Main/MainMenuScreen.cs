@@ -109,7 +109,7 @@ namespace Fencing
 
             LayerUtils.ChangeLayersRecursively(_opponent.GetComponent<SportsmanCustomizationAI>().gameObject, "Hidden");
             _viewModel.AIState = _opponent.BrainMode.ToString();
-            _viewModel.IsLeaderboardVisited = _tutorialModule.IsStepPassed(TutorialFlags.UnlockcastlePassed);
+            _viewModel.IsLeaderboardVisited = _tutorialModule.IsStepPassed(TutorialFlags.LeaderboardsTutor);
             _viewModel.IsEditor = Application.isEditor;
             _sharedLogicCore.Context.ItemCardModule.CalculateCardsEffects();
         }
