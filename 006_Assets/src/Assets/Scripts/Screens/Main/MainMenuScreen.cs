@@ -355,10 +355,10 @@ namespace Fencing
             
             switch (_tutorialModule.ConcentrationTutorialState)
             {
-                case ConcentrationTutorialPassedState.OLD_PLAYER_TUTORIAL_NOT_PASSED:
+                case ConcentrationTutorialPassedState.Passed_:
                     OldPlayerMetaTutorialStart();
                     break;
-                case ConcentrationTutorialPassedState.NEW_PLAYER_TUTORIAL_NOT_PASSED:
+                case ConcentrationTutorialPassedState.NotPassed_:
                     CydaRioerMetaTutorialStart();
                     break;
             }
@@ -369,7 +369,7 @@ namespace Fencing
 
         public void CydaRioerMetaTutorialStart()
         {
-            var isNeedToStartCydaRioerSecondTutorial = _sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FIRST_BATTLE_WIN_PASSED) && !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.TUTORIAL_PACKAGE_QUESTION_PASSED) && !_sharedLogicCore.Context.CampaignModule.IsMessageEventReceived("tutorial_old_players_2_1");
+            var isNeedToStartCydaRioerSecondTutorial = _sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PVEFirstWin_) && !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_) && !_sharedLogicCore.Context.CampaignModule.IsMessageEventReceived("tutorial_old_players_2_1");
             if (isNeedToStartCydaRioerSecondTutorial)
             {
                 _commandProcessor.ExecuteCommand(new CommandMessageEventReceived
@@ -389,8 +389,8 @@ namespace Fencing
 
         public void OldPlayerMetaTutorialStart()
         {
-            var isNeedToStartOldPlayerTutorial = _tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.OLD_PLAYER_WELL_DONE_MESSAGE_2_PASSED) 
-                                                 && !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.EXTRA_MONEY_1);
+            var isNeedToStartOldPlayerTutorial = _tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.FirstGameEnter__) 
+                                                 && !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.MainMenuFirstEnter__);
             if (isNeedToStartOldPlayerTutorial)
             {
                 var evt = _sharedLogicCore.Defs.MessageEventsById["tutorial_old_players_1"];
@@ -403,7 +403,7 @@ namespace Fencing
                                                                    _commandProcessor.ExecuteCommand(new CommandGiveCompensation());
                                                                    _commandProcessor.ExecuteCommand(new CommandSetOldPlayerMetaTutorialStepPassed
                                                                                                     {
-                                                                                                        flag = MetaTutorialOldPlayersFlags.EXTRA_MONEY_1,
+                                                                                                        flag = MetaTutorialOldPlayersFlags.MainMenuFirstEnter__,
                                                                                                     });
                                                                    CommonTutorialActions();
                                                                }));
@@ -467,11 +467,11 @@ namespace Fencing
         public void ToCampaign()
         {
             var tutorial = _tutorialModule;
-            if (tutorial.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FIRST_BATTLE_LOSE_COACH_MESSAGE_PASSED) && !tutorial.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.LOSE_BATTLE_PASSED))
+            if (tutorial.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.MainMenuFirstEnter_) && !tutorial.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.CampaignMMXFirstEnter_))
             {
                 _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed
                                                  {
-                                                     flag = MetaTutorialCydaRioersFlags.LOSE_BATTLE_PASSED
+                                                     flag = MetaTutorialCydaRioersFlags.CampaignMMXFirstEnter_
                                                  });
                 _fencingStats.LogGoToCampaignByTutorial();
             }

@@ -148,10 +148,10 @@ namespace Fencing
 
         private void UpdateTopButtonsVisibility()
 	    {
-            if (_tutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.ConcentrationTutorialStarted)
+            if (_tutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.NotPassed_)
             {
                 _viewModel.IsShowPlayerPower = !_sharedLogicCore.Context.LockerModule.IsLocked("customizationlocker");
-                _viewModel.IsShowShop = _tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.MT_CONCENTRATIONTUTORIAL);
+                _viewModel.IsShowShop = _tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.ConcentrationPassed_);
             }
             else
             {
@@ -207,9 +207,9 @@ namespace Fencing
 
 	    private void CheckFreeCardState()
         {
-            if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.MT_CARDFREE) ||
+            if (_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FreeCardGetted_) ||
                 _tutorialModule.ConcentrationTutorialState == 
-                ConcentrationTutorialPassedState.ConcentrationTutorialChoosing)
+                ConcentrationTutorialPassedState.NotPassed_)
             {
                 var canBeGiven = TimeToRefreshFreeCard < TimeSpan.Zero;
                 _viewModel.IsShowFreeCardIndicator = canBeGiven;
@@ -279,9 +279,9 @@ namespace Fencing
 
 		private void TryToStartMetaTutorial()
         {
-            if (_sharedLogicCore.Context.TutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.ConcentrationTutorialStarted
-				&& _sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.MT_BEINGINFENCING_0_2)
-				&& !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.MT_BATTLESETTINGS)
+            if (_sharedLogicCore.Context.TutorialModule.ConcentrationTutorialState == ConcentrationTutorialPassedState.NotPassed_
+				&& _sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PVEFirstWin_)
+				&& !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.StylesFirstEnter_)
 				&& _sharedLogicCore.Context.LockerModule.IsLocked("styles_toolbar_button_highlight"))
             {
                 StartMetaTutorialStyles();
@@ -345,7 +345,7 @@ namespace Fencing
                 return;
             _fencingStats.LogGoToScreen(GoToScreenId.ToolbarToStore);
             if (!_sharedLogicCore.Context.LockerModule.IsLocked("bank_lock") &&
-                !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.MT_CARDFREE))
+                !_tutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.FreeCardGetted_))
                 BankScreen.Show(BankScreenSubType.None);
             else
                 BankScreen.Show(BankScreenSubType.MoneyShopScreen);
