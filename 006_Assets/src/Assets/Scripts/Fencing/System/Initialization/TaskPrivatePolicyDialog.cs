@@ -41,7 +41,7 @@ namespace Assets.Scripts.Fencing.Initialization
                 msgScreen.IsAutoHide = false;
                 _msgBox = msgScreen.gameObject;
 
-                msgScreen.Setup("using_rule", "policy_message_box_desc", "policy_more_info", "policy_accept", AcceptPolicy, ShowMoreInfo);
+                msgScreen.Setup("using_rule", "policy_message_box_desc", "policy_accept", "policy_more_info", AcceptPolicy, ShowMoreInfo);
             }
             else
             {

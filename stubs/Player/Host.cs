@@ -1,0 +1,187 @@
+// Stand-in for the Unity player's part in the game (the host Unity is): it loads the start scene (the objects the
+// scene file holds, their serialized references set, then all woken at once), builds what an arena scene holds
+// when the game loads one, and runs the frames. It shows what the player would see: each screen change and
+// each dialog's texts, and taps a screen's button as NData's button binding does.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DraviBex.UI;
+using Fencing;
+using UiData;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using Object = UnityEngine.Object;
+
+namespace UnityPlayer
+{
+    public class Host
+    {
+        private readonly TextWriter _output;
+        // The screens shown, the last shown at the end: where a tap lands first.
+        private readonly List<GameObject> _shown = new List<GameObject>();
+
+        public Host(TextWriter output)
+        {
+            _output = output;
+        }
+
+        public Gui Gui { get; private set; }
+
+        public Initializer Initializer { get; private set; }
+
+        public GameBBMediator Mediator { get; private set; }
+
+        /// <summary>Loads the start scene: its objects wake (Awake) once all are there, the Initializer among them.</summary>
+        public void LoadStartScene()
+        {
+            SceneManager.sceneLoaded += OnSceneLoaded;
+
+            var eventSystem = SceneObject("EventSystem", "EventSystem");
+            eventSystem.AddComponent<EventSystem>();
+            var camera = SceneObject("Main Camera", "MainCamera");
+            camera.AddComponent<Camera>();
+
+            var gui = SceneObject("Gui", "Untagged");
+            Gui = gui.AddComponent<Gui>();
+            Gui.OnChangeScreen += OnChangeScreen;
+            Gui.OnScreenEvent += OnScreenEvent;
+
+            var mediator = SceneObject("GameBBMediator", "Untagged");
+            Mediator = mediator.AddComponent<GameBBMediator>();
+            SetSerializedField(mediator.AddComponent<GameBBMediatorFSMHolder>(), "_gameBbMediator", Mediator);
+
+            var initializer = SceneObject("Initializer", "Initializer");
+            Initializer = initializer.AddComponent<Initializer>();
+
+            foreach (var go in new[] {eventSystem, camera, gui, mediator, initializer})
+                go.SetActive(true);
+        }
+
+        /// <summary>Leaves the scene: every object is destroyed (as the player's process ends).</summary>
+        public void Unload()
+        {
+            SceneManager.sceneLoaded -= OnSceneLoaded;
+            foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
+                Object.DestroyImmediate(go);
+        }
+
+        public void RunFrame()
+        {
+            PlayerLoop.RunFrame();
+        }
+
+        /// <summary>
+        /// Taps a button bound to the [BindableMethod] on a shown screen's bound model: the last shown screen whose
+        /// model has it. False when none has.
+        /// </summary>
+        public bool Tap(string method)
+        {
+            foreach (var screen in Enumerable.Reverse(_shown).Where(s => s != null && s.activeInHierarchy).ToList())
+            {
+                if (!screen.GetComponents<UIRootContext>().Any())
+                    continue;
+                var button = new GameObject(method, typeof(Button));
+                button.transform.SetParent(screen.transform, false);
+                var binding = button.AddComponent<UIButtonBinding>();
+                binding.Path = method;
+                binding.UpdateBinding();
+
+                var missing = false;
+                Application.LogCallback watch = (text, stack, type) => missing |= text.StartsWith("UIButtonBinding: no [BindableMethod]");
+                Application.logMessageReceived += watch;
+                try
+                {
+                    button.GetComponent<Button>().onClick.Invoke();
+                }
+                catch (TargetInvocationException e)
+                {
+                    Debug.LogException(e.InnerException);
+                }
+                finally
+                {
+                    Application.logMessageReceived -= watch;
+                    Object.DestroyImmediate(button);
+                }
+                if (!missing)
+                    return true;
+            }
+            return false;
+        }
+
+        // An arena scene holds the arena (the game destroys it after the battle), its cameras (the intro, the
+        // fighting ones) and the replay's camera on the player.
+        private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
+        {
+            var arena = new GameObject("Arena") {tag = "Arena"};
+            new GameObject("IntroCamera", typeof(IntroCamera)) {tag = "IntroCamera"}.transform.SetParent(arena.transform, false);
+            new GameObject("FightingCameraSelector", typeof(FightingCameraSelector)) {tag = "FightingCameraSelector"}
+                .transform.SetParent(arena.transform, false);
+            var player = GameObject.FindGameObjectWithTag("Player");
+            if (player != null && GameObject.FindGameObjectWithTag("ReplayCamera") == null)
+                new GameObject("ReplayCamera", typeof(Camera)) {tag = "ReplayCamera"}.transform.SetParent(player.transform, false);
+        }
+
+        private void OnChangeScreen(Component previous, Component top)
+        {
+            _output.WriteLine("screen: " + top.name);
+        }
+
+        private void OnScreenEvent(GameObject screen, ScreenEvent screenEvent)
+        {
+            switch (screenEvent)
+            {
+                case ScreenEvent.Show:
+                    _shown.Remove(screen);
+                    _shown.Add(screen);
+                    break;
+                case ScreenEvent.Shown:
+                    if (screen.GetComponents<MessageBoxScreen>().Any())
+                        PrintDialog(screen);
+                    else if (Gui.TopScreen == null || Gui.TopScreen.gameObject != screen)
+                        _output.WriteLine("layer: " + screen.name);
+                    break;
+                case ScreenEvent.Hidden:
+                case ScreenEvent.DISPOSED:
+                    _shown.Remove(screen);
+                    break;
+            }
+        }
+
+        // A dialog's caption and description, and its buttons' labels by the methods they call. (A screen's
+        // GetComponents, never GetComponent: a screen of a prefab not shipped grows what GetComponent asks.)
+        private void PrintDialog(GameObject screen)
+        {
+            var context = screen.GetComponents<UIRootContext>().First();
+            Func<string, string> text = path =>
+            {
+                var property = context.FindProperty<string>(path, null);
+                return property == null ? null : property.GetValue();
+            };
+            var line = "dialog: " + text("Caption") + " | " + text("Description");
+            if (!string.IsNullOrEmpty(text("ButtonA")))
+                line += " [OnPressA: " + text("ButtonA") + "]";
+            if (!string.IsNullOrEmpty(text("ButtonB")))
+                line += " [OnPressB: " + text("ButtonB") + "]";
+            _output.WriteLine(line);
+        }
+
+        // A scene object as the scene file holds it: not awake until the whole scene is there.
+        private static GameObject SceneObject(string name, string tag)
+        {
+            var go = new GameObject(name) {tag = tag};
+            go.SetActive(false);
+            return go;
+        }
+
+        // What the scene file sets on a component: a serialized field, private ones included.
+        private static void SetSerializedField(Component component, string field, object value)
+        {
+            component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
+                .SetValue(component, value);
+        }
+    }
+}
