@@ -74,8 +74,11 @@ namespace Fencing
             if (_cue == null)
                 return;
             _cue = null;
-            if (_answered && IsTrying)
-                OnCueAnswered();
+            if (_answered && IsTrying && CountsWhenCueEnds)
+            {
+                EndTry();
+                Succeed();
+            }
         }
 
         /// <summary>The opponent's move that the player answers: an attack.</summary>
@@ -85,11 +88,10 @@ namespace Fencing
             return timing.Strikes && !timing.Fake;
         }
 
-        /// <summary>The opponent's move ended without a touch after the player's answer.</summary>
-        protected virtual void OnCueAnswered()
+        /// <summary>The try counts when the opponent's move ends without a touch after the answer (a block).</summary>
+        protected virtual bool CountsWhenCueEnds
         {
-            EndTry();
-            Succeed();
+            get { return true; }
         }
 
         private bool IsAnswering
@@ -111,8 +113,12 @@ namespace Fencing
                 return;
             }
 
+            // Time stops only for an answer that can come: the step's move not cooling down (a move tried too
+            // early lets the opponent's attack through).
+            var answer = Player.GetSlotAction(SharedLogicCore.Defs.BattleActionsByType[ActionType].Slot);
             var freezeAt = UnityEngine.Mathf.Min(_delayBeforeFreeze, MoveTimings.Get(_cue.Type).HitTime / 2);
-            if (UnityEngine.Time.time - Opponent.SportsmanAttack.ActionStartTime >= freezeAt)
+            if (answer != null && Player.SportsmanAttack.IsReady(answer) &&
+                UnityEngine.Time.time - Opponent.SportsmanAttack.ActionStartTime >= freezeAt)
             {
                 Freeze(true);
                 FocusButton(SharedLogicCore.Defs.BattleActionsByType[ActionType].Slot);

@@ -13,16 +13,18 @@ namespace Fencing
         [Dependency]
         protected GameBBMediator _gameMediator;
 
-        private DefeatHitMinigameDetector _defeatHitDetector;
         private OpponentBlockMinigameDetector _opponentBlockDetector;
 
         public SportsmanFocus SportsmanFocus { get; private set; }
+
+        /// <summary>The evasion mini-game of the battle (the focus tutorial makes its dodges sure).</summary>
+        public DefeatHitMinigameDetector DefeatHitDetector { get; private set; }
 
         partial void StartBattle()
         {
             StopBattle();
             SportsmanFocus = new SportsmanFocus(this);
-            _defeatHitDetector = new DefeatHitMinigameDetector(gameObject);
+            DefeatHitDetector = new DefeatHitMinigameDetector(gameObject);
             _opponentBlockDetector = new OpponentBlockMinigameDetector(gameObject);
         }
 
@@ -51,11 +53,11 @@ namespace Fencing
                 SportsmanFocus = null;
             }
 
-            if (_defeatHitDetector != null)
+            if (DefeatHitDetector != null)
             {
-                _defeatHitDetector.Dispose();
+                DefeatHitDetector.Dispose();
                 _opponentBlockDetector.Dispose();
-                _defeatHitDetector = null;
+                DefeatHitDetector = null;
                 _opponentBlockDetector = null;
             }
         }
