@@ -222,13 +222,9 @@ namespace Fencing
             _battleEventsLog = new Log("BattleEvents");
         }
 
-        private void Start()
-        {
-            _sharedLogicCore.Context.CampaignModule.EventPostBattleMessage += PostBattleMessage;
-        }
-
         protected override void SafeStart()
         {
+            _sharedLogicCore.Context.CampaignModule.EventPostBattleMessage += PostBattleMessage;
             _initializer.OnInitComplete = () =>
             {
                 _fsm.enabled = true;
