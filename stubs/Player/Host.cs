@@ -112,17 +112,29 @@ namespace UnityPlayer
             return false;
         }
 
-        // An arena scene holds the arena (the game destroys it after the battle), its cameras (the intro, the
-        // fighting ones) and the replay's camera on the player.
+        // An arena scene holds the arena (the game destroys it after the battle) with its cameras (the intro, the
+        // fighting ones) and its effects (their prefabs: the landmark and the change-over), and the replay's camera
+        // on the player.
         private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
-            var arena = new GameObject("Arena") {tag = "Arena"};
-            new GameObject("IntroCamera", typeof(IntroCamera)) {tag = "IntroCamera"}.transform.SetParent(arena.transform, false);
-            new GameObject("FightingCameraSelector", typeof(FightingCameraSelector)) {tag = "FightingCameraSelector"}
-                .transform.SetParent(arena.transform, false);
+            var arena = SceneObject("Arena", "Arena");
+            ArenaObject(arena, "IntroCamera", typeof(IntroCamera));
+            ArenaObject(arena, "FightingCameraSelector", typeof(FightingCameraSelector));
+            var effects = ArenaObject(arena, "BattleEffectsController", typeof(BattleEffectsController));
+            SetSerializedField(effects, "_landmarkVfxPrefab", Resources.Load<GameObject>("Landmark"));
+            SetSerializedField(effects, "_changeOverVfxPrefab", Resources.Load<GameObject>("ChangeOverVfx"));
             var player = GameObject.FindGameObjectWithTag("Player");
             if (player != null && GameObject.FindGameObjectWithTag("ReplayCamera") == null)
                 new GameObject("ReplayCamera", typeof(Camera)) {tag = "ReplayCamera"}.transform.SetParent(player.transform, false);
+            arena.SetActive(true);
+        }
+
+        // An object of the arena, tagged by its name, with its script.
+        private static Component ArenaObject(GameObject arena, string name, Type script)
+        {
+            var go = new GameObject(name) {tag = name};
+            go.transform.SetParent(arena.transform, false);
+            return go.AddComponent(script);
         }
 
         private void OnChangeScreen(Component previous, Component top)
