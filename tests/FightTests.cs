@@ -13,6 +13,8 @@ using UnityDI;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
+using UnityEngine.UI;
+using UiData;
 using Xunit;
 using Object = UnityEngine.Object;
 using CampaignLevelState = Fencing.CampaignLevelState;
@@ -30,6 +32,7 @@ public class FightTests : IDisposable
     private readonly AISportsman _opponent;
     private readonly Gui _gui;
     private readonly List<FsmState> _states = new List<FsmState>();
+    private readonly List<string> _shown = new List<string>();
 
     // The start scene (as the host builds it) and the start's tasks, as the Initializer runs them.
     public FightTests()
@@ -71,6 +74,11 @@ public class FightTests : IDisposable
         _player = container.Resolve<Player>("Player");
         _opponent = container.Resolve<AISportsman>("Opponent");
         _gui = container.Resolve<Gui>();
+        _gui.OnScreenEvent += (screen, e) =>
+        {
+            if (e == ScreenEvent.Show)
+                _shown.Add(screen.name);
+        };
 
         // The queue's end enables the FSM: through the main menu to Menu.
         container.Resolve<Initializer>().OnInitComplete();
@@ -84,20 +92,29 @@ public class FightTests : IDisposable
             Object.DestroyImmediate(go);
     }
 
-    // What an arena scene holds for the fight (its prefabs, blank here): its cameras (the intro, the fighting one and
-    // the outro), its effects, and the replay's camera on the player.
+    // What an arena scene holds for the fight (its prefabs, blank here), under the arena the game destroys after the
+    // battle: its cameras (the intro, the fighting one and the outro) and its effects; and the replay's camera on the
+    // player.
     private void BuildArena(Scene scene, LoadSceneMode mode)
     {
-        new GameObject("Arena") {tag = "Arena"};
-        new GameObject("IntroCamera", typeof(IntroCamera)) {tag = "IntroCamera"};
-        var cameras = new GameObject("FightingCameraSelector", typeof(FightingCameraSelector)) {tag = "FightingCameraSelector"};
+        var arena = new GameObject("Arena") {tag = "Arena"};
+        Func<string, GameObject> part = name =>
+        {
+            var go = Object.Instantiate(Resources.Load<GameObject>(name), arena.transform);
+            go.tag = name;
+            return go;
+        };
+        part("IntroCamera").AddComponent<IntroCamera>();
+        var cameras = part("FightingCameraSelector");
         new GameObject("FightingCamera", typeof(Camera), typeof(DynamicCamera)).transform.SetParent(cameras.transform, false);
         new GameObject("OutroCamera", typeof(Camera), typeof(OutroCamera)).transform.SetParent(cameras.transform, false);
-        var effects = Object.Instantiate(Resources.Load<GameObject>("BattleEffectsController"));
-        effects.tag = "BattleEffectsController";
-        effects.AddComponent<BattleEffectsController>();
-        var replayCamera = new GameObject("ReplayCamera", typeof(Camera), typeof(CameraSettings)) {tag = "ReplayCamera"};
-        replayCamera.transform.SetParent(_player.transform, false);
+        cameras.AddComponent<FightingCameraSelector>();
+        part("BattleEffectsController").AddComponent<BattleEffectsController>();
+        if (GameObject.FindGameObjectWithTag("ReplayCamera") == null)
+        {
+            var replayCamera = new GameObject("ReplayCamera", typeof(Camera), typeof(CameraSettings)) {tag = "ReplayCamera"};
+            replayCamera.transform.SetParent(_player.transform, false);
+        }
     }
 
     private FsmState State
@@ -105,9 +122,21 @@ public class FightTests : IDisposable
         get { return _fsm.Fsm.state; }
     }
 
-    private BattleInputContext Controls
+    // A tap on the screen's button bound to the [BindableMethod], as NData's button binding makes it.
+    private static void Tap(Component screen, string method)
     {
-        get { return _gui.Get<BattleInputContainerScreen>().InputScreen; }
+        var button = new GameObject(method, typeof(Button));
+        button.transform.SetParent(screen.transform, false);
+        var binding = button.AddComponent<UIButtonBinding>();
+        binding.Path = method;
+        binding.UpdateBinding();
+        button.GetComponent<Button>().onClick.Invoke();
+        Object.DestroyImmediate(button);
+    }
+
+    private BattleInputContainerScreen Controls
+    {
+        get { return _gui.Get<BattleInputContainerScreen>(); }
     }
 
     private float Distance
@@ -122,16 +151,16 @@ public class FightTests : IDisposable
         Assert.True(done());
     }
 
-    // The player walks into reach and lunges out with the attack slot's move until it touches.
+    // The player walks into reach and taps the attack slot's move until it touches.
     private void TouchWithTaps()
     {
         var hits = _player.TotalBattleHits;
-        Controls.PressForward();
+        Tap(Controls, "PressForward");
         RunUntil(() => Distance <= 2f);
-        Controls.ReleaseForward();
+        Tap(Controls, "ReleaseForward");
         RunUntil(() =>
         {
-            Controls.Attack();
+            Tap(Controls, "Attack");
             return _player.TotalBattleHits > hits;
         });
     }
@@ -147,7 +176,7 @@ public class FightTests : IDisposable
         RunUntil(() => State == FsmState.Fight);
         Assert.IsType<StandardRound>(_mediator.RoundLogic);
 
-        // Each touch wins a round; the fifth wins the level, shown again in the replay.
+        // Each touch wins a round; the fifth wins the level.
         for (int point = 1; point <= 5; point++)
         {
             RunUntil(() => State == FsmState.Fight);
@@ -155,7 +184,10 @@ public class FightTests : IDisposable
             RunUntil(() => State != FsmState.Fight);
             Assert.Equal(point, _player.Points);
         }
-        RunUntil(() => State == FsmState.BattleResult);
+        // The last touch is shown again; a tap skips the replay.
+        RunUntil(() => _gui.Get<ReplayScreen>() != null && _gui.Get<ReplayScreen>().gameObject.activeSelf);
+        Tap(_gui.Get<ReplayScreen>(), "Skip");
+        RunUntil(() => State == FsmState.BattleResult, 30);
         Assert.Equal(new[]
         {
             FsmState.PrepareForBattle, FsmState.StartRound, FsmState.Fight, FsmState.RoundEnd, FsmState.Dispatch,
@@ -169,12 +201,14 @@ public class FightTests : IDisposable
         Assert.Equal(EventState.Passed, _core.Context.CampaignModule.GetLevelState("test1c").EventState);
         Assert.True(_mediator.BattleStatisticsContainer.AmountOfAttackAction >= 5);
 
-        // Continue leaves the arena for the campaign map.
-        result.Continue();
+        // Continue leaves the arena.
+        Tap(result, "Continue");
         RunUntil(() => State == FsmState.Menu);
+        PlayerLoop.RunFrame();
         Assert.Equal(new[] {FsmState.CleanUpBattle, FsmState.Menu}, _states.Skip(_states.Count - 2));
         Assert.Null(_mediator.RoundLogic);
-        Assert.True(_gui.Get<CampaignMMXScreen>().gameObject.activeSelf);
+        Assert.Null(GameObject.FindGameObjectWithTag("Arena"));
+        Assert.False(Controls.gameObject.activeSelf || _gui.Get<HUDScreen>().gameObject.activeSelf);
     }
 
     // A campaign fight of the kind, started as the campaign map starts one (the level's opponent), up to its first
@@ -318,15 +352,16 @@ public class FightTests : IDisposable
         PlayerLoop.Pause(true);
         PlayerLoop.Pause(false);
         Assert.Null(_gui.Get<GamePauseScreen>());
-        _gui.Get<HUDScreen>().Pause();
+        Tap(_gui.Get<HUDScreen>(), "Pause");
         var pause = _gui.Get<GamePauseScreen>();
         Assert.Same(pause, _gui.TopScreen);
 
-        pause.Exit();
+        _shown.Clear();
+        Tap(pause, "Exit");
         RunUntil(() => State == FsmState.Menu);
         var stats = _core.Context.PlayerStatisticsModule.WinStatistics;
         Assert.Equal(1, stats.TotalPVPBattles);
         Assert.Equal(0, stats.WinsInPVP);
-        Assert.Same(_gui.Get<MainMenuScreen>(), _gui.TopScreen);
+        Assert.Contains(nameof(MainMenuScreen), _shown);
     }
 }

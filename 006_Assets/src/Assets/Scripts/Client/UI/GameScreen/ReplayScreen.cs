@@ -33,6 +33,7 @@ namespace Fencing
         private void Awake()
         {
             ContainerHolder.Container.BuildUp(this);            
+            GetComponent<UiData.UIRootContext>().SetContext(new ReplayContext(this));
         }
 
         private void OnDestroy()
