@@ -37,6 +37,12 @@ public class FightTests : IDisposable
     // The start scene (as the host builds it) and the start's tasks, as the Initializer runs them.
     public FightTests()
     {
+        // A new process: the start's static caches are empty.
+        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(System.Reflection.BindingFlags.NonPublic |
+                                                                            System.Reflection.BindingFlags.Static))
+            field.SetValue(null, null);
+        GameInitState.InitComplete = false;
+        GameInitState.UIPreloadedFinish = false;
         new GameObject("EventSystem", typeof(EventSystem)) {tag = "EventSystem"};
         new GameObject("Main Camera", typeof(Camera)) {tag = "MainCamera"};
         var initializer = new GameObject("Initializer");
@@ -55,13 +61,18 @@ public class FightTests : IDisposable
         var container = ContainerHolder.Container;
         container.RegisterInstance(initializer.AddComponent<Initializer>());
 
-        // TaskInitPlayerState: a player past the first-run tutorial fight, the campaign's second level open.
+        // TaskInitPlayerState: a player past the first-run tutorial fight and the focus tutorial, the campaign's second
+        // level open.
         var defs = container.Resolve<Definitions>();
         defs.PopulateOptimizedCollections();
         var state = DefaultState.CreateDefaultState(defs, 1);
-        state.TutorialSteps |= (int) TutorialFlags.IntroSequenceShow;
+        state.TutorialSteps |= (int) (TutorialFlags.IntroSequenceShow | TutorialFlags.FocusTutor);
         _core = new SharedLogicCore(state, defs);
         _core.Context.CampaignModule.GetLevelState("test1c").EventState = EventState.Opened;
+        var stats = container.Resolve<IFencingStats>();
+        PlayerLoop.RunFrame(); // the state comes from the server frames later
+        stats.InitializeSharedLogicCore(_core);
+        stats.SubscribeToEvents();
         container.RegisterInstance(_core);
         container.RegisterInstance<ISharedLogic>(_core);
 
