@@ -352,10 +352,8 @@ public class FightTests : IDisposable
     [Fact]
     public void APausedDuelLeftCountsAsALoss()
     {
-        _mediator.CurrentLevelId = "duel";
-        _mediator.CurrentGameMode = GameMode.Duel;
-        _mediator.SetBattleMode(CampaignEventType.CampaignEventTypeDuel);
-        _mediator.StartPvpBattle(PvpOpponentType.AiFriend);
+        // The duel screen finds an opponent (offline: a bot made for the player) and starts the duel.
+        _gui.Show<DuelScreen>();
         RunUntil(() => State == FsmState.Fight);
         Assert.IsType<DuelRound>(_mediator.RoundLogic);
 
