@@ -54,6 +54,7 @@ public class FightTests : IDisposable
         typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", System.Reflection.BindingFlags.NonPublic |
                                                  System.Reflection.BindingFlags.Instance).SetValue(_fsm, _mediator);
         mediatorObject.SetActive(true);
+        UnityPlayer.Host.BuildSportsmenRoom().SetActive(true);
         _fsm.Fsm.OnEnterState = (Action<FsmState>) (state => _states.Add(state)) + _fsm.Fsm.OnEnterState;
         SceneManager.sceneLoaded += BuildArena;
 
@@ -80,7 +81,7 @@ public class FightTests : IDisposable
         new TaskInitScene().Run();
         new TaskCallInit().Run();
         new TaskUIPreload().Run();
-        PlayerLoop.RunFrames(30);
+        RunUntil(() => GameInitState.UIPreloadedFinish); // the queue goes on once the preload has made every screen
 
         _player = container.Resolve<Player>("Player");
         _opponent = container.Resolve<AISportsman>("Opponent");

@@ -54,11 +54,30 @@ namespace UnityPlayer
             Mediator = mediator.AddComponent<GameBBMediator>();
             SetSerializedField(mediator.AddComponent<GameBBMediatorFSMHolder>(), "_gameBbMediator", Mediator);
 
+            var room = BuildSportsmenRoom();
+
             var initializer = SceneObject("Initializer", "Initializer");
             Initializer = initializer.AddComponent<Initializer>();
 
-            foreach (var go in new[] {eventSystem, camera, gui, mediator, initializer})
+            foreach (var go in new[] {eventSystem, camera, gui, mediator, room, initializer})
                 go.SetActive(true);
+        }
+
+        /// <summary>
+        /// The start scene's sportsmen room (where the menu and the VS screen show the two fencers), its prefab set:
+        /// the preview room with its animator, the player's slot (whose preview turns the player) and the opponent's.
+        /// Not awake until the scene is.
+        /// </summary>
+        public static GameObject BuildSportsmenRoom()
+        {
+            var room = SceneObject("SportsmenRoom", "Untagged");
+            var previewRoom = new GameObject("PreviewRoom", typeof(Animator));
+            previewRoom.SetActive(false);
+            previewRoom.transform.SetParent(room.transform, false);
+            new GameObject("PlayerSlot", typeof(ObjectPreview)).transform.SetParent(previewRoom.transform, false);
+            new GameObject("OpponentSlot").transform.SetParent(previewRoom.transform, false);
+            SetSerializedField(room.AddComponent<SportsmenRoom>(), "_previewRoomPrefab", previewRoom);
+            return room;
         }
 
         /// <summary>Leaves the scene: every object is destroyed (as the player's process ends).</summary>

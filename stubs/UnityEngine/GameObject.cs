@@ -104,33 +104,43 @@ namespace UnityEngine
                 }
         }
 
-        // A script on a blank prefab finds the UI controls and texts its prefab held (its serialized fields of
-        // UnityEngine.UI or TMPro types) and its plain parts (GameObject, Transform fields), each on a blank child named after
-        // its field, and its animation clips (AnimationClip fields), each named after its field; an Animation on it
-        // holds a clip named after the object. The clips do not ship: they last no time.
+        // A script on a blank prefab finds the parts its prefab held (its serialized fields of component types: UI
+        // controls, texts, the prefab's own scripts) and its plain parts (GameObject, Transform fields), each on a blank
+        // child named after its field, and its animation clips (AnimationClip fields), each named after its field; an
+        // Animation on it holds a clip named after the object. The clips do not ship: they last no time. A part of a
+        // script type already growing above it stays empty (no endless nesting).
+        [ThreadStatic] static HashSet<Type> s_growing;
+
         void GrowUiParts(Component c)
         {
             if (c is Animation animation)
                 animation.clip = new AnimationClip { name = name };
-            for (var type = c.GetType(); type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)
-                foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                {
-                    var ns = f.FieldType.Namespace;
-                    if (!f.IsNotSerialized && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), true))
-                        && f.GetValue(c) == null && (f.FieldType == typeof(GameObject) || f.FieldType == typeof(Transform) || f.FieldType == typeof(AnimationClip)))
+            var growing = s_growing ?? (s_growing = new HashSet<Type>());
+            if (!growing.Add(c.GetType())) return;
+            try
+            {
+                for (var type = c.GetType(); type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)
+                    foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        var blank = f.FieldType != typeof(AnimationClip) ? new GameObject(f.Name, m_inScene) { m_blank = true } : null;
-                        blank?.transform.SetParent(transform, false);
-                        f.SetValue(c, f.FieldType == typeof(GameObject) ? blank : f.FieldType == typeof(Transform) ? blank.transform : (object)new AnimationClip { name = f.Name });
-                        continue;
+                        if (!f.IsNotSerialized && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), true))
+                            && f.GetValue(c) == null && (f.FieldType == typeof(GameObject) || f.FieldType == typeof(Transform) || f.FieldType == typeof(AnimationClip)))
+                        {
+                            var blank = f.FieldType != typeof(AnimationClip) ? new GameObject(f.Name, m_inScene) { m_blank = true } : null;
+                            blank?.transform.SetParent(transform, false);
+                            f.SetValue(c, f.FieldType == typeof(GameObject) ? blank : f.FieldType == typeof(Transform) ? blank.transform : (object)new AnimationClip { name = f.Name });
+                            continue;
+                        }
+                        if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
+                            || f.GetValue(c) != null || f.FieldType.IsAbstract || !typeof(Component).IsAssignableFrom(f.FieldType)) continue;
+                        var part = new GameObject(f.Name, m_inScene) { m_blank = true };
+                        part.transform.SetParent(transform, false);
+                        f.SetValue(c, part.AddComponent(f.FieldType));
                     }
-                    if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
-                        || f.GetValue(c) != null || f.FieldType.IsAbstract || !typeof(Component).IsAssignableFrom(f.FieldType)
-                        || (ns != "UnityEngine.UI" && ns != "TMPro")) continue;
-                    var part = new GameObject(f.Name, m_inScene) { m_blank = true };
-                    part.transform.SetParent(transform, false);
-                    f.SetValue(c, part.AddComponent(f.FieldType));
-                }
+            }
+            finally
+            {
+                growing.Remove(c.GetType());
+            }
         }
 
         RectTransform ReplaceTransform(RectTransform rt)

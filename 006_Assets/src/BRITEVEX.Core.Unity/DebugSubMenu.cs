@@ -29,6 +29,12 @@ namespace BRITEVEX.Core.Unity
             m_items.Add(new DebugMenuButton(Root, label, action));
         }
 
+        // A line of text, asked for on each draw (as "Current Quality: ..." is).
+        public void Add(Func<string> label)
+        {
+            m_items.Add(new DebugMenuLabel(Root, label));
+        }
+
         public override void Draw(float height)
         {
             if (GUILayout.Button(Name + " >", GUILayout.Height(height)))
@@ -56,6 +62,21 @@ namespace BRITEVEX.Core.Unity
             {
                 if (GUILayout.Button(m_label(), GUILayout.Height(height)))
                     m_action.SafeInvoke();
+            }
+        }
+
+        private class DebugMenuLabel : DebugMenuItem
+        {
+            private readonly Func<string> m_label;
+
+            public DebugMenuLabel(IDebugMenu root, Func<string> label) : base(root, string.Empty)
+            {
+                m_label = label;
+            }
+
+            public override void Draw(float height)
+            {
+                GUILayout.Label(m_label(), GUILayout.Height(height));
             }
         }
     }

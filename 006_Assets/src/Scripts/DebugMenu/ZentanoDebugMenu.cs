@@ -465,7 +465,7 @@ public class ZentanoDebugMenu : DebugMenu<ZentanoDebugMenu>
 
         commandProcessor.ExecuteCommand(new CommandPvpProcessResults
         {
-            Result = EloRatingGameResult.Win,
+            Result = EloRatingGameResult.GameResultWin,
             Blocks = 0,
             CurrentLevel = mkLevel.Id,
             DefendActionUsed = true,

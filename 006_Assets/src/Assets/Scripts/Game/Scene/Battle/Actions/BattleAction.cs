@@ -58,6 +58,7 @@ namespace Fencing
             ViewModel.Icon = Type.ToString();
             ViewModel.IsActivated = IsActivated;
             ViewModel.IsLearned = _owner.OpenedActionsTypes.Contains(Type);
+            ViewModel.Locker = new LockerModel(Def.LockerId).ViewModel;
         }
     }
 }

@@ -74,5 +74,9 @@ namespace Fencing
             get { return IsLearnedProperty.GetValue(); }
             set { IsLearnedProperty.SetValue(value); }
         }
+
+        public LockerContext Locker { get; set; }
+
+        public PropertyContext Property { get; set; }
     }
 }
