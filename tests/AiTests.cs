@@ -11,6 +11,7 @@ using Newtonsoft.Json;
 using S;
 using UnityDI;
 using UnityEngine;
+using UnityEngine.EventSystems;
 using Xunit;
 using Object = UnityEngine.Object;
 
@@ -37,11 +38,21 @@ public class AiTests : IDisposable
         _defs.PopulateOptimizedCollections();
         _core = new SharedLogicCore(DefaultState.CreateDefaultState(_defs, 1), _defs);
 
-        // The container as the start sets it (TaskInitDependencyInjection, then TaskInitPlayerState's state).
+        // The container as the start sets it (TaskInitDependencyInjection, then TaskInitPlayerState's state), in a new
+        // process (the start's static caches empty).
+        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            field.SetValue(null, null);
+        GameInitState.InitComplete = false;
+        GameInitState.UIPreloadedFinish = false;
         new TaskInitDependencyInjection().Run();
         var container = ContainerHolder.Container;
         container.RegisterCustom(() => _defs);
         container.RegisterInstance(_core);
+        new GameObject("EventSystem", typeof(EventSystem)) {tag = "EventSystem"};
+        new GameObject("Main Camera", typeof(Camera)) {tag = "MainCamera"};
+        var initializer = new GameObject("Initializer");
+        initializer.SetActive(false);
+        container.RegisterInstance(initializer.AddComponent<Initializer>());
 
         // The start scene's hub: the mediator and its FSM on one object, the FSM wired to the mediator as the scene
         // does; and the arena's intro camera.
@@ -52,6 +63,7 @@ public class AiTests : IDisposable
         typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", BindingFlags.Instance | BindingFlags.NonPublic)
             .SetValue(_hub, _mediator);
         hub.SetActive(true);
+        UnityPlayer.Host.BuildSportsmenRoom().SetActive(true);
         var intro = new GameObject("IntroCamera");
         intro.tag = "IntroCamera";
         intro.AddComponent<IntroCamera>();
@@ -60,12 +72,15 @@ public class AiTests : IDisposable
         _player = GameObject.FindGameObjectWithTag("Player").GetComponent<Player>();
         _ai = GameObject.FindGameObjectWithTag("Opponent").GetComponent<AISportsman>();
 
-        // TaskCallInit for the fencers, and GameBBMediator.SafeStart.
-        foreach (var initable in new[] {_player.gameObject, _ai.gameObject}.SelectMany(o => o.GetComponents<InitableMonoBehaviour>()))
-            initable.OnInitDone();
-        _player.Init();
-        _ai.Init();
-        PlayerLoop.RunFrame();
+        // The start's tasks that follow (TaskCallInit: GameBBMediator.SafeStart inits the fencers), the queue going on
+        // once the preload has made every screen.
+        new TaskInitScene().Run();
+        new TaskCallInit().Run();
+        new TaskUIPreload().Run();
+        for (var i = 0; i < 600 && !GameInitState.UIPreloadedFinish; i++)
+            PlayerLoop.RunFrame();
+        container.Resolve<Initializer>().OnInitComplete(); // the queue's end enables the FSM: through the main menu to Menu
+        PlayerLoop.RunFrames(2);
 
         _player.SportsmanAttack.OnDealDamage += (action, hitBox) => _log.Add("player touches with " + action.Type);
         _player.SportsmanAttack.OnHitResult += result => _log.Add("player " + result);
@@ -106,7 +121,7 @@ public class AiTests : IDisposable
         _mediator.CurrentLevelId = level.Id;
         _mediator.SetBattleMode(level.EventType);
         _ai.SetBehaviourById(aiPreset);
-        _hub.Fsm.SwitchToState(GameBBMediatorFSM.FsmState.PrepareForBattle);
+        _mediator.StartBattle();
         for (var i = 0; i < 300 && !_mediator.IsInFight; i++)
             PlayerLoop.RunFrame();
         Assert.True(_mediator.IsInFight);

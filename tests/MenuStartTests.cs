@@ -46,11 +46,14 @@ public class MenuStartTests : IDisposable
         typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", System.Reflection.BindingFlags.NonPublic |
                                                  System.Reflection.BindingFlags.Instance).SetValue(fsm, mediator);
         mediatorObject.SetActive(true);
+        UnityPlayer.Host.BuildSportsmenRoom().SetActive(true);
 
         // A new start of the game: the start's per-process singletons are made anew.
         foreach (var field in typeof(TaskInitDependencyInjection).GetFields(System.Reflection.BindingFlags.NonPublic |
                                                                               System.Reflection.BindingFlags.Static))
             field.SetValue(null, null);
+        GameInitState.InitComplete = false;
+        GameInitState.UIPreloadedFinish = false;
         new TaskInitDependencyInjection().Run();
         _container = ContainerHolder.Container;
         _container.RegisterInstance(initializer.AddComponent<Initializer>());
@@ -68,7 +71,8 @@ public class MenuStartTests : IDisposable
         new TaskInitScene().Run();
         new TaskCallInit().Run();
         new TaskUIPreload().Run();
-        PlayerLoop.RunFrames(30);
+        for (var i = 0; i < 600 && !GameInitState.UIPreloadedFinish; i++)
+            PlayerLoop.RunFrame(); // the queue goes on once the preload has made every screen
         _gui = _container.Resolve<Gui>();
         // The queue's end: the init is complete and the FSM goes through the main menu to Menu.
         typeof(Initializer).GetMethod("TaskQueueOnOnQueueComplete", System.Reflection.BindingFlags.NonPublic |

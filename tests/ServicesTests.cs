@@ -46,6 +46,10 @@ public class ServicesTests : IDisposable
         _server.Start();
 
         PlayerPrefs.DeleteAll();
+        // A new process: the store is not connected yet (the billing keeps its connection in statics).
+        foreach (var field in typeof(IOSBilling).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static))
+            if (!field.IsLiteral)
+                field.SetValue(null, null);
         var config = new Config("configAndroidRelease") { ServerUrl = "http://127.0.0.1:" + _port + "/" };
         _container = ContainerHolder.Container = new Container();
         _container.RegisterInstance(_defs);

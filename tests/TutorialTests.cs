@@ -44,8 +44,14 @@ public class TutorialTests : IDisposable
         typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", BindingFlags.NonPublic | BindingFlags.Instance)
             .SetValue(fsm, _mediator);
         mediatorObject.SetActive(true);
+        UnityPlayer.Host.BuildSportsmenRoom().SetActive(true);
         SceneManager.sceneLoaded += BuildArena;
 
+        // A new process: the start's static caches are empty.
+        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            field.SetValue(null, null);
+        GameInitState.InitComplete = false;
+        GameInitState.UIPreloadedFinish = false;
         new TaskInitDependencyInjection().Run();
         var container = ContainerHolder.Container;
         container.RegisterInstance(initializer.AddComponent<Initializer>());
@@ -62,7 +68,7 @@ public class TutorialTests : IDisposable
         new TaskInitScene().Run();
         new TaskCallInit().Run();
         new TaskUIPreload().Run();
-        PlayerLoop.RunFrames(30);
+        RunUntil(() => GameInitState.UIPreloadedFinish, 600); // the queue goes on once the preload has made every screen
         _player = container.Resolve<Player>("Player");
         _opponent = container.Resolve<AISportsman>("Opponent");
         _gui = container.Resolve<Gui>();
@@ -169,8 +175,9 @@ public class TutorialTests : IDisposable
         }
 
         var round = Round<TutorialRoundBase>();
-        if (round == null || Hints == null || _player.SportsmanAttack.CurrentAction != null)
-            return;
+        if (round == null || Hints == null || _player.SportsmanAttack.CurrentAction != null ||
+            typeof(TutorialRoundBase).GetProperty("CurrentStep", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(round) == null)
+            return; // no round, or its steps are done
 
         var focused = Bound<int>(Hints, "FocusedSlot").GetValue();
         if (focused < 0 && (round.GetCurrentType(typeof(TutorialRoundStepScoreHits)) || round.GetCurrentType(typeof(TutorialRoundTryFocus))))
@@ -251,21 +258,27 @@ public class TutorialTests : IDisposable
     {
         Start(false);
 
-        // The parry tutorial, against an attacking opponent. The player parries before the opponent (idle at least
-        // half a second) comes to attack: the attack comes while the parry cools down, and touches.
+        // The parry tutorial, against an attacking opponent. A parry too early fails the try: the opponent (its AI off
+        // for it, its jab tapped) jabs in reach while the parry cools down, and touches.
         _mediator.StartMoveTutorial("tutorial_parry");
         RunUntil(() => Round<TutorialRoundParry>() != null && Hints != null && Bound<string>(Hints, "Progress").GetValue() == "0/2" &&
                        !_gui.Get<MessageBoxEventScreen>().gameObject.activeSelf, 1200, FollowHints);
         var onGuard = _opponent.transform.position;
-        PlayerLoop.RunFrames(9);
+        _opponent.BrainMode = AIMode.Off;
+        _opponent.gameObject.AddComponent<PlayerMovementUI>();
+        _player.transform.position = new Vector3(onGuard.x - 2f, _player.transform.position.y, _player.transform.position.z);
         TapSlot(BattleActionSlot.SlotParry);
+        RunUntil(() => _player.SportsmanAttack.CurrentAction == null, 60);
+        _opponent.GetComponent<PlayerMovementUI>().SelectAction(BattleActionSlot.SlotAttack);
         RunUntil(() => _opponent.TotalBattleHits == 1, 300);
         Assert.Equal(1f, Time.timeScale);
         Assert.Equal("0/2", Bound<string>(Hints, "Progress").GetValue());
 
-        // The try runs again from on guard; followed, the step ends the battle.
+        // The try runs again from on guard; followed (the AI back on), the step ends the battle.
         RunUntil(() => _opponent.transform.position == onGuard, 60);
         Assert.True(Round<TutorialRoundParry>().GetCurrentType(typeof(TutorialRoundStepTryBlock)));
+        _opponent.BrainMode = AIMode.Normal;
+        _opponent.RestartBrain();
         RunUntil(() => Bound<string>(Hints, "Progress").GetValue() == "1/2", 3000, FollowHints);
         RunUntil(() => _mediator.RoundLogic == null, 3000, FollowHints);
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using DraviBex.SharedLogic;
 using DraviBex.UI;
 using DraviBex.Utils;
@@ -521,12 +522,13 @@ namespace Fencing
             }
         }
 
-        // The pause screen lets the player leave the battle as the step says.
+        // The pause screen lets the player leave the battle as the step says. (GetComponents, as a screen of a
+        // prefab that does not ship grows what GetComponent asks of it.)
         private void OnScreenEvent(GameObject screen, ScreenEvent screenEvent)
         {
             if (screenEvent != ScreenEvent.Show)
                 return;
-            var pauseScreen = screen.GetComponent<GamePauseScreen>();
+            var pauseScreen = screen.GetComponents<GamePauseScreen>().FirstOrDefault();
             if (pauseScreen != null)
                 pauseScreen.SetExitEnabled(_exitFromBattleEnabled);
         }
