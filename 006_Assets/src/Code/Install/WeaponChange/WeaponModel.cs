@@ -72,7 +72,7 @@ namespace Fencing
         {
             _commandProcessor.ExecuteCommand(new CommandEquipCard
             {
-                itemCardState = _sharedLogicCore.Context.ItemCardModule.OwnedCards.Find(x => x.Id == _def.Id)
+                itemCardState = _sharedLogicCore.Context.ItemCardModule.OwnedCards.Find(x => _sharedLogicCore.Defs.ItemCardsById[x.Id].ItemId == _def.Id)
             });
         }
 

@@ -15,7 +15,12 @@ namespace Fencing
 
         public object Model { get; private set; }
 
-        public ItemCardType CardType { get; private set; }
+        public Property<ItemCardType> CardTypeProperty { get; } = new Property<ItemCardType>();
+        public ItemCardType CardType
+        {
+            get => CardTypeProperty.GetValue();
+            private set => CardTypeProperty.SetValue(value);
+        }
 
         public Collection<SelectedCardContext> Cards { get; } = new Collection<SelectedCardContext>();
 

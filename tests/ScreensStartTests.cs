@@ -1,0 +1,301 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using DraviBex.ServerClientUtils;
+using DraviBex.SharedLogic;
+using DraviBex.SharedLogic.Defs;
+using DraviBex.SharedLogicClient;
+using DraviBex.TaskQueueLib;
+using DraviBex.UI;
+using Fencing;
+using S;
+using UiData;
+using UnityDI;
+using UnityEngine;
+using UnityEngine.EventSystems;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Jobs: the game's other screens from the game's start (the start scene and the start's tasks, the container as
+// TaskInitDependencyInjection sets it), each opened as its caller opens it, its buttons tapped through NData's
+// bindings, the work done through CommandProcessor into the state.
+[Collection("Engine")]
+public class ScreensStartTests : IDisposable
+{
+    private readonly Container _container;
+    private readonly SportsmanState _state;
+    private SharedLogicCore _core;
+    private Gui _gui;
+
+    public ScreensStartTests()
+    {
+        PlayerPrefs.DeleteAll();
+        new GameObject("EventSystem", typeof(EventSystem)) {tag = "EventSystem"};
+        new GameObject("Main Camera", typeof(Camera)) {tag = "MainCamera"};
+        var initializer = new GameObject("Initializer");
+        initializer.SetActive(false);
+        var mediatorObject = new GameObject("GameBBMediator");
+        mediatorObject.SetActive(false);
+        var mediator = mediatorObject.AddComponent<GameBBMediator>();
+        var fsm = mediatorObject.AddComponent<GameBBMediatorFSMHolder>();
+        typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", System.Reflection.BindingFlags.NonPublic |
+                                                 System.Reflection.BindingFlags.Instance).SetValue(fsm, mediator);
+        mediatorObject.SetActive(true);
+        UnityPlayer.Host.BuildSportsmenRoom().SetActive(true);
+
+        // A new start of the game: the start's per-process singletons are made anew.
+        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(System.Reflection.BindingFlags.NonPublic |
+                                                                              System.Reflection.BindingFlags.Static))
+            field.SetValue(null, null);
+        GameInitState.InitComplete = false;
+        GameInitState.UIPreloadedFinish = false;
+        new TaskInitDependencyInjection().Run();
+        _container = ContainerHolder.Container;
+        _container.RegisterInstance(initializer.AddComponent<Initializer>());
+        var defs = _container.Resolve<Definitions>();
+        defs.PopulateOptimizedCollections();
+        _state = DefaultState.CreateDefaultState(defs, 1);
+        _state.TutorialSteps |= (int) TutorialFlags.IntroSequenceShow;
+    }
+
+    public void Dispose()
+    {
+        PlayerPrefs.DeleteAll();
+        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
+            Object.DestroyImmediate(go);
+    }
+
+    // TaskInitPlayerState on the state as the test set it, then the start's other tasks; the queue's end takes the
+    // FSM through the main menu to Menu.
+    private void Start()
+    {
+        _core = new SharedLogicCore(_state, _container.Resolve<Definitions>());
+        var stats = _container.Resolve<IFencingStats>();
+        PlayerLoop.RunFrame(); // the state comes from the server frames later
+        stats.InitializeSharedLogicCore(_core);
+        stats.SubscribeToEvents();
+        _container.RegisterInstance(_core);
+        new TaskMakePlayers().Run();
+        new TaskInitScene().Run();
+        new TaskCallInit().Run();
+        new TaskUIPreload().Run();
+        for (var i = 0; i < 600 && !GameInitState.UIPreloadedFinish; i++)
+            PlayerLoop.RunFrame();
+        _gui = _container.Resolve<Gui>();
+        typeof(Initializer).GetMethod("TaskQueueOnOnQueueComplete", System.Reflection.BindingFlags.NonPublic |
+                                      System.Reflection.BindingFlags.Instance).Invoke(_container.Resolve<Initializer>(), null);
+        PlayerLoop.RunFrames(10);
+    }
+
+    // A tap on a button bound to the path, as NData's button binding makes it under the object's context.
+    private static void Tap(Component owner, string path)
+    {
+        var button = new GameObject("button").AddComponent<UIButtonBinding>();
+        button.transform.SetParent(owner.transform, false);
+        button.Path = path;
+        button.OnClick();
+        Object.DestroyImmediate(button.gameObject);
+    }
+
+    private static Property<T> Bound<T>(Component owner, string path)
+    {
+        return owner.GetComponentInParent<UIRootContext>().FindProperty<T>(path, null);
+    }
+
+    // The items of the collection at the path, each on its object, as NData's items-source binding lays them out.
+    private static List<Transform> Items(Component screen, string path)
+    {
+        var list = new GameObject("list").AddComponent<UIItemsSourceBinding>();
+        list.transform.SetParent(screen.transform, false);
+        list.Path = path;
+        list.UpdateBinding();
+        return Enumerable.Range(0, list.transform.childCount).Select(i => list.transform.GetChild(i)).ToList();
+    }
+
+    [Fact]
+    public void AStyleOnSaleIsBoughtThenFencedWith()
+    {
+        _state.Real = 15;
+        Start();
+        var screen = _gui.Show<StylesGroupsScreen>(GuiScreenType.Screen, false, true, true);
+        PlayerLoop.RunFrame();
+
+        // The Power school's first style is on sale for its property (10 hard).
+        var attack = Items(screen, "Groups")[2];
+        Assert.True(Bound<bool>(attack, "Unlocked").GetValue());
+        Assert.Equal("classic", _core.Context.StyleModule.CurrentStyleId);
+        Tap(attack, "Property.Buy");
+        var confirm = Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen);
+        confirm.OnPressA();
+        Assert.Equal(5, _core.Context.MoneyModule.Real);
+        Assert.Equal(ItemStyleState.Own, _core.Context.StyleModule.GetStateStyles.First(s => s.Id == "attack").StateStyle);
+
+        attack = Items(screen, "Groups")[2];
+        Assert.True(Bound<bool>(attack, "Owned").GetValue());
+        Tap(attack, "Style.SetActive");
+        Assert.Equal("attack", _core.Context.StyleModule.CurrentStyleId);
+        Assert.True(Bound<bool>(attack, "Style.Activated").GetValue());
+        Assert.Equal("attack", screen.StyleContext.StyleId);
+    }
+
+    // A screen the bank shows as its tab (the tabs' classes are the bank's own).
+    private static Component Tab(string name)
+    {
+        return Object.FindObjectsOfType<Component>().First(c => c.GetType().Name == name && c.gameObject.activeSelf);
+    }
+
+    [Fact]
+    public void AShopCardTooDearIsRefusedAndOnceAffordedCostsItsPrice()
+    {
+        _state.Real = 20;
+        Start();
+        BankScreen.Show(BankScreenSubType.None);
+        var bank = _gui.Get<BankScreen>();
+        Tap(bank, "SwitchToCards");
+        var shop = _gui.Get<ShopCardsScreen>();
+        PlayerLoop.RunFrame();
+
+        // The first paid slot: no soft money yet, the purchase is refused and the bank opens at the money.
+        var slot = Items(shop, "Slots")[1];
+        var price = Bound<int>(slot, "Price").GetValue();
+        var card = _core.Context.ShopCardsModule.ShopSlots[1];
+        Assert.True(price > 0);
+        Assert.Equal(0, _core.Context.MoneyModule.Ingame);
+        Tap(slot, "PurchaseCard");
+        var refusal = Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen);
+        refusal.OnPressA();
+        Assert.Equal(ShopCardSlotPurchaseState.Available, card.PurchaseState);
+        Assert.Null(_core.Context.ItemCardModule.GetCardStateById(card.CardId));
+
+        // Soft money bought with hard on the money tab, the card is bought at its price.
+        Tap(Items(Tab("MoneyShopScreen"), "SoftMoney").Last(), "OnClick");
+        Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen).OnPressA();
+        var ingame = _core.Context.MoneyModule.Ingame;
+        Assert.True(ingame > price);
+        Tap(bank, "SwitchToCards");
+        slot = Items(shop, "Slots")[1];
+        Tap(slot, "PurchaseCard");
+        Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen).OnPressA();
+        Assert.Equal(ingame - price, _core.Context.MoneyModule.Ingame);
+        Assert.Equal(card.Quantity, _core.Context.ItemCardModule.GetCardStateById(card.CardId).Quantity);
+        Assert.Equal(ShopCardSlotPurchaseState.Purchased, _core.Context.ShopCardsModule.ShopSlots[1].PurchaseState);
+    }
+
+    // Selects the item on its object, as a tap on an item of NData's items-source binding does.
+    private static void Select(Transform item)
+    {
+        item.parent.GetComponent<UIItemsSourceBinding>().OnSelectionChange(item.gameObject);
+    }
+
+    [Fact]
+    public void ACardEquippedAndTheWeaponChangedShowInTheState()
+    {
+        _state.OwnedCards.Add(new ItemCardState {Id = "head_common_1", Quantity = 1});
+        _state.OwnedCards.Add(new ItemCardState {Id = "weapon_common_1", Quantity = 1});
+        _state.Ingame = 500;
+        Start();
+
+        // The customization screen (the main menu's upgrades): the head slot's card bought in the shop is put on.
+        var customization = _gui.Show<CustomizationScreen>(GuiScreenType.Screen, false, true);
+        PlayerLoop.RunFrames(2);
+        var head = Items(customization, "Slots").Single(slot => Bound<ItemCardType>(slot, "CardType").GetValue() == ItemCardType.Head);
+        Select(head);
+        var card = Items(head, "Cards").Single(c => Bound<string>(c, "Name").GetValue() == "head_common_1_name");
+        Select(card);
+        Tap(customization, "EquipSelectedCard");
+        Assert.Equal("head_common_1", _core.Context.ItemCardModule.GetEquippedCardIdByType(ItemCardType.Head));
+        Assert.True(Bound<bool>(card, "IsEquipped").GetValue());
+
+        // The weapon screen: the sabre's property bought, the sabre is the weapon.
+        var weapons = _gui.Show<ChangeWeaponScreen>();
+        PlayerLoop.RunFrames(2);
+        var sabre = Items(weapons, "Objects")[1];
+        Assert.False(Bound<bool>(sabre, "Equipped").GetValue());
+        Tap(sabre, "Property.Buy");
+        Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen).OnPressA();
+        Assert.Equal(200, _core.Context.MoneyModule.Ingame);
+        Assert.Equal("sabre1", _core.Context.ItemCardModule.GetEquippedCardDefByType(ItemCardType.Weapon).ItemId);
+        Assert.True(Bound<bool>(sabre, "Equipped").GetValue());
+    }
+
+    private GameBBMediator Mediator
+    {
+        get { return _container.Resolve<GameBBMediator>(); }
+    }
+
+    private void RunUntil(Func<bool> done, int maxFrames = 600)
+    {
+        for (var i = 0; i < maxFrames && !done(); i++)
+            PlayerLoop.RunFrame();
+        Assert.True(done());
+    }
+
+    [Fact]
+    public void TheTowersModeIsSetAndItsFightSpendsATowerToken()
+    {
+        _state.MkTowerStates.TowerModes.First(m => m.MkTowerMode == MkTowerMode.Expert).UnlockedMode = true;
+        Start();
+        var tower = _gui.Show<LeaderboardScreen>(GuiScreenType.Screen, false, true);
+        PlayerLoop.RunFrames(2);
+        var now = _container.Resolve<SharedTime>().GetNowDateTime(false);
+        var tokens = _core.Context.EnergyModule.Amount(now);
+        Assert.True(tokens > 0);
+
+        // The modes' list: the active one first, the expert mode chosen.
+        var modes = Items(tower, "MkTowerState.MkTowerModes");
+        Assert.Equal(MkTowerMode.Normal, Bound<MkTowerMode>(modes[0], "MkTowerMode").GetValue());
+        Select(modes[1]);
+        Assert.Equal(MkTowerMode.Expert, _core.Context.MkTowerModule.MkModeActive);
+
+        // The next contest: a token spent, the tower's fight started.
+        Tap(tower, "ProceedMkTowerContest");
+        RunUntil(() => Mediator.CurrentGameMode == GameMode.MkTower);
+        Assert.Equal(tokens - 1, _core.Context.EnergyModule.Amount(now));
+        Assert.Equal(_core.Context.MkTowerModule.CurrentLevelId, Mediator.CurrentLevelId);
+    }
+
+    [Fact]
+    public void ADuelWithNoOpponentFromTheServerIsFoughtAgainstAGeneratedBot()
+    {
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((System.Net.IPEndPoint) listener.LocalEndpoint).Port;
+        listener.Stop();
+        var server = new GameServer.GameServer(port, _container.Resolve<Definitions>());
+        server.Start();
+        try
+        {
+            _container.Resolve<DraviBex.ClientConfig.Config>().ServerUrl = "http://127.0.0.1:" + port + "/";
+            Start();
+            var bots = _core.Defs.PvpBotNameDefs.Select(d => d.NameMan).ToList();
+
+            // The duel screen asks the server for an opponent; the server has none: a bot is made for the player.
+            _gui.Show<DuelScreen>();
+            RunUntil(() => Mediator.CurrentGameMode == GameMode.Duel);
+            Assert.False(_container.Resolve<NetworkState>().OfflineMode);
+            Assert.Contains(_container.Resolve<AISportsman>("Opponent").ViewModel.Name, bots);
+            Assert.Equal(CampaignEventType.CampaignEventTypeDuel, Mediator.BattleMode);
+        }
+        finally
+        {
+            server.Dispose();
+        }
+    }
+
+    [Fact]
+    public void ACampaignEventsFightStartsAtTheMediatorWithItsLevelAndEventType()
+    {
+        Start();
+        var campaign = _gui.Show<CampaignMMXScreen>(GuiScreenType.Screen, false, true);
+        PlayerLoop.RunFrames(5);
+
+        // The first city's open event.
+        var tier = Items(campaign, "Tiers")[0];
+        var opened = Items(tier, "Events").First(e => Bound<bool>(e, "Opened").GetValue());
+        var id = Bound<string>(opened, "Id").GetValue();
+        Tap(opened, "StartFight");
+        Assert.Equal(id, Mediator.CurrentLevelId);
+        Assert.Equal(GameMode.Campaign, Mediator.CurrentGameMode);
+        Assert.Equal(_core.Defs.LevelDefsById[id].EventType, Mediator.BattleMode);
+    }
+}
