@@ -298,4 +298,43 @@ public class ScreensStartTests : IDisposable
         Assert.Equal(GameMode.Campaign, Mediator.CurrentGameMode);
         Assert.Equal(_core.Defs.LevelDefsById[id].EventType, Mediator.BattleMode);
     }
+
+    private static void SetSerialized(object target, string field, object value)
+    {
+        target.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public |
+                                         System.Reflection.BindingFlags.Instance).SetValue(target, value);
+    }
+
+    [Fact]
+    public void ARevealOfAPackagesCardsAddsTheBonusCardForAnAdWatched()
+    {
+        _state.Ingame = 300;
+        Start();
+        // The booster's reveal and its list of cards, as its prefab holds it: the reward cards' binding on the
+        // cards, each shown in the reward card's prefab.
+        var canvas = _gui.MainCanvas.transform;
+        var reveal = Enumerable.Range(0, canvas.childCount).Select(canvas.GetChild).First(t => t.name == "BoosterRewardScreen");
+        var list = Object.Instantiate(Resources.Load<GameObject>("RewardCardsList"), reveal, false).AddComponent<UIRewardCardsSourceBinding>();
+        list.Path = "Cards";
+        list.ItemTemplate = Resources.Load<GameObject>("RewardCard");
+        SetSerialized(list, "_animatedPath", "Animated");
+        SetSerialized(list, "_timeScalePath", "TimeScale");
+        list.UpdateBinding();
+
+        // A package bought in the bank: its cards (the package's money) revealed, then its bonus card.
+        BankScreen.Show(BankScreenSubType.PackageShopScreen);
+        Tap(Items(Tab("PackageShopScreen"), "Packages")[0], "OnStartBuy");
+        Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen).OnPressA();
+        RunUntil(() => reveal.gameObject.activeSelf);
+        RunUntil(() => Bound<CardRewardScreenAnimationState>(reveal, "Animated").GetValue() == CardRewardScreenAnimationState.Waiting);
+        var owned = _core.Context.ItemCardModule.OwnedCards.Sum(c => c.Quantity);
+
+        // The bonus card tapped: the ad is watched and the card it gives is the player's.
+        var bonus = list.transform.GetChild(list.transform.childCount - 1).gameObject;
+        Assert.True(Bound<bool>(bonus.transform, "ShowAsBonus").GetValue());
+        list.OnSelectionChange(bonus);
+        RunUntil(() => _core.Context.ItemCardModule.OwnedCards.Sum(c => c.Quantity) > owned);
+        RunUntil(() => Bound<CardRewardScreenAnimationState>(reveal, "Animated").GetValue() == CardRewardScreenAnimationState.Waiting);
+        Assert.False(Bound<bool>(bonus.transform, "ShowAsBonus").GetValue());
+    }
 }

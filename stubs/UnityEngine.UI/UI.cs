@@ -6,6 +6,8 @@ using UnityEngine.EventSystems;
 
 namespace UnityEngine.UI
 {
+    // A UI graphic lays out in a RectTransform, which Unity adds with it.
+    [RequireComponent(typeof(RectTransform))]
     public abstract class Graphic : UIBehaviour
     {
         public virtual Color color { get; set; } = Color.white;
@@ -174,6 +176,7 @@ namespace UnityEngine.UI
         public void StopMovement() { velocity = Vector2.zero; }
     }
 
+    [RequireComponent(typeof(RectTransform))]
     public class LayoutElement : UIBehaviour
     {
         public bool ignoreLayout { get; set; }

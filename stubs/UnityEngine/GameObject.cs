@@ -130,11 +130,13 @@ namespace UnityEngine
                             f.SetValue(c, f.FieldType == typeof(GameObject) ? blank : f.FieldType == typeof(Transform) ? blank.transform : (object)new AnimationClip { name = f.Name });
                             continue;
                         }
+                        // A TMP text of the UI is a TextMeshProUGUI.
+                        var partType = f.FieldType == typeof(TMPro.TMP_Text) ? typeof(TMPro.TextMeshProUGUI) : f.FieldType;
                         if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
-                            || f.GetValue(c) != null || f.FieldType.IsAbstract || !typeof(Component).IsAssignableFrom(f.FieldType)) continue;
+                            || f.GetValue(c) != null || partType.IsAbstract || !typeof(Component).IsAssignableFrom(partType)) continue;
                         var part = new GameObject(f.Name, m_inScene) { m_blank = true };
                         part.transform.SetParent(transform, false);
-                        f.SetValue(c, part.AddComponent(f.FieldType));
+                        f.SetValue(c, part.AddComponent(partType));
                     }
             }
             finally

@@ -49,6 +49,7 @@ namespace Fencing
 			_viewModel.Image = image;
 			_viewModel.IsEquipmentVisible = state != RewardScreenState.ToContinue;
 			_viewModel.isContinueVisible = state != RewardScreenState.ToEquipment;
+			_viewModel.TimeScale = CardRewardScreen.DefTimeScale;
 			_viewModel.Cards.Clear();
 
 			cards.Sort((card, card1) => CardUtils.GetSortPriority(card) - CardUtils.GetSortPriority(card1));
