@@ -17,6 +17,14 @@ namespace UnityEngine
         }
 
         public float fieldOfView { get; set; } = 60f;
+
+        // A pinhole camera looking along its forward axis, its vertical field of view over the screen's height.
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            var local = Quaternion.Inverse(transform.rotation) * (position - transform.position);
+            var scale = Screen.height / 2f / Mathf.Tan(fieldOfView * Mathf.Deg2Rad / 2f);
+            return new Vector3(Screen.width / 2f + local.x / local.z * scale, Screen.height / 2f + local.y / local.z * scale, local.z);
+        }
     }
 
     public class Projector : Behaviour
