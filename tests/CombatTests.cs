@@ -1,6 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using DraviBex.ClientConfig;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
@@ -73,6 +76,25 @@ public class CombatTests : IDisposable
         container.RegisterUnityTag<Damager>("Opponent", "Opponent");
         container.RegisterInstance(_core);
 
+        // The start scene's mediator on a campaign level: its FSM not in a fight (the focus bars stay as they are), its
+        // round a standard one, bare (its fencers are these two, not the scene's player and AI opponent); and the
+        // delays of the focus bars.
+        var hub = new GameObject("GameBBMediator");
+        hub.SetActive(false);
+        var fsm = hub.AddComponent<GameBBMediatorFSMHolder>();
+        var mediator = hub.AddComponent<GameBBMediator>();
+        typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(fsm, mediator);
+        typeof(GameBBMediator).GetField("_roundLogic", BindingFlags.NonPublic | BindingFlags.Instance)
+            .SetValue(mediator, FormatterServices.GetUninitializedObject(typeof(StandardRound)));
+        hub.SetActive(true);
+        container.RegisterInstance(defs);
+        container.RegisterInstance(mediator);
+        container.BuildUp(mediator);
+        mediator.CurrentLevelId = "test1c";
+        typeof(Container).GetMethods().First(m => m.Name == "RegisterUnitySingleton" && m.GetGenericArguments().Length == 1)
+            .MakeGenericMethod(typeof(GameBBMediator).Assembly.GetType("Fencing.DelayedInvokingSystem")).Invoke(container, null);
+
         // TaskMakePlayers (PlayerMovement waits for GameBBMediator; the looks are the scene's).
         var sportsmanPrefab = Resources.Load<GameObject>("AISportsman");
         var player = Object.Instantiate(sportsmanPrefab, new Vector3(-1.5f, 0.755f, 0.518f), Quaternion.Euler(0, 90, 0));
@@ -104,18 +126,16 @@ public class CombatTests : IDisposable
 
     public void Dispose()
     {
-        var container = ContainerHolder.Container;
-        foreach (var component in new Component[]
-                 {
-                     _player, _rival, container.Resolve<NetworkState>(), container.Resolve<SharedTime>(),
-                     container.Resolve<CommandProcessor>(),
-                 })
-            Object.DestroyImmediate(component.gameObject);
+        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
+            Object.DestroyImmediate(go);
     }
 
-    // What a RealtimeRound does: its rules when it is made, its dispatcher in PrepareForBattle, then the round.
+    // What a RealtimeRound does: its rules when it is made, its dispatcher in PrepareForBattle, then the round, the
+    // fencers in the cards it equips (none here: the moves keep their own timings).
     private void StartRound(MovesInteractionRulesBase rules)
     {
+        _player.EquipItemCards(new List<ItemCardState>());
+        _rival.EquipItemCards(new List<ItemCardState>());
         new BattleActionDispatcherSimple();
         foreach (var sportsman in new Sportsman[] {_player, _rival})
         {

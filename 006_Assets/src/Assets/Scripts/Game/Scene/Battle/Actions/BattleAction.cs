@@ -59,6 +59,7 @@ namespace Fencing
             ViewModel.IsActivated = IsActivated;
             ViewModel.IsLearned = _owner.OpenedActionsTypes.Contains(Type);
             ViewModel.Locker = new LockerModel(Def.LockerId).ViewModel;
+            ViewModel.Property = new PropertyModel(Def.PropertyId, Def.Name).ViewModel;
         }
     }
 }
