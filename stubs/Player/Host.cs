@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using CameraTools.Sources;
 using DraviBex.UI;
 using Fencing;
 using UiData;
@@ -132,19 +133,21 @@ namespace UnityPlayer
         }
 
         // An arena scene holds the arena (the game destroys it after the battle) with its cameras (the intro, the
-        // fighting ones) and its effects (their prefabs: the landmark and the change-over), and the replay's camera
-        // on the player.
+        // fighting ones: the fight's dynamic camera and the outro's) and its effects (their prefabs: the landmark and
+        // the change-over), and the replay's camera (with its settings) on the player.
         private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
             var arena = SceneObject("Arena", "Arena");
             ArenaObject(arena, "IntroCamera", typeof(IntroCamera));
-            ArenaObject(arena, "FightingCameraSelector", typeof(FightingCameraSelector));
+            var cameras = ArenaObject(arena, "FightingCameraSelector", typeof(FightingCameraSelector)).transform;
+            new GameObject("FightingCamera", typeof(Camera), typeof(DynamicCamera)).transform.SetParent(cameras, false);
+            new GameObject("OutroCamera", typeof(Camera), typeof(OutroCamera)).transform.SetParent(cameras, false);
             var effects = ArenaObject(arena, "BattleEffectsController", typeof(BattleEffectsController));
             SetSerializedField(effects, "_landmarkVfxPrefab", Resources.Load<GameObject>("Landmark"));
             SetSerializedField(effects, "_changeOverVfxPrefab", Resources.Load<GameObject>("ChangeOverVfx"));
             var player = GameObject.FindGameObjectWithTag("Player");
             if (player != null && GameObject.FindGameObjectWithTag("ReplayCamera") == null)
-                new GameObject("ReplayCamera", typeof(Camera)) {tag = "ReplayCamera"}.transform.SetParent(player.transform, false);
+                new GameObject("ReplayCamera", typeof(Camera), typeof(CameraSettings)) {tag = "ReplayCamera"}.transform.SetParent(player.transform, false);
             arena.SetActive(true);
         }
 
