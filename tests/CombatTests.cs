@@ -79,6 +79,7 @@ public class CombatTests : IDisposable
         // The start scene's mediator on a campaign level: its FSM not in a fight (the focus bars stay as they are), its
         // round a standard one, bare (its fencers are these two, not the scene's player and AI opponent); and the
         // delays of the focus bars.
+        GameInitState.InitComplete = false; // a new process: the start's tasks have not run
         var hub = new GameObject("GameBBMediator");
         hub.SetActive(false);
         var fsm = hub.AddComponent<GameBBMediatorFSMHolder>();

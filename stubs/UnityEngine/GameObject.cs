@@ -107,16 +107,16 @@ namespace UnityEngine
         // A script on a blank prefab finds the parts its prefab held (its serialized fields of component types: UI
         // controls, texts, the prefab's own scripts) and its plain parts (GameObject, Transform fields), each on a blank
         // child named after its field, and its animation clips (AnimationClip fields), each named after its field; an
-        // Animation on it holds a clip named after the object. The clips do not ship: they last no time. A part of a
-        // script type already growing above it stays empty (no endless nesting).
-        [ThreadStatic] static HashSet<Type> s_growing;
+        // Animation on it holds a clip named after the object. The clips do not ship: they last no time. A field of a
+        // type whose part is growing above it (itself included) points at that part, as a prefab's back-reference does.
+        [ThreadStatic] static List<Component> s_growing;
 
         void GrowUiParts(Component c)
         {
             if (c is Animation animation)
                 animation.clip = new AnimationClip { name = name };
-            var growing = s_growing ?? (s_growing = new HashSet<Type>());
-            if (!growing.Add(c.GetType())) return;
+            var growing = s_growing ?? (s_growing = new List<Component>());
+            growing.Add(c);
             try
             {
                 for (var type = c.GetType(); type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)
@@ -134,6 +134,12 @@ namespace UnityEngine
                         var partType = f.FieldType == typeof(TMPro.TMP_Text) ? typeof(TMPro.TextMeshProUGUI) : f.FieldType;
                         if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
                             || f.GetValue(c) != null || partType.IsAbstract || !typeof(Component).IsAssignableFrom(partType)) continue;
+                        var above = growing.LastOrDefault(f.FieldType.IsInstanceOfType);
+                        if (above != null)
+                        {
+                            f.SetValue(c, above);
+                            continue;
+                        }
                         var part = new GameObject(f.Name, m_inScene) { m_blank = true };
                         part.transform.SetParent(transform, false);
                         f.SetValue(c, part.AddComponent(partType));
@@ -141,7 +147,7 @@ namespace UnityEngine
             }
             finally
             {
-                growing.Remove(c.GetType());
+                growing.Remove(c);
             }
         }
 
