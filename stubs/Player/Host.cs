@@ -132,6 +132,24 @@ namespace UnityPlayer
             return false;
         }
 
+        /// <summary>
+        /// Touches the last shown screen that takes a touch (a tap on it, off its buttons: a coach's message goes on),
+        /// as Unity's event system sends it to the screen's pointer-down handlers. False when no shown screen takes one.
+        /// </summary>
+        public bool Touch()
+        {
+            foreach (var screen in Enumerable.Reverse(_shown).Where(s => s != null && s.activeInHierarchy).ToList())
+            {
+                var handlers = screen.GetComponents<IPointerDownHandler>();
+                if (handlers.Length == 0)
+                    continue;
+                foreach (var handler in handlers)
+                    handler.OnPointerDown(new PointerEventData(EventSystem.current));
+                return true;
+            }
+            return false;
+        }
+
         // An arena scene holds the arena (the game destroys it after the battle) with its cameras (the intro, the
         // fighting ones: the fight's dynamic camera and the outro's) and its effects (their prefabs: the landmark and
         // the change-over), and the replay's camera (with its settings) on the player.
