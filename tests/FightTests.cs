@@ -43,6 +43,8 @@ public class FightTests : IDisposable
             field.SetValue(null, null);
         GameInitState.InitComplete = false;
         GameInitState.UIPreloadedFinish = false;
+        // The same draws each run (the AI's, the opponent's rare evasion of a touch).
+        UnityEngine.Random.InitState(1);
         new GameObject("EventSystem", typeof(EventSystem)) {tag = "EventSystem"};
         new GameObject("Main Camera", typeof(Camera)) {tag = "MainCamera"};
         var initializer = new GameObject("Initializer");

@@ -48,6 +48,9 @@ namespace UnityEngine
     {
         static System.Random s_random = new System.Random();
 
+        /// <summary>Starts the numbers anew from the seed (the same seed, the same numbers).</summary>
+        public static void InitState(int seed) { s_random = new System.Random(seed); }
+
         /// <summary>A float in [min, max] (both ends included).</summary>
         public static float Range(float min, float max) { return min + (float)s_random.NextDouble() * (max - min); }
 
