@@ -353,6 +353,43 @@ public class FightTests : IDisposable
     }
 
     [Fact]
+    public void AWonDuelEndsAtTheRewardScreenWhichRaisesTheLeagueRating()
+    {
+        // A duel is fought online (offline, the connection check stops it): the game server, which has no opponent
+        // for the player, so the duel screen makes a bot; the VS screen equips the fencers; the player's touches win.
+        var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+        listener.Start();
+        var port = ((System.Net.IPEndPoint) listener.LocalEndpoint).Port;
+        listener.Stop();
+        using (var server = new GameServer.GameServer(port, _core.Defs))
+        {
+            server.Start();
+            ContainerHolder.Container.Resolve<DraviBex.ClientConfig.Config>().ServerUrl = "http://127.0.0.1:" + port + "/";
+            var rating = _core.Context.LeaguesModule.Rating;
+            _gui.Show<DuelScreen>();
+            RunUntil(() => State == FsmState.Fight);
+            _opponent.BrainMode = AIMode.Off;
+            RunUntil(() =>
+            {
+                if (State == FsmState.Fight && _mediator.IsInFight)
+                    TouchWithTaps();
+                var replay = _gui.Get<ReplayScreen>();
+                if (replay != null && replay.gameObject.activeSelf)
+                    Tap(replay, "Skip");
+                return State == FsmState.BattleResult;
+            });
+
+            // The duel's reward screen hands the win to the shared logic: the rating goes up, the duel counts.
+            var reward = _gui.Get<RewardPVPScreen>();
+            Assert.True(reward.gameObject.activeSelf);
+            RunUntil(() => _core.Context.LeaguesModule.Rating > rating, 300);
+            Assert.Equal(1, _core.Context.PlayerStatisticsModule.WinStatistics.WinsInPVP);
+            Tap(reward, "Continue");
+            RunUntil(() => State == FsmState.Menu);
+        }
+    }
+
+    [Fact]
     public void APausedDuelLeftCountsAsALoss()
     {
         // The duel screen finds an opponent (offline: a bot made for the player) and starts the duel.
