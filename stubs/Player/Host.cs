@@ -102,7 +102,7 @@ namespace UnityPlayer
         {
             foreach (var screen in Enumerable.Reverse(_shown).Where(s => s != null && s.activeInHierarchy).ToList())
             {
-                if (!screen.GetComponents<UIRootContext>().Any())
+                if (!screen.GetComponents<UIDataContext>().Any())
                     continue;
                 var button = new GameObject(method, typeof(Button));
                 button.transform.SetParent(screen.transform, false);

@@ -129,15 +129,17 @@ namespace DraviBex.UI
         }
 
         /// <summary>
-        /// Drops from the history the shortcut screens between the top one and the last of the named screens
-        /// under it, so going back from a chain of shortcuts returns to that named screen.
+        /// Drops from the history the shortcut screens between the last shortcut taken (it stays, with the screens
+        /// it showed above it) and the last of the named screens under it, so going back from a chain of shortcuts
+        /// returns to that named screen.
         /// </summary>
         public void ClearRepeatingShortcutsInStack(string[] screenNames)
         {
-            if (_history.Count < 2)
+            var lastShortcut = _history.FindLastIndex(e => e.Shortcut);
+            if (lastShortcut < 1)
                 return;
-            var rootIndex = _history.FindLastIndex(_history.Count - 2, e => screenNames.Contains(e.Screen.GetType().Name));
-            for (var i = _history.Count - 2; i > rootIndex; i--)
+            var rootIndex = _history.FindLastIndex(lastShortcut - 1, e => screenNames.Contains(e.Screen.GetType().Name));
+            for (var i = lastShortcut - 1; i > rootIndex; i--)
             {
                 var entry = _history[i];
                 if (!entry.Shortcut)

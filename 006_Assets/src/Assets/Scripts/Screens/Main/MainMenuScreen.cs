@@ -25,7 +25,7 @@ using DraviBex.ServerClientUtils;
 
 namespace Fencing
 {
-    [RequireComponent(typeof(MainMenuContext))]
+    [RequireComponent(typeof(MainMenuContext), typeof(PlayerStatsSpawner))]
     public class MainMenuScreen : AnimatedGuiScreen, IScreen
     {
 #region Dependencies

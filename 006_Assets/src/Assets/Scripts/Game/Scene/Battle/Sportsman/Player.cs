@@ -22,6 +22,13 @@ namespace Fencing
             get { return GetComponent<SportsmanCustomization>(); }
         }
 
+        /// <summary>As the opponent's, the view model's name is set at the start: the player's own, from the state.</summary>
+        public override void Init()
+        {
+            base.Init();
+            ViewModel.Name = _sharedLogic.Context.PlayerIdentity.PlayerName;
+        }
+
         /// <summary>The state's opened moves, those whose lockers are open.</summary>
         public override void UpdateOpenedActions()
         {
