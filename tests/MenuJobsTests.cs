@@ -53,15 +53,24 @@ public class MenuJobsTests : IDisposable
         PlayerPrefs.DeleteAll();
     }
 
-    // The game started in a new process (no object of an earlier run left, the static caches empty) from the save
-    // file that holds the prepared state, to the main menu.
+    // The game started from the save file that holds the prepared state, to the main menu.
     private void Start()
     {
-        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
-            Object.DestroyImmediate(go);
         PlayerPrefs.DeleteAll();
         File.WriteAllBytes(TaskInitPlayerState.SavePath, FencingSerializer.Serialize(_saved));
         PlayerPrefs.SetInt("SaveVersion", TaskInitPlayerState.SaveVersion);
+        Launch();
+        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
+        PlayerLoop.RunFrames(10);
+    }
+
+    // The game's start in a new process: no object of an earlier run left, the static caches empty, the Config
+    // pointing at the server.
+    private void Launch()
+    {
+        _host?.Unload();
+        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
+            Object.DestroyImmediate(go);
         foreach (var field in typeof(TaskInitDependencyInjection).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
             field.SetValue(null, field.FieldType == typeof(Config) ? new Config("configAndroidRelease") {ServerUrl = "http://127.0.0.1:" + _port + "/"} : null);
         ((System.Collections.IDictionary)typeof(DraviBex.Utils.PlayerPrefsCached).GetField("Ints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
@@ -70,8 +79,6 @@ public class MenuJobsTests : IDisposable
         GameInitState.UIPreloadedFinish = false;
         _host = new Host(_seen);
         _host.LoadStartScene();
-        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
-        PlayerLoop.RunFrames(10);
     }
 
     private SharedLogicCore Core
@@ -210,5 +217,151 @@ public class MenuJobsTests : IDisposable
         Assert.True(Core.Context.QuestModule.AchievementStates.Single(q => q.Id == won.Id).RevenueUsed);
         Assert.False(tabs.HasUnusedAchievements);
         Assert.False(Bound<bool>(topBar, "HasUnusedAchievements").GetValue());
+    }
+
+    [Fact]
+    public void SettingsKeepTheSoundOpenTheCreditsSendFeedbackAndDeleteTheAccount()
+    {
+        Start();
+        Tap("Settings");
+        var settings = _host.Gui.Get<SettingsScreen>();
+        settings.transform.Find("_soundSlider").GetComponent<UnityEngine.UI.Slider>().value = 0.25f;
+        Tap("SetHitSoundOn");
+        Tap("ShowCredits");
+        Assert.IsType<CreditsScreen>(_host.Gui.TopScreen);
+        Tap("Close");
+
+        // The sound as set at the next start.
+        PlayerLoop.Quit();
+        Launch();
+        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
+        Tap("Settings");
+        settings = _host.Gui.Get<SettingsScreen>();
+        Assert.Equal(0.25f, settings.transform.Find("_soundSlider").GetComponent<UnityEngine.UI.Slider>().value);
+        Assert.False(Bound<bool>(settings, "HitSound").GetValue());
+
+        // Feedback: refused while a field is empty, then sent to the server.
+        Tap("SendFeedback");
+        var feedback = _host.Gui.Get<FeedbackScreen>();
+        Bound<string>(feedback, "Subject").SetValue("Sabre");
+        Bound<string>(feedback, "Message").SetValue("More sabre bouts, please.");
+        Tap("Send");
+        Assert.Same(feedback, _host.Gui.TopScreen);
+        Bound<string>(feedback, "Email").SetValue("anna@example.com");
+        Tap("Send");
+        Assert.Same(settings, _host.Gui.TopScreen);
+        RunUntil(() => _server.Feedback.Any());
+        Assert.Equal("More sabre bouts, please.", _server.Feedback.Single().description);
+
+        // The account deleted on the server: the next start is a new player's.
+        Tap("DeleteAccount");
+        Assert.True(Shown("dialog: Delete account"), _seen.ToString());
+        Tap("OnPressB");
+        RunUntil(() => !PlayerPrefs.HasKey("SaveVersion"));
+        Launch();
+        RunUntil(() => Shown("dialog: Terms of use"));
+    }
+
+    [Fact]
+    public void TheRatingNotificationShowsTheRatingScreenAndARatingIsKept()
+    {
+        Start();
+        // The main menu's rate button queues the rating notification; the campaign map, as it shows, shows it.
+        Tap("RateThisApp");
+        Tap("ToCampaign");
+        RunUntil(() => _host.Gui.TopScreen is RatingScreen);
+        var rating = (RatingScreen)_host.Gui.TopScreen;
+        PlayerLoop.RunFrames(2);
+        Assert.True(Bound<bool>(rating, "IsFirstStep").GetValue());
+
+        // Rated in the store: the store's page opens and the rating is not asked again.
+        Tap("ShowRateStep");
+        Assert.True(Bound<bool>(rating, "IsRateStep").GetValue());
+        Tap("RedirectToStore");
+        Assert.Equal(GameReferences.MarketUri, Application.LastOpenedUrl);
+        Assert.Null(_host.Gui.Get<RatingScreen>());
+        Assert.Equal(1, PlayerPrefs.GetInt(RatingScreen.IsShowId));
+    }
+
+    [Fact]
+    public void TheCharacterAndTheCountryChangedShowInTheState()
+    {
+        Start();
+        // The main menu's character change: the woman's page set active.
+        Tap("ChangeCharacter");
+        var characters = _host.Gui.Get<ChangeCharacterScreen>();
+        var woman = Items(characters, "Objects")[1];
+        Tap(woman, "SetAsActive");
+        Assert.Equal(PlayerChar.Woman, Core.Context.Queries.Gender);
+        Assert.True(Bound<bool>(woman, "Activated").GetValue());
+        Tap("GoBack");
+
+        // The profile's country change: Italy chosen and applied.
+        Tap("OpenProfile");
+        Tap("ChangeCountry");
+        var countries = _host.Gui.Get<ChangeCountryScreen>();
+        var italy = Items(countries, "Countries").Single(c => Bound<string>(c, "Id").GetValue() == "italy");
+        italy.parent.GetComponent<UIItemsSourceBinding>().OnSelectionChange(italy.gameObject);
+        Tap("Apply");
+        Assert.Equal("italy", Core.Context.Queries.Country);
+        Assert.Null(_host.Gui.Get<ChangeCountryScreen>());
+        Assert.Equal("italy", Bound<string>(_host.Gui.Get<PlayerStatsScreen>(), "CountryId").GetValue());
+    }
+
+    [Fact]
+    public void ADuelWonIntoTheNextLeagueShowsTheLeaguePopupWithItsRewardAndTheLeaguesScreenTheRating()
+    {
+        _saved.DuelState.LeagueRating = 99;
+        Start();
+        Tap("ToLeaguesScreen");
+        RunUntil(() => _host.Gui.TopScreen is LeaguesScreenViewModel);
+        var leagues = (LeaguesScreenViewModel)_host.Gui.TopScreen;
+        PlayerLoop.RunFrames(2);
+        Assert.Equal("99 / 100", leagues.CurrentRating.Value);
+        leagues.GoBack();
+        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
+
+        // A duel against the bot (the server has no opponent), won by the player's touches.
+        UnityEngine.Random.InitState(1);
+        Tap("Duel");
+        RunUntil(() => _host.Mediator.IsInFight);
+        var opponent = ContainerHolder.Container.Resolve<AISportsman>("Opponent");
+        opponent.BrainMode = AIMode.Off;
+        var player = ContainerHolder.Container.Resolve<Player>("Player");
+        RunUntil(() =>
+        {
+            if (_host.Mediator.IsInFight)
+            {
+                var near = Mathf.Abs(opponent.transform.position.x - player.transform.position.x) <= 2f;
+                _host.Tap(near ? "ReleaseForward" : "PressForward");
+                if (near)
+                    _host.Tap("Attack");
+            }
+            _host.Tap("Skip");
+            return _host.Gui.Get<RewardPVPScreen>() != null && _host.Gui.Get<RewardPVPScreen>().gameObject.activeSelf;
+        }, 20000);
+
+        // The reward screen: the duel's achievement, then the new league's popup.
+        RunUntil(() => _host.Gui.TopScreen is AchievementsPopUp);
+        Tap("Close");
+        RunUntil(() => _host.Gui.TopScreen is LeaguePopupViewModel);
+        Assert.True(Core.Context.LeaguesModule.Rating >= 100);
+        Assert.Equal("league_2", Core.Context.LeaguesModule.CurrentLeague.Id);
+        var popup = _host.Gui.Get<LeaguePopupViewModel>();
+        Assert.Equal(2, popup.League.Value.LeagueNumber.Value);
+        Assert.True(popup.CurrentRewardValue.Value > 0);
+
+        // Closed (as its ZUI button does): the league's reward drop is the player's.
+        var money = Core.Context.MoneyModule.Ingame;
+        popup.Close();
+        Assert.True(Core.Context.MoneyModule.Ingame > money);
+
+        // The server took the commands (the result's own ones after it, in order).
+        for (var i = 0; i < 100; i++)
+        {
+            _host.RunFrame();
+            Thread.Sleep(1);
+        }
+        Assert.False(Shown("dialog: Error"), _seen.ToString());
     }
 }

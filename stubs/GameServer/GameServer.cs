@@ -3,6 +3,7 @@
 // holds the request's extra bytes (the command batch); the answer is a DataCollection whose Response holds the
 // serialized S.Response and whose Data holds the answer's payload.
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -26,6 +27,9 @@ namespace GameServer
         private readonly Definitions _defs;
         private readonly Dictionary<int, byte[]> _states = new Dictionary<int, byte[]>();
         private int _lastPlayerId;
+
+        /// <summary>The feedback the players sent (SendFeedback), kept for the team to read.</summary>
+        public readonly ConcurrentQueue<SendFeedback> Feedback = new ConcurrentQueue<SendFeedback>();
 
         public GameServer(int port, Definitions defs)
         {
@@ -134,6 +138,8 @@ namespace GameServer
                 _states[playerId] = request.ReplaceStateRequest.State;
             if (request.ProcessCommandsBatchRequest != null)
                 ReplayBatch(playerId, request.ProcessCommandsBatchRequest, data, response);
+            if (request.SendFeedback != null)
+                Feedback.Enqueue(request.SendFeedback);
             if (request.ResetRequest != null || request.DeleteAccount != null)
                 _states.Remove(playerId);
             if (request.MkTowerRequest != null)

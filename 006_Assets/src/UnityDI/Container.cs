@@ -131,7 +131,7 @@ namespace UnityDI
         }
 
         // The registration of the type under the name; else, for a name, the first one under that name
-        // whose type fits (Resolve<AISportsman>("Player") gets the Player).
+        // whose type fits (Resolve<Sportsman>("Player") gets the Player).
         private Registration Find(Type type, string name)
         {
             var found = _registrations.Find(r => r.Type == type && r.Name == name);

@@ -49,9 +49,12 @@ namespace DraviBex.SharedLogicClient
             };
             CommandProperties[commandObject.GetType()].SetValue(command, commandObject);
 
+            // The commands that the shared logic's events execute while this one is processed come after it.
+            var logIndex = _commandLog.Count;
+            var unsentIndex = _unsentCommands.Count;
             core.Process(command);
-            _commandLog.Add(command);
-            _unsentCommands.Add(command);
+            _commandLog.Insert(logIndex, command);
+            _unsentCommands.Insert(unsentIndex, command);
 
             if (OnCommandProcessed != null)
                 OnCommandProcessed();

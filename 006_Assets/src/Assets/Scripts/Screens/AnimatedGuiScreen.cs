@@ -63,6 +63,7 @@ namespace Fencing
             else
             {
                 Animator.CrossFade("Hide", 0);
+                Invoke(nameof(OnCompleteHideAnimation), timeToFade); // the Hide clip's end event: the clips do not ship
             }
         }
 
