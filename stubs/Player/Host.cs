@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using CameraTools.Sources;
 using DraviBex.UI;
 using Fencing;
 using UiData;
@@ -99,10 +100,8 @@ namespace UnityPlayer
         /// </summary>
         public bool Tap(string method)
         {
-            foreach (var screen in Enumerable.Reverse(_shown).Where(s => s != null && s.activeInHierarchy).ToList())
+            foreach (var screen in ShownScreens().Where(s => s.GetComponents<UIRootContext>().Any()))
             {
-                if (!screen.GetComponents<UIRootContext>().Any())
-                    continue;
                 var button = new GameObject(method, typeof(Button));
                 button.transform.SetParent(screen.transform, false);
                 var binding = button.AddComponent<UIButtonBinding>();
@@ -112,48 +111,99 @@ namespace UnityPlayer
                 var missing = false;
                 Application.LogCallback watch = (text, stack, type) => missing |= text.StartsWith("UIButtonBinding: no [BindableMethod]");
                 Application.logMessageReceived += watch;
-                try
-                {
-                    button.GetComponent<Button>().onClick.Invoke();
-                }
-                catch (TargetInvocationException e)
-                {
-                    Debug.LogException(e.InnerException);
-                }
-                finally
-                {
-                    Application.logMessageReceived -= watch;
-                    Object.DestroyImmediate(button);
-                }
+                Send(() => button.GetComponent<Button>().onClick.Invoke());
+                Application.logMessageReceived -= watch;
+                Object.DestroyImmediate(button);
                 if (!missing)
                     return true;
             }
             return false;
         }
 
-        // An arena scene holds the arena (the game destroys it after the battle) with its cameras (the intro, the
-        // fighting ones) and its effects (their prefabs: the landmark and the change-over), and the replay's camera
-        // on the player.
+        /// <summary>
+        /// A touch on the last shown screen that takes one (a dialog's tap anywhere): its pointer down, up and click,
+        /// as the event system sends them. False when no shown screen takes a touch.
+        /// </summary>
+        public bool Touch()
+        {
+            foreach (var screen in ShownScreens())
+            {
+                var down = screen.GetComponents<IPointerDownHandler>();
+                var up = screen.GetComponents<IPointerUpHandler>();
+                var click = screen.GetComponents<IPointerClickHandler>();
+                if (down.Length + up.Length + click.Length == 0)
+                    continue;
+                var touch = new PointerEventData(EventSystem.current);
+                Send(() =>
+                {
+                    foreach (var handler in down)
+                        handler.OnPointerDown(touch);
+                    foreach (var handler in up)
+                        handler.OnPointerUp(touch);
+                    foreach (var handler in click)
+                        handler.OnPointerClick(touch);
+                });
+                return true;
+            }
+            return false;
+        }
+
+        // The shown screens, the last shown first.
+        private List<GameObject> ShownScreens()
+        {
+            return Enumerable.Reverse(_shown).Where(s => s != null && s.activeInHierarchy).ToList();
+        }
+
+        // An input event reaches the game's handlers; what they throw is logged, as the event system does.
+        private static void Send(Action input)
+        {
+            try
+            {
+                input();
+            }
+            catch (Exception e)
+            {
+                Debug.LogException(e is TargetInvocationException && e.InnerException != null ? e.InnerException : e);
+            }
+        }
+
+        // An arena scene holds the arena (the game destroys it after the battle) with its parts (prefab copies, blank
+        // here): the intro camera, the fighting cameras (the fighting one and the outro), the battle's effects; and
+        // the replay's camera on the player.
         private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
             var arena = SceneObject("Arena", "Arena");
-            ArenaObject(arena, "IntroCamera", typeof(IntroCamera));
-            ArenaObject(arena, "FightingCameraSelector", typeof(FightingCameraSelector));
-            var effects = ArenaObject(arena, "BattleEffectsController", typeof(BattleEffectsController));
-            SetSerializedField(effects, "_landmarkVfxPrefab", Resources.Load<GameObject>("Landmark"));
-            SetSerializedField(effects, "_changeOverVfxPrefab", Resources.Load<GameObject>("ChangeOverVfx"));
+            ArenaPart(arena, "IntroCamera").AddComponent<IntroCamera>();
+            var cameras = ArenaPart(arena, "FightingCameraSelector");
+            Child(cameras, "FightingCamera").AddComponent<Camera>().gameObject.AddComponent<DynamicCamera>();
+            Child(cameras, "OutroCamera").AddComponent<Camera>().gameObject.AddComponent<OutroCamera>();
+            cameras.AddComponent<FightingCameraSelector>();
+            ArenaPart(arena, "BattleEffectsController").AddComponent<BattleEffectsController>();
             var player = GameObject.FindGameObjectWithTag("Player");
             if (player != null && GameObject.FindGameObjectWithTag("ReplayCamera") == null)
-                new GameObject("ReplayCamera", typeof(Camera)) {tag = "ReplayCamera"}.transform.SetParent(player.transform, false);
+            {
+                var replayCamera = Child(player, "ReplayCamera");
+                replayCamera.tag = "ReplayCamera";
+                replayCamera.AddComponent<Camera>();
+                replayCamera.AddComponent<CameraSettings>();
+            }
             arena.SetActive(true);
         }
 
-        // An object of the arena, tagged by its name, with its script.
-        private static Component ArenaObject(GameObject arena, string name, Type script)
+        // A part of the arena: its prefab's copy, tagged by its name.
+        private static GameObject ArenaPart(GameObject arena, string name)
         {
-            var go = new GameObject(name) {tag = name};
-            go.transform.SetParent(arena.transform, false);
-            return go.AddComponent(script);
+            var part = Object.Instantiate(Resources.Load<GameObject>(name), arena.transform);
+            part.name = name;
+            part.tag = name;
+            return part;
+        }
+
+        private static GameObject Child(GameObject parent, string name)
+        {
+            var child = new GameObject(name);
+            child.transform.SetParent(parent.transform, false);
+            return child;
         }
 
         private void OnChangeScreen(Component previous, Component top)

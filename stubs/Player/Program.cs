@@ -2,6 +2,7 @@
 // 30 a second, until the game quits. Its data folder (Application.persistentDataPath) is the one
 // FENCING_DATA_PATH names. It reads lines from standard input, each between two frames:
 //   tap <Method>   taps the button bound to that [BindableMethod] on the last shown screen whose model has it
+//   tap            touches the last shown screen that takes a touch (a dialog's tap anywhere)
 //   frames N       lets N frames run before the next line is read
 //   quit           quits the game (as the player's quit does: OnApplicationQuit, PlayerPrefs saved)
 // The end of the input quits too. Standard output shows each screen change and dialog; the game's log goes to
@@ -58,6 +59,12 @@ namespace UnityPlayer
         private static int Run(Host host, string line)
         {
             var words = line.Split(new[] {' '}, StringSplitOptions.RemoveEmptyEntries);
+            if (words.Length == 1 && words[0] == "tap")
+            {
+                if (!host.Touch())
+                    Console.WriteLine("tap: no shown screen takes a touch");
+                return 0;
+            }
             if (words.Length == 2 && words[0] == "tap")
             {
                 if (!host.Tap(words[1]))
@@ -73,7 +80,7 @@ namespace UnityPlayer
                 return 0;
             }
             if (words.Length > 0)
-                Console.WriteLine("commands: tap <Method> | frames N | quit");
+                Console.WriteLine("commands: tap <Method> | tap | frames N | quit");
             return 0;
         }
     }

@@ -34,7 +34,7 @@ namespace Fencing
 
         private void CommandProcessorOnOnCommandProcessed()
         {
-            if (!_gameBbMediator.IsInFight && !_gameBbMediator.IsInArena && Time.time - _lastSaveTime > SaveCooldown)
+            if (!_gameBbMediator.IsInFight && !_gameBbMediator.IsInArena)
             {
                 var serializedState = ContainerHolder.Container.Resolve<SharedLogicCore>().SerializedState;
                 if (File.Exists(TaskInitPlayerState.SavePath))
