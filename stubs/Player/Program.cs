@@ -1,8 +1,8 @@
 // Stand-in for the Unity player program (the Unity host): it loads the start scene and runs the game's frames,
 // 30 a second, until the game quits. Its data folder (Application.persistentDataPath) is the one
 // FENCING_DATA_PATH names. It reads lines from standard input, each between two frames:
+//   tap            touches the last shown screen that takes a touch (a tap off its buttons)
 //   tap <Method>   taps the button bound to that [BindableMethod] on the last shown screen whose model has it
-//   tap            touches the last shown screen that takes a touch (a dialog's tap anywhere)
 //   frames N       lets N frames run before the next line is read
 //   quit           quits the game (as the player's quit does: OnApplicationQuit, PlayerPrefs saved)
 // The end of the input quits too. Standard output shows each screen change and dialog; the game's log goes to
@@ -80,7 +80,7 @@ namespace UnityPlayer
                 return 0;
             }
             if (words.Length > 0)
-                Console.WriteLine("commands: tap <Method> | tap | frames N | quit");
+                Console.WriteLine("commands: tap | tap <Method> | frames N | quit");
             return 0;
         }
     }
