@@ -9,11 +9,13 @@ using DraviBex.ClientConfig;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
 using FlurrySDK;
+using GooglePlayGames;
 using Fencing;
 using Newtonsoft.Json;
 using S;
 using UnityDI;
 using UnityEngine;
+using UnityEngine.SocialPlatforms;
 using UnityPlayer;
 using Xunit;
 
@@ -50,8 +52,8 @@ public class StartTests : IDisposable
         NewProcess(null);
     }
 
-    // The player's start in a new process: the start's static caches are empty, and the Config (the one the
-    // container gives) points at this test's port.
+    // The player's start in a new process: the start's static caches are empty, no one is signed in, and the
+    // Config (the one the container gives) points at this test's port.
     private void Start()
     {
         NewProcess(new Config("configAndroidRelease") {ServerUrl = "http://127.0.0.1:" + _port + "/"});
@@ -65,6 +67,8 @@ public class StartTests : IDisposable
             field.SetValue(null, field.FieldType == typeof(Config) ? config : null);
         GameInitState.InitComplete = false;
         GameInitState.UIPreloadedFinish = false;
+        PlayGamesPlatform.Instance.SignOut();
+        Social.Active = new Local();
     }
 
     private void StartServer()
