@@ -102,6 +102,11 @@ namespace UnityPlayer
         {
             foreach (var screen in ShownScreens().Where(s => s.GetComponents<UIRootContext>().Any()))
             {
+<<<<<<< HEAD
+=======
+                if (!screen.GetComponents<UIDataContext>().Any())
+                    continue;
+>>>>>>> jobs-a
                 var button = new GameObject(method, typeof(Button));
                 button.transform.SetParent(screen.transform, false);
                 var binding = button.AddComponent<UIButtonBinding>();
