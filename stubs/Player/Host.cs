@@ -100,13 +100,8 @@ namespace UnityPlayer
         /// </summary>
         public bool Tap(string method)
         {
-            foreach (var screen in ShownScreens().Where(s => s.GetComponents<UIRootContext>().Any()))
+            foreach (var screen in ShownScreens().Where(s => s.GetComponents<UIDataContext>().Any()))
             {
-<<<<<<< HEAD
-=======
-                if (!screen.GetComponents<UIDataContext>().Any())
-                    continue;
->>>>>>> jobs-a
                 var button = new GameObject(method, typeof(Button));
                 button.transform.SetParent(screen.transform, false);
                 var binding = button.AddComponent<UIButtonBinding>();
