@@ -100,7 +100,7 @@ namespace UnityPlayer
         /// </summary>
         public bool Tap(string method)
         {
-            foreach (var screen in ShownScreens().Where(s => s.GetComponents<UIRootContext>().Any()))
+            foreach (var screen in ShownScreens().Where(s => s.GetComponents<UIDataContext>().Any()))
             {
                 var button = new GameObject(method, typeof(Button));
                 button.transform.SetParent(screen.transform, false);
