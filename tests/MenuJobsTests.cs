@@ -348,7 +348,7 @@ public class MenuJobsTests : IDisposable
         Assert.True(Core.Context.LeaguesModule.Rating >= 100);
         Assert.Equal("league_2", Core.Context.LeaguesModule.CurrentLeague.Id);
         var popup = _host.Gui.Get<LeaguePopupViewModel>();
-        Assert.Equal(2, popup.League.Value.LeagueNumber.Value);
+        Assert.Equal("League 2", popup.League.Value.Name.Value);
         Assert.True(popup.CurrentRewardValue.Value > 0);
 
         // Closed (as its ZUI button does): the league's reward drop is the player's.
