@@ -146,11 +146,12 @@ public class MenuJobsTests : IDisposable
         Assert.Equal(30, Bound<int>(topBar, "Money.Real").GetValue());
         Assert.Equal("Anna", Bound<string>(topBar, "Player.Name").GetValue());
 
+        // The rating's button, then the bank's.
         Tap("OnClickLevel");
         Assert.True(Shown("dialog: Rating |"), _seen.ToString());
         Tap("OnPressA");
 
-        // The bank: soft money bought with hard shows in the top bar.
+        // Soft money bought with hard in the bank shows in the top bar.
         Tap("OpenBank");
         var bank = _host.Gui.Get<BankScreen>();
         Assert.Same(bank, _host.Gui.TopScreen);
@@ -159,7 +160,7 @@ public class MenuJobsTests : IDisposable
         Tap(Items(money, "SoftMoney").Last(), "OnClick");
         Tap("OnPressA");
         Assert.Equal(1040, Bound<int>(topBar, "Money.Ingame").GetValue());
-        Assert.Equal(Core.Context.MoneyModule.Real, Bound<int>(topBar, "Money.Real").GetValue());
+        Assert.Equal(20, Bound<int>(topBar, "Money.Real").GetValue());
         Assert.Equal(20, Core.Context.MoneyModule.Real);
     }
 
@@ -274,7 +275,7 @@ public class MenuJobsTests : IDisposable
         PlayerLoop.RunFrames(2);
         Assert.True(Bound<bool>(rating, "IsFirstStep").GetValue());
 
-        // Rated in the store: the store's page opens and the rating is not asked again.
+        // Rated in the store: the store's page opens, and the rating is kept (the rate scheduler asks no more).
         Tap("ShowRateStep");
         Assert.True(Bound<bool>(rating, "IsRateStep").GetValue());
         Tap("RedirectToStore");
@@ -339,7 +340,7 @@ public class MenuJobsTests : IDisposable
             }
             _host.Tap("Skip");
             return _host.Gui.Get<RewardPVPScreen>() != null && _host.Gui.Get<RewardPVPScreen>().gameObject.activeSelf;
-        }, 20000);
+        });
 
         // The reward screen: the duel's achievement, then the new league's popup.
         RunUntil(() => _host.Gui.TopScreen is AchievementsPopUp);
