@@ -259,8 +259,8 @@ namespace DraviBex.UI
 
         private void SetShown(Component screen, bool animate, bool returning)
         {
-            Send(screen, ScreenEvent.Show);
             screen.gameObject.SetActive(true);
+            Send(screen, ScreenEvent.Show);
             if (animate)
             {
                 var animator = screen.GetComponent<Animator>();

@@ -26,6 +26,12 @@ namespace Fencing
             _sharedLogicCore.Context.ItemCardModule.NewCardEquipped += OnNewCardEquipped;
         }
 
+        // The player's look shows from the start; the opponent's when a fight gives it its preset (its flag's).
+        private void Start()
+        {
+            UpdateView(true);
+        }
+
         protected override void OnDestroy()
         {
             base.OnDestroy();

@@ -48,11 +48,6 @@ namespace Fencing
             _customizationDataStorage.OnFlagChanged += OnFlagChanged;
         }
 
-        private void Start()
-        {
-            UpdateView(true);
-        }
-
         protected virtual void OnDestroy()
         {
             if (_customizationDataStorage != null)
