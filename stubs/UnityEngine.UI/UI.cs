@@ -172,7 +172,14 @@ namespace UnityEngine.UI
     {
         public RectTransform content { get; set; }
         public Vector2 velocity { get; set; }
-        public Scrollbar horizontalScrollbar { get; set; }
+        Scrollbar m_horizontalScrollbar;
+
+        // A blank prefab's scroll view holds its scrollbar, as its prefab did.
+        public Scrollbar horizontalScrollbar
+        {
+            get { return m_horizontalScrollbar ?? (gameObject.m_blank ? m_horizontalScrollbar = GetComponentInChildren<Scrollbar>() : null); }
+            set { m_horizontalScrollbar = value; }
+        }
         public void StopMovement() { velocity = Vector2.zero; }
     }
 

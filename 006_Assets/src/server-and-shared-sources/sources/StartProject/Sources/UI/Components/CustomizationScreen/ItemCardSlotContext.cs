@@ -22,7 +22,7 @@ namespace Fencing
             private set => CardTypeProperty.SetValue(value);
         }
 
-        public Collection<SelectedCardContext> Cards { get; } = new Collection<SelectedCardContext>();
+        public Collection<SelectedCardContext> Cards { get; } = new Collection<SelectedCardContext>(true);
 
         public Property<bool> IsNewProperty { get; } = new Property<bool>();
         public bool IsNew
