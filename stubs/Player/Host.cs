@@ -215,6 +215,10 @@ namespace UnityPlayer
         {
             switch (screenEvent)
             {
+                case ScreenEvent.INITIALIZE:
+                    if (screen.name == "CardRewardScreen" || screen.name == "BoosterRewardScreen")
+                        AddRewardCardsList(screen);
+                    break;
                 case ScreenEvent.Show:
                     _shown.Remove(screen);
                     _shown.Add(screen);
@@ -230,6 +234,17 @@ namespace UnityPlayer
                     _shown.Remove(screen);
                     break;
             }
+        }
+
+        // A reward screen's prefab holds its list of cards (the reward cards' binding, each card in the reward card's
+        // prefab), whose reveal plays the screen's animation to its end.
+        private static void AddRewardCardsList(GameObject screen)
+        {
+            var list = Object.Instantiate(Resources.Load<GameObject>("RewardCardsList"), screen.transform, false).AddComponent<UIRewardCardsSourceBinding>();
+            list.Path = "Cards";
+            list.ItemTemplate = Resources.Load<GameObject>("RewardCard");
+            SetSerializedField(list, "_animatedPath", "Animated");
+            SetSerializedField(list, "_timeScalePath", "TimeScale");
         }
 
         // A dialog's caption and description, and its buttons' labels by the methods they call. (A screen's

@@ -211,7 +211,9 @@ namespace DraviBex.UI
             go.name = prefabName;
             if (prefab == null)
                 go.transform.SetParent(MainCanvas.transform, false);
-            screen = go.GetComponent(type) ?? go.AddComponent(type);
+            // The prefab holds the screen script it is named after (the "MessageBoxEventScreen" shown as a MessageBoxScreen).
+            var screenType = type.Assembly.GetTypes().FirstOrDefault(t => t.Name == prefabName && type.IsAssignableFrom(t)) ?? type;
+            screen = go.GetComponent(screenType) ?? go.AddComponent(screenType);
             _screens[prefabName] = screen;
             _screenTypes[screen] = GuiScreenType.Screen;
             go.SetActive(false);
