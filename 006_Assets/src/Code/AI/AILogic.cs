@@ -329,9 +329,11 @@ namespace Fencing
             }
         }
 
+        // A disabled brain (between rounds, paused) takes no events: a move that ends after the round leaves it be.
         public void ProcessEvent(AILogic.FsmEvent evt)
         {
-            Fsm.ProcessEvent(evt);
+            if (enabled)
+                Fsm.ProcessEvent(evt);
         }
 
         public void ProcessEvent(string evt)

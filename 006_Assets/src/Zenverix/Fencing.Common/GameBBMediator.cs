@@ -246,6 +246,7 @@ namespace Fencing
 
             if (!_sharedLogicCore.Context.TutorialModule.IsStepPassed(S.TutorialFlags.IntroSequenceShow))
             {
+                _gui.Close<AppLoadingScreen>();
                 _gui.Get<TutorialLoadingScreen>().SetLoading();
                 _gui.Hide<PlayerStatsScreen>();
 
