@@ -31,6 +31,9 @@ namespace GameServer
         /// <summary>The feedback the players sent (SendFeedback), kept for the team to read.</summary>
         public readonly ConcurrentQueue<SendFeedback> Feedback = new ConcurrentQueue<SendFeedback>();
 
+        /// <summary>The session pings the players sent (SessionRequest), kept for the analytics.</summary>
+        public readonly ConcurrentQueue<SessionRequest> Sessions = new ConcurrentQueue<SessionRequest>();
+
         public GameServer(int port, Definitions defs)
         {
             _defs = defs;
@@ -140,6 +143,8 @@ namespace GameServer
                 ReplayBatch(playerId, request.ProcessCommandsBatchRequest, data, response);
             if (request.SendFeedback != null)
                 Feedback.Enqueue(request.SendFeedback);
+            if (request.SessionRequest != null)
+                Sessions.Enqueue(request.SessionRequest);
             if (request.ResetRequest != null || request.DeleteAccount != null)
                 _states.Remove(playerId);
             if (request.MkTowerRequest != null)

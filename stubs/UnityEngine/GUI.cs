@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's immediate-mode GUI (UnityEngine: GUI, GUILayout, GUILayoutOption, Event,
-// EventType) and TextGenerator. Nothing is drawn and no control is ever clicked; text fields keep their text.
+// EventType) and TextGenerator. Nothing is drawn; a button is clicked only when the host clicks it (Click, taken
+// by the frame's OnGUI that draws the button); text fields keep their text.
 namespace UnityEngine
 {
     public static class GUI
@@ -28,7 +29,20 @@ namespace UnityEngine
         public static void BeginVertical(params GUILayoutOption[] options) { }
         public static void EndVertical() { }
         public static void Label(string text, params GUILayoutOption[] options) { }
-        public static bool Button(string text, params GUILayoutOption[] options) { return false; }
+        static string s_clicked;
+
+        /// <summary>The host's click on the button with this text, in the next frame's OnGUI.</summary>
+        public static void Click(string text) { s_clicked = text; }
+
+        public static bool Button(string text, params GUILayoutOption[] options)
+        {
+            if (text != s_clicked) return false;
+            s_clicked = null;
+            return true;
+        }
+
+        // A click that no button of the frame took is lost.
+        internal static void EndFrame() { s_clicked = null; }
         public static string TextField(string text, params GUILayoutOption[] options) { return text; }
     }
 

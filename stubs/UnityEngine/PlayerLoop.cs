@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine's player loop: the frame driver that the host program (stubs/Player) calls.
 // Each RunFrame advances Time, runs Start before a script's first Update, then Update, the coroutines and
-// Invokes, LateUpdate, the end-of-frame coroutines and the pending Destroys, in Unity's order.
+// Invokes, LateUpdate, OnGUI, the end-of-frame coroutines and the pending Destroys, in Unity's order.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -58,6 +58,8 @@ namespace UnityEngine
             RunCoroutines(false);
             RunInvokes();
             foreach (var b in behaviours) if (b.m_started && Runs(b)) CallMessage(b, "LateUpdate", null);
+            foreach (var b in behaviours) if (b.m_started && Runs(b)) CallMessage(b, "OnGUI", null);
+            GUILayout.EndFrame();
             s_endOfFrame = true;
             RunCoroutines(true);
             s_endOfFrame = false;
@@ -76,6 +78,12 @@ namespace UnityEngine
         public static void Pause(bool paused)
         {
             foreach (var b in LiveBehaviours()) if (b.gameObject.activeInHierarchy) CallMessage(b, "OnApplicationPause", new object[] { paused });
+        }
+
+        /// <summary>Tells every script that the application gains or loses the focus (OnApplicationFocus).</summary>
+        public static void Focus(bool hasFocus)
+        {
+            foreach (var b in LiveBehaviours()) if (b.gameObject.activeInHierarchy) CallMessage(b, "OnApplicationFocus", new object[] { hasFocus });
         }
 
         /// <summary>Quits as Unity does: OnApplicationQuit on every script, then PlayerPrefs are saved.</summary>

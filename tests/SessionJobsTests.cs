@@ -1,0 +1,237 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.Threading;
+using DraviBex.ClientConfig;
+using DraviBex.FencingSerialization;
+using DraviBex.ServerClientUtils;
+using DraviBex.ServerShared;
+using DraviBex.SharedLogic;
+using DraviBex.SharedLogic.Defs;
+using DraviBex.SharedLogicClient;
+using Fencing;
+using Newtonsoft.Json;
+using S;
+using UnityDI;
+using UnityEngine;
+using UnityPlayer;
+using Xunit;
+using Object = UnityEngine.Object;
+
+// Jobs: the session pings, the save file, the progress conflict at the start, the debug menu. The Player's Host
+// starts the game against the game server stand-in from a save file (a player past the first tutorial fight).
+[Collection("Engine")]
+public class SessionJobsTests : IDisposable
+{
+    private readonly StringWriter _seen = new StringWriter();
+    private readonly GameServer.GameServer _server;
+    private readonly int _port;
+    private readonly SportsmanState _saved;
+    private Host _host;
+
+    public SessionJobsTests()
+    {
+        var listener = new TcpListener(IPAddress.Loopback, 0);
+        listener.Start();
+        _port = ((IPEndPoint)listener.LocalEndpoint).Port;
+        listener.Stop();
+        var defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
+        _server = new GameServer.GameServer(_port, defs);
+        _server.Start();
+
+        _saved = DefaultState.CreateDefaultState(defs, 0);
+        _saved.Name = "Anna";
+        _saved.TutorialSteps |= (int)(TutorialFlags.IntroSequenceShow | TutorialFlags.LisenceInfo);
+        PlayerPrefs.DeleteAll();
+        File.Delete(TaskInitPlayerState.SavePathBak);
+        WriteSave(_saved);
+    }
+
+    public void Dispose()
+    {
+        _host?.Unload();
+        _server.Dispose();
+        PlayerPrefs.DeleteAll();
+    }
+
+    // The save file as the game writes it: the state, its CRC and the save's version in PlayerPrefs.
+    private static void WriteSave(SportsmanState state)
+    {
+        var bytes = FencingSerializer.Serialize(state);
+        File.WriteAllBytes(TaskInitPlayerState.SavePath, bytes);
+        PlayerPrefs.SetInt("SaveCRC", (int)Crc32.Compute(bytes));
+        PlayerPrefs.SetInt("SaveVersion", TaskInitPlayerState.SaveVersion);
+    }
+
+    // The game's start in a new process (no object of an earlier run, the static caches empty, the Config pointing
+    // at the server), run to the main menu or to the start's dialog.
+    private void Launch(bool debugUI = false)
+    {
+        _host?.Unload();
+        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
+            Object.DestroyImmediate(go);
+        var config = new Config("configAndroidRelease") {ServerUrl = "http://127.0.0.1:" + _port + "/"};
+        config.IsDebugUI |= debugUI; // a debug build's Config
+        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
+            field.SetValue(null, field.FieldType == typeof(Config) ? config : null);
+        ((System.Collections.IDictionary)typeof(DraviBex.Utils.PlayerPrefsCached).GetField("Ints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
+        SceneLoader.ActiveLoaders.Clear();
+        GameInitState.InitComplete = false;
+        GameInitState.UIPreloadedFinish = false;
+        _seen.GetStringBuilder().Clear();
+        _host = new Host(_seen);
+        _host.LoadStartScene();
+        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen || Shown("dialog: "));
+    }
+
+    // The player quits the game.
+    private void Quit()
+    {
+        PlayerLoop.Quit();
+        _host.Unload();
+        _host = null;
+    }
+
+    private SharedLogicCore Core
+    {
+        get { return ContainerHolder.Container.Resolve<SharedLogicCore>(); }
+    }
+
+    // Frames run while the server's answers come (in real time).
+    private void RunUntil(Func<bool> done, int maxFrames = 3000)
+    {
+        for (var i = 0; i < maxFrames && !done(); i++)
+        {
+            _host.RunFrame();
+            Thread.Sleep(1);
+        }
+        Assert.True(done(), _seen.ToString());
+    }
+
+    // Runs until the server has answered what the game has sent so far (its requests go one at a time, in order).
+    private void Synced()
+    {
+        _host.RunFrame();
+        var answered = false;
+        ContainerHolder.Container.Resolve<RequestQueue>().SendRequest(new Request {SyncTime = new SyncTime()}, (response, data) => answered = true);
+        RunUntil(() => answered);
+    }
+
+    private bool Shown(string line)
+    {
+        return _seen.ToString().Split('\n').Any(l => l.StartsWith(line));
+    }
+
+    [Fact]
+    public void SessionIsPingedEachFifteenSecondsNotWhileAwayAndANewOneStartsAfterTenMinutesAway()
+    {
+        Launch();
+        RunUntil(() => _server.Sessions.Count == 1);
+        var first = _server.Sessions.Single();
+        Assert.True(first.HasSessionId);
+        Assert.Equal(Core.Context.Queries.UserId, first.PlayerId);
+        Assert.Equal(Core.Context.AnalyticsModule.SessionCounter, first.SessionId);
+
+        PlayerLoop.RunFrames(12 * 30);
+        Assert.Single(_server.Sessions);
+        RunUntil(() => _server.Sessions.Count == 2, 6 * 30);
+        Assert.False(_server.Sessions.Last().HasSessionId);
+
+        // The player leaves the game: no ping while it is away.
+        PlayerLoop.Focus(false);
+        PlayerLoop.RunFrames(20 * 30);
+        Assert.Equal(2, _server.Sessions.Count);
+
+        // Back eleven minutes later (the time the game kept when it lost the focus, set back): a new session.
+        var left = new DateTime(Convert.ToInt64(PlayerPrefs.GetString("SessionFocus")));
+        PlayerPrefs.SetString("SessionFocus", left.AddMinutes(-11).Ticks.ToString());
+        var sessions = Core.Context.AnalyticsModule.SessionCounter;
+        PlayerLoop.Focus(true);
+        RunUntil(() => _server.Sessions.Count == 3);
+        Assert.True(_server.Sessions.Last().HasSessionId);
+        Assert.Equal(sessions + 1, _server.Sessions.Last().SessionId);
+    }
+
+    [Fact]
+    public void EachCommandSavesTheStateWithItsCrcAndABackupAndASaveEditedOutsideTheGameFallsBackToTheBackup()
+    {
+        Launch();
+        Synced();
+        var before = File.ReadAllBytes(TaskInitPlayerState.SavePath);
+
+        // The player changes the gender and the game closes before its command leaves for the server.
+        ContainerHolder.Container.Resolve<CommandProcessor>().ExecuteCommand(new CommandSetGender {Gender = PlayerChar.Woman});
+        var saved = File.ReadAllBytes(TaskInitPlayerState.SavePath);
+        Assert.Equal(Core.SerializedState, saved);
+        Assert.Equal(Crc32.Compute(saved), (uint)PlayerPrefs.GetInt("SaveCRC"));
+        Assert.Equal(before, File.ReadAllBytes(TaskInitPlayerState.SavePathBak));
+        Quit();
+
+        // The save is edited outside the game: its CRC is not the one kept, the backup is taken (the server's).
+        var edited = FencingSerializer.Deserialize<SportsmanState>(saved);
+        edited.Name = "Mallory";
+        File.WriteAllBytes(TaskInitPlayerState.SavePath, FencingSerializer.Serialize(edited));
+        Launch();
+        Assert.IsType<MainMenuScreen>(_host.Gui.TopScreen);
+        Assert.Equal("Anna", Core.Context.PlayerIdentity.PlayerName);
+        Assert.Equal(PlayerChar.Man, Core.Context.Queries.Gender);
+    }
+
+    [Fact]
+    public void ProgressBehindTheServersAsksWhichToKeepTheServersIsTakenOrTheDevicesReplacesIt()
+    {
+        // The player plays on: the server holds more commands than the device's save below.
+        Launch();
+        ContainerHolder.Container.Resolve<CommandProcessor>().ExecuteCommand(new CommandSetGender {Gender = PlayerChar.Woman});
+        Synced();
+        Quit();
+        var device = FencingSerializer.Deserialize<SportsmanState>(FencingSerializer.Serialize(_saved));
+        device.CommandSerialNumber = 1;
+        device.Levels[0].EventState = EventState.Passed;
+
+        WriteSave(device);
+        Launch();
+        Assert.True(Shown("dialog: Saved progress | The server holds another progress (0 events won) than this device (1 events won). Which one do you keep? [OnPressA: SERVER] [OnPressB: DEVICE]"), _seen.ToString());
+        Assert.True(_host.Tap("OnPressA"));
+        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
+        Assert.Equal(PlayerChar.Woman, Core.Context.Queries.Gender);
+        Assert.Equal(0L, TaskInitPlayerState.CalculateStateValue(FencingSerializer.Deserialize<SportsmanState>(Core.SerializedState)));
+        Quit();
+
+        WriteSave(device);
+        Launch();
+        Assert.True(Shown("dialog: Saved progress"));
+        Assert.True(_host.Tap("OnPressB"));
+        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
+        Assert.Equal(PlayerChar.Man, Core.Context.Queries.Gender);
+        Synced();
+        Quit();
+
+        // The server took the device's state: the next start asks nothing.
+        Launch();
+        Assert.False(Shown("dialog: "), _seen.ToString());
+        Assert.Equal(PlayerChar.Man, Core.Context.Queries.Gender);
+        Assert.Equal(1L, TaskInitPlayerState.CalculateStateValue(FencingSerializer.Deserialize<SportsmanState>(Core.SerializedState)));
+    }
+
+    [Fact]
+    public void DebugMenuIsOffInTheReleaseConfigAndInADebugOnesItsActionsWork()
+    {
+        Launch();
+        Assert.IsType<MainMenuScreen>(_host.Gui.TopScreen);
+        Assert.Null(_host.Initializer.GetComponent<ZentanoDebugMenu>());
+        Quit();
+
+        Launch(debugUI: true);
+        Assert.NotNull(_host.Initializer.GetComponent<ZentanoDebugMenu>());
+        foreach (var button in new[] {"Debug", "Campaign >", "Enable fast win"})
+        {
+            GUILayout.Click(button);
+            _host.RunFrame();
+        }
+        Assert.True(ContainerHolder.Container.Resolve<GameSessionData>().FastWin);
+    }
+}
