@@ -215,7 +215,7 @@ namespace GameServer
             if (custom.Id != "FindPlayerByName")
                 return new DebugCustomResponse { StringParam1 = "Unknown command " + custom.Id };
             var found = _states.FirstOrDefault(x => FencingSerializer.Deserialize<SportsmanState>(x.Value).Name == custom.StringParam1);
-            return new DebugCustomResponse { StringParam1 = found.Key.ToString() };
+            return new DebugCustomResponse { IntParam1 = found.Key };
         }
     }
 }
