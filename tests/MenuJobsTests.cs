@@ -314,6 +314,8 @@ public class MenuJobsTests : IDisposable
     {
         _saved.DuelState.LeagueRating = 99;
         Start();
+        RunUntil(() => _host.Gui.TopScreen is MessageBoxEventScreen); // the manager's word on the duels fought
+        _host.Touch();
         Tap("ToLeaguesScreen");
         RunUntil(() => _host.Gui.TopScreen is LeaguesScreenViewModel);
         var leagues = (LeaguesScreenViewModel)_host.Gui.TopScreen;

@@ -174,7 +174,7 @@ public class MenuStartTests : IDisposable
 
         // The main menu shows it, and it leaves the queue.
         var shown = Assert.IsType<MessageBoxRevenueScreen>(_gui.TopScreen);
-        Assert.Equal("contract_win_1_name", Bound<string>(shown, "Caption").GetValue());
+        Assert.Equal("Three Wins", Bound<string>(shown, "Caption").GetValue());
         Assert.DoesNotContain(_state.ActiveNotifications, n => n.CommandQuestNotification != null);
         shown.OnPressA();
         Assert.IsType<MainMenuScreen>(_gui.TopScreen);
