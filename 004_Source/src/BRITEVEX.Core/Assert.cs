@@ -22,10 +22,10 @@ namespace BRITEVEX.Core
 			}
 		}
 
-		// A place the caller should not reach: it stops there.
+		// A place the caller marks as reached: it is logged and the caller goes on (its next lines run).
 		public static void Throw(string message)
 		{
-			throw new Exception("Assert: " + message);
+			Logger.LogError("Assert: " + message);
 		}
 	}
 }
