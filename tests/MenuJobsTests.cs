@@ -1,21 +1,11 @@
 using System;
-using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
-using DraviBex.ClientConfig;
-using DraviBex.FencingSerialization;
-using DraviBex.SharedLogic;
-using DraviBex.SharedLogic.Defs;
 using Fencing;
-using Newtonsoft.Json;
 using S;
 using UiData;
 using UnityDI;
 using UnityEngine;
-using UnityPlayer;
 using Xunit;
 using Object = UnityEngine.Object;
 
@@ -23,87 +13,8 @@ using Object = UnityEngine.Object;
 // character and country change, the leagues. The Player's Host starts the game against the game server stand-in
 // from a save file (a player past the first tutorial fight), to the main menu; the test taps as the player does.
 [Collection("Engine")]
-public class MenuJobsTests : IDisposable
+public class MenuJobsTests : HostGameTests
 {
-    private readonly StringWriter _seen = new StringWriter();
-    private readonly GameServer.GameServer _server;
-    private readonly int _port;
-    private readonly SportsmanState _saved;
-    private Host _host;
-
-    public MenuJobsTests()
-    {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        _port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
-        _server = new GameServer.GameServer(_port, defs);
-        _server.Start();
-
-        _saved = DefaultState.CreateDefaultState(defs, 0);
-        _saved.Name = "Anna";
-        _saved.TutorialSteps |= (int)(TutorialFlags.IntroSequenceShow | TutorialFlags.LisenceInfo);
-    }
-
-    public void Dispose()
-    {
-        _host?.Unload();
-        _server.Dispose();
-        PlayerPrefs.DeleteAll();
-    }
-
-    // The game started from the save file that holds the prepared state, to the main menu.
-    private void Start()
-    {
-        PlayerPrefs.DeleteAll();
-        File.WriteAllBytes(TaskInitPlayerState.SavePath, FencingSerializer.Serialize(_saved));
-        PlayerPrefs.SetInt("SaveVersion", TaskInitPlayerState.SaveVersion);
-        Launch();
-        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
-        PlayerLoop.RunFrames(10);
-    }
-
-    // The game's start in a new process: no object of an earlier run left, the static caches empty, the Config
-    // pointing at the server.
-    private void Launch()
-    {
-        _host?.Unload();
-        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
-            Object.DestroyImmediate(go);
-        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-            field.SetValue(null, field.FieldType == typeof(Config) ? new Config("configAndroidRelease") {ServerUrl = "http://127.0.0.1:" + _port + "/"} : null);
-        ((System.Collections.IDictionary)typeof(DraviBex.Utils.PlayerPrefsCached).GetField("Ints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-        SceneLoader.ActiveLoaders.Clear();
-        GameInitState.InitComplete = false;
-        GameInitState.UIPreloadedFinish = false;
-        _host = new Host(_seen);
-        _host.LoadStartScene();
-    }
-
-    private SharedLogicCore Core
-    {
-        get { return ContainerHolder.Container.Resolve<SharedLogicCore>(); }
-    }
-
-    // Frames run while the server's answers come (in real time).
-    private void RunUntil(Func<bool> done, int maxFrames = 3000)
-    {
-        for (var i = 0; i < maxFrames && !done(); i++)
-        {
-            _host.RunFrame();
-            Thread.Sleep(1);
-        }
-        Assert.True(done(), _seen.ToString());
-    }
-
-    // A tap on the last shown screen's button bound to the method, then the frames that show what it opens.
-    private void Tap(string method)
-    {
-        Assert.True(_host.Tap(method), method);
-        PlayerLoop.RunFrames(2);
-    }
-
     private static Property<T> Bound<T>(Component owner, string path)
     {
         return owner.GetComponentsInParent<UIRootContext>().First().FindProperty<T>(path, null);
@@ -127,11 +38,6 @@ public class MenuJobsTests : IDisposable
         list.Path = path;
         list.UpdateBinding();
         return Enumerable.Range(0, list.transform.childCount).Select(list.transform.GetChild).ToArray();
-    }
-
-    private bool Shown(string line)
-    {
-        return _seen.ToString().Split('\n').Any(l => l.StartsWith(line));
     }
 
     [Fact]

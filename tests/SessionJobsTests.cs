@@ -1,90 +1,26 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
-using System.Reflection;
-using System.Threading;
-using DraviBex.ClientConfig;
 using DraviBex.FencingSerialization;
 using DraviBex.ServerClientUtils;
 using DraviBex.ServerShared;
-using DraviBex.SharedLogic;
-using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
 using Fencing;
-using Newtonsoft.Json;
 using S;
 using UnityDI;
 using UnityEngine;
-using UnityPlayer;
 using Xunit;
-using Object = UnityEngine.Object;
 
 // Jobs: the session pings, the save file, the progress conflict at the start, the debug menu. The Player's Host
 // starts the game against the game server stand-in from a save file (a player past the first tutorial fight).
 [Collection("Engine")]
-public class SessionJobsTests : IDisposable
+public class SessionJobsTests : HostGameTests
 {
-    private readonly StringWriter _seen = new StringWriter();
-    private readonly GameServer.GameServer _server;
-    private readonly int _port;
-    private readonly SportsmanState _saved;
-    private Host _host;
-
     public SessionJobsTests()
     {
-        var listener = new TcpListener(IPAddress.Loopback, 0);
-        listener.Start();
-        _port = ((IPEndPoint)listener.LocalEndpoint).Port;
-        listener.Stop();
-        var defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
-        _server = new GameServer.GameServer(_port, defs);
-        _server.Start();
-
-        _saved = DefaultState.CreateDefaultState(defs, 0);
-        _saved.Name = "Anna";
-        _saved.TutorialSteps |= (int)(TutorialFlags.IntroSequenceShow | TutorialFlags.LisenceInfo);
         PlayerPrefs.DeleteAll();
         File.Delete(TaskInitPlayerState.SavePathBak);
         WriteSave(_saved);
-    }
-
-    public void Dispose()
-    {
-        _host?.Unload();
-        _server.Dispose();
-        PlayerPrefs.DeleteAll();
-    }
-
-    // The save file as the game writes it: the state, its CRC and the save's version in PlayerPrefs.
-    private static void WriteSave(SportsmanState state)
-    {
-        var bytes = FencingSerializer.Serialize(state);
-        File.WriteAllBytes(TaskInitPlayerState.SavePath, bytes);
-        PlayerPrefs.SetInt("SaveCRC", (int)Crc32.Compute(bytes));
-        PlayerPrefs.SetInt("SaveVersion", TaskInitPlayerState.SaveVersion);
-    }
-
-    // The game's start in a new process (no object of an earlier run, the static caches empty, the Config pointing
-    // at the server), run to the main menu or to the start's dialog.
-    private void Launch(bool debugUI = false)
-    {
-        _host?.Unload();
-        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
-            Object.DestroyImmediate(go);
-        var config = new Config("configAndroidRelease") {ServerUrl = "http://127.0.0.1:" + _port + "/"};
-        config.IsDebugUI |= debugUI; // a debug build's Config
-        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
-            field.SetValue(null, field.FieldType == typeof(Config) ? config : null);
-        ((System.Collections.IDictionary)typeof(DraviBex.Utils.PlayerPrefsCached).GetField("Ints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
-        SceneLoader.ActiveLoaders.Clear();
-        GameInitState.InitComplete = false;
-        GameInitState.UIPreloadedFinish = false;
-        _seen.GetStringBuilder().Clear();
-        _host = new Host(_seen);
-        _host.LoadStartScene();
-        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen || Shown("dialog: "));
     }
 
     // The player quits the game.
@@ -95,22 +31,6 @@ public class SessionJobsTests : IDisposable
         _host = null;
     }
 
-    private SharedLogicCore Core
-    {
-        get { return ContainerHolder.Container.Resolve<SharedLogicCore>(); }
-    }
-
-    // Frames run while the server's answers come (in real time).
-    private void RunUntil(Func<bool> done, int maxFrames = 3000)
-    {
-        for (var i = 0; i < maxFrames && !done(); i++)
-        {
-            _host.RunFrame();
-            Thread.Sleep(1);
-        }
-        Assert.True(done(), _seen.ToString());
-    }
-
     // Runs until the server has answered what the game has sent so far (its requests go one at a time, in order).
     private void Synced()
     {
@@ -118,11 +38,6 @@ public class SessionJobsTests : IDisposable
         var answered = false;
         ContainerHolder.Container.Resolve<RequestQueue>().SendRequest(new Request {SyncTime = new SyncTime()}, (response, data) => answered = true);
         RunUntil(() => answered);
-    }
-
-    private bool Shown(string line)
-    {
-        return _seen.ToString().Split('\n').Any(l => l.StartsWith(line));
     }
 
     [Fact]
