@@ -4,91 +4,28 @@ using System.Linq;
 using DraviBex.FencingSerialization;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
-using DraviBex.UI;
 using Fencing;
 using S;
 using UiData;
-using UnityDI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
-using Object = UnityEngine.Object;
+using static NDataBindings;
 
 // Jobs: registration, the main menu's daily quest, the notification queue. The game started as the Initializer
 // starts it (the start scene, the start's tasks, the FSM to the main menu) for a player past the first tutorial fight.
 [Collection("Engine")]
-public class MenuStartTests : IDisposable
+public class MenuStartTests : ClientStartTests
 {
-    private SharedLogicCore _core;
-    private SportsmanState _state;
-    private Gui _gui;
-    private Container _container;
-
-    public void Dispose()
-    {
-        PlayerPrefs.DeleteAll();
-        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
-            Object.DestroyImmediate(go);
-    }
-
-    // The start scene (as the host builds it) and the start's tasks, as the Initializer runs them, on a new
-    // player's state (past the first tutorial fight) or on the state the save file holds.
+    // The start on a new player's state as the test prepares it, or on the state the save file holds.
     private void Start(Action<SportsmanState> prepare, SportsmanState saved = null)
     {
-        new GameObject("EventSystem", typeof(EventSystem)) {tag = "EventSystem"};
-        new GameObject("Main Camera", typeof(Camera)) {tag = "MainCamera"};
-        var initializer = new GameObject("Initializer");
-        initializer.SetActive(false);
-        var mediatorObject = new GameObject("GameBBMediator");
-        mediatorObject.SetActive(false);
-        var mediator = mediatorObject.AddComponent<GameBBMediator>();
-        var fsm = mediatorObject.AddComponent<GameBBMediatorFSMHolder>();
-        typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", System.Reflection.BindingFlags.NonPublic |
-                                                 System.Reflection.BindingFlags.Instance).SetValue(fsm, mediator);
-        mediatorObject.SetActive(true);
-        UnityPlayer.Host.BuildSportsmenRoom().SetActive(true);
-
-        // A new start of the game: the start's per-process singletons are made anew.
-        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(System.Reflection.BindingFlags.NonPublic |
-                                                                              System.Reflection.BindingFlags.Static))
-            field.SetValue(null, null);
-        GameInitState.InitComplete = false;
-        GameInitState.UIPreloadedFinish = false;
-        new TaskInitDependencyInjection().Run();
-        _container = ContainerHolder.Container;
-        _container.RegisterInstance(initializer.AddComponent<Initializer>());
-
-        var defs = _container.Resolve<Definitions>();
-        defs.PopulateOptimizedCollections();
-        var state = saved ?? DefaultState.CreateDefaultState(defs, 1);
-        state.TutorialSteps |= (int) TutorialFlags.IntroSequenceShow;
-        prepare(state);
-        _state = state;
-        _core = new SharedLogicCore(state, defs);
-        _container.RegisterInstance(_core);
-
-        new TaskMakePlayers().Run();
-        new TaskInitScene().Run();
-        new TaskCallInit().Run();
-        new TaskUIPreload().Run();
-        for (var i = 0; i < 600 && !GameInitState.UIPreloadedFinish; i++)
-            PlayerLoop.RunFrame(); // the queue goes on once the preload has made every screen
-        _gui = _container.Resolve<Gui>();
-        // The queue's end: the init is complete and the FSM goes through the main menu to Menu.
-        typeof(Initializer).GetMethod("TaskQueueOnOnQueueComplete", System.Reflection.BindingFlags.NonPublic |
-                                      System.Reflection.BindingFlags.Instance).Invoke(_container.Resolve<Initializer>(), null);
-        PlayerLoop.RunFrames(10);
+        LoadStartScene(saved);
+        prepare(_state);
+        _core = new SharedLogicCore(_state, _container.Resolve<Definitions>());
+        RunStartTasks();
     }
 
-    private static void Tap(Component screen, string path)
-    {
-        var button = new GameObject("button").AddComponent<UIButtonBinding>();
-        button.transform.SetParent(screen.transform, false);
-        button.Path = path;
-        button.OnClick();
-        Object.DestroyImmediate(button.gameObject);
-    }
-
+    // The screen's own context (the main menu's is not a root context).
     private static Property<T> Bound<T>(Component screen, string path)
     {
         return screen.GetComponent<UIDataContext>().FindProperty<T>(path, null);

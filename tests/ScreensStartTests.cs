@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
@@ -10,59 +9,21 @@ using DraviBex.UI;
 using Fencing;
 using S;
 using UiData;
-using UnityDI;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
+using static NDataBindings;
 using Object = UnityEngine.Object;
 
 // Jobs: the game's other screens from the game's start (the start scene and the start's tasks, the container as
 // TaskInitDependencyInjection sets it), each opened as its caller opens it, its buttons tapped through NData's
 // bindings, the work done through CommandProcessor into the state.
 [Collection("Engine")]
-public class ScreensStartTests : IDisposable
+public class ScreensStartTests : ClientStartTests
 {
-    private readonly Container _container;
-    private readonly SportsmanState _state;
-    private SharedLogicCore _core;
-    private Gui _gui;
-
     public ScreensStartTests()
     {
         PlayerPrefs.DeleteAll();
-        new GameObject("EventSystem", typeof(EventSystem)) {tag = "EventSystem"};
-        new GameObject("Main Camera", typeof(Camera)) {tag = "MainCamera"};
-        var initializer = new GameObject("Initializer");
-        initializer.SetActive(false);
-        var mediatorObject = new GameObject("GameBBMediator");
-        mediatorObject.SetActive(false);
-        var mediator = mediatorObject.AddComponent<GameBBMediator>();
-        var fsm = mediatorObject.AddComponent<GameBBMediatorFSMHolder>();
-        typeof(GameBBMediatorFSMHolder).GetField("_gameBbMediator", System.Reflection.BindingFlags.NonPublic |
-                                                 System.Reflection.BindingFlags.Instance).SetValue(fsm, mediator);
-        mediatorObject.SetActive(true);
-        UnityPlayer.Host.BuildSportsmenRoom().SetActive(true);
-
-        // A new start of the game: the start's per-process singletons are made anew.
-        foreach (var field in typeof(TaskInitDependencyInjection).GetFields(System.Reflection.BindingFlags.NonPublic |
-                                                                              System.Reflection.BindingFlags.Static))
-            field.SetValue(null, null);
-        GameInitState.InitComplete = false;
-        GameInitState.UIPreloadedFinish = false;
-        new TaskInitDependencyInjection().Run();
-        _container = ContainerHolder.Container;
-        _container.RegisterInstance(initializer.AddComponent<Initializer>());
-        var defs = _container.Resolve<Definitions>();
-        defs.PopulateOptimizedCollections();
-        _state = DefaultState.CreateDefaultState(defs, 1);
-        _state.TutorialSteps |= (int) TutorialFlags.IntroSequenceShow;
-    }
-
-    public void Dispose()
-    {
-        PlayerPrefs.DeleteAll();
-        foreach (var go in Object.FindObjectsOfType<GameObject>().Where(go => go.transform.parent == null))
-            Object.DestroyImmediate(go);
+        LoadStartScene();
     }
 
     // TaskInitPlayerState on the state as the test set it, then the start's other tasks; the queue's end takes the
@@ -74,42 +35,7 @@ public class ScreensStartTests : IDisposable
         PlayerLoop.RunFrame(); // the state comes from the server frames later
         stats.InitializeSharedLogicCore(_core);
         stats.SubscribeToEvents();
-        _container.RegisterInstance(_core);
-        new TaskMakePlayers().Run();
-        new TaskInitScene().Run();
-        new TaskCallInit().Run();
-        new TaskUIPreload().Run();
-        for (var i = 0; i < 600 && !GameInitState.UIPreloadedFinish; i++)
-            PlayerLoop.RunFrame();
-        _gui = _container.Resolve<Gui>();
-        typeof(Initializer).GetMethod("TaskQueueOnOnQueueComplete", System.Reflection.BindingFlags.NonPublic |
-                                      System.Reflection.BindingFlags.Instance).Invoke(_container.Resolve<Initializer>(), null);
-        PlayerLoop.RunFrames(10);
-    }
-
-    // A tap on a button bound to the path, as NData's button binding makes it under the object's context.
-    private static void Tap(Component owner, string path)
-    {
-        var button = new GameObject("button").AddComponent<UIButtonBinding>();
-        button.transform.SetParent(owner.transform, false);
-        button.Path = path;
-        button.OnClick();
-        Object.DestroyImmediate(button.gameObject);
-    }
-
-    private static Property<T> Bound<T>(Component owner, string path)
-    {
-        return owner.GetComponentInParent<UIRootContext>().FindProperty<T>(path, null);
-    }
-
-    // The items of the collection at the path, each on its object, as NData's items-source binding lays them out.
-    private static List<Transform> Items(Component screen, string path)
-    {
-        var list = new GameObject("list").AddComponent<UIItemsSourceBinding>();
-        list.transform.SetParent(screen.transform, false);
-        list.Path = path;
-        list.UpdateBinding();
-        return Enumerable.Range(0, list.transform.childCount).Select(i => list.transform.GetChild(i)).ToList();
+        RunStartTasks();
     }
 
     [Fact]
