@@ -1,84 +1,40 @@
-using System;
-using System.IO;
 using System.Linq;
 using DraviBex.ClientConfig;
 using DraviBex.Localization;
 using DraviBex.QualitySwitcher;
-using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
-using DraviBex.SharedLogic.Defs;
-using DraviBex.SharedLogicClient;
 using DraviBex.UI;
-using DraviBex.Utils;
 using Fencing;
-using Newtonsoft.Json;
 using S;
 using TMPro;
 using UiData;
-using UnityDI;
 using UnityEngine;
 using Xunit;
+using static NDataBindings;
 
 // Jobs: dialogs and coach messages, settings (name, language, quality and frame rate). The menu's screens opened
 // as their callers open them, with the container set up as TaskInitDependencyInjection sets it and a player state
 // kept on the device.
 [Collection("Engine")]
-public class MenuTests : IDisposable
+public class MenuTests : ContainerTests
 {
-    private readonly Container _container;
     private readonly SharedLogicCore _core;
     private readonly Gui _gui;
 
     public MenuTests()
     {
-        var defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
-        defs.PopulateOptimizedCollections();
-        PlayerPrefs.DeleteAll();
-        var config = new Config("configAndroidRelease") { UseLocalState = true };
-        _container = ContainerHolder.Container = new Container();
-        _container.RegisterInstance(defs);
-        _container.RegisterCustom(() => config);
+        NewContainer(new Config("configAndroidRelease") { UseLocalState = true });
         _container.RegisterUnitySingleton<Gui>();
-        _container.RegisterUnitySingleton<NetworkState>();
-        _container.RegisterUnitySingleton<SharedTime>();
-        _container.RegisterUnitySingleton<UpdateProvider>();
-        _container.RegisterUnitySingleton<CommandProcessor>();
-        var requestQueue = new RequestQueue();
-        _container.RegisterCustom(() => requestQueue);
-        var localizationData = new LocalizationData();
-        _container.RegisterCustom(() => localizationData);
         _container.RegisterSingleton<CensorManager>();
         _container.RegisterUnitySingleton<UIVolumeControl>();
         _container.RegisterUnitySingleton<QualitySettingsManager>();
         _container.RegisterUnitySingleton<FacebookIntegration.FacebookLogin>();
         _container.RegisterUnitySingleton<PRINEVAN>();
-        _container.BuildUp(requestQueue);
-        _container.BuildUp(localizationData);
-        _core = new SharedLogicCore(DefaultState.CreateDefaultState(defs), defs);
+        BuildUpServices();
+        _core = new SharedLogicCore(DefaultState.CreateDefaultState(_defs), _defs);
         _container.RegisterInstance(_core);
         _container.Resolve<CensorManager>().Init();
         _gui = _container.Resolve<Gui>();
-    }
-
-    public void Dispose()
-    {
-        foreach (var gameObject in UnityEngine.Object.FindObjectsOfType<Component>().Select(c => c.gameObject).Distinct().ToList())
-            UnityEngine.Object.DestroyImmediate(gameObject);
-    }
-
-    // A tap on a button bound to the path, as NData's button binding makes it on the screen's context.
-    private static void Tap(Component screen, string path)
-    {
-        var button = new GameObject("button").AddComponent<UIButtonBinding>();
-        button.transform.SetParent(screen.transform, false);
-        button.Path = path;
-        button.OnClick();
-        UnityEngine.Object.DestroyImmediate(button.gameObject);
-    }
-
-    private static Property<T> Bound<T>(Component screen, string path)
-    {
-        return screen.GetComponent<UIRootContext>().FindProperty<T>(path, null);
     }
 
     [Fact]

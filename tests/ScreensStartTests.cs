@@ -3,7 +3,6 @@ using System.Linq;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
-using DraviBex.SharedLogicClient;
 using DraviBex.TaskQueueLib;
 using DraviBex.UI;
 using Fencing;

@@ -1,71 +1,31 @@
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using DraviBex.ClientConfig;
-using DraviBex.Localization;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
-using DraviBex.SharedLogic.Defs;
-using DraviBex.SharedLogicClient;
 using DraviBex.UI;
-using DraviBex.Utils;
 using Fencing;
-using Newtonsoft.Json;
 using S;
-using UiData;
-using UnityDI;
 using UnityEngine;
 using Xunit;
+using static NDataBindings;
 
 // Jobs: the game's other screens (club, styles, card shop, customization, reward cards, tower) opened as their
 // callers open them, with the container set up as TaskInitDependencyInjection sets it, their buttons tapped
 // through NData's bindings, the work done through CommandProcessor into the state.
 [Collection("Engine")]
-public class ScreensTests : IDisposable
+public class ScreensTests : ContainerTests
 {
-    private readonly Container _container;
-    private readonly Definitions _defs;
     private readonly SportsmanState _state;
     private SharedLogicCore _core;
 
     public ScreensTests()
     {
-        _defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
-        _defs.PopulateOptimizedCollections();
         _state = DefaultState.CreateDefaultState(_defs, 1);
-        PlayerPrefs.DeleteAll();
-        var config = new Config("configAndroidRelease") {UseLocalState = true};
-        _container = ContainerHolder.Container = new Container();
-        _container.RegisterInstance(_defs);
-        _container.RegisterCustom(() => config);
+        NewContainer(new Config("configAndroidRelease") {UseLocalState = true});
         _container.RegisterUnitySingleton<Gui>();
-        _container.RegisterUnitySingleton<NetworkState>();
-        _container.RegisterUnitySingleton<SharedTime>();
-        _container.RegisterUnitySingleton<UpdateProvider>();
-        _container.RegisterUnitySingleton<CommandProcessor>();
-        _container.RegisterInstance(new GameSessionData());
-        _container.RegisterSingleton<FencingStatExtension>();
-        _container.RegisterSingleton<CustomExtension>();
-        _container.RegisterUnitySingleton<MyTrackerFencingStats>();
-        _container.RegisterUnitySingleton<FencingStats>();
-        _container.RegisterUnitySingleton<CustomFencingStats>();
-        _container.RegisterUnitySingleton<IFencingStats, CompositeFencingStats>();
-        _container.RegisterUnitySingleton<PushNotificationsTracker>();
-        _container.RegisterUnitySingleton<PushNotificationIdsContainer>();
-        _container.RegisterUnitySingleton<PlayGameNotificationScheduler>();
-        var requestQueue = new RequestQueue();
-        _container.RegisterCustom(() => requestQueue);
-        var localizationData = new LocalizationData();
-        _container.RegisterCustom(() => localizationData);
-        _container.BuildUp(requestQueue);
-        _container.BuildUp(localizationData);
-    }
-
-    public void Dispose()
-    {
-        foreach (var gameObject in UnityEngine.Object.FindObjectsOfType<Component>().Select(c => c.gameObject).Distinct().ToList())
-            UnityEngine.Object.DestroyImmediate(gameObject);
+        RegisterStatsAndPush();
+        BuildUpServices();
     }
 
     // The player's state as TaskInitPlayerState hands it on: the shared logic over it, in the container.
@@ -79,31 +39,6 @@ public class ScreensTests : IDisposable
         _container.Resolve<PushNotificationIdsContainer>();
         PlayerLoop.RunFrames(2);
         stats.InitializeSharedLogicCore(_core);
-    }
-
-    // A tap on a button bound to the path, as NData's button binding makes it under the object's context.
-    private static void Tap(Component owner, string path)
-    {
-        var button = new GameObject("button").AddComponent<UIButtonBinding>();
-        button.transform.SetParent(owner.transform, false);
-        button.Path = path;
-        button.OnClick();
-        UnityEngine.Object.DestroyImmediate(button.gameObject);
-    }
-
-    private static Property<T> Bound<T>(Component owner, string path)
-    {
-        return owner.GetComponentInParent<UIRootContext>().FindProperty<T>(path, null);
-    }
-
-    // The items of the collection at the path, each on its object, as NData's items-source binding lays them out.
-    private static List<Transform> Items(Component screen, string path)
-    {
-        var list = new GameObject("list").AddComponent<UIItemsSourceBinding>();
-        list.transform.SetParent(screen.transform, false);
-        list.Path = path;
-        list.UpdateBinding();
-        return Enumerable.Range(0, list.transform.childCount).Select(i => list.transform.GetChild(i)).ToList();
     }
 
     [Fact]

@@ -6,17 +6,14 @@ using System.Net.Sockets;
 using System.Threading;
 using DraviBex.ClientConfig;
 using DraviBex.FencingSerialization;
-using DraviBex.Localization;
 using DraviBex.ServerClientUtils;
 using DraviBex.SharedLogic;
-using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
 using DraviBex.Utils;
 using Billing;
 using Fencing;
 using FlurrySDK;
 using Mycom.Tracker.Unity;
-using Newtonsoft.Json;
 using S;
 using UnityDI;
 using UnityEngine;
@@ -27,17 +24,14 @@ using Xunit;
 // Jobs: analytics events, bank (unpaid), sign-in, local push. The client's services with the container set up
 // as TaskInitDependencyInjection sets it, against the game server stand-in on a free 127.0.0.1 port.
 [Collection("Engine")]
-public class ServicesTests : IDisposable
+public class ServicesTests : ContainerTests
 {
-    private readonly Definitions _defs;
     private readonly int _port;
     private GameServer.GameServer _server;
-    private readonly Container _container;
     private SharedLogicCore _core;
 
     public ServicesTests()
     {
-        _defs = JsonConvert.DeserializeObject<Definitions>(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "Definitions.json")));
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
         _port = ((IPEndPoint)listener.LocalEndpoint).Port;
@@ -45,47 +39,24 @@ public class ServicesTests : IDisposable
         _server = new GameServer.GameServer(_port, _defs);
         _server.Start();
 
-        PlayerPrefs.DeleteAll();
         // A new process: the store is not connected yet (the billing keeps its connection in statics).
         foreach (var field in typeof(IOSBilling).GetFields(System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static))
             if (!field.IsLiteral)
                 field.SetValue(null, null);
-        var config = new Config("configAndroidRelease") { ServerUrl = "http://127.0.0.1:" + _port + "/" };
-        _container = ContainerHolder.Container = new Container();
-        _container.RegisterInstance(_defs);
-        _container.RegisterCustom(() => config);
-        _container.RegisterUnitySingleton<NetworkState>();
-        _container.RegisterUnitySingleton<SharedTime>();
-        _container.RegisterUnitySingleton<UpdateProvider>();
-        _container.RegisterUnitySingleton<CommandProcessor>();
-        var requestQueue = new RequestQueue();
-        _container.RegisterCustom(() => requestQueue);
-        var localizationData = new LocalizationData();
-        _container.RegisterCustom(() => localizationData);
-        _container.RegisterInstance(new GameSessionData());
-        _container.RegisterSingleton<FencingStatExtension>();
-        _container.RegisterSingleton<CustomExtension>();
-        _container.RegisterUnitySingleton<MyTrackerFencingStats>();
-        _container.RegisterUnitySingleton<FencingStats>();
-        _container.RegisterUnitySingleton<CustomFencingStats>();
-        _container.RegisterUnitySingleton<IFencingStats, CompositeFencingStats>();
+        NewContainer(new Config("configAndroidRelease") { ServerUrl = "http://127.0.0.1:" + _port + "/" });
+        RegisterStatsAndPush();
         _container.RegisterUnitySingleton<PRINEVAN>();
         _container.RegisterUnitySingleton<FacebookIntegration.FacebookLogin>();
         _container.RegisterUnitySingleton<PlayGamesIntegration.PlayGamesController>();
         _container.RegisterUnitySingleton<AchievementsHolder>();
-        _container.RegisterUnitySingleton<PushNotificationsTracker>();
-        _container.RegisterUnitySingleton<PushNotificationIdsContainer>();
-        _container.RegisterUnitySingleton<PlayGameNotificationScheduler>();
         _container.RegisterCustom<IBilling>(() => ContainerHolder.Container.Resolve<PRINEVAN>().Billing);
-        _container.BuildUp(requestQueue);
-        _container.BuildUp(localizationData);
+        BuildUpServices();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
         _server.Dispose();
-        foreach (var gameObject in UnityEngine.Object.FindObjectsOfType<Component>().Select(c => c.gameObject).Distinct().ToList())
-            UnityEngine.Object.DestroyImmediate(gameObject);
+        base.Dispose();
     }
 
     // The player's state from the server and the shared logic on it, as TaskInitPlayerState starts them;
