@@ -224,12 +224,6 @@ public class ScreensStartTests : ClientStartTests
         Assert.Equal(_core.Defs.LevelDefsById[id].EventType, Mediator.BattleMode);
     }
 
-    private static void SetSerialized(object target, string field, object value)
-    {
-        target.GetType().GetField(field, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public |
-                                         System.Reflection.BindingFlags.Instance).SetValue(target, value);
-    }
-
     [Fact]
     public void ARevealOfAPackagesCardsAddsTheBonusCardForAnAdWatched()
     {
@@ -239,11 +233,7 @@ public class ScreensStartTests : ClientStartTests
         // cards, each shown in the reward card's prefab.
         var canvas = _gui.MainCanvas.transform;
         var reveal = Enumerable.Range(0, canvas.childCount).Select(canvas.GetChild).First(t => t.name == "BoosterRewardScreen");
-        var list = Object.Instantiate(Resources.Load<GameObject>("RewardCardsList"), reveal, false).AddComponent<UIRewardCardsSourceBinding>();
-        list.Path = "Cards";
-        list.ItemTemplate = Resources.Load<GameObject>("RewardCard");
-        SetSerialized(list, "_animatedPath", "Animated");
-        SetSerialized(list, "_timeScalePath", "TimeScale");
+        var list = UnityPlayer.Host.AddRewardCardsList(reveal.gameObject);
         list.UpdateBinding();
 
         // A package bought in the bank: its cards (the package's money) revealed, then its bonus card.

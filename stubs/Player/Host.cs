@@ -238,13 +238,14 @@ namespace UnityPlayer
 
         // A reward screen's prefab holds its list of cards (the reward cards' binding, each card in the reward card's
         // prefab), whose reveal plays the screen's animation to its end.
-        private static void AddRewardCardsList(GameObject screen)
+        public static UIRewardCardsSourceBinding AddRewardCardsList(GameObject screen)
         {
             var list = Object.Instantiate(Resources.Load<GameObject>("RewardCardsList"), screen.transform, false).AddComponent<UIRewardCardsSourceBinding>();
             list.Path = "Cards";
             list.ItemTemplate = Resources.Load<GameObject>("RewardCard");
             SetSerializedField(list, "_animatedPath", "Animated");
             SetSerializedField(list, "_timeScalePath", "TimeScale");
+            return list;
         }
 
         // A dialog's caption and description, and its buttons' labels by the methods they call. (A screen's
