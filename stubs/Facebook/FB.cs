@@ -1,7 +1,7 @@
 // Stand-in for the Facebook SDK for Unity (namespace Facebook.Unity): init, login and logout, the feed share
 // and the Graph API call the game makes. There is no network: logging in signs in a local test user at once,
-// a share is only recorded (LastShare), and every query is answered at once with that user's profile (id,
-// name) and an empty "data" list.
+// a share posts nothing, and every query is answered at once with that user's profile (id, name) and an empty
+// "data" list.
 using System;
 using System.Collections.Generic;
 
@@ -33,10 +33,6 @@ namespace Facebook.Unity
         AccessToken AccessToken { get; }
     }
 
-    public interface IShareResult : IResult
-    {
-    }
-
     public delegate void InitDelegate();
 
     public class AccessToken
@@ -44,15 +40,6 @@ namespace Facebook.Unity
         public static AccessToken CurrentAccessToken { get; internal set; }
 
         public string UserId { get; internal set; }
-        public IEnumerable<string> Permissions { get; internal set; }
-    }
-
-    /// <summary>A recorded feed share.</summary>
-    public class FeedShareData
-    {
-        public Uri Link;
-        public string LinkName, LinkCaption, LinkDescription;
-        public Uri Picture;
     }
 
     public static class FB
@@ -64,8 +51,6 @@ namespace Facebook.Unity
 
         public static bool IsLoggedIn { get { return AccessToken.CurrentAccessToken != null; } }
 
-        public static FeedShareData LastShare { get; private set; }
-
         public static void Init(InitDelegate onInitComplete)
         {
             IsInitialized = true;
@@ -74,7 +59,7 @@ namespace Facebook.Unity
 
         public static void LogInWithReadPermissions(IEnumerable<string> permissions, FacebookDelegate<ILoginResult> callback)
         {
-            AccessToken.CurrentAccessToken = new AccessToken { UserId = TestUserId, Permissions = permissions };
+            AccessToken.CurrentAccessToken = new AccessToken { UserId = TestUserId };
             callback?.Invoke(new LoginResult());
         }
 
@@ -83,14 +68,8 @@ namespace Facebook.Unity
             AccessToken.CurrentAccessToken = null;
         }
 
-        public static void FeedShare(string toId = "", Uri link = null, string linkName = "", string linkCaption = "",
-            string linkDescription = "", Uri picture = null, string mediaSource = "", FacebookDelegate<IShareResult> callback = null)
+        public static void FeedShare(string linkCaption = "", string linkDescription = "", Uri picture = null)
         {
-            LastShare = new FeedShareData
-            {
-                Link = link, LinkName = linkName, LinkCaption = linkCaption, LinkDescription = linkDescription, Picture = picture
-            };
-            callback?.Invoke(new ShareResult());
         }
 
         public static void API(string query, HttpMethod method, FacebookDelegate<IGraphResult> callback,
@@ -106,13 +85,6 @@ namespace Facebook.Unity
             public IDictionary<string, object> ResultDictionary { get { return new Dictionary<string, object> { { "user_id", TestUserId } }; } }
             public bool Cancelled { get { return false; } }
             public AccessToken AccessToken { get { return AccessToken.CurrentAccessToken; } }
-        }
-
-        sealed class ShareResult : IShareResult
-        {
-            public string Error { get { return null; } }
-            public string RawResult { get { return "{\"posted\":true}"; } }
-            public IDictionary<string, object> ResultDictionary { get { return new Dictionary<string, object> { { "posted", true } }; } }
         }
 
         sealed class GraphResult : IGraphResult
