@@ -38,7 +38,6 @@ namespace UnityEngine.SocialPlatforms
     {
         string id { get; }
         double percentCompleted { get; }
-        bool completed { get; }
     }
 
     /// <summary>The achievements a platform keeps for its signed-in user: progress is reported only while signed in.</summary>
@@ -61,7 +60,6 @@ namespace UnityEngine.SocialPlatforms
         {
             public string id { get; set; }
             public double percentCompleted { get; set; }
-            public bool completed { get { return percentCompleted >= 100; } }
         }
     }
 
