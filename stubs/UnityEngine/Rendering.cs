@@ -177,8 +177,7 @@ namespace UnityEngine
         public void Stop(bool withChildren) { isPlaying = false; }
         public void Pause() { Pause(true); }
         public void Pause(bool withChildren) { isPlaying = false; }
-        public void Clear() { Clear(true); }
-        public void Clear(bool withChildren) { particleCount = 0; }
+        public void Clear() { particleCount = 0; }
     }
 
     public sealed class ParticleSystemRenderer : Renderer { }
