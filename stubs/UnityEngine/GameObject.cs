@@ -122,19 +122,18 @@ namespace UnityEngine
                 for (var type = c.GetType(); type.Assembly != typeof(GameObject).Assembly; type = type.BaseType)
                     foreach (var f in type.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
                     {
-                        if (!f.IsNotSerialized && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField), true))
-                            && f.GetValue(c) == null && (f.FieldType == typeof(GameObject) || f.FieldType == typeof(Transform) || f.FieldType == typeof(AnimationClip)))
+                        if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
+                            || f.GetValue(c) != null) continue;
+                        if (f.FieldType == typeof(AnimationClip))
                         {
-                            var blank = f.FieldType != typeof(AnimationClip) ? new GameObject(f.Name, m_inScene) { m_blank = true } : null;
-                            blank?.transform.SetParent(transform, false);
-                            f.SetValue(c, f.FieldType == typeof(GameObject) ? blank : f.FieldType == typeof(Transform) ? blank.transform : (object)new AnimationClip { name = f.Name });
+                            f.SetValue(c, new AnimationClip { name = f.Name });
                             continue;
                         }
                         // A TMP text of the UI is a TextMeshProUGUI.
                         var partType = f.FieldType == typeof(TMPro.TMP_Text) ? typeof(TMPro.TextMeshProUGUI) : f.FieldType;
-                        if (f.IsNotSerialized || f.IsInitOnly || !(f.IsPublic || f.IsDefined(typeof(SerializeField), true))
-                            || f.GetValue(c) != null || partType.IsAbstract || !typeof(Component).IsAssignableFrom(partType)) continue;
-                        var above = growing.LastOrDefault(f.FieldType.IsInstanceOfType);
+                        var plain = f.FieldType == typeof(GameObject) || f.FieldType == typeof(Transform);
+                        if (!plain && (partType.IsAbstract || !typeof(Component).IsAssignableFrom(partType))) continue;
+                        var above = plain ? null : growing.LastOrDefault(f.FieldType.IsInstanceOfType);
                         if (above != null)
                         {
                             f.SetValue(c, above);
@@ -142,7 +141,7 @@ namespace UnityEngine
                         }
                         var part = new GameObject(f.Name, m_inScene) { m_blank = true };
                         part.transform.SetParent(transform, false);
-                        f.SetValue(c, part.AddComponent(partType));
+                        f.SetValue(c, f.FieldType == typeof(GameObject) ? part : f.FieldType == typeof(Transform) ? part.transform : (object)part.AddComponent(partType));
                     }
             }
             finally
