@@ -80,10 +80,11 @@ namespace Fencing
             var selectedIndex = _viewModel.Slots.SelectedIndex;
             _viewModel.Slots.Clear();
             _slotModels.Clear();
+            var missionStates = _sharedLogicCore.Context.ClubModule.GetMissionsClone();
             foreach (var slotDef in _sharedLogicCore.Defs.ClubMissionSlots)
             {
                 var slotModel = new ClubMissionSlotModel(_sharedLogicCore, slotDef, _viewModel.Slots);
-                var missionState = _sharedLogicCore.Context.ClubModule.GetMissionsClone()
+                var missionState = missionStates
                     .FirstOrDefault(m => _sharedLogicCore.Defs.ClubMission.First(d => d.Id == m.Id).SlotId == slotDef.Id);
                 if (missionState != null)
                 {
