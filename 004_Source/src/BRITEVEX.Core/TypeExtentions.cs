@@ -52,5 +52,10 @@ namespace BRITEVEX.Core
 			}
 			return sb.ToString();
 		}
+
+		public static bool IsNullOrEmpty(this string value)
+		{
+			return string.IsNullOrEmpty(value);
+		}
 	}
 }
