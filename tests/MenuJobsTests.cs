@@ -7,6 +7,7 @@ using UiData;
 using UnityDI;
 using UnityEngine;
 using Xunit;
+using static NDataBindings;
 using Object = UnityEngine.Object;
 
 // Jobs of the menu's side: the top bar, the energy refill, profile and achievements, settings, the rating, the
@@ -15,31 +16,6 @@ using Object = UnityEngine.Object;
 [Collection("Engine")]
 public class MenuJobsTests : HostGameTests
 {
-    private static Property<T> Bound<T>(Component owner, string path)
-    {
-        return owner.GetComponentsInParent<UIRootContext>().First().FindProperty<T>(path, null);
-    }
-
-    // A tap on the button bound to the path under the object's context, as NData's button binding makes it.
-    private static void Tap(Component owner, string path)
-    {
-        var button = new GameObject(path).AddComponent<UIButtonBinding>();
-        button.transform.SetParent(owner.transform, false);
-        button.Path = path;
-        button.OnClick();
-        Object.DestroyImmediate(button.gameObject);
-    }
-
-    // The items of the collection at the path, each on its object, as NData's items-source binding lays them out.
-    private static Transform[] Items(Component screen, string path)
-    {
-        var list = new GameObject(path).AddComponent<UIItemsSourceBinding>();
-        list.transform.SetParent(screen.transform, false);
-        list.Path = path;
-        list.UpdateBinding();
-        return Enumerable.Range(0, list.transform.childCount).Select(list.transform.GetChild).ToArray();
-    }
-
     [Fact]
     public void TheTopBarShowsTheStatesMoneyAndItsButtonsOpenTheRatingAndTheBank()
     {
@@ -61,9 +37,9 @@ public class MenuJobsTests : HostGameTests
         Tap("OpenBank");
         var bank = _host.Gui.Get<BankScreen>();
         Assert.Same(bank, _host.Gui.TopScreen);
-        Tap(bank, "SwitchToMoney");
+        NDataBindings.Tap(bank, "SwitchToMoney");
         var money = Object.FindObjectsOfType<Component>().Single(c => c.GetType().Name == "MoneyShopScreen" && c.gameObject.activeInHierarchy);
-        Tap(Items(money, "SoftMoney").Last(), "OnClick");
+        NDataBindings.Tap(Items(money, "SoftMoney").Last(), "OnClick");
         Tap("OnPressA");
         Assert.Equal(1040, Bound<int>(topBar, "Money.Ingame").GetValue());
         Assert.Equal(20, Bound<int>(topBar, "Money.Real").GetValue());
@@ -119,7 +95,7 @@ public class MenuJobsTests : HostGameTests
         Assert.True(achievements.gameObject.activeInHierarchy);
         var row = Items(achievements, "Achievements").Single(r => Bound<string>(r, "Id").GetValue() == won.Id);
         Assert.True(Bound<bool>(row, "RevenueReady").GetValue());
-        Tap(row, "GetRevenue");
+        NDataBindings.Tap(row, "GetRevenue");
         Assert.Equal(5, Core.Context.MoneyModule.Real);
         Assert.True(Core.Context.QuestModule.AchievementStates.Single(q => q.Id == won.Id).RevenueUsed);
         Assert.False(tabs.HasUnusedAchievements);
@@ -198,7 +174,7 @@ public class MenuJobsTests : HostGameTests
         Tap("ChangeCharacter");
         var characters = _host.Gui.Get<ChangeCharacterScreen>();
         var woman = Items(characters, "Objects")[1];
-        Tap(woman, "SetAsActive");
+        NDataBindings.Tap(woman, "SetAsActive");
         Assert.Equal(PlayerChar.Woman, Core.Context.Queries.Gender);
         Assert.True(Bound<bool>(woman, "Activated").GetValue());
         Tap("GoBack");
