@@ -13,7 +13,6 @@ namespace Fencing
         public TutorialRoundStepShowMessage(TutorialRoundBase round, S.BattleActionSlot[] slots = null,
             bool resetSportsmans = true) : base(round, 1, slots, resetSportsmans)
         {
-            ContainerHolder.Container.BuildUp(this);
         }
 
         /// <summary>The fight's time stops while the message shows.</summary>
