@@ -20,11 +20,6 @@ namespace Fencing
         private BattleInputTutorialContext _viewModel;
         private bool _tweenIgnoreTimeScale;
 
-        public BattleInputTutorialContext ViewModel
-        {
-            get { return _viewModel; }
-        }
-
         private void Awake()
         {
             ContainerHolder.Container.BuildUp(this);
