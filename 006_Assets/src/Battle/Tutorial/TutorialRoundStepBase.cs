@@ -450,7 +450,7 @@ namespace Fencing
                 controls.InputScreen.UpdateInput();
         }
 
-        private BattleActionSlot SlotOf(BattleActionType type)
+        protected BattleActionSlot SlotOf(BattleActionType type)
         {
             return SharedLogicCore.Defs.BattleActionsByType[type].Slot;
         }

@@ -115,13 +115,14 @@ namespace Fencing
 
             // Time stops only for an answer that can come: the step's move not cooling down (a move tried too
             // early lets the opponent's attack through).
-            var answer = Player.GetSlotAction(SharedLogicCore.Defs.BattleActionsByType[ActionType].Slot);
+            var slot = SlotOf(ActionType);
+            var answer = Player.GetSlotAction(slot);
             var freezeAt = UnityEngine.Mathf.Min(_delayBeforeFreeze, MoveTimings.Get(_cue.Type).HitTime / 2);
             if (answer != null && Player.SportsmanAttack.IsReady(answer) &&
                 UnityEngine.Time.time - Opponent.SportsmanAttack.ActionStartTime >= freezeAt)
             {
                 Freeze(true);
-                FocusButton(SharedLogicCore.Defs.BattleActionsByType[ActionType].Slot);
+                FocusButton(slot);
             }
         }
     }
