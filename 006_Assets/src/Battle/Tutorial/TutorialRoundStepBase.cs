@@ -97,7 +97,7 @@ namespace Fencing
 
         protected float ForceNotificationDelay { get; private set; }
 
-        /// <summary>Whether the player's move stands no nearer to the opponent than the movement point asks.</summary>
+        /// <summary>Whether the player stands where the movement point asks (none set: anywhere).</summary>
         protected bool IsAtMovementPoint
         {
             get
