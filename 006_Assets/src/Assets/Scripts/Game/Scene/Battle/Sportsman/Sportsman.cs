@@ -13,9 +13,12 @@ namespace Fencing
     /// A fencer, the player's or the AI's: its score in the battle, its opponent, its moves (PlayerAttack) and the
     /// repertoire they come from, its cards' effects, its view model, and the battle's lifecycle as the rounds call it.
     /// The taps of its input (CompositeInput) become moves through the round's BattleActionDispatcher while a round
-    /// is being fought. Its focus and the mini-games of a battle are in Sportsman.Battle.cs.
+    /// is being fought. In a battle, its focus bar (SportsmanFocus), made when the battle is prepared, rebuilt when its
+    /// cards change during it and filled each frame of the fight; and the mini-games it plays: the evasion when the
+    /// opponent's blade meets it (DefeatHitMinigameDetector) and the break of the opponent's guard
+    /// (OpponentBlockMinigameDetector).
     /// </summary>
-    public abstract partial class Sportsman : InitableMonoBehaviour
+    public abstract class Sportsman : InitableMonoBehaviour
     {
         public event Action OnHitsChanged = () => { };
         public event Action OnChangeCharacter = () => { };
@@ -23,6 +26,9 @@ namespace Fencing
 
         [Dependency]
         protected SharedLogicCore _sharedLogic;
+
+        [Dependency]
+        protected GameBBMediator _gameMediator;
 
         protected Definitions _actionDefs;
         protected readonly List<BattleActionState> OpenedActionStates = new List<BattleActionState>();
@@ -33,6 +39,7 @@ namespace Fencing
         private bool _isFighting;
         private Vector3 _startPosition;
         private Quaternion _startRotation;
+        private OpponentBlockMinigameDetector _opponentBlockDetector;
 
         public bool IsMainPlayer { get; set; }
 
@@ -46,6 +53,11 @@ namespace Fencing
         public BattleActionDispatcherBase ActionDispatcher { get; set; }
 
         public SportsmanViewModel ViewModel { get; private set; } = new SportsmanViewModel();
+
+        public SportsmanFocus SportsmanFocus { get; private set; }
+
+        /// <summary>The evasion mini-game of the battle (the focus tutorial makes its dodges sure).</summary>
+        public DefeatHitMinigameDetector DefeatHitDetector { get; private set; }
 
         public int Points { get; set; }
 
@@ -234,11 +246,48 @@ namespace Fencing
             TickFocus();
         }
 
-        // The battle's focus and mini-games (Sportsman.Battle.cs): made for a battle, rebuilt when the cards change.
-        partial void StartBattle();
-        partial void RebuildFocus();
-        partial void TickFocus();
-        partial void StopBattle();
+        // The battle's focus and mini-games: made for a battle, rebuilt when the cards change.
+        private void StartBattle()
+        {
+            StopBattle();
+            SportsmanFocus = new SportsmanFocus(this);
+            DefeatHitDetector = new DefeatHitMinigameDetector(gameObject);
+            _opponentBlockDetector = new OpponentBlockMinigameDetector(gameObject);
+        }
+
+        private void RebuildFocus()
+        {
+            if (SportsmanFocus == null)
+                return;
+
+            var focus = SportsmanFocus.NormalizedFocus;
+            SportsmanFocus.Dispose();
+            SportsmanFocus = new SportsmanFocus(this);
+            SportsmanFocus.SetFocusValue(focus);
+        }
+
+        private void TickFocus()
+        {
+            if (SportsmanFocus != null && SportsmanFocus.IsInFight)
+                SportsmanFocus.Tick();
+        }
+
+        private void StopBattle()
+        {
+            if (SportsmanFocus != null)
+            {
+                SportsmanFocus.Dispose();
+                SportsmanFocus = null;
+            }
+
+            if (DefeatHitDetector != null)
+            {
+                DefeatHitDetector.Dispose();
+                _opponentBlockDetector.Dispose();
+                DefeatHitDetector = null;
+                _opponentBlockDetector = null;
+            }
+        }
 
         public virtual void CleanUpAfterBattle()
         {
