@@ -207,24 +207,8 @@ public class MenuJobsTests : HostGameTests
         RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
 
         // A duel against the bot (the server has no opponent), won by the player's touches.
-        UnityEngine.Random.InitState(1);
         Tap("Duel");
-        RunUntil(() => _host.Mediator.IsInFight);
-        var opponent = ContainerHolder.Container.Resolve<AISportsman>("Opponent");
-        opponent.BrainMode = AIMode.Off;
-        var player = ContainerHolder.Container.Resolve<Player>("Player");
-        RunUntil(() =>
-        {
-            if (_host.Mediator.IsInFight)
-            {
-                var near = Mathf.Abs(opponent.transform.position.x - player.transform.position.x) <= 2f;
-                _host.Tap(near ? "ReleaseForward" : "PressForward");
-                if (near)
-                    _host.Tap("Attack");
-            }
-            _host.Tap("Skip");
-            return _host.Gui.Get<RewardPVPScreen>() != null && _host.Gui.Get<RewardPVPScreen>().gameObject.activeSelf;
-        });
+        WinTheFight(() => _host.Gui.Get<RewardPVPScreen>() != null && _host.Gui.Get<RewardPVPScreen>().gameObject.activeSelf);
 
         // The reward screen: the duel's achievement, then the new league's popup.
         RunUntil(() => _host.Gui.TopScreen is AchievementsPopUp);
@@ -248,5 +232,49 @@ public class MenuJobsTests : HostGameTests
             Thread.Sleep(1);
         }
         Assert.False(Shown("dialog: Error"), _seen.ToString());
+    }
+
+    // The fight just started is won by the player's touches (the opponent stands), until the result is shown.
+    private void WinTheFight(Func<bool> resultShown)
+    {
+        UnityEngine.Random.InitState(1);
+        RunUntil(() => _host.Mediator.IsInFight);
+        var opponent = ContainerHolder.Container.Resolve<AISportsman>("Opponent");
+        opponent.BrainMode = AIMode.Off;
+        var player = ContainerHolder.Container.Resolve<Player>("Player");
+        RunUntil(() =>
+        {
+            if (_host.Mediator.IsInFight)
+            {
+                var near = Mathf.Abs(opponent.transform.position.x - player.transform.position.x) <= 2f;
+                _host.Tap(near ? "ReleaseForward" : "PressForward");
+                if (near)
+                    _host.Tap("Attack");
+            }
+            _host.Tap("Skip");
+            return resultShown();
+        });
+    }
+
+    [Fact]
+    public void ATowerFightWonGivesItsCardAndItsTokenAndGoesBackToTheTower()
+    {
+        _saved.TutorialSteps |= (int)TutorialFlags.LeaderboardsTutor;
+        Start();
+        Tap("LeaderboardScreen");
+        RunUntil(() => _host.Gui.TopScreen is LeaderboardScreen);
+        PlayerLoop.RunFrames(2);
+        var tokens = Core.Context.EnergyModule.Amount(DateTime.UtcNow);
+        var money = Core.Context.MoneyModule.Ingame;
+
+        // The next contest won: a token spent on it, the win's token and the level's drop (its cards shown) given on Continue.
+        Tap("ProceedMkTowerContest");
+        WinTheFight(() => _host.Gui.TopScreen is MkTowerRewardScreen);
+        Tap("Continue");
+        RunUntil(() => _host.Gui.TopScreen.name == "CardRewardScreen");
+        Assert.Equal(1, Core.Context.MkTowerModule.TotalWins);
+        Assert.Equal(tokens, Core.Context.EnergyModule.Amount(DateTime.UtcNow));
+        Assert.True(Core.Context.MoneyModule.Ingame > money);
+        RunUntil(() => _host.Gui.TopScreen is LeaderboardScreen, eachFrame: () => _host.Tap("OnContinue"));
     }
 }
