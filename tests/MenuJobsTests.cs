@@ -277,4 +277,26 @@ public class MenuJobsTests : HostGameTests
         Assert.True(Core.Context.MoneyModule.Ingame > money);
         RunUntil(() => _host.Gui.TopScreen is LeaderboardScreen, eachFrame: () => _host.Tap("OnContinue"));
     }
+
+    [Fact]
+    public void ATowerStepPassedGivesItsRewardFromItsPopup()
+    {
+        _saved.TutorialSteps |= (int)TutorialFlags.LeaderboardsTutor;
+        var step = _saved.MkTowerStates.TowerModes.First(m => m.MkTowerMode == MkTowerMode.Normal).Steps[0];
+        step.IsPassed = true;
+        Start();
+        Tap("LeaderboardScreen");
+        RunUntil(() => _host.Gui.TopScreen is LeaderboardScreen);
+        PlayerLoop.RunFrames(2);
+        var tower = (LeaderboardScreen)_host.Gui.TopScreen;
+        var money = Core.Context.MoneyModule.Ingame;
+
+        // The passed step's popup, its reward taken: the step's package (its drop) is the player's.
+        NDataBindings.Tap(Items(tower, "TowerSteps")[0], "OpenPopup");
+        Assert.True(Bound<bool>(tower, "Popup.IsRevenueReady").GetValue());
+        NDataBindings.Tap(tower, "Popup.GiveRevenue");
+        Assert.True(Core.Context.MkTowerModule.CurrentTowerState.Steps[0].IsRevenueGetted);
+        Assert.True(Core.Context.MoneyModule.Ingame > money);
+        RunUntil(() => _host.Gui.TopScreen.name == "BoosterRewardScreen");
+    }
 }
