@@ -299,4 +299,22 @@ public class MenuJobsTests : HostGameTests
         Assert.True(Core.Context.MoneyModule.Ingame > money);
         RunUntil(() => _host.Gui.TopScreen.name == "BoosterRewardScreen");
     }
+
+    [Fact]
+    public void TheTowersFirstVisitShowsItsMessageOnce()
+    {
+        Start();
+        Tap("LeaderboardScreen");
+        RunUntil(() => Shown("dialog: The tower |"));
+        Assert.True(_host.Touch());
+        Assert.IsType<LeaderboardScreen>(_host.Gui.TopScreen);
+
+        // The next visit: no message.
+        Tap("GoBack");
+        RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
+        Tap("LeaderboardScreen");
+        RunUntil(() => _host.Gui.TopScreen is LeaderboardScreen);
+        PlayerLoop.RunFrames(10);
+        Assert.Single(_seen.ToString().Split('\n'), l => l.StartsWith("dialog: The tower |"));
+    }
 }

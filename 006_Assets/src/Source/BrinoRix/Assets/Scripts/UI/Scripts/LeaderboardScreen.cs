@@ -126,14 +126,13 @@ namespace Fencing
             _cityGrid.FocusOn(currentTierDef, true, true, true);
             _cityGrid.SetVisible(true, true);
             _commandProcessor.ExecuteCommand(new CommandEnteredLeaderboardScreen());
+            UpdateLeaderboardContext();
 
             if(!_sharedLogicCore.Context.TutorialModule.IsStepPassed(TutorialFlags.LeaderboardsTutor))
             {
                 _commandProcessor.ExecuteCommand(new CommandTutorInfoPassed { Flag = TutorialFlags.LeaderboardsTutor });
             }
 
-            UpdateLeaderboardContext();
-            
             if (ViewModel.IsFirstTime)
             {
                 MessageBoxScreen msgBox = MessageBoxScreen.Show("MessageBoxEventScreen");
