@@ -317,4 +317,23 @@ public class MenuJobsTests : HostGameTests
         PlayerLoop.RunFrames(10);
         Assert.Single(_seen.ToString().Split('\n'), l => l.StartsWith("dialog: The tower |"));
     }
+
+    [Fact]
+    public void TheCoachsFreePackIsTakenFromTheShopForNothing()
+    {
+        _saved.MetaTutorialCydaRioersFlags |= (int)(MetaTutorialCydaRioersFlags.PVEFirstWin_ | MetaTutorialCydaRioersFlags.StylesFirstEnter_);
+        Start();
+        // The coach's word on the main menu: its gift opens the bank at the packages, the free one highlighted.
+        RunUntil(() => Shown("dialog: Coach | A gift for you"));
+        Tap("OnPressA");
+        var shop = Object.FindObjectsOfType<Component>().Single(c => c.GetType().Name == "PackageShopScreen" && c.gameObject.activeInHierarchy);
+        var free = Items(shop, "Packages").Single(p => Bound<bool>(p, "IsPackageHighlighted").GetValue());
+        Assert.True(Bound<bool>(free, "Free").GetValue());
+
+        // Taken: the step is passed, the packages on sale show again (the free one no more).
+        NDataBindings.Tap(free, "OnStartBuy");
+        Tap("OnPressA");
+        Assert.True(Core.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_));
+        Assert.DoesNotContain(Items(shop, "Packages"), p => Bound<bool>(p, "Free").GetValue());
+    }
 }
