@@ -336,4 +336,18 @@ public class MenuJobsTests : HostGameTests
         Assert.True(Core.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_));
         Assert.DoesNotContain(Items(shop, "Packages"), p => Bound<bool>(p, "Free").GetValue());
     }
+
+    [Fact]
+    public void TheMainMenusPackagesOpenTheBankAtThePackagesAfterItsCards()
+    {
+        Start();
+        Tap("ToCards");
+        var bank = _host.Gui.Get<BankScreen>();
+        Assert.True(Bound<bool>(bank, "IsCardsTab").GetValue());
+        Tap("Close");
+        Tap("ToPackages");
+        Assert.Same(bank, _host.Gui.TopScreen);
+        Assert.True(Bound<bool>(bank, "IsPackagesTab").GetValue());
+        Assert.False(_host.Gui.Get<ShopCardsScreen>().gameObject.activeSelf);
+    }
 }

@@ -7,7 +7,7 @@ using UnityEngine;
 
 namespace Fencing
 {
-    /// <summary>The tab the bank opens at; None keeps the one it was left at.</summary>
+    /// <summary>The tab the bank opens at; None opens it at the packages.</summary>
     public enum BankScreenSubType
     {
         None,
@@ -106,10 +106,8 @@ namespace Fencing
                         SwitchToCards();
                     else if (AfterShowingSwithToMoney)
                         SwitchToMoney();
-                    else if (_tab == null)
-                        SwitchToPackages();
                     else
-                        _gui.Show(_tab.GetType(), GuiScreenType.Exclusive);
+                        SwitchToPackages();
                     AfterShowingSwithToCards = false;
                     AfterShowingSwithToMoney = false;
                     break;
