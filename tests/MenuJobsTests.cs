@@ -11,7 +11,8 @@ using static NDataBindings;
 using Object = UnityEngine.Object;
 
 // Jobs of the menu's side: the top bar, the energy refill, profile and achievements, settings, the rating, the
-// character and country change, the leagues. The Player's Host starts the game against the game server stand-in
+// character and country change, the leagues, the tower (its win, its steps, its first visit), the bank's tabs and
+// the coach's free pack. The Player's Host starts the game against the game server stand-in
 // from a save file (a player past the first tutorial fight), to the main menu; the test taps as the player does.
 [Collection("Engine")]
 public class MenuJobsTests : HostGameTests
