@@ -121,9 +121,20 @@ namespace GameServer
                 response.ServerStackTrace = e.ToString();
             }
 
-            Console.WriteLine("player {0}, request {1}: {2}", playerId, request.SerialNumber, response.ResponseCode);
+            Console.WriteLine("player {0}, request {1} {2}: {3}", playerId, request.SerialNumber, Kind(request), response.ResponseCode);
             answer.Response = CommonSerializer.Serialize(response);
             return answer;
+        }
+
+        // What the request asks, for the log: the kinds of its messages (an analytics request's with its events' names).
+        private static string Kind(Request request)
+        {
+            var kinds = typeof(Request).GetProperties()
+                .Where(p => p.PropertyType.IsClass && p.PropertyType != typeof(string) && p.GetValue(request) != null)
+                .Select(p => p.Name).ToList();
+            if (request.AnalyticsEventRequest != null)
+                kinds.Add("(" + string.Join(", ", request.AnalyticsEventRequest.AnalyticsEvents.Select(e => e.LogName)) + ")");
+            return string.Join(" ", kinds);
         }
 
         // Returns the answer's payload; SyncTime, SessionRequest, AddPolicyLog, SendFeedback and RegisterPayment

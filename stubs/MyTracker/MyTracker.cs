@@ -1,7 +1,10 @@
 // Stand-in for the myTracker SDK for Unity (namespace Mycom.Tracker.Unity): records the tracker id and
-// each tracked event, and sends nothing. No attribution ever arrives, so the listener is only kept.
+// each tracked event, writes each event to the game's log, and sends nothing. No attribution ever arrives, so the
+// listener is only kept.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
 
 namespace Mycom.Tracker.Unity
 {
@@ -36,6 +39,7 @@ namespace Mycom.Tracker.Unity
         public static void TrackEvent(string name, IDictionary<string, string> eventParams = null)
         {
             Events.Add(new KeyValuePair<string, IDictionary<string, string>>(name, eventParams));
+            Debug.Log("myTracker event: " + name + (eventParams == null ? "" : " " + string.Join(", ", eventParams.Select(p => p.Key + "=" + p.Value))));
         }
     }
 
