@@ -1,12 +1,14 @@
 // Stand-in for the Unity player's part in the game (the host Unity is): it loads the start scene (the objects the
 // scene file holds, their serialized references set, then all woken at once), builds what an arena scene holds
-// when the game loads one, and runs the frames. It shows what the player would see: each screen change and
-// each dialog's texts, and taps a screen's button as NData's button binding does.
+// when the game loads one, and runs the frames. It shows what the player would see: each screen change, each
+// dialog's texts and the immediate-mode GUI's buttons; it taps a screen's button (or a list's row) as NData's and
+// ZUI's bindings do, touches the screen, presses a GUI button and sends the game to the background and back.
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using Assets.External.ZUI.Core;
 using CameraTools.Sources;
 using DraviBex.UI;
 using Fencing;
@@ -24,6 +26,8 @@ namespace UnityPlayer
         private readonly TextWriter _output;
         // The screens shown, the last shown at the end: where a tap lands first.
         private readonly List<GameObject> _shown = new List<GameObject>();
+        // The immediate-mode GUI's buttons last shown.
+        private string _buttons = "";
 
         public Host(TextWriter output)
         {
@@ -57,10 +61,13 @@ namespace UnityPlayer
 
             var room = BuildSportsmenRoom();
 
+            var training = SceneObject("TrainingBBMediator", "Untagged");
+            SetSerializedField(training.AddComponent<TrainingBBMediator>(), "_cameraPrefab", Resources.Load<GameObject>("TrainingCamera"));
+
             var initializer = SceneObject("Initializer", "Initializer");
             Initializer = initializer.AddComponent<Initializer>();
 
-            foreach (var go in new[] {eventSystem, camera, gui, mediator, room, initializer})
+            foreach (var go in new[] {eventSystem, camera, gui, mediator, room, training, initializer})
                 go.SetActive(true);
         }
 
@@ -89,43 +96,116 @@ namespace UnityPlayer
                 Object.DestroyImmediate(go);
         }
 
+        /// <summary>True while the game is in the background: no frame runs then.</summary>
+        public bool Away { get; private set; }
+
+        /// <summary>Runs a frame; the immediate-mode GUI's buttons (the debug build's menu) are shown when they change.</summary>
         public void RunFrame()
         {
             PlayerLoop.RunFrame();
+            var buttons = string.Join(" | ", GUILayout.Buttons);
+            if (buttons != _buttons)
+                _output.WriteLine("gui: " + buttons);
+            _buttons = buttons;
+        }
+
+        /// <summary>The game goes to the background (it loses the focus, then pauses) or comes back.</summary>
+        public void Pause(bool away)
+        {
+            if (away == Away)
+                return;
+            Away = away;
+            if (away)
+                PlayerLoop.Focus(false);
+            PlayerLoop.Pause(away);
+            if (!away)
+                PlayerLoop.Focus(true);
+        }
+
+        /// <summary>Presses the immediate-mode GUI's button with that text in the next frame; false when none shows.</summary>
+        public bool Click(string text)
+        {
+            if (!GUILayout.Buttons.Contains(text))
+                return false;
+            GUILayout.Click(text);
+            return true;
         }
 
         /// <summary>
-        /// Taps a button bound to the [BindableMethod] on a shown screen's bound model: the last shown screen whose
-        /// model has it. False when none has.
+        /// Taps a button bound to the [BindableMethod] at the path on a shown screen's bound model (an NData context or
+        /// a ZUI view model): the last shown screen whose model has it. A number in the path is a row of the list
+        /// before it: "Slots.2" touches that row (selects its item), "Slots.2.Buy" taps the row's button bound to the
+        /// item's method. False when no screen has it.
         /// </summary>
-        public bool Tap(string method)
+        public bool Tap(string path)
         {
-            foreach (var screen in ShownScreens().Where(s => s.GetComponents<UIDataContext>().Any()))
+            foreach (var screen in ShownScreens())
             {
-                var button = new GameObject(method, typeof(Button));
-                button.transform.SetParent(screen.transform, false);
-                var binding = button.AddComponent<UIButtonBinding>();
-                binding.Path = method;
-                binding.UpdateBinding();
-
-                var missing = false;
-                Application.LogCallback watch = (text, stack, type) => missing |= text.StartsWith("UIButtonBinding: no [BindableMethod]");
-                Application.logMessageReceived += watch;
-                Send(() => button.GetComponent<Button>().onClick.Invoke());
-                Application.logMessageReceived -= watch;
-                Object.DestroyImmediate(button);
-                if (!missing)
+                var viewModel = screen.GetComponents<ViewModelBehaviour>().FirstOrDefault();
+                if (viewModel != null ? Press(viewModel, path) : screen.GetComponents<UIDataContext>().Any() && Tap(screen.transform, path))
                     return true;
             }
             return false;
         }
 
+        // Under an NData context: a row of the list that a number in the path names, as NData's items-source binding
+        // lays the list out, or else the button bound to the path.
+        private static bool Tap(Transform owner, string path)
+        {
+            var steps = path.Split('.');
+            var row = Array.FindIndex(steps, step => step.All(char.IsDigit));
+            if (row < 0)
+                return Press(owner, path);
+            var list = new GameObject(path, typeof(RectTransform)).AddComponent<UIItemsSourceBinding>();
+            list.transform.SetParent(owner, false);
+            list.Path = string.Join(".", steps, 0, row);
+            list.UpdateBinding();
+            var index = int.Parse(steps[row]);
+            var tapped = index < list.transform.childCount;
+            if (tapped && row == steps.Length - 1)
+                Send(() => list.OnSelectionChange(list.transform.GetChild(index).gameObject));
+            else if (tapped)
+                tapped = Tap(list.transform.GetChild(index), string.Join(".", steps, row + 1, steps.Length - row - 1));
+            Object.DestroyImmediate(list.gameObject);
+            return tapped;
+        }
+
+        // A button bound to the method path under the owner's context, clicked.
+        private static bool Press(Transform owner, string method)
+        {
+            var button = new GameObject(method, typeof(Button));
+            button.transform.SetParent(owner, false);
+            var binding = button.AddComponent<UIButtonBinding>();
+            binding.Path = method;
+            binding.UpdateBinding();
+
+            var missing = false;
+            Application.LogCallback watch = (text, stack, type) => missing |= text.StartsWith("UIButtonBinding: no [BindableMethod]");
+            Application.logMessageReceived += watch;
+            Send(() => button.GetComponent<Button>().onClick.Invoke());
+            Application.logMessageReceived -= watch;
+            Object.DestroyImmediate(button);
+            return !missing;
+        }
+
+        // A ZUI screen's button: the [BindableMethod] of that name on its view model.
+        private static bool Press(ViewModelBehaviour viewModel, string method)
+        {
+            var bound = viewModel.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .FirstOrDefault(m => m.Name == method && m.GetParameters().Length == 0 && m.IsDefined(typeof(BindableMethodAttribute), true));
+            if (bound != null)
+                Send(() => bound.Invoke(viewModel, null));
+            return bound != null;
+        }
+
         /// <summary>
-        /// A touch on the last shown screen that takes one (a dialog's tap anywhere): its pointer down, up and click,
-        /// as the event system sends them. False when no shown screen takes a touch.
+        /// A touch on the screen: the engine's Input reports it (it begins in the next frame), and the last shown
+        /// screen that takes a touch (a dialog's tap anywhere) gets its pointer down, up and click, as the event system
+        /// sends them. False when no shown screen takes a touch.
         /// </summary>
         public bool Touch()
         {
+            Input.Tap();
             foreach (var screen in ShownScreens())
             {
                 var down = screen.GetComponents<IPointerDownHandler>();

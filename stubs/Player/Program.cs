@@ -1,12 +1,16 @@
 // Stand-in for the Unity player program (the Unity host): it loads the start scene and runs the game's frames,
 // 30 a second, until the game quits. Its data folder (Application.persistentDataPath) is the one
 // FENCING_DATA_PATH names. It reads lines from standard input, each between two frames:
-//   tap            touches the last shown screen that takes a touch (a tap off its buttons)
-//   tap <Method>   taps the button bound to that [BindableMethod] on the last shown screen whose model has it
-//   frames N       lets N frames run before the next line is read
-//   quit           quits the game (as the player's quit does: OnApplicationQuit, PlayerPrefs saved)
-// The end of the input quits too. Standard output shows each screen change and dialog; the game's log goes to
-// standard error.
+//   tap                touches the screen (the last shown screen that takes a touch gets a tap off its buttons)
+//   tap <Method>       taps the button bound to that [BindableMethod] on the last shown screen whose model has it
+//   tap <List>.<N>     touches the N-th row (from 0) of that list: selects its item
+//   tap <List>.<N>.<Method>  taps that row's button bound to the item's [BindableMethod]
+//   click <label>      presses the immediate-mode GUI's button with that label (the debug build's menu)
+//   pause, resume      the game goes to the background (no frames run) and comes back
+//   frames N           lets N frames run (N/30 s pass) before the next line is read
+//   quit               quits the game (as the player's quit does: OnApplicationQuit, PlayerPrefs saved)
+// The end of the input quits too. Standard output shows each screen change, dialog and GUI's buttons; the game's
+// log goes to standard error.
 using System;
 using System.Collections.Concurrent;
 using System.Diagnostics;
@@ -46,7 +50,8 @@ namespace UnityPlayer
                 if (Application.QuitRequested)
                     break;
 
-                host.RunFrame();
+                if (!host.Away)
+                    host.RunFrame();
                 frames++;
                 var ahead = (int)(frames * 1000 * PlayerLoop.FrameDuration - clock.ElapsedMilliseconds);
                 if (ahead > 0)
@@ -61,14 +66,25 @@ namespace UnityPlayer
             var words = line.Split(new[] {' '}, StringSplitOptions.RemoveEmptyEntries);
             if (words.Length == 1 && words[0] == "tap")
             {
-                if (!host.Touch())
-                    Console.WriteLine("tap: no shown screen takes a touch");
+                host.Touch();
                 return 0;
             }
             if (words.Length == 2 && words[0] == "tap")
             {
                 if (!host.Tap(words[1]))
                     Console.WriteLine("tap: no shown screen has " + words[1]);
+                return 0;
+            }
+            if (words.Length > 1 && words[0] == "click")
+            {
+                var label = line.Substring(line.IndexOf(' ') + 1).Trim();
+                if (!host.Click(label))
+                    Console.WriteLine("click: no button " + label);
+                return 0;
+            }
+            if (words.Length == 1 && (words[0] == "pause" || words[0] == "resume"))
+            {
+                host.Pause(words[0] == "pause");
                 return 0;
             }
             int count;
@@ -80,7 +96,7 @@ namespace UnityPlayer
                 return 0;
             }
             if (words.Length > 0)
-                Console.WriteLine("commands: tap | tap <Method> | frames N | quit");
+                Console.WriteLine("commands: tap | tap <Method> | tap <List>.<N>[.<Method>] | click <label> | pause | resume | frames N | quit");
             return 0;
         }
     }

@@ -1,6 +1,9 @@
 // Stand-in for the Unity engine's immediate-mode GUI (UnityEngine: GUI, GUILayout, GUILayoutOption, Event,
 // EventType) and TextGenerator. Nothing is drawn; a button is clicked only when the host clicks it (Click, taken
-// by the frame's OnGUI that draws the button); text fields keep their text.
+// by the frame's OnGUI that draws the button), and the host reads the texts of the buttons drawn (Buttons); text
+// fields keep their text.
+using System.Collections.Generic;
+
 namespace UnityEngine
 {
     public static class GUI
@@ -30,19 +33,29 @@ namespace UnityEngine
         public static void EndVertical() { }
         public static void Label(string text, params GUILayoutOption[] options) { }
         static string s_clicked;
+        static List<string> s_drawn = new List<string>();
+
+        /// <summary>The texts of the buttons that the last frame's OnGUI drew, in their order.</summary>
+        public static IReadOnlyList<string> Buttons { get; private set; } = new List<string>();
 
         /// <summary>The host's click on the button with this text, in the next frame's OnGUI.</summary>
         public static void Click(string text) { s_clicked = text; }
 
         public static bool Button(string text, params GUILayoutOption[] options)
         {
+            s_drawn.Add(text);
             if (text != s_clicked) return false;
             s_clicked = null;
             return true;
         }
 
         // A click that no button of the frame took is lost.
-        internal static void EndFrame() { s_clicked = null; }
+        internal static void EndFrame()
+        {
+            s_clicked = null;
+            Buttons = s_drawn;
+            s_drawn = new List<string>();
+        }
         public static string TextField(string text, params GUILayoutOption[] options) { return text; }
     }
 

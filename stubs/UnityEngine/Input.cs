@@ -1,12 +1,24 @@
-// Stand-in for UnityEngine.Input, Screen, QualitySettings and LayerMask (Unity engine). No keyboard, mouse or
-// touch exists here: nothing is pressed and there are no touches. The screen is a fixed 1920x1080 landscape.
+// Stand-in for UnityEngine.Input, Screen, QualitySettings and LayerMask (Unity engine). No keyboard or mouse
+// exists here: nothing is pressed. A touch is the host's (Tap): one finger that begins in the next frame and
+// ends in the frame after. The screen is a fixed 1920x1080 landscape.
 namespace UnityEngine
 {
     public static class Input
     {
-        public static int touchCount { get { return 0; } }
+        static int s_touchFrame = -1;
+
+        /// <summary>The host's touch: it begins in the next frame and ends in the one after.</summary>
+        public static void Tap() { s_touchFrame = Time.frameCount + 1; }
+
+        public static int touchCount { get { return Time.frameCount == s_touchFrame || Time.frameCount == s_touchFrame + 1 ? 1 : 0; } }
         public static Vector3 mousePosition { get { return Vector3.zero; } }
-        public static Touch GetTouch(int index) { throw new System.ArgumentException("Index out of bounds."); }
+
+        public static Touch GetTouch(int index)
+        {
+            if (index < 0 || index >= touchCount) throw new System.ArgumentException("Index out of bounds.");
+            return new Touch { phase = Time.frameCount == s_touchFrame ? TouchPhase.Began : TouchPhase.Ended };
+        }
+
         public static bool GetKey(KeyCode key) { return false; }
         public static bool GetKeyDown(KeyCode key) { return false; }
         public static bool GetMouseButton(int button) { return false; }
