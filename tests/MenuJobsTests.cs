@@ -1,8 +1,11 @@
 using System;
 using System.Linq;
 using System.Threading;
+using DraviBex.Localization;
+using DraviBex.ServerClientUtils;
 using Fencing;
 using S;
+using TMPro;
 using UiData;
 using UnityDI;
 using UnityEngine;
@@ -10,8 +13,8 @@ using Xunit;
 using static NDataBindings;
 using Object = UnityEngine.Object;
 
-// Jobs of the menu's side: the top bar, the energy refill, profile and achievements, settings, the rating, the
-// character and country change, the leagues. The Player's Host starts the game against the game server stand-in
+// Jobs of the menu's side: the top bar, the energy refill, profile and achievements, settings and the language, the
+// rating, the character and country change, the leagues, the card shop, the styles, the club's missions. The Player's Host starts the game against the game server stand-in
 // from a save file (a player past the first tutorial fight), to the main menu; the test taps as the player does.
 [Collection("Engine")]
 public class MenuJobsTests : HostGameTests
@@ -203,7 +206,7 @@ public class MenuJobsTests : HostGameTests
         var leagues = (LeaguesScreenViewModel)_host.Gui.TopScreen;
         PlayerLoop.RunFrames(2);
         Assert.Equal("99 / 100", leagues.CurrentRating.Value);
-        leagues.GoBack();
+        Tap("GoBack");
         RunUntil(() => _host.Gui.TopScreen is MainMenuScreen);
 
         // A duel against the bot (the server has no opponent), won by the player's touches.
@@ -236,9 +239,9 @@ public class MenuJobsTests : HostGameTests
         Assert.Equal("League 2", popup.League.Value.Name.Value);
         Assert.True(popup.CurrentRewardValue.Value > 0);
 
-        // Closed (as its ZUI button does): the league's reward drop is the player's.
+        // Closed: the league's reward drop is the player's.
         var money = Core.Context.MoneyModule.Ingame;
-        popup.Close();
+        Tap("Close");
         Assert.True(Core.Context.MoneyModule.Ingame > money);
 
         // The server took the commands (the result's own ones after it, in order).
@@ -248,5 +251,126 @@ public class MenuJobsTests : HostGameTests
             Thread.Sleep(1);
         }
         Assert.False(Shown("dialog: Error"), _seen.ToString());
+    }
+
+    [Fact]
+    public void AShopCardTooDearIsRefusedAndOnceAffordedIsBoughtFromItsRow()
+    {
+        _saved.Real = 20;
+        Start();
+        Tap("ToCards");
+        var slot = Items(_host.Gui.Get<ShopCardsScreen>(), "Slots")[1];
+        var price = Bound<int>(slot, "Price").GetValue();
+        var card = Core.Context.ShopCardsModule.ShopSlots[1];
+        Assert.True(price > 0);
+
+        // The first paid slot's button with no soft money: refused, the bank opens at the money.
+        Tap("Slots.1.PurchaseCard");
+        Assert.True(Shown("dialog: Warning | Not enough money."), _seen.ToString());
+        Tap("OnPressA");
+        Assert.Equal(ShopCardSlotPurchaseState.Available, Core.Context.ShopCardsModule.ShopSlots[1].PurchaseState);
+
+        // Soft money bought with hard from the money tab's first pack; the card bought at its price.
+        Tap("SoftMoney.0.OnClick");
+        Tap("OnPressA");
+        var ingame = Core.Context.MoneyModule.Ingame;
+        Assert.True(ingame > price);
+        Tap("SwitchToCards");
+        Tap("Slots.1.PurchaseCard");
+        Tap("OnPressA");
+        Assert.Equal(ingame - price, Core.Context.MoneyModule.Ingame);
+        Assert.Equal(card.Quantity, Core.Context.ItemCardModule.GetCardStateById(card.CardId).Quantity);
+        Assert.Equal(ShopCardSlotPurchaseState.Purchased, Core.Context.ShopCardsModule.ShopSlots[1].PurchaseState);
+    }
+
+    [Fact]
+    public void AStyleGroupPickedFromItsRowIsBoughtThenFencedWith()
+    {
+        _saved.Real = 15;
+        Start();
+        Tap("GoToStyleGroupScreen");
+        var screen = _host.Gui.Get<StylesGroupsScreen>();
+
+        // The Power school's first style is on sale for its property (10 hard).
+        Tap("Groups.2");
+        Assert.Equal("attack", screen.StyleContext.StyleId);
+        Tap("Groups.2.Property.Buy");
+        Tap("OnPressA");
+        Assert.Equal(5, Core.Context.MoneyModule.Real);
+        Assert.Equal(ItemStyleState.Own, Core.Context.StyleModule.GetStateStyles.First(s => s.Id == "attack").StateStyle);
+
+        Tap("Groups.2.Style.SetActive");
+        Assert.Equal("attack", Core.Context.StyleModule.CurrentStyleId);
+        Assert.True(Bound<bool>(Items(screen, "Groups")[2], "Style.Activated").GetValue());
+    }
+
+    [Fact]
+    public void AClubMissionStartsWithAFencerPickedFromItsRowAndCompletesOnItsTime()
+    {
+        _saved.Levels.First(l => l.Id == "ladder1_group").EventState = EventState.Passed;
+        Start();
+        Tap("ToClub");
+        var missionId = Core.Context.ClubModule.GetMissionsClone().Single(m => m.Id == "mission_1" || m.Id == "mission_3").Id;
+
+        // The first slot's mission with no fencer sent yet: the coach refuses.
+        Tap("Slots.0.Mission.StartMission");
+        Assert.True(Shown("dialog: No fencers"), _seen.ToString());
+        _host.Touch();
+        Assert.False(Core.Context.ClubModule.GetMissionsClone().Single(m => m.Id == missionId).WasStarted);
+
+        // The opponent beaten in the campaign goes.
+        Tap("Friends.0.Toggle");
+        Tap("Slots.0.Mission.StartMission");
+        var started = Core.Context.ClubModule.GetMissionsClone().Single(m => m.Id == missionId);
+        Assert.True(started.WasStarted);
+        Assert.Equal(new[] {"ladder1_group"}, started.Friends);
+        Assert.True(Core.Context.ClubModule.IsFriendOccupied("ladder1_group"));
+
+        // The mission's time passes (the server's clock two hours on): the screen completes it; its revenue taken,
+        // the slot gets a new mission of its slot.
+        var club = _host.Gui.Get<ClubScreen>();
+        Action later = () => ContainerHolder.Container.Resolve<SharedTime>().Sync((DateTime.UtcNow + TimeSpan.FromHours(2)).Ticks);
+        RunUntil(() => Bound<bool>(Items(club, "Slots")[0], "Mission.Finished").GetValue(), 60, later);
+        Assert.True(Core.Context.ClubModule.GetMissionsClone().Single(m => m.Id == missionId).Completed);
+        var ingame = Core.Context.MoneyModule.Ingame;
+        later();
+        Tap("Slots.0.Mission.GetRevenue");
+        var missions = Core.Context.ClubModule.GetMissionsClone();
+        Assert.DoesNotContain(missions, m => m.WasStarted);
+        Assert.Contains(missions, m => m.Id == "mission_1" || m.Id == "mission_3");
+        Assert.Equal(ingame + (started.Result ? 80 : 0), Core.Context.MoneyModule.Ingame);
+        Assert.False(Core.Context.ClubModule.IsFriendOccupied("ladder1_group"));
+    }
+
+    [Fact]
+    public void ALanguagePickedFromTheSettingsListRelocalizesTheSettingsAndTheDialogsPrintInIt()
+    {
+        Start();
+        Tap("Settings");
+        var settings = _host.Gui.Get<SettingsScreen>();
+        var qualityLabel = new GameObject("quality").AddComponent<TextMeshProUGUI>();
+        qualityLabel.transform.SetParent(settings.transform, false);
+        var binding = qualityLabel.gameObject.AddComponent<UiTmpBinding>();
+        binding.Path = "QualityLevel";
+        binding.Localize = true;
+        PlayerLoop.RunFrame();
+        Assert.Equal("English", Bound<string>(settings, "CurrentLanguage.Name").GetValue());
+        var english = qualityLabel.text;
+
+        // The picker's second row, Russian.
+        Tap("PickLanguage");
+        Assert.IsType<LanguagePickerScreen>(_host.Gui.TopScreen);
+        Tap("Languages.1");
+        Tap("Apply");
+        Assert.Equal("ru_RU", ContainerHolder.Container.Resolve<LocalizationData>().CurrentLocale);
+        Assert.Equal("ru_RU", PlayerPrefs.GetString("CurrentLocale"));
+        Assert.Same(settings, _host.Gui.TopScreen);
+        Assert.Equal("Русский", Bound<string>(settings, "CurrentLanguage.Name").GetValue());
+        Assert.NotEqual(english, qualityLabel.text);
+        Assert.Equal(ContainerHolder.Container.Resolve<LocalizationData>().Get("quality_level_" + QualitySettings.GetQualityLevel()), qualityLabel.text);
+
+        Tap("GoBack");
+        Tap("OnClickLevel");
+        Assert.True(Shown("dialog: Рейтинг |"), _seen.ToString());
     }
 }

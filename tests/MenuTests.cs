@@ -1,18 +1,16 @@
 using System.Linq;
 using DraviBex.ClientConfig;
-using DraviBex.Localization;
 using DraviBex.QualitySwitcher;
 using DraviBex.SharedLogic;
 using DraviBex.UI;
 using Fencing;
 using S;
-using TMPro;
 using UiData;
 using UnityEngine;
 using Xunit;
 using static NDataBindings;
 
-// Jobs: dialogs and coach messages, settings (name, language, quality and frame rate). The menu's screens opened
+// Jobs: dialogs and coach messages, settings (name, quality and frame rate). The menu's screens opened
 // as their callers open them, with the container set up as TaskInitDependencyInjection sets it and a player state
 // kept on the device.
 [Collection("Engine")]
@@ -97,38 +95,6 @@ public class MenuTests : ContainerTests
         Tap(screen, "Apply");
         Assert.Equal("Anna Petrova", _core.Context.PlayerIdentity.PlayerName);
         Assert.Null(_gui.Get<NameChangeScreen>());
-    }
-
-    [Fact]
-    public void LanguagePickedInTheSettingsRelocalizesTheSettings()
-    {
-        var settings = _gui.Show<SettingsScreen>();
-        var qualityLabel = new GameObject("quality").AddComponent<TextMeshProUGUI>();
-        qualityLabel.transform.SetParent(settings.transform, false);
-        var binding = qualityLabel.gameObject.AddComponent<UiTmpBinding>();
-        binding.Path = "QualityLevel";
-        binding.Localize = true;
-        PlayerLoop.RunFrame();
-        Assert.Equal("English", Bound<string>(settings, "CurrentLanguage.Name").GetValue());
-        var english = qualityLabel.text;
-
-        Tap(settings, "PickLanguage");
-        PlayerLoop.RunFrame();
-        var picker = Assert.IsType<LanguagePickerScreen>(_gui.TopScreen);
-        var list = new GameObject("languages").AddComponent<UIItemsSourceBinding>();
-        list.transform.SetParent(picker.transform, false);
-        list.Path = "Languages";
-        list.UpdateBinding();
-        var russian = list.GetComponentsInChildren<UIRootContext>().First(item => item.FindProperty<string>("Locale", null).GetValue() == "ru_RU");
-        list.OnSelectionChange(russian.gameObject);
-        Tap(picker, "Apply");
-
-        Assert.Equal("ru_RU", _container.Resolve<LocalizationData>().CurrentLocale);
-        Assert.Equal("ru_RU", PlayerPrefs.GetString("CurrentLocale"));
-        Assert.Same(settings, _gui.TopScreen);
-        Assert.Equal("Русский", Bound<string>(settings, "CurrentLanguage.Name").GetValue());
-        Assert.NotEqual(english, qualityLabel.text);
-        Assert.Equal(_container.Resolve<LocalizationData>().Get("quality_level_3"), qualityLabel.text);
     }
 
     [Fact]

@@ -37,73 +37,10 @@ public class ScreensStartTests : ClientStartTests
         RunStartTasks();
     }
 
-    [Fact]
-    public void AStyleOnSaleIsBoughtThenFencedWith()
-    {
-        _state.Real = 15;
-        Start();
-        var screen = _gui.Show<StylesGroupsScreen>(GuiScreenType.Screen, false, true, true);
-        PlayerLoop.RunFrame();
-
-        // The Power school's first style is on sale for its property (10 hard).
-        var attack = Items(screen, "Groups")[2];
-        Assert.True(Bound<bool>(attack, "Unlocked").GetValue());
-        Assert.Equal("classic", _core.Context.StyleModule.CurrentStyleId);
-        Tap(attack, "Property.Buy");
-        var confirm = Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen);
-        confirm.OnPressA();
-        Assert.Equal(5, _core.Context.MoneyModule.Real);
-        Assert.Equal(ItemStyleState.Own, _core.Context.StyleModule.GetStateStyles.First(s => s.Id == "attack").StateStyle);
-
-        attack = Items(screen, "Groups")[2];
-        Assert.True(Bound<bool>(attack, "Owned").GetValue());
-        Tap(attack, "Style.SetActive");
-        Assert.Equal("attack", _core.Context.StyleModule.CurrentStyleId);
-        Assert.True(Bound<bool>(attack, "Style.Activated").GetValue());
-        Assert.Equal("attack", screen.StyleContext.StyleId);
-    }
-
     // A screen the bank shows as its tab (the tabs' classes are the bank's own).
     private static Component Tab(string name)
     {
         return Object.FindObjectsOfType<Component>().First(c => c.GetType().Name == name && c.gameObject.activeSelf);
-    }
-
-    [Fact]
-    public void AShopCardTooDearIsRefusedAndOnceAffordedCostsItsPrice()
-    {
-        _state.Real = 20;
-        Start();
-        BankScreen.Show(BankScreenSubType.None);
-        var bank = _gui.Get<BankScreen>();
-        Tap(bank, "SwitchToCards");
-        var shop = _gui.Get<ShopCardsScreen>();
-        PlayerLoop.RunFrame();
-
-        // The first paid slot: no soft money yet, the purchase is refused and the bank opens at the money.
-        var slot = Items(shop, "Slots")[1];
-        var price = Bound<int>(slot, "Price").GetValue();
-        var card = _core.Context.ShopCardsModule.ShopSlots[1];
-        Assert.True(price > 0);
-        Assert.Equal(0, _core.Context.MoneyModule.Ingame);
-        Tap(slot, "PurchaseCard");
-        var refusal = Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen);
-        refusal.OnPressA();
-        Assert.Equal(ShopCardSlotPurchaseState.Available, card.PurchaseState);
-        Assert.Null(_core.Context.ItemCardModule.GetCardStateById(card.CardId));
-
-        // Soft money bought with hard on the money tab, the card is bought at its price.
-        Tap(Items(Tab("MoneyShopScreen"), "SoftMoney").Last(), "OnClick");
-        Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen).OnPressA();
-        var ingame = _core.Context.MoneyModule.Ingame;
-        Assert.True(ingame > price);
-        Tap(bank, "SwitchToCards");
-        slot = Items(shop, "Slots")[1];
-        Tap(slot, "PurchaseCard");
-        Assert.IsAssignableFrom<MessageBoxScreen>(_gui.TopScreen).OnPressA();
-        Assert.Equal(ingame - price, _core.Context.MoneyModule.Ingame);
-        Assert.Equal(card.Quantity, _core.Context.ItemCardModule.GetCardStateById(card.CardId).Quantity);
-        Assert.Equal(ShopCardSlotPurchaseState.Purchased, _core.Context.ShopCardsModule.ShopSlots[1].PurchaseState);
     }
 
     // Selects the item on its object, as a tap on an item of NData's items-source binding does.

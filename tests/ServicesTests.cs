@@ -21,7 +21,7 @@ using UnityEngine.Purchasing;
 using UnityEngine.SocialPlatforms;
 using Xunit;
 
-// Jobs: analytics events, bank (unpaid), sign-in, local push. The client's services with the container set up
+// Jobs: analytics events, bank (unpaid), sign-in. The client's services with the container set up
 // as TaskInitDependencyInjection sets it, against the game server stand-in on a free 127.0.0.1 port.
 [Collection("Engine")]
 public class ServicesTests : ContainerTests
@@ -145,28 +145,6 @@ public class ServicesTests : ContainerTests
         Assert.Equal(real + money.Amount, _core.Context.MoneyModule.Real);
         Assert.True(_core.Context.MoneyModule.IsPackageWasBought(money.Id));
         Assert.Equal(money.DollarPrice, _core.Context.AnalyticsModule.TotalAmountPurchasesToReal, 3);
-    }
-
-    [Fact]
-    public void PushScheduleIsKeptWhileTheGameIsAwayAndNamesTheNotificationThatBroughtThePlayerBack()
-    {
-        StartPlayer();
-        var tracker = _container.Resolve<PushNotificationsTracker>();
-        PlayerLoop.RunFrames(2);
-
-        PlayerLoop.Pause(true);
-        var playGame = tracker.IdsContainer.Get("PlayGameNotification");
-        var scheduled = new AndroidNotification().GetScheduledNotifications().Single(); // as the device keeps it
-        Assert.Equal(playGame, scheduled.Id);
-        Assert.Equal("Your opponent is waiting on the piste!", scheduled.Text);
-        Assert.InRange((scheduled.Time - DateTime.Now).TotalSeconds, 86300, 86400);
-        Assert.Contains(_core.Context.AnalyticsModule.PushNotificationList, x => x.Id == playGame);
-
-        // Back before it came due: it stays scheduled, and no notification brought the player back.
-        PlayerLoop.Pause(false);
-        Assert.Equal(0, new AndroidNotification().GetCallbackId());
-        PlayerLoop.Pause(true);
-        Assert.Equal(playGame, new AndroidNotification().GetScheduledNotifications().Single().Id);
     }
 
     [Fact]

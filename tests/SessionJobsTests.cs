@@ -11,8 +11,9 @@ using UnityDI;
 using UnityEngine;
 using Xunit;
 
-// Jobs: the session pings, the save file, the progress conflict at the start, the debug menu. The Player's Host
-// starts the game against the game server stand-in from a save file (a player past the first tutorial fight).
+// Jobs: the session pings, the save file, the progress conflict at the start, the debug menu, the local push. The
+// Player's Host starts the game against the game server stand-in from a save file (a player past the first tutorial
+// fight).
 [Collection("Engine")]
 public class SessionJobsTests : HostGameTests
 {
@@ -142,11 +143,36 @@ public class SessionJobsTests : HostGameTests
 
         Launch(debugUI: true);
         Assert.NotNull(_host.Initializer.GetComponent<ZentanoDebugMenu>());
+        _host.RunFrame();
+        Assert.True(Shown("gui: Debug"), _seen.ToString());
         foreach (var button in new[] {"Debug", "Campaign >", "Enable fast win"})
         {
-            GUILayout.Click(button);
+            Assert.True(_host.Click(button), _seen.ToString());
+            _host.RunFrame(); // the click's frame, then the page it opened
             _host.RunFrame();
         }
+        Assert.True(Shown("gui: < Campaign | Disable fast win"), _seen.ToString());
         Assert.True(ContainerHolder.Container.Resolve<GameSessionData>().FastWin);
+        Assert.False(_host.Click("Enable fast win"));
+    }
+
+    [Fact]
+    public void APauseSchedulesTheLocalPushAndABackBeforeItIsDueKeepsIt()
+    {
+        Launch();
+        var tracker = ContainerHolder.Container.Resolve<PushNotificationsTracker>();
+        _host.Pause(true);
+        var playGame = tracker.IdsContainer.Get("PlayGameNotification");
+        var scheduled = new AndroidNotification().GetScheduledNotifications().Single(); // as the device keeps it
+        Assert.Equal(playGame, scheduled.Id);
+        Assert.Equal("Your opponent is waiting on the piste!", scheduled.Text);
+        Assert.InRange((scheduled.Time - DateTime.Now).TotalSeconds, 86300, 86400);
+        Assert.Contains(Core.Context.AnalyticsModule.PushNotificationList, x => x.Id == playGame);
+
+        // Back before it came due: it stays scheduled, and no notification brought the player back.
+        _host.Pause(false);
+        Assert.Equal(0, new AndroidNotification().GetCallbackId());
+        _host.Pause(true);
+        Assert.Equal(playGame, new AndroidNotification().GetScheduledNotifications().Single().Id);
     }
 }

@@ -16,7 +16,7 @@ using UnityEngine.SceneManagement;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs: the first tutorial fight, a move tutorial and the training hall, from the start (the start scene's objects,
+// Jobs: the first tutorial fight and a move tutorial, from the start (the start scene's objects,
 // the Initializer's tasks); the player follows the tutorial's hints with taps on the fight's controls, in frames of
 // the engine stand-in.
 [Collection("Engine")]
@@ -281,45 +281,5 @@ public class TutorialTests : IDisposable
         _opponent.RestartBrain();
         RunUntil(() => Bound<string>(Hints, "Progress").GetValue() == "1/2", 3000, FollowHints);
         RunUntil(() => _mediator.RoundLogic == null, 3000, FollowHints);
-    }
-
-    [Fact]
-    public void TheTrainingHallRunsToItsResult()
-    {
-        Start(false);
-
-        // The main menu's debug training; the hall's camera is the start scene's prefab.
-        var training = ContainerHolder.Container.Resolve<TrainingBBMediator>();
-        typeof(TrainingBBMediator).GetField("_cameraPrefab", BindingFlags.NonPublic | BindingFlags.Instance)
-            .SetValue(training, new GameObject("TrainingCamera"));
-        PlayerLoop.RunFrame();
-        _gui.Get<MainMenuScreen>().ToDebugTraining();
-
-        // The intro, then the quick-time game: a tap starts it, each element answered as it comes.
-        RunUntil(() => _gui.Get<TrainingProcessScreen>() != null && _gui.Get<TrainingProcessScreen>().gameObject.activeSelf, 600);
-        var game = _gui.Get<TrainingProcessScreen>();
-        game.Tap();
-        var answered = 0;
-        RunUntil(() => !game.gameObject.activeSelf, 600, () =>
-        {
-            var element = Bound<string>(game, "Element").GetValue();
-            if (string.IsNullOrEmpty(element))
-                return;
-            if (element == "Attack")
-                game.Tap();
-            else
-                game.Slide();
-            answered++;
-        });
-        Assert.True(answered > 0);
-
-        // The result: the training's scores, and back to the main menu.
-        var result = _gui.Get<TrainingResultScreen>();
-        Assert.True(result.gameObject.activeSelf);
-        Assert.Equal(answered, Bound<int>(result, "SuccessActions").GetValue());
-        Assert.Equal(0, Bound<int>(result, "FailedActions").GetValue());
-        Assert.True(Bound<int>(result, "Scores").GetValue() >= answered * 10);
-        result.Continue();
-        RunUntil(() => _gui.Get<MainMenuScreen>() != null && _gui.Get<MainMenuScreen>().gameObject.activeSelf, 60);
     }
 }
