@@ -296,9 +296,9 @@ public class MenuJobsTests : HostGameTests
         var money = Core.Context.MoneyModule.Ingame;
 
         // The passed step's popup, its reward taken: the step's package (its drop) is the player's.
-        NDataBindings.Tap(Items(tower, "TowerSteps")[0], "OpenPopup");
+        Tap("TowerSteps.0.OpenPopup");
         Assert.True(Bound<bool>(tower, "Popup.IsRevenueReady").GetValue());
-        NDataBindings.Tap(tower, "Popup.GiveRevenue");
+        Tap("Popup.GiveRevenue");
         Assert.True(Core.Context.MkTowerModule.CurrentTowerState.Steps[0].IsRevenueGetted);
         Assert.True(Core.Context.MoneyModule.Ingame > money);
         RunUntil(() => _host.Gui.TopScreen.name == "BoosterRewardScreen");
@@ -331,11 +331,11 @@ public class MenuJobsTests : HostGameTests
         RunUntil(() => Shown("dialog: Coach | A gift for you"));
         Tap("OnPressA");
         var shop = Object.FindObjectsOfType<Component>().Single(c => c.GetType().Name == "PackageShopScreen" && c.gameObject.activeInHierarchy);
-        var free = Items(shop, "Packages").Single(p => Bound<bool>(p, "IsPackageHighlighted").GetValue());
-        Assert.True(Bound<bool>(free, "Free").GetValue());
+        var free = Items(shop, "Packages").FindIndex(p => Bound<bool>(p, "IsPackageHighlighted").GetValue());
+        Assert.True(Bound<bool>(Items(shop, "Packages")[free], "Free").GetValue());
 
         // Taken: the step is passed, the packages on sale show again (the free one no more).
-        NDataBindings.Tap(free, "OnStartBuy");
+        Tap("Packages." + free + ".OnStartBuy");
         Tap("OnPressA");
         Assert.True(Core.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_));
         Assert.DoesNotContain(Items(shop, "Packages"), p => Bound<bool>(p, "Free").GetValue());
