@@ -153,14 +153,14 @@ namespace UnityPlayer
         private static bool Tap(Transform owner, string path)
         {
             var steps = path.Split('.');
-            var row = Array.FindIndex(steps, step => step.All(char.IsDigit));
+            var index = 0;
+            var row = Array.FindIndex(steps, step => step.All(char.IsDigit) && int.TryParse(step, out index));
             if (row < 0)
                 return Press(owner, path);
             var list = new GameObject(path, typeof(RectTransform)).AddComponent<UIItemsSourceBinding>();
             list.transform.SetParent(owner, false);
             list.Path = string.Join(".", steps, 0, row);
             list.UpdateBinding();
-            var index = int.Parse(steps[row]);
             var tapped = index < list.transform.childCount;
             if (tapped && row == steps.Length - 1)
                 Send(() => list.OnSelectionChange(list.transform.GetChild(index).gameObject));
