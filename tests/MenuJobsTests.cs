@@ -325,12 +325,18 @@ public class MenuJobsTests : HostGameTests
     [Fact]
     public void TheCoachsFreePackIsTakenFromTheShopForNothing()
     {
-        _saved.MetaTutorialCydaRioersFlags |= (int)(MetaTutorialCydaRioersFlags.PVEFirstWin_ | MetaTutorialCydaRioersFlags.StylesFirstEnter_);
+        _saved.MetaTutorialCydaRioersFlags |= (int)MetaTutorialCydaRioersFlags.PVEFirstWin_;
         Start();
-        // The coach's word on the main menu: its gift opens the bank at the packages, the free one highlighted.
+        // The coach's word on the main menu after the first win: its gift opens the bank at the packages, where the free
+        // one shows once the styles are entered, as the top bar points at them.
         RunUntil(() => Shown("dialog: Coach | A gift for you"));
         Tap("OnPressA");
         var shop = Object.FindObjectsOfType<Component>().Single(c => c.GetType().Name == "PackageShopScreen" && c.gameObject.activeInHierarchy);
+        Assert.DoesNotContain(Items(shop, "Packages"), p => Bound<bool>(p, "Free").GetValue());
+        Tap("Close");
+        Tap("GoToStyleGroupScreen");
+        Tap("GoBack");
+        Tap("ToPackages");
         var free = Items(shop, "Packages").FindIndex(p => Bound<bool>(p, "IsPackageHighlighted").GetValue());
         Assert.True(Bound<bool>(Items(shop, "Packages")[free], "Free").GetValue());
 

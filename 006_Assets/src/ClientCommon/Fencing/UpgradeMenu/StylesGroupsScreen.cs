@@ -68,6 +68,10 @@ namespace Fencing
                 return;
             if (!_sharedLogicCore.Context.PlayerIdentity.IsMenuVisited(MenuId))
                 _commandProcessor.ExecuteCommand(new CommandSetMenuVisited {MenuId = MenuId});
+            // The meta tutorial's step: the styles entered (the top bar stops pointing at them, the shop shows the free
+            // pack). The start's preload shows the screen once: no entry (as ElevatorController tells them apart).
+            if (GameInitState.UIPreloadedFinish && !_sharedLogicCore.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.StylesFirstEnter_))
+                _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed {flag = MetaTutorialCydaRioersFlags.StylesFirstEnter_});
             UpdateGroups();
         }
 
