@@ -264,10 +264,12 @@ public class MenuJobsTests : HostGameTests
     public void ATowerFightWonGivesItsCardAndItsTokenAndGoesBackToTheTower()
     {
         _saved.TutorialSteps |= (int)TutorialFlags.LeaderboardsTutor;
+        _saved.MkTowerStates.TowerModes.First(m => m.MkTowerMode == MkTowerMode.Normal).TotalWins = 9;
         Start();
         Tap("LeaderboardScreen");
         RunUntil(() => _host.Gui.TopScreen is LeaderboardScreen);
         PlayerLoop.RunFrames(2);
+        Assert.Equal(10, Bound<int>(_host.Gui.TopScreen, "TotalWins").GetValue()); // the top floor's second contest
         var tokens = Core.Context.EnergyModule.Amount(DateTime.UtcNow);
         var money = Core.Context.MoneyModule.Ingame;
 
@@ -276,7 +278,7 @@ public class MenuJobsTests : HostGameTests
         WinTheFight(() => _host.Gui.TopScreen is MkTowerRewardScreen);
         Tap("Continue");
         RunUntil(() => _host.Gui.TopScreen.name == "CardRewardScreen");
-        Assert.Equal(1, Core.Context.MkTowerModule.TotalWins);
+        Assert.Equal(10, Core.Context.MkTowerModule.TotalWins);
         Assert.Equal(tokens, Core.Context.EnergyModule.Amount(DateTime.UtcNow));
         Assert.True(Core.Context.MoneyModule.Ingame > money);
         RunUntil(() => _host.Gui.TopScreen is LeaderboardScreen, eachFrame: () => _host.Tap("OnContinue"));
