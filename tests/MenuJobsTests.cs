@@ -15,8 +15,9 @@ using Object = UnityEngine.Object;
 
 // Jobs of the menu's side: the top bar, the energy refill, profile and achievements, settings and the language, the
 // rating, the character and country change, the leagues, the card shop, the styles, the club's missions, the tower
-// (its win, its steps, its first visit), the bank's tabs and the coach's free pack. The Player's Host starts the game against the game server stand-in
-// from a save file (a player past the first tutorial fight), to the main menu; the test taps as the player does.
+// (its win, its steps, its first visit), the bank's tabs, the first campaign win's cutscene and the coach's free pack.
+// The Player's Host starts the game against the game server stand-in from a save file (a player past the first
+// tutorial fight), to the main menu; the test taps as the player does.
 [Collection("Engine")]
 public class MenuJobsTests : HostGameTests
 {
@@ -325,20 +326,44 @@ public class MenuJobsTests : HostGameTests
     }
 
     [Fact]
-    public void TheCoachsFreePackIsTakenFromTheShopForNothing()
+    public void TheFirstCampaignWinsCutsceneShowsItsResultAndTheCoachsFreePackIsTakenFromTheShopForNothing()
     {
-        _saved.MetaTutorialCydaRioersFlags |= (int)MetaTutorialCydaRioersFlags.PVEFirstWin_;
         Start();
-        // The coach's word on the main menu after the first win: its gift opens the bank at the packages, where the free
-        // one shows once the styles are entered, as the top bar points at them.
-        RunUntil(() => Shown("dialog: Coach | A gift for you"));
+        // The campaign's first event won: its arena's victory cutscene (the meta tutorial's first win), then its
+        // result, whose first-win cards come on the map.
+        Tap("ToCampaign");
+        RunUntil(() => _host.Gui.TopScreen is MessageBoxEventScreen);
+        _host.Touch();
+        RunUntil(() => _host.Gui.TopScreen is CampaignMMXScreen);
+        Tap("OnCupClick");
+        Tap("SelectedEvent.StartFight");
+        WinTheFight(() => Core.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PVEFirstWin_));
+        Assert.NotNull(GameObject.FindGameObjectWithTag("CutsceneController"));
+        RunUntil(() => _host.Gui.TopScreen is AchievementsPopUp);
+        Tap("Close");
+        Tap("Continue");
+        RunUntil(() => _host.Gui.TopScreen.name == "CardRewardScreen");
+        RunUntil(() => _host.Gui.TopScreen is CampaignMMXScreen, eachFrame: () => _host.Tap("OnContinue"));
+        Assert.True(Core.Context.CampaignModule.IsEventPassed("test1"));
+
+        // On the main menu the coach's gift, and the top bar points at the styles. The gift opens the bank at the
+        // packages, where the free one shows once the styles are entered.
+        Tap("GoBack");
+        RunUntil(() => Shown("dialog: Coach | A gift for you: a free card pack is waiting in the shop. [OnPressA: Get it]"));
+        Assert.True(Bound<bool>(_host.Gui.Get<PlayerStatsScreen>(), "IsStylesPanelHighlighted").GetValue());
         Tap("OnPressA");
         var shop = Object.FindObjectsOfType<Component>().Single(c => c.GetType().Name == "PackageShopScreen" && c.gameObject.activeInHierarchy);
         Assert.DoesNotContain(Items(shop, "Packages"), p => Bound<bool>(p, "Free").GetValue());
         Tap("Close");
         Tap("GoToStyleGroupScreen");
-        Tap("GoBack");
-        Tap("ToPackages");
+
+        // A style too dear sends to the bank's money, which opens without the packages' hint; the packages show it.
+        Tap("Groups.2.Property.Buy");
+        Tap("OnPressA");
+        Assert.True(Bound<bool>(_host.Gui.Get<BankScreen>(), "IsMoneyTab").GetValue());
+        Assert.False(Shown("dialog: Coach | Open your free pack"), _seen.ToString());
+        Tap("SwitchToPackages");
+        Assert.True(Shown("dialog: Coach | Open your free pack"), _seen.ToString());
         var free = Items(shop, "Packages").FindIndex(p => Bound<bool>(p, "IsPackageHighlighted").GetValue());
         Assert.True(Bound<bool>(Items(shop, "Packages")[free], "Free").GetValue());
 

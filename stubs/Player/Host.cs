@@ -247,9 +247,12 @@ namespace UnityPlayer
             }
         }
 
+        // The arena scene that holds the victory cutscene (the first campaign event's).
+        public const string CutsceneScene = "Arena_Zentano_Cutscene";
+
         // An arena scene holds the arena (the game destroys it after the battle) with its parts (prefab copies, blank
-        // here): the intro camera, the fighting cameras (the fighting one and the outro), the battle's effects; and
-        // the replay's camera on the player.
+        // here): the intro camera, the fighting cameras (the fighting one and the outro), the battle's effects, in
+        // the cutscene's scene the cutscene with its camera; and the replay's camera on the player.
         private void OnSceneLoaded(Scene scene, LoadSceneMode mode)
         {
             var arena = SceneObject("Arena", "Arena");
@@ -259,6 +262,8 @@ namespace UnityPlayer
             Child(cameras, "OutroCamera").AddComponent<Camera>().gameObject.AddComponent<OutroCamera>();
             cameras.AddComponent<FightingCameraSelector>();
             ArenaPart(arena, "BattleEffectsController").AddComponent<BattleEffectsController>();
+            if (scene.name == CutsceneScene)
+                ArenaPart(arena, "CutsceneController").AddComponent<Camera>().gameObject.AddComponent<CutsceneController>();
             var player = GameObject.FindGameObjectWithTag("Player");
             if (player != null && GameObject.FindGameObjectWithTag("ReplayCamera") == null)
             {

@@ -71,18 +71,12 @@ namespace Fencing
         /// <summary>The next time the bank is shown, it opens at the money.</summary>
         public bool AfterShowingSwithToMoney { get; set; }
 
+        /// <summary>Shows the bank (built at the start) straight at the tab asked.</summary>
         public static void Show(BankScreenSubType subType)
         {
-            var bank = ContainerHolder.Container.Resolve<Gui>().Show<BankScreen>();
-            switch (subType)
-            {
-                case BankScreenSubType.PackageShopScreen:
-                    bank.SwitchToPackages();
-                    break;
-                case BankScreenSubType.MoneyShopScreen:
-                    bank.SwitchToMoney();
-                    break;
-            }
+            var gui = ContainerHolder.Container.Resolve<Gui>();
+            gui.Get<BankScreen>().AfterShowingSwithToMoney = subType == BankScreenSubType.MoneyShopScreen;
+            gui.Show<BankScreen>();
         }
 
         public static void ShowAtMoney()
