@@ -81,6 +81,8 @@ public abstract class HostGameTests : IDisposable
         config.IsDebugUI |= debugUI; // a debug build's Config
         foreach (var field in typeof(TaskInitDependencyInjection).GetFields(BindingFlags.NonPublic | BindingFlags.Static))
             field.SetValue(null, field.FieldType == typeof(Config) ? config : null);
+        foreach (var field in typeof(Billing.IOSBilling).GetFields(BindingFlags.NonPublic | BindingFlags.Static).Where(f => !f.IsLiteral))
+            field.SetValue(null, null); // the store's connection
         ((System.Collections.IDictionary)typeof(DraviBex.Utils.PlayerPrefsCached).GetField("Ints", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
         SceneLoader.ActiveLoaders.Clear();
         GameInitState.InitComplete = false;

@@ -15,9 +15,9 @@ using Object = UnityEngine.Object;
 
 // Jobs of the menu's side: the top bar, the energy refill, profile and achievements, settings and the language, the
 // rating, the character and country change, the leagues, the card shop, the styles, the club's missions, the tower
-// (its win, its steps, its first visit), the bank's tabs, the first campaign win's cutscene and the coach's free pack.
-// The Player's Host starts the game against the game server stand-in from a save file (a player past the first
-// tutorial fight), to the main menu; the test taps as the player does.
+// (its win, its steps, its first visit), the bank's tabs, the first campaign win's cutscene and the coach's free pack,
+// the campaign map's ticket. The Player's Host starts the game against the game server stand-in from a save file (a
+// player past the first tutorial fight), to the main menu; the test taps as the player does.
 [Collection("Engine")]
 public class MenuJobsTests : HostGameTests
 {
@@ -372,6 +372,21 @@ public class MenuJobsTests : HostGameTests
         Tap("OnPressA");
         Assert.True(Core.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialCydaRioersFlags.PackageFreeGetted_));
         Assert.DoesNotContain(Items(shop, "Packages"), p => Bound<bool>(p, "Free").GetValue());
+    }
+
+    [Fact]
+    public void TheCampaignMapOffersItsTicketAtTheStoresPrice()
+    {
+        _saved.Levels.First(l => l.Id == "test1").EventState = EventState.Passed;
+        _saved.Levels.First(l => l.Id == "test1c").EventState = EventState.Passed;
+        _saved.Levels.First(l => l.Id == "test1d").EventState = EventState.Opened;
+        _saved.TicketActivateTimestamp = DateTime.UtcNow.Ticks;
+        Start();
+        Tap("ToCampaign");
+        var map = _host.Gui.Get<CampaignMMXScreen>();
+        RunUntil(() => map.gameObject.activeInHierarchy && Bound<bool>(map, "IsTicketPopupOpened").GetValue());
+        PlayerLoop.RunFrames(2);
+        Assert.Equal("$0.99", Bound<string>(map, "TicketRewardPrice").GetValue());
     }
 
     [Fact]

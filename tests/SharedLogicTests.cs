@@ -167,6 +167,27 @@ public class SharedLogicTests
     }
 
     [Fact]
+    public void CampaignWinsTellEachLockerUnlockedOnceAndTheDuelsOpenWithTheRatingBlocker()
+    {
+        var core = NewCore();
+        // Heard as the client's unlock notifications hear them: the campaign's and the player's lockers.
+        var unlocked = new List<string>();
+        core.Context.CampaignModule.OnLockerUnlocked += unlocked.Add;
+        core.Context.PlayerIdentity.OnLockerUnlocked += unlocked.Add;
+
+        foreach (var level in new[] { "test1", "test1c", "test1d", "test5b" })
+            Next(core, new Command { CommandPvpProcessResults = new CommandPvpProcessResults { CurrentLevel = level, Result = EloRatingGameResult.GameResultWin } });
+        Assert.Equal(unlocked.Distinct(), unlocked);
+        Assert.Contains("customizationlocker", unlocked);
+        Assert.True(core.Context.LockerModule.IsLocked("duel_lock"));
+
+        // The tier's last event: the next tier waits for a rating that the duels give.
+        Next(core, new Command { CommandPvpProcessResults = new CommandPvpProcessResults { CurrentLevel = "ladder1_group", Result = EloRatingGameResult.GameResultWin } });
+        Assert.False(core.Context.LockerModule.IsLocked("duel_lock"));
+        Assert.Equal("test2", core.Context.LockerModule.LastActivatedBlockerCampaignId);
+    }
+
+    [Fact]
     public void CampaignWinsRaiseThePveSkillAndTheAiBehaviourFollows()
     {
         var core = NewCore();

@@ -17,20 +17,12 @@ namespace DraviBex.SharedLogic.Modules
         public Action OnChangePlayerHomeCountry = () => { };
 
         /// <summary>
-        /// A locker was unlocked, by the locker module or by a campaign level passed.
+        /// A locker was unlocked by the locker module (a campaign level passed tells its own through CampaignModule's).
         /// </summary>
         public event Action<string> OnLockerUnlocked
         {
-            add
-            {
-                _sharedLogicCore.Context.LockerModule.OnLockerUnlocked += value;
-                _sharedLogicCore.Context.CampaignModule.OnLockerUnlocked += value;
-            }
-            remove
-            {
-                _sharedLogicCore.Context.LockerModule.OnLockerUnlocked -= value;
-                _sharedLogicCore.Context.CampaignModule.OnLockerUnlocked -= value;
-            }
+            add { _sharedLogicCore.Context.LockerModule.OnLockerUnlocked += value; }
+            remove { _sharedLogicCore.Context.LockerModule.OnLockerUnlocked -= value; }
         }
 
         public PlayerIdentity(SharedLogicCore sharedLogicCore)

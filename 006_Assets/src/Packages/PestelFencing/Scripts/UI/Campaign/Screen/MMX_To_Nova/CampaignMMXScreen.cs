@@ -1125,7 +1125,7 @@ namespace Fencing
             if (hasTicket || forced)
             {
                 _viewModel.IsTicketPopupOpened = true;
-                var ticketPrice = _billing.GetProducts().Find(x => x.sku == "com.example.ios.fencing.test_ticket");
+                var ticketPrice = _billing.GetProducts().Find(x => x.sku == IOSBilling.TicketProductId);
                 _viewModel.TicketRewardPrice = ticketPrice.price;
                 float intPrice = 0;
                 if (string.IsNullOrEmpty(ticketPrice.price_amount_micros)
@@ -1206,7 +1206,7 @@ namespace Fencing
         private void BuyTicket()
         {
             _fencingStats.LogSpecialTicket("Pay");
-            _billing.Buy("com.example.ios.fencing.test_ticket");
+            _billing.Buy(IOSBilling.TicketProductId);
             _billing.OnPurchaseComplete += ShowTicketReward;
             _billing.OnPurchaseFail += PurchaseComplete;
 
@@ -1217,7 +1217,7 @@ namespace Fencing
         {
             _billing.OnPurchaseComplete -= ShowTicketReward;
 
-            if (product == "com.example.ios.fencing.test_ticket")
+            if (product == IOSBilling.TicketProductId)
             {
                 _commandProcessor.ExecuteCommand(new CommandBuyTicket(), null);
                 CloseTicketPopup();
