@@ -11,9 +11,9 @@ using UnityDI;
 using UnityEngine;
 using Xunit;
 
-// Jobs: the session pings, the save file, the progress conflict at the start, the debug menu, the local push. The
-// Player's Host starts the game against the game server stand-in from a save file (a player past the first tutorial
-// fight).
+// Jobs: the session pings, the save file, the progress conflict at the start, the debug menu and its packages, the
+// local push. The Player's Host starts the game against the game server stand-in from a save file (a player past the
+// first tutorial fight).
 [Collection("Engine")]
 public class SessionJobsTests : HostGameTests
 {
@@ -154,6 +154,24 @@ public class SessionJobsTests : HostGameTests
         Assert.True(Shown("gui: < Campaign | Disable fast win"), _seen.ToString());
         Assert.True(ContainerHolder.Container.Resolve<GameSessionData>().FastWin);
         Assert.False(_host.Click("Enable fast win"));
+    }
+
+    [Fact]
+    public void TheDebugMenusPackagesGiveTheirCardsAndTheServerReplaysThem()
+    {
+        Launch(debugUI: true);
+        _host.RunFrame();
+        foreach (var button in new[] {"Debug", "Cheats >", "Packages >", "Get daily package", "Get tournament package 0",
+                                      "Get tournament package 1", "Get tournament package 2"})
+        {
+            var money = Core.Context.MoneyModule.Ingame;
+            Assert.True(_host.Click(button), _seen.ToString());
+            _host.RunFrame(); // the click's frame, then the page it opened
+            _host.RunFrame();
+            Assert.True(!button.StartsWith("Get") || Core.Context.MoneyModule.Ingame > money, button);
+        }
+        Synced();
+        Assert.False(Shown("dialog: Critical error"), _seen.ToString());
     }
 
     [Fact]
