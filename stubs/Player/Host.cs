@@ -248,7 +248,7 @@ namespace UnityPlayer
         }
 
         // The arena scene that holds the victory cutscene (the first campaign event's).
-        public const string CutsceneScene = "Arena_Zentano_Cutscene";
+        private const string CutsceneScene = "Arena_Zentano_Cutscene";
 
         // An arena scene holds the arena (the game destroys it after the battle) with its parts (prefab copies, blank
         // here): the intro camera, the fighting cameras (the fighting one and the outro), the battle's effects, in
