@@ -12,7 +12,7 @@ using static NDataBindings;
 
 // The play of a registered player as the Player's Host runs it against the game server stand-in: the campaign map's
 // first event fought and won, its replay skipped, its first-win card revealed and put on from the customization
-// screen; the training hall.
+// screen, and back to the map's splash; the training hall.
 [Collection("Engine")]
 public class PlayThroughTests : HostGameTests
 {
@@ -80,6 +80,11 @@ public class PlayThroughTests : HostGameTests
         Assert.Contains(Cards.EquippedCards, worn => Cards.OwnedCards.Any(card => card.Id == worn.Id));
         Assert.Contains("StartFight", Flurry.Events);
         Assert.Contains("EndFight", Flurry.Events);
+
+        // Back on the map (hidden under the customization, not the reward's popup), the win's unlock splash comes.
+        Tap("GoBack");
+        RunUntil(() => Shown("dialog: Equipment open"));
+        Assert.True(_host.Gui.Get<CampaignMMXScreen>().gameObject.activeSelf);
     }
 
     [Fact]

@@ -76,7 +76,8 @@ namespace DraviBex.UI
         }
 
         /// <param name="animate">Play the screen's "Show" animator state.</param>
-        /// <param name="hidePrevious">Hide the screen that was on top (it stays in the history; GoBack shows it again).</param>
+        /// <param name="hidePrevious">Hide the full screen that the new one replaces, the last Screen in the history, not a popup over it
+        /// (it stays in the history; GoBack shows it again).</param>
         /// <param name="shortcut">The screen is reached by a shortcut: ClearRepeatingShortcutsInStack may drop it from the history.</param>
         public T Show<T>(GuiScreenType screenType = GuiScreenType.Screen, bool animate = true, bool hidePrevious = false,
                          bool shortcut = false) where T : Component
@@ -190,8 +191,9 @@ namespace DraviBex.UI
             _screenTypes[screen] = screenType;
             _history.RemoveAll(e => e.Screen == screen);
 
-            if (hidePrevious && previousTop != null && previousTop != screen && previousTop.gameObject.activeSelf)
-                SetHidden(previousTop);
+            var previous = _history.LastOrDefault(e => _screenTypes[e.Screen] == GuiScreenType.Screen);
+            if (hidePrevious && previous != null && previous.Screen.gameObject.activeSelf)
+                SetHidden(previous.Screen);
             if (screenType != GuiScreenType.Exclusive)
                 _history.Add(new HistoryEntry {Screen = screen, Shortcut = shortcut});
 
