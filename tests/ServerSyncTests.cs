@@ -1,11 +1,13 @@
 using System;
 using System.IO;
 using System.Net;
+using System.Net.Http;
 using System.Net.Sockets;
 using System.Threading;
 using DraviBex.ClientConfig;
 using DraviBex.FencingSerialization;
 using DraviBex.ServerClientUtils;
+using DraviBex.ServerShared;
 using DraviBex.SharedLogic;
 using DraviBex.SharedLogic.Defs;
 using DraviBex.SharedLogicClient;
@@ -122,6 +124,20 @@ public class ServerSyncTests : IDisposable
         RunUntil(() => problem != null);
 
         Assert.True(wentOffline && networkState.OfflineMode);
+    }
+
+    // The server's answer closes its connection: none is kept alive for the listener to drop while the client's
+    // pool sends on it (the request would fail and take the game offline with the server up).
+    [Fact]
+    public void TheServersAnswerClosesItsConnection()
+    {
+        var body = CommonSerializer.Serialize(new DataCollection { Request = CommonSerializer.Serialize(new Request { SyncTime = new SyncTime() }) });
+        using (var http = new HttpClient())
+        using (var answer = http.PostAsync(ContainerHolder.Container.Resolve<Config>().ServerUrl, new ByteArrayContent(body)).Result)
+        {
+            Assert.True(answer.IsSuccessStatusCode);
+            Assert.True(answer.Headers.ConnectionClose);
+        }
     }
 
     private static Definitions LoadDefinitions()

@@ -84,6 +84,7 @@ namespace GameServer
                     continue;
                 }
                 context.Response.ContentType = "application/octet-stream";
+                context.Response.KeepAlive = false; // a kept-alive connection that the listener drops when idle (15 s) fails the client's next request
                 context.Response.ContentLength64 = answer.Length;
                 context.Response.OutputStream.Write(answer, 0, answer.Length);
                 context.Response.Close();
