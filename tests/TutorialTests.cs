@@ -282,4 +282,27 @@ public class TutorialTests : IDisposable
         RunUntil(() => Bound<string>(Hints, "Progress").GetValue() == "1/2", 3000, FollowHints);
         RunUntil(() => _mediator.RoundLogic == null, 3000, FollowHints);
     }
+
+    [Fact]
+    public void ATryThatEndsInTheFrameThatStopsTimeLetsTimeRunAndTheStepGoesOn()
+    {
+        Start(false);
+        _mediator.StartMoveTutorial("tutorial_parry");
+        RunUntil(() => Round<TutorialRoundParry>() != null && Hints != null && Bound<string>(Hints, "Progress").GetValue() == "0/2" &&
+                       !_gui.Get<MessageBoxEventScreen>().gameObject.activeSelf, 1200, FollowHints);
+        var step = (TutorialRoundStepBase)typeof(TutorialRoundBase).GetProperty("CurrentStep", BindingFlags.NonPublic | BindingFlags.Instance)
+            .GetValue(Round<TutorialRoundParry>());
+        Func<bool> stopped = () => Time.timeScale == 0f && Bound<int>(Hints, "FocusedSlot").GetValue() == (int)BattleActionSlot.SlotParry;
+
+        // The opponent's attack stops time; its end, told to the step in that frame as the round tells it, starts it.
+        RunUntil(stopped, 600);
+        step.OnOpponentActionEnd();
+        Assert.Equal(1f, Time.timeScale);
+
+        // So does its touch: the try is tried again, and the step, followed, ends the battle.
+        RunUntil(stopped, 600);
+        step.OnOpponentDealDamage(_opponent.SportsmanAttack.CurrentAction);
+        Assert.Equal(1f, Time.timeScale);
+        RunUntil(() => _mediator.RoundLogic == null, 3000, FollowHints);
+    }
 }

@@ -35,9 +35,10 @@ namespace Fencing
             EndTry();
         }
 
-        /// <summary>The try is over: the next move of the opponent's is the next cue.</summary>
+        /// <summary>The try is over: the next move of the opponent's is the next cue (time runs, if the cue stopped it).</summary>
         protected void EndTry()
         {
+            Freeze(false);
             _cue = null;
             _answered = false;
             CueSeen = false;
@@ -74,6 +75,7 @@ namespace Fencing
             if (_cue == null)
                 return;
             _cue = null;
+            Freeze(false); // the move ended in the frame that stopped time
             if (_answered && IsTrying && CountsWhenCueEnds)
             {
                 EndTry();
