@@ -253,16 +253,21 @@ public class TutorialTests : IDisposable
         Assert.False(_core.Context.TutorialModule.IsActionLearned(TutorialActionFlags.DoubletTutoral));
     }
 
-    [Fact]
-    public void AFailedTryOfAStepIsTriedAgainAndDoesNotCount()
+    // The parry tutorial of a player past the first fight, its coach's message tapped away.
+    private void StartTheParryTutorial()
     {
         Start(false);
-
-        // The parry tutorial, against an attacking opponent. A parry too early fails the try: the opponent (its AI off
-        // for it, its jab tapped) jabs in reach while the parry cools down, and touches.
         _mediator.StartMoveTutorial("tutorial_parry");
         RunUntil(() => Round<TutorialRoundParry>() != null && Hints != null && Bound<string>(Hints, "Progress").GetValue() == "0/2" &&
                        !_gui.Get<MessageBoxEventScreen>().gameObject.activeSelf, 1200, FollowHints);
+    }
+
+    [Fact]
+    public void AFailedTryOfAStepIsTriedAgainAndDoesNotCount()
+    {
+        // The parry tutorial, against an attacking opponent. A parry too early fails the try: the opponent (its AI off
+        // for it, its jab tapped) jabs in reach while the parry cools down, and touches.
+        StartTheParryTutorial();
         var onGuard = _opponent.transform.position;
         _opponent.BrainMode = AIMode.Off;
         _opponent.gameObject.AddComponent<PlayerMovementUI>();
@@ -286,10 +291,7 @@ public class TutorialTests : IDisposable
     [Fact]
     public void ATryThatEndsInTheFrameThatStopsTimeLetsTimeRunAndTheStepGoesOn()
     {
-        Start(false);
-        _mediator.StartMoveTutorial("tutorial_parry");
-        RunUntil(() => Round<TutorialRoundParry>() != null && Hints != null && Bound<string>(Hints, "Progress").GetValue() == "0/2" &&
-                       !_gui.Get<MessageBoxEventScreen>().gameObject.activeSelf, 1200, FollowHints);
+        StartTheParryTutorial();
         var step = (TutorialRoundStepBase)typeof(TutorialRoundBase).GetProperty("CurrentStep", BindingFlags.NonPublic | BindingFlags.Instance)
             .GetValue(Round<TutorialRoundParry>());
         Func<bool> stopped = () => Time.timeScale == 0f && Bound<int>(Hints, "FocusedSlot").GetValue() == (int)BattleActionSlot.SlotParry;
