@@ -129,11 +129,11 @@ public class ServerSyncTests : IDisposable
     // The server's answer closes its connection: none is kept alive for the listener to drop while the client's
     // pool sends on it (the request would fail and take the game offline with the server up).
     [Fact]
-    public void TheServersAnswerClosesItsConnection()
+    public async System.Threading.Tasks.Task TheServersAnswerClosesItsConnection()
     {
         var body = CommonSerializer.Serialize(new DataCollection { Request = CommonSerializer.Serialize(new Request { SyncTime = new SyncTime() }) });
         using (var http = new HttpClient())
-        using (var answer = http.PostAsync(ContainerHolder.Container.Resolve<Config>().ServerUrl, new ByteArrayContent(body)).Result)
+        using (var answer = await http.PostAsync(ContainerHolder.Container.Resolve<Config>().ServerUrl, new ByteArrayContent(body)))
         {
             Assert.True(answer.IsSuccessStatusCode);
             Assert.True(answer.Headers.ConnectionClose);
