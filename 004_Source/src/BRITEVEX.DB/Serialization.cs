@@ -812,7 +812,7 @@ namespace BRITEVEX.DB
                     }
                     else
                     {
-                        if (type.IsArray == false)
+                        if (type.IsArray == false && !(item is DBNull))
                         {
                             item = Activator.CreateInstance(type, item);
                         }
