@@ -165,6 +165,11 @@ namespace BRITEVEX.DB
 
 					NpgsqlDbType dbType;
 					object value = args[i + 1];
+					if (value == null)
+					{
+						LogError(connection, "args", "Event parameter " + (i / 2 + 1) + " has null value for log " + logName);
+						return;
+					}
 					Type argumentType = value.GetType();
 					parameterTypes.Add(argumentType);
 					if (GetDBType(argumentType, out dbType))
