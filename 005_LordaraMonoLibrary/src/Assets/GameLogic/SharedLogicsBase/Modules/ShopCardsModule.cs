@@ -105,7 +105,7 @@ namespace DraviBex.SharedLogic.Modules
 					targetLegendaries -= (allCardsCount - maxAllowed);
 					if (targetLegendaries < 0)
 					{
-						targetRares += Math.Abs(targetLegendaries);
+						targetRares -= Math.Abs(targetLegendaries);
 						targetLegendaries = 0;
 					}
 					// Early quests do not have legend cards. Separate legendaries = 0 from constant to the tier
@@ -113,7 +113,7 @@ namespace DraviBex.SharedLogic.Modules
 						targetLegendaries++;
 
 					if (targetLegendaries + targetRares > maxAllowed)
-						targetRares -= (allCardsCount - maxAllowed);
+						targetRares -= (targetLegendaries + targetRares - maxAllowed);
 				}
 				else
 				{
@@ -213,11 +213,11 @@ namespace DraviBex.SharedLogic.Modules
 
 			var commonInSlotsToGenerate = slotsToGenerate.Count - legendariesInSlotsToGenerate - raresInSlotsToGenerate;
 
+			_sharedLogicCore.Context.Random.Shuffle(slotsToGenerate);
 			var preSetedSlotIndex = 0;
 			preSetedSlotIndex = GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, legendariesInSlotsToGenerate, S.CardRarity.Legendary, excludedCards);
 			preSetedSlotIndex = GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, raresInSlotsToGenerate, S.CardRarity.Rare, excludedCards);
 			GenerateByRarityAndCount(preSetedSlotIndex, slotsToGenerate, commonInSlotsToGenerate, S.CardRarity.Common, excludedCards);
-			_sharedLogicCore.Context.Random.Shuffle(slotsToGenerate);
 
 			foreach (var cardSlotItem in slotsToGenerate)
 			{
