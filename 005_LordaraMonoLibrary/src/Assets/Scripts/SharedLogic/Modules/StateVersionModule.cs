@@ -847,6 +847,8 @@ namespace DraviBex.SharedLogic.Modules
       void InitBlocker()
       {
         var openLevel = _state.Levels.Find(state => state.EventState == S.EventState.Opened);
+        if (openLevel == null)
+          return;
         var blocker = _sharedLogicCore.Defs.Blockers.Find(def => def.CampaignId == openLevel.Id);
         if (_state.DuelState.LeagueRating < blocker?.ValueToUnlock)
         {
