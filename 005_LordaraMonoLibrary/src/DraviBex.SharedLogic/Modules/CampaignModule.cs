@@ -99,7 +99,7 @@ namespace DraviBex.SharedLogic.Modules
                         (x.EventState == EventState.Passed && x.PassedCounter == 1));
 
                 var nextLevelState =
-                    _sharedLogicCore.State.Levels.Last(x => x.CurrenLevel == currentLevelState.CurrenLevel + 1);
+                    _sharedLogicCore.State.Levels.LastOrDefault(x => x.CurrenLevel == currentLevelState.CurrenLevel + 1);
 
                 return nextLevelState;
             }
