@@ -234,7 +234,7 @@ namespace DraviBex.SharedLogic.Modules
 		public void OnNewCardEquipped(ItemCardDef cardDef) {
 			NewCardEquipped?.Invoke(cardDef);
 
-			OnLogEquipCard.Invoke(EquippedCardDefs, Convert.ToInt32(CardEffects.Power));
+			OnLogEquipCard.Invoke(EquippedCardDefs, Convert.ToInt32(CardEffects?.Power));
 		}
 		
 		public QuantityInfo GetQuantityToLvlUp(ItemCardState card)
@@ -334,7 +334,7 @@ namespace DraviBex.SharedLogic.Modules
 		public int MaxQuantityAfterAfter { get; }//Do not use this variable with IsUpgraded == false case, use MaxQuantityBefore instead!
 
 		public int EffectiveLevelQuanityBefore => UpgradedQuantity + QuantityBefore;
-		public int EffectiveLevelQuanityAfter => (IsUpgraded) ? UpgradedQuantity + MaxQuantityAfterAfter : UpgradedQuantity + QuantityBefore;
+		public int EffectiveLevelQuanityAfter => (IsUpgraded) ? UpgradedQuantity + MaxQuantityAfterAfter : UpgradedQuantity + QuantityAfter;
 
 		public UpgradeInfo(bool isUpgraded, int quantityBefore, int maxQuantityBefore, int quantityAfter, int maxQuantityAfter, int upgradedQuantity)
 		{
