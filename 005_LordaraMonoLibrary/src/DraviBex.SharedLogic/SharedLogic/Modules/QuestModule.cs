@@ -198,7 +198,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		private void AddCompletedCounter(Func<QuestDef, bool> questChecker, int counter, DateTime time)
 		{
-			foreach (var state in _sharedLogicCore.State.QuestState)
+			foreach (var state in _sharedLogicCore.State.QuestState.ToList())
 			{
 				var def = _sharedLogicCore.Defs.QuestsById[state.Id];
 				if (questChecker.Invoke(def))
@@ -230,7 +230,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		private void IncrementCompletedCounter(Func<QuestDef, bool> questChecker, DateTime time)
 		{
-			foreach (var state in _sharedLogicCore.State.QuestState)
+			foreach (var state in _sharedLogicCore.State.QuestState.ToList())
 			{
 				var def = _sharedLogicCore.Defs.QuestsById[state.Id];
 				if (questChecker.Invoke(def))
@@ -240,7 +240,7 @@ namespace DraviBex.SharedLogic.Modules
 
 		private void IncrementCompletedCounter(Func<QuestDef, S.QuestState, bool> questChecker, DateTime time)
 		{
-			foreach (var state in _sharedLogicCore.State.QuestState)
+			foreach (var state in _sharedLogicCore.State.QuestState.ToList())
 			{
 				var def = _sharedLogicCore.Defs.QuestsById[state.Id];
 				if (questChecker.Invoke(def, state))
@@ -343,7 +343,7 @@ namespace DraviBex.SharedLogic.Modules
 				{
 					nextQuestState.Completed = questState.Completed - questDef.Amount;
 					OnQuestCompletedIncrement(nextQuestState.Id, nextQuestState.Completed);
-					CheckCompletion(dateTime, nextQuestState, questDef);
+					CheckCompletion(dateTime, nextQuestState, _sharedLogicCore.Defs.QuestsById[nextQuestState.Id]);
 				}
 
 				RemoveQuest(questId);
@@ -511,7 +511,7 @@ namespace DraviBex.SharedLogic.Modules
 		internal void CheckClubFriendsCount(int friendCount, DateTime dateTime)
 		{
 			IncrementCompletedCounter((def, state) => def.QuestType == S.QuestType.QuestManyFriends
-					&& friendCount <= def.Amount
+					&& state.Completed < def.Amount
 					&& friendCount > state.Completed,
 				dateTime);
 		}
