@@ -436,6 +436,10 @@ namespace DraviBex.SharedLogic.Modules
             }
 
             var card = GetItemCardFromTag(cardTagDef, new HashSet<ItemCardDef>());
+            if (card == null)
+            {
+                return;
+            }
             SaveCard(card);
             EventGiveBonusCard(card);
         }
