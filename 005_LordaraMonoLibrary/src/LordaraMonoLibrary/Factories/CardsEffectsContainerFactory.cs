@@ -32,6 +32,7 @@ namespace DraviBex.SharedLogic.Factories
             
             if (schoolType == StyleSchoolType.NoneStyle || isSponsoredEvent || isPvp) 
             {
+                _legendaryCardsCount = 0;
                 if (additionEffects != null)
                 {
                     _attack = additionEffects.Attack;
@@ -46,6 +47,7 @@ namespace DraviBex.SharedLogic.Factories
                     _protection = 0;
                     _attack = 0;
                     _power = 0;
+                    _schoolBonuses = null;
                 }
             }
             else
