@@ -171,7 +171,7 @@ namespace DraviBex.SharedLogic.Modules
 
         public TimeSpan TimeToFullTank(DateTime time)
         {
-            double totalMilliseconds = LordaraMathf.Max(EmptyEnergyAmount - 1, 0) * OnePointRefillDuration.TotalMilliseconds;
+            double totalMilliseconds = LordaraMathf.Max(MaxEnergy - Amount(time) - 1, 0) * OnePointRefillDuration.TotalMilliseconds;
 
             return SpanToNextRefill(time) + TimeSpan.FromMilliseconds(totalMilliseconds);
         }
