@@ -137,7 +137,7 @@ namespace DraviBex.SharedLogic.Modules
 
             var blockerDef = GetBlockerDef(campaignId);
 
-            if (_sharedLogicCore.Context.LeaguesModule.Rating >= blockerDef.ValueToUnlock)
+            if (_sharedLogicCore.Context.LeaguesModule.Rating + value >= blockerDef.ValueToUnlock)
             {
                 RemoveBlocker(campaignId);
                 UnlockLevel(campaignId);
