@@ -124,7 +124,8 @@ namespace UiData
                 _inited = true;
             }
 
-            _targetValue = (int)_currentValue;
+            _targetValue = GetRawValue();
+            _accrual = _targetValue - _currentValue;
 
             var beginValueContext = GetContext(BeginValuePath);
             _beginValueProperty = beginValueContext.FindProperty<int>(BeginValuePath, this);
@@ -252,6 +253,7 @@ namespace UiData
                     if (InstantSetToZero)
                     {
                         _currentValue = _targetValue;
+                        UpdateReceiver();
                         return;
                     }
                     float speed = 0;
