@@ -153,7 +153,7 @@ namespace Fencing
                 material.SetColor(_rimColorProperty, toColor);
             }
 
-            DOTween.To(() => 0, (x) =>
+            DOTween.To(() => 0f, (x) =>
             {
                 for (int i = 0; i < targetMaterials.Length; i++)
                 {
@@ -161,7 +161,7 @@ namespace Fencing
                     Color color = Color.Lerp(toColor, _defaultColors[target].Colors[material], x);
                     material.SetColor(_rimColorProperty, color);
                 }
-            }, 1, time).OnComplete(() =>
+            }, 1f, time).OnComplete(() =>
             {
                 ResetColor(target,targetMaterials);
             });
