@@ -63,6 +63,7 @@ namespace UnityEngine
         public Vector2 position { get { return new Vector2(x, y); } }
         public Vector2 size { get { return new Vector2(width, height); } }
         public float xMin { get { return x; } }
+        public float xMax { get { return x + width; } }
 
     }
 }

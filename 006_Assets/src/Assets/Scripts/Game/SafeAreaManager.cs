@@ -60,7 +60,7 @@ namespace Fencing
                         rectTransform.anchoredPosition.y);
                     break;
                 case PointEdge.Right:
-                    int safeAreaRight = _width - (int)_safeArea.width;
+                    int safeAreaRight = _width - (int)_safeArea.xMax;
                     rectTransform.anchoredPosition = new Vector2(rectTransform.anchoredPosition.x - safeAreaRight,
                         rectTransform.anchoredPosition.y);
                     break;
@@ -83,13 +83,13 @@ namespace Fencing
                     rectTransform.anchorMin = new Vector2(rectTransform.anchorMin.x - safeAreaAnchorMin.x, rectTransform.anchorMin.y);
                     break;
                 case Operation.AddToRightSide:
-                    rectTransform.anchorMax = new Vector2(rectTransform.anchorMax.x + safeAreaAnchorMin.x, rectTransform.anchorMax.y);
+                    rectTransform.anchorMax = new Vector2(rectTransform.anchorMax.x + (1f - safeAreaAnchorMax.x), rectTransform.anchorMax.y);
                     break;
                 case Operation.SubstractFromLeftSide:
                     rectTransform.anchorMin = new Vector2(rectTransform.anchorMin.x + safeAreaAnchorMin.x, rectTransform.anchorMin.y);
                     break;
                 case Operation.SubstractFromRightSide:
-                    rectTransform.anchorMax = new Vector2(rectTransform.anchorMax.x - safeAreaAnchorMin.x, rectTransform.anchorMax.y);
+                    rectTransform.anchorMax = new Vector2(rectTransform.anchorMax.x - (1f - safeAreaAnchorMax.x), rectTransform.anchorMax.y);
                     break;
                 default:
                     throw new ArgumentOutOfRangeException(nameof(operation), operation, null);
