@@ -137,6 +137,7 @@ namespace UiData
                 _fromValue = _fromValueProp.GetValue();
                 _currentValue = _fromValue;
                 _toValue = _toValueProp.GetValue();
+                ApplyNewValue(GetValue());
             }
         }
 
