@@ -19,7 +19,7 @@ namespace UiData
     {
         public delegate void OnValueChangeDelegate(string newValue);
 
-        private const string Regex = @"\w\p{P}?\s?|<color=#\w{6,8}>(.*?)<\/color>|\p{P}?\s?";
+        private const string Regex = @"\w\p{P}?\s?|<color=#\w{6,8}>(.*?)<\/color>|<[^>]*>|[\s\S]\s?";
         private const string WordsRegex = @"<color=#\w{6,8}>(.*?)<\/color>";
         private const string ColorsRegex = @"<color=(.*?)>";
 
@@ -48,6 +48,7 @@ namespace UiData
         private bool _ignoreChanges;
         protected bool _isApplying;
         private bool _isSkipped;
+        private Coroutine _typewriterCoroutine;
 
         private readonly Dictionary<Type, Property> _properties = new();
         
@@ -86,7 +87,7 @@ namespace UiData
                     break;
             }
 
-            if (string.IsNullOrEmpty(fieldInputText))
+            if (fieldInputText == null)
                 return;
 
             if (fieldInputText == _prevFrameInputText)
@@ -176,10 +177,12 @@ namespace UiData
 
         protected virtual void ApplyNewValue(string newValue)
         {
-            if (_typewriterEffect && !_isApplying)
+            if (_typewriterEffect)
             {
+                if (_typewriterCoroutine != null)
+                    StopCoroutine(_typewriterCoroutine);
                 _isApplying = true;
-                StartCoroutine(ApplyTypewriterEffect(newValue));
+                _typewriterCoroutine = StartCoroutine(ApplyTypewriterEffect(newValue));
             }
             else
             {
