@@ -30,6 +30,7 @@ namespace Fencing
                 if (availableSpace < 62914560) // 60 MB
                 {
                     OnFailed(this, new Exception(localizationData.Get("sorry_you_dont_have_enought_free_space")));
+                    return;
                 }
             }
 
