@@ -428,11 +428,11 @@ namespace Fencing
         {
             var splitsInfo = new List<LogOption>
             {
-                new LogOption("Head", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Head).Id),
-                new LogOption("Body", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Body).Id),
-                new LogOption("Legs", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Legs).Id),
-                new LogOption("Weapon", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Weapon).Id),
-                new LogOption("Banner", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Banner).Id),
+                new LogOption("Head", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Head)?.Id),
+                new LogOption("Body", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Body)?.Id),
+                new LogOption("Legs", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Legs)?.Id),
+                new LogOption("Weapon", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Weapon)?.Id),
+                new LogOption("Banner", listCardDef.FirstOrDefault(x => x.Type == S.ItemCardType.Banner)?.Id),
                 new LogOption("CurrentPower", powerValue)
             };
             
