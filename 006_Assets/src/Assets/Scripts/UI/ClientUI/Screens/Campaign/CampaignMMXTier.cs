@@ -41,7 +41,7 @@ namespace Fencing
 
         void OnProgressChange()
         {
-            InProgress = PassedEvents <= AllEventsNumber;
+            InProgress = PassedEvents < AllEventsNumber;
         }
         
         public string Name
