@@ -74,6 +74,7 @@ namespace Fencing
         if (id > 0 && id != _lastPushNotificationId)
         {
           _lastPushNotificationId = id;
+          InitializeActionService();
           _actionService.StartActions();
         }
         CacheNotifications();
