@@ -35,7 +35,7 @@ namespace Fencing {
 			_sharedLogic.Context.CampaignModule.ExecuteForEachLevelState(state => true, state => list.Add(new CampaignLevelState(state)), true);
 			foreach (var data in list) {
 				_viewModel.Levels.Add(new CampaignLevelContext() {
-					IsLocked = true,
+					IsLocked = data.EventState == S.EventState.Locked,
 					Name = data.Def.Name,
 					Icon = data.Def.Icon,
 					Id = data.Id,
