@@ -104,7 +104,7 @@ namespace Fencing
 
         private void CollectionChanged(UiData.Collection<UI.Cards.SelectedCardContext> cards)
         {
-            if (!ReferenceEquals(_cards, null))
+            if (!ReferenceEquals(_cards, null) && _focusCard != null)
             {
                 ResetAll();
             }
@@ -116,6 +116,7 @@ namespace Fencing
             RecalculateContentWidth();
 
             FocusCardIndex = _cardsCount > 0 ? _cards.SelectedIndex : NoCardsIndex;
+            if (FocusCardIndex == NoCardsIndex) return;
             SpawnCardsTo(FocusCardIndex);
             _cards?.SelectItem(FocusCardIndex);
             _focusCard = _cardsBehaviour[FocusCardIndex];
@@ -240,6 +241,7 @@ namespace Fencing
 
         public void WarpTo(int newCardIndex)
         {
+            FocusCardIndex = newCardIndex;
             _focusCard = _cardsBehaviour[FirstCardIndex];
             SelectCard(newCardIndex);
             ScrollTo(newCardIndex);
