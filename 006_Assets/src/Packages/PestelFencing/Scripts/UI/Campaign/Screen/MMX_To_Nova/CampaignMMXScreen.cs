@@ -731,7 +731,7 @@ namespace Fencing
         private void OnItemSelected(CampaignMMXEventContext obj)
         {
             var model = (CampaignMMXEventModel)obj.Model;
-            if (model.Tier == null)
+            if (model.Tier == null || _selectedMMXTier == null)
             {
                 return;
             }
@@ -739,6 +739,11 @@ namespace Fencing
             _viewModel.DefaultCityName = string.Empty;
             _cityGrid.RotateCityCW();
             var selectedEventIndex = _selectedMMXTier.EventsOnScreen.IndexOf(obj);
+            if (selectedEventIndex < 0)
+            {
+                return;
+            }
+
             SelectEventItem(selectedEventIndex, centerEvent: true, animatedTime: _scrollAnimationDuration);
         }
 
