@@ -29,6 +29,9 @@ namespace Fencing
 
                 Vector3 randomPos;
 
+                if (usedPositions.Count >= Mathf.Max(1, 2 * rangeX) * Mathf.Max(1, 2 * rangeY))
+                    usedPositions.Clear();
+
                 do
                 {
                     randomPos = new Vector3(
