@@ -346,7 +346,7 @@ namespace Fencing
             if (canSkipText)
                 _animatedText.Skip();
 
-            return canSkipCaption && canSkipText;
+            return canSkipCaption || canSkipText;
         }
 
         [BindableMethod]
