@@ -128,7 +128,8 @@ namespace UiData
                 _inited = true;
             }
 
-            _targetValue = (int)_currentValue;
+            _targetValue = GetRawValue();
+            _accrual = _targetValue - _currentValue;
 
             var beginValueContext = GetContext(BeginValuePath);
             _beginValueProperty = beginValueContext.FindProperty<int>(BeginValuePath, this);
@@ -267,6 +268,8 @@ namespace UiData
                     if (InstantSetToZero)
                     {
                         _currentValue = _targetValue;
+                        EventTextChange?.Invoke();
+                        UpdateReceiver();
                         return;
                     }
                     
