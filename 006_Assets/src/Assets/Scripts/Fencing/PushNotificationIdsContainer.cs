@@ -8,7 +8,7 @@ namespace Fencing
   public class PushNotificationIdsContainer : MonoBehaviour
   {
     // The ids the scene gave in the inspector, one a notification the game schedules (a club mission's id is
-    // ClubMissionNotifications plus the length of its name).
+    // ClubMissionNotifications plus its index in the definitions).
     [SerializeField] private List<PushNotificationId> _pushNotificationIdsContainer = new List<PushNotificationId>
     {
       new PushNotificationId {Name = "PlayGameNotification", ID = 1},
