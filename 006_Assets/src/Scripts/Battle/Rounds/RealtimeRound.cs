@@ -74,6 +74,11 @@ namespace Fencing
                     screen.OnResetSportsmans += OnResetSportsmans;
                     screen.OnClose += OnRoundPrepareScreenClosed;
                 }
+                else
+                {
+                    Player.PrepareForNewRound();
+                    Opponent.PrepareForNewRound();
+                }
             }
             else
             {
