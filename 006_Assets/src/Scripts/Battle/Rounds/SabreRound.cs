@@ -275,13 +275,17 @@ namespace Fencing
         {
             if (second == (int) (TimeToChangeAttacker) - 2)
             {
-                if (_attacker == Player)
+                var hudScreen = _gui.Get<HUDScreen>();
+                if (hudScreen != null) // hud does not exist in tutor
                 {
-                    _gui.Get<HUDScreen>().SetWarningText("changeover_hurry");
-                }
-                else
-                {
-                    _gui.Get<HUDScreen>().SetWarningText("changeover_hold_on");
+                    if (_attacker == Player)
+                    {
+                        hudScreen.SetWarningText("changeover_hurry");
+                    }
+                    else
+                    {
+                        hudScreen.SetWarningText("changeover_hold_on");
+                    }
                 }
                 MasterAudio.UnmuteGroup("TimerLoop");
                 MasterAudio.PlaySound("TimerLoop");
