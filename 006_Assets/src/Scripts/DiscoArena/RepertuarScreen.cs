@@ -235,7 +235,7 @@ namespace Fencing
                     slot.Actions.Add(actions[i].ViewModel);
                     if (currentActionIndex == i)
                     {
-                        slot.Actions.SelectItem(i);
+                        slot.Actions.SelectItem(slot.Actions.Count - 1);
                     }
                     else
                     {
