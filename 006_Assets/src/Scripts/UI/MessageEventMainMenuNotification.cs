@@ -48,6 +48,7 @@ namespace Fencing
             var mainMenu = _gui.Get<CampaignMMXScreen>();
             if (mainMenu == null)
             {
+                _gui.Hide(msgBox.gameObject);
                 onExecuted();
                 return;
             }
