@@ -101,8 +101,10 @@ namespace Fencing
             _player.BodyConstructor.SetEnabled( true );
             _animator.CrossFade( "CustomizationPreviewSceneLoading", 0, 0, 0 );
 
-            _opponentCustomization.gameObject.AddComponent<SportsmanLoadingScreenAnimations>();
-            PlayerCustomization.gameObject.AddComponent<SportsmanLoadingScreenAnimations>();
+            if (_opponentCustomization.gameObject.GetComponent<SportsmanLoadingScreenAnimations>() == null)
+                _opponentCustomization.gameObject.AddComponent<SportsmanLoadingScreenAnimations>();
+            if (PlayerCustomization.gameObject.GetComponent<SportsmanLoadingScreenAnimations>() == null)
+                PlayerCustomization.gameObject.AddComponent<SportsmanLoadingScreenAnimations>();
 
             PlayerCustomization.transform.localRotation = Quaternion.identity;
         }
