@@ -74,7 +74,10 @@ namespace Fencing
 
             _viewModel.IsTutorial = _gameMediator.RoundLogic.IsTutorial();
 
-            Init( "tutorial_temp_in_fight_caption", string.Concat("tutorial_temp_", _gameMediator.CurrentLevel.Def.EventType) );
+            if (_viewModel.IsTutorial)
+                Init( "tutorial_temp_in_fight_caption", string.Concat("tutorial_temp_", _gameMediator.CurrentLevel.Def.EventType) );
+            else
+                Init( "pause_pause", string.Empty );
         }
 
         public void SetExitEnabled( bool isEnabled )
