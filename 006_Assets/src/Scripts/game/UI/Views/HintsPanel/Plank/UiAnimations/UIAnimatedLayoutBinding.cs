@@ -112,6 +112,11 @@ namespace NData
                     _tweeners[i].Play();
                 }
             }
+            else
+            {
+                _layoutElement.preferredHeight = (newValue == true) ? _switchedPrefferedHeight : _defaultPrefferedHeight;
+                _layoutElement.preferredWidth = (newValue == true) ? _switchedPrefferedWidth : _defaultPrefferedWidth;
+            }
             
             CheckListItem();
         }
