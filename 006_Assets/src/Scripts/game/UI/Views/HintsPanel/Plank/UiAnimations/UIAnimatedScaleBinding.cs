@@ -83,13 +83,13 @@ namespace NData
         protected override void ApplyNewValue(bool newValue)
         {
             Vector3 endValue = (newValue == true) ? _switchedScale : _defaultScale;
-            if (_useAnimatedProperty && _animatedProperty != null)
+            if (_useAnimatedProperty && _animatedProperty != null && _animatedProperty.GetValue())
             {
                 var tweenerEndState = (newValue == true) ? AnimScaleState.IncreaseEnd : AnimScaleState.DecreaseEnd;
                 AnimScaleState animScaleState = (newValue == true) ? AnimScaleState.IncreaseStart : AnimScaleState.DecreaseStart;
 
                 OnChangeState(animScaleState);
-                _tweener?.Kill(newValue);
+                _tweener?.Kill();
                 _tweener = transform.DOScale(endValue, _duration)
                     .SetEase(_ease)
                     .Pause();
