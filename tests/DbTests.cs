@@ -99,6 +99,7 @@ public class DbTests
                 "Rating", 1210, "Weapon", Old.Weapon.Foil, "Duration", TimeSpan.FromSeconds(95));
             Events.LogEvent(8, IPAddress.Loopback, "DuelWon", "Weapon", New.Weapon.Sabre); // the enum grew: its domain follows
             Events.LogEvent(8, IPAddress.Loopback, "DuelWon", "Rating"); // odd argument count: an error row, no event
+            Events.LogEvent(8, IPAddress.Loopback, "DuelWon", "Rating", null); // a null value: an error row, no event
         }
         finally
         {
@@ -112,7 +113,7 @@ public class DbTests
         Assert.Equal((new DateTime(2024, 5, 1, 12, 0, 0), "Foil", TimeSpan.FromSeconds(95)),
             ((DateTime)rows[1]["date"], rows[1].GetString("p_weapon"), (TimeSpan)rows[1]["p_duration"]));
         Assert.Equal((8, "Sabre"), (rows[2].GetInt("player_id"), rows[2].GetString("p_weapon")));
-        Assert.Equal("args", db.ExecuteScalar<string>("SELECT string_agg(e_tag, ',') FROM events.errors"));
+        Assert.Equal("args,args", db.ExecuteScalar<string>("SELECT string_agg(e_tag, ',') FROM events.errors"));
     }
 
     [Fact]
@@ -128,6 +129,10 @@ public class DbTests
         anna.Gear.Grip = 3;
         Assert.Equal(1, db.MultipleUpsertByKey(new[] { anna, new Fencer { Name = "Boris" } })); // one updated, one inserted
         Assert.Equal(new[] { "Anna 5,3 epee 3", "Boris  foil 0" }, db.SelectAll<Fencer>().ConvertAll(f => f.ToString()).ToArray());
+
+        // A null array column reads as no list.
+        db.NonQuery("ALTER TABLE public.fencer ALTER f_scores DROP NOT NULL; UPDATE public.fencer SET f_scores = NULL WHERE f_name = 'Boris';");
+        Assert.Null(db.SelectAll<Fencer>().Find(f => f.Name == "Boris").Scores);
 
         Assert.Equal(1, db.DeleteByKey<Fencer>(anna.Id));
         Assert.Null(db.SelectSingleByKey<Fencer>(anna.Id));

@@ -185,6 +185,10 @@ public class SharedLogicTests
         Next(core, new Command { CommandPvpProcessResults = new CommandPvpProcessResults { CurrentLevel = "ladder1_group", Result = EloRatingGameResult.GameResultWin } });
         Assert.False(core.Context.LockerModule.IsLocked("duel_lock"));
         Assert.Equal("test2", core.Context.LockerModule.LastActivatedBlockerCampaignId);
+
+        // The debug menu's unblock opens it without the rating.
+        Next(core, new Command { CommandUnblockLastBlockedLevel = new CommandUnblockLastBlockedLevel() });
+        Assert.Equal(EventState.Opened, State(core).Levels.Single(x => x.Id == "test2").EventState);
     }
 
     [Fact]
@@ -200,6 +204,38 @@ public class SharedLogicTests
 
         Assert.Equal((2, 49f), (skill.CurrentPveSkillLevel, State(core).DifficultySkillPoints));
         Assert.Equal(("behavior_normal", "behavior_hard"), (skill.GetPveAiBehaviorBySkill(ai).Id, skill.GetPveAiBehavior(ai, 5).Id));
+    }
+
+    [Fact]
+    public void TheTowerTokensAreFullOnceEachMissingOneIsRefilled()
+    {
+        var defs = LoadDefs();
+        var state = DefaultState.CreateDefaultState(defs, 7);
+        state.MkEnergy = new EnergyState { Amount = 0, LastSpentTimestamp = Now.Ticks };
+        var core = new SharedLogicCore(state, defs);
+        var energy = core.Context.EnergyModule;
+        var refill = TimeSpan.FromSeconds(core.ConstantSettings.OnePointRefillDurationSeconds);
+
+        // A token and a half refilled: the next one comes in half a refill, then one refill each for the rest.
+        var later = Now + refill * 1.5;
+        Assert.Equal(1, energy.Amount(later));
+        Assert.Equal(refill * 0.5 + refill * (energy.MaxEnergy - 2), energy.TimeToFullTank(later));
+    }
+
+    [Fact]
+    public void TheShopsRefreshPutsItsRareCardInAnyPaidSlot()
+    {
+        var core = NewCore();
+        var shop = core.Context.ShopCardsModule;
+        var slotsOfRares = new HashSet<int>();
+        for (var i = 0; i < 20; i++)
+        {
+            Next(core, new Command { CommandRefreshShopCards = new CommandRefreshShopCards() });
+            for (var slot = 1; slot < shop.ShopSlots.Count; slot++) // the first is the free slot
+                if (shop.IsSlotAvailable(slot) && core.Defs.ItemCardsById[shop.ShopSlots[slot].CardId].Rarity == CardRarity.Rare)
+                    slotsOfRares.Add(slot);
+        }
+        Assert.Equal(new[] { 1, 2 }, slotsOfRares.OrderBy(x => x));
     }
 
     [Fact]
