@@ -20,7 +20,7 @@ using Object = UnityEngine.Object;
 using CampaignLevelState = Fencing.CampaignLevelState;
 using FsmState = GameBBMediatorFSM.FsmState;
 
-// The fight from start to result (issue 14): GameBBMediator's FSM through a campaign level with the player's taps,
+// The fight from start to result: GameBBMediator's FSM through a campaign level with the player's taps,
 // the rules that end each kind of round, the pause that leaves a duel.
 [Collection("Engine")]
 public class FightTests : IDisposable

@@ -19,7 +19,7 @@ using UnityEngine.SocialPlatforms;
 using UnityPlayer;
 using Xunit;
 
-// The start (issue 19): the Player (stubs/Player) loads the start scene, whose Initializer runs the start's tasks
+// The start: the Player (stubs/Player) loads the start scene, whose Initializer runs the start's tasks
 // against the game server stand-in, on a free 127.0.0.1 port that the Config points at.
 [Collection("Engine")]
 public class StartTests : IDisposable
