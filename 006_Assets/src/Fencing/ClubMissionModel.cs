@@ -120,7 +120,7 @@ namespace Fencing
             ViewModel.Result
                 = _state.Result
                     = _sharedLogicCore.Context.ClubModule.GetResult(_state.Id);
-            _notificationsTracker.SendNotification(_notificationsTracker.IdsContainer.Get("ClubMissionNotifications") + _defs.ClubMission.ToList().IndexOf(_def),
+            _notificationsTracker.SendNotification(_notificationsTracker.IdsContainer.Get("ClubMissionNotifications") + _defs.ClubMission.IndexOf(_def),
                 "club_mission_notification", MissionDuration, _localizationData.Get(_def.Name));
             Update();
             OnStartMission();
