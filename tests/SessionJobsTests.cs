@@ -136,6 +136,8 @@ public class SessionJobsTests : HostGameTests
     [Fact]
     public void DebugMenuIsOffInTheReleaseConfigAndInADebugOnesItsActionsWork()
     {
+        _saved.MetaTutorialOldPlayersFlags = 0;
+        WriteSave(_saved);
         Launch();
         Assert.IsType<MainMenuScreen>(_host.Gui.TopScreen);
         Assert.Null(_host.Initializer.GetComponent<ZentanoDebugMenu>());
@@ -154,6 +156,14 @@ public class SessionJobsTests : HostGameTests
         Assert.True(Shown("gui: < Campaign | Disable fast win"), _seen.ToString());
         Assert.True(ContainerHolder.Container.Resolve<GameSessionData>().FastWin);
         Assert.False(_host.Click("Enable fast win"));
+
+        foreach (var button in new[] {"< Campaign", "Tutorial >", "Skip old player tutorial"})
+        {
+            Assert.True(_host.Click(button), _seen.ToString());
+            _host.RunFrame();
+            _host.RunFrame();
+        }
+        Assert.True(Core.Context.TutorialModule.IsMetaTutorialStepPassed(MetaTutorialOldPlayersFlags.StylesFirstEnter__));
     }
 
     [Fact]

@@ -106,9 +106,9 @@ public class ZentanoDebugMenu : DebugMenu<ZentanoDebugMenu>
     {
         foreach (var metaTutorialStep in typeof(MetaTutorialOldPlayersFlags).GetEnumValues())
         {
-            _commandProcessor.ExecuteCommand(new CommandSetCydaRioerMetaTutorialStepPassed
+            _commandProcessor.ExecuteCommand(new CommandSetOldPlayerMetaTutorialStepPassed
             {
-                flag = (MetaTutorialCydaRioersFlags)metaTutorialStep
+                flag = (MetaTutorialOldPlayersFlags)metaTutorialStep
             }, null);
         }
     }
