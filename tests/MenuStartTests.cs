@@ -115,5 +115,16 @@ public class MenuStartTests : ClientStartTests
         Assert.DoesNotContain(_state.ActiveNotifications, n => n.CommandQuestNotification != null);
         shown.OnPressA();
         Assert.IsType<MainMenuScreen>(_gui.TopScreen);
+
+        // A style opened: none for the style fenced with, a popup once for another.
+        var notifications = _container.Resolve<FencingNotificationManager>();
+        notifications.AddNotification(new UnlockStyleNotification(_state.CurrentStyleId));
+        notifications.AddNotification(new UnlockStyleNotification("tactic"));
+        notifications.ShowNotifications();
+        var style = Assert.IsType<MessageBoxRevenueScreen>(_gui.TopScreen);
+        Assert.Equal("New style", Bound<string>(style, "Caption").GetValue());
+        Assert.Empty(_state.ActiveNotifications);
+        style.OnPressA();
+        Assert.IsType<MainMenuScreen>(_gui.TopScreen);
     }
 }

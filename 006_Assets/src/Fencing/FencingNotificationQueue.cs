@@ -54,8 +54,6 @@ namespace Fencing
             for (var i = 0; i < noficationContainer.Count; i++)
             {
                 var notify = GetNotification(noficationContainer[i]);
-                if (notify == null)
-                    continue;
 				
                 if (!_sharedLogicCore.Context.CampaignModule.IsBossFightAvailable)
                 {
@@ -77,10 +75,14 @@ namespace Fencing
                         if (!currentStyleRemoved)
                         {
                             var serializedNotification = noficationContainer[i].CommanOpenNewStyle;
+                            _commandProcessor.ExecuteCommand(new CommandRemoveNotificationToIndex {index = i});
                             return new UnlockStyleNotification(serializedNotification.StyleId);
                         }
                     }
                 }
+
+                if (notify == null)
+                    continue;
 
                 bool customPresetChecked = false;
                 foreach (var preset in _notificationSettings.CustomPresets)
