@@ -35,6 +35,7 @@ public class AiTests : IDisposable
         AddAiPreset("test_attacker", new AIBehaviorDef {Aggression = 1, IsCanMove = true});
         AddAiPreset("test_blocker", new AIBehaviorDef {ChanceOfBlocking = 1});
         AddAiPreset("test_stander", new AIBehaviorDef());
+        AddAiPreset("test_counter", new AIBehaviorDef {ChanceCounterAttack = 1});
         _defs.PopulateOptimizedCollections();
         _core = new SharedLogicCore(DefaultState.CreateDefaultState(_defs, 1), _defs);
 
@@ -169,5 +170,22 @@ public class AiTests : IDisposable
         _player.GetComponent<PlayerMovementUI>().SelectAction(BattleActionSlot.SlotAttack);
         PlayerLoop.RunFrames(20);
         Assert.Equal(new[] {"player touches with Jab"}, _log);
+    }
+
+    [Fact]
+    public void AnAiThatBacksOffToCounterJumpsBackFromAStrikeThenAttacks()
+    {
+        StartFight("test_counter");
+        _player.transform.position = new Vector3(-0.5f, _player.transform.position.y, _player.transform.position.z);
+        PlayerLoop.RunFrames(2);
+        var jumps = 0;
+        _ai.SportsmanAttack.OnActionRun += action => jumps += action.Def.Slot == BattleActionSlot.SlotJumpBackward ? 1 : 0;
+        var brain = ContainerHolder.Container.Resolve<AILogicHolder>().Fsm;
+
+        _player.GetComponent<PlayerMovementUI>().SelectAction(BattleActionSlot.SlotAttack);
+        for (var i = 0; i < 90 && brain.state != AILogic.FsmState.Attack; i++)
+            PlayerLoop.RunFrame();
+        Assert.Equal(1, jumps);
+        Assert.Equal(AILogic.FsmState.Attack, brain.state);
     }
 }

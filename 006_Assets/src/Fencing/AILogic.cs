@@ -175,6 +175,8 @@ namespace Fencing
                 {
                     if (evt == FsmEvent.OnBackJumpComplete)
                         SwitchToState(FsmState.Idle);
+                    else if (evt == FsmEvent.OnCounterAttackAwait)
+                        SwitchToState(FsmState.CounterAttackAwait);
                 } break;
             }
         }

@@ -569,10 +569,10 @@ namespace Fencing
 
         void OnBackJumpComplete()
         {
-            if (_aiLogicFsm != null)
-                _aiLogicFsm.ProcessEvent(AILogic.FsmEvent.OnBackJumpComplete);
             if (_decisionLogic != null)
                 _decisionLogic.OnBackJumpComplete();
+            if (_aiLogicFsm != null)
+                _aiLogicFsm.ProcessEvent(AILogic.FsmEvent.OnBackJumpComplete);
         }
 
         void OnBackJump()
