@@ -124,6 +124,18 @@ public class ServerSyncTests : IDisposable
         RunUntil(() => problem != null);
 
         Assert.True(wentOffline && networkState.OfflineMode);
+
+        // A server that takes the request and never answers: the client's timeout (15 s) is a connection problem too.
+        var silent = new TcpListener(IPAddress.Loopback, 0);
+        silent.Start();
+        ContainerHolder.Container.Resolve<Config>().ServerUrl = "http://127.0.0.1:" + ((IPEndPoint)silent.LocalEndpoint).Port + "/";
+        networkState.SetOnline();
+        var timedOut = false;
+        _requestQueue.SendRequest(new Request { SyncTime = new SyncTime() }, (response, collection) => { }, (response, exception) => timedOut = true);
+        for (var end = DateTime.UtcNow.AddSeconds(20); !timedOut && DateTime.UtcNow < end; Thread.Sleep(10))
+            PlayerLoop.RunFrame();
+        silent.Stop();
+        Assert.True(timedOut && networkState.OfflineMode);
     }
 
     // The server's answer closes its connection: none is kept alive for the listener to drop while the client's

@@ -106,7 +106,7 @@ namespace DraviBex.ServerClientUtils
         {
             var error = post.Exception == null ? null : post.Exception.GetBaseException();
             var httpError = error as HttpRequestException;
-            if (error is System.Threading.Tasks.TaskCanceledException || (httpError != null && httpError.StatusCode == null))
+            if (post.IsCanceled || error is System.Threading.Tasks.TaskCanceledException || (httpError != null && httpError.StatusCode == null))
             {
                 _networkState.SetOffline();
                 var onConnectionProblem = pending.OnConnectionProblem ?? OnConnectionProblem;
