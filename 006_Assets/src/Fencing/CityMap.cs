@@ -20,6 +20,13 @@ namespace Fencing
                 StartCoroutine(FlyCor());
         }
 
+        // Hiding the map stops its flight: the flight starts again when the map is shown again.
+        private void OnEnable()
+        {
+            if (IsShown)
+                StartCoroutine(FlyCor());
+        }
+
         private IEnumerator FlyCor()
         {
             IsShown = true;
