@@ -60,8 +60,9 @@ namespace DraviBex.UI
         {
             var go = new GameObject(canvasName);
             go.transform.SetParent(transform, false);
+            var canvas = go.AddComponent<Canvas>();
             go.AddComponent<GraphicRaycaster>();
-            return go.AddComponent<Canvas>();
+            return canvas;
         }
 
         private void Update()
