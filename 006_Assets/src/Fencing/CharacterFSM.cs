@@ -192,10 +192,10 @@ namespace Fencing
         {
             if (clip == _clip)
                 return;
-            _clip = clip;
             var animator = GetComponent<SportsmanConstructor>().Animator;
             if (animator != null)
             {
+                _clip = clip;
                 animator.CrossFade(clip, 0.1f);
             }
         }
