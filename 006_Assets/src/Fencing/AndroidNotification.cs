@@ -29,6 +29,7 @@ namespace Fencing
         {
             _scheduled.RemoveAll(x => x.Id == id);
             _scheduled.Add(new PendingNotification { Id = id, Text = text, Time = DateTime.Now.AddSeconds(secondsDelay) });
+            SaveNotifications();
         }
 
         public void ClearNotifications()
