@@ -44,7 +44,9 @@ namespace Fencing
             InitParent();
             _round = null;
             _data = _trainingBbMediator.CurrentTrainingData;
-            _input = _player.GetComponent<TrainingInput>() ?? _player.gameObject.AddComponent<TrainingInput>();
+            _input = _player.GetComponent<TrainingInput>();
+            if (_input == null)
+                _input = _player.gameObject.AddComponent<TrainingInput>();
             _isRunning = false;
             _element = null;
             _viewModel.Caption = _localization.Get("training_tap_to_start");
