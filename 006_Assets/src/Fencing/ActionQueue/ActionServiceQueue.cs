@@ -97,7 +97,7 @@ namespace Fencing.ActionQueue
             Process();
         }
 
-        internal void Cancel()
+        internal virtual void Cancel()
         {
             _cancelled = true;
             _onComplete = null;
@@ -223,6 +223,13 @@ namespace Fencing.ActionQueue
                         Complete();
                 });
             }
+        }
+
+        internal override void Cancel()
+        {
+            base.Cancel();
+            foreach (var action in _actions)
+                action.Cancel();
         }
     }
 }
